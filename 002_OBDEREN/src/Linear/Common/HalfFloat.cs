@@ -1,0 +1,189 @@
+using System;
+
+namespace Linear.Common
+{
+  /// <summary>
+  /// A 16-bit half-precision value. Conversions use lookup tables built once by the static
+  /// constructor.
+  /// </summary>
+  public struct HalfFloat
+  {
+      private ushort _raw;
+
+      public float ToFloat32()
+      {
+          return HalfFloat.halfFloatToSingle(_raw);
+      }
+
+    private static uint[] mantissaTable;
+    private static uint[] exponentTable;
+    private static ushort[] offsetTable;
+    private static ushort[] baseTable;
+    private static sbyte[] shiftTable;
+    private static bool _tablesBuilt;
+    static HalfFloat()
+    {
+      mantissaTable = new uint[2048];
+      exponentTable = new uint[64];
+      offsetTable = new ushort[64];
+      baseTable = new ushort[512];
+      shiftTable = new sbyte[512];
+      _tablesBuilt = false;
+      HalfFloat.init();
+    }
+
+    public static float toFloat(int hbits)
+    {
+      int num1 = hbits & 1023;
+      int num2 = hbits & 31744;
+      if (num2 == 31744)
+        num2 = 261120;
+      else if (num2 != 0)
+      {
+        num2 += 114688;
+        if (num1 == 0 && num2 > 115712)
+          return BitConverter.ToSingle(BitConverter.GetBytes((hbits & 32768) << 16 | num2 << 13 | 1023), 0);
+      }
+      else if (num1 != 0)
+      {
+        num2 = 115712;
+        do
+        {
+          num1 <<= 1;
+          num2 -= 1024;
+        }
+        while ((num1 & 1024) == 0);
+        num1 &= 1023;
+      }
+      return BitConverter.ToSingle(BitConverter.GetBytes((hbits & 32768) << 16 | (num2 | num1) << 13), 0);
+    }
+
+    public static unsafe float halfFloatToSingle(ushort raw)
+    {
+      // The table index comes from the sign and exponent (raw >> 10, 0..63). The offset is 0 for
+      // exponent zero (index 0 and 32) and 1024 otherwise, so only those values read the converted
+      // lower half of mantissaTable.
+      uint num1 = HalfFloat.mantissaTable[(int) HalfFloat.offsetTable[(int) raw >> 10] + ((int) raw & 1023)] + HalfFloat.exponentTable[(int) raw >> 10];
+        HalfFloat.toFloat((int)raw);
+      return *(float*) &num1;
+    }
+
+    private static void init()
+    {
+      if (HalfFloat._tablesBuilt)
+        return;
+      HalfFloat.buildTables();
+      HalfFloat._tablesBuilt = true;
+    }
+
+    private static void buildTables()
+    {
+      HalfFloat.mantissaTable[0] = 0U;
+      for (int index = 1; index < 1024; ++index)
+        HalfFloat.mantissaTable[index] = HalfFloat.convertMantissa(index);
+      for (int index = 1024; index < 2048; ++index)
+        HalfFloat.mantissaTable[index] = (uint) (939524096 + (index - 1024 << 13));
+      for (int index = 1; index <= 30; ++index)
+        HalfFloat.exponentTable[index] = (uint) (index << 23);
+      for (int index = 33; index <= 62; ++index)
+        HalfFloat.exponentTable[index] = (uint) (2147483648L + ((long) (index - 32) << 23));
+      HalfFloat.exponentTable[0] = 0U;
+      HalfFloat.exponentTable[31] = 1199570944U;
+      HalfFloat.exponentTable[32] = 2147483648U;
+      HalfFloat.exponentTable[63] = 3347054592U;
+      for (int index = 1; index < 64; ++index)
+        HalfFloat.offsetTable[index] = (ushort) 1024;
+      HalfFloat.offsetTable[0] = (ushort) 0;
+      HalfFloat.offsetTable[32] = (ushort) 0;
+      HalfFloat.buildReverseTables();
+    }
+
+    private static void buildReverseTables()
+    {
+      // Each single exponent gets two entries: index for positive values and index | 256 for
+      // negative ones. They differ only in sign bit 32768.
+      for (int index = 0; index < 256; ++index)
+      {
+        sbyte num = (sbyte) (127 - index);
+        if ((int) num > 24)
+        {
+          HalfFloat.baseTable[index | 0] = (ushort) 0;
+          HalfFloat.baseTable[index | 256] = (ushort) 32768;
+          // A shift of 24 drops all 23 mantissa bits, so these magnitudes become signed zero.
+          HalfFloat.shiftTable[index | 0] = (sbyte) 24;
+          HalfFloat.shiftTable[index | 256] = (sbyte) 24;
+        }
+        else if ((int) num > 14)
+        {
+          HalfFloat.baseTable[index | 0] = (ushort) (1024 >> 18 + (int) num);
+          HalfFloat.baseTable[index | 256] = (ushort) (1024 >> 18 + (int) num | 32768);
+          HalfFloat.shiftTable[index | 0] = (sbyte) ((int) num - 1);
+          HalfFloat.shiftTable[index | 256] = (sbyte) ((int) num - 1);
+        }
+        else if ((int) num >= -15)
+        {
+          // Example: 1.0f has exponent 127, so num is 0, the base is 15 << 10 = 15360, and the
+          // shifted mantissa adds 0.
+          HalfFloat.baseTable[index | 0] = (ushort) (15 - (int) num << 10);
+          HalfFloat.baseTable[index | 256] = (ushort) (15 - (int) num << 10 | 32768);
+          HalfFloat.shiftTable[index | 0] = (sbyte) 13;
+          HalfFloat.shiftTable[index | 256] = (sbyte) 13;
+        }
+        else if ((int) num > -128)
+        {
+          HalfFloat.baseTable[index | 0] = (ushort) 31744;
+          HalfFloat.baseTable[index | 256] = (ushort) 64512;
+          HalfFloat.shiftTable[index | 0] = (sbyte) 24;
+          HalfFloat.shiftTable[index | 256] = (sbyte) 24;
+        }
+        else
+        {
+          // Only exponent 255 lands here; shift 13 keeps the top ten mantissa bits.
+          HalfFloat.baseTable[index | 0] = (ushort) 31744;
+          HalfFloat.baseTable[index | 256] = (ushort) 64512;
+          HalfFloat.shiftTable[index | 0] = (sbyte) 13;
+          HalfFloat.shiftTable[index | 256] = (sbyte) 13;
+        }
+      }
+    }
+
+    private static uint convertMantissa(int i)
+    {
+      uint num1 = (uint) (i << 13);
+      uint num2 = 0;
+      // Each shift lowers the exponent by one step until bit 23 is set; i = 1 needs ten shifts.
+      while (((int) num1 & 8388608) == 0)
+      {
+        num2 -= 8388608U;
+        num1 <<= 1;
+      }
+      uint num3 = num1 & 4286578687U;
+      uint num4 = num2 + 947912704U;
+      return num3 | num4;
+    }
+
+    public static unsafe ushort SingleToHalfFloat(float floatVal)
+    {
+      uint num1 = *(uint*) &floatVal;
+      ushort num2 = (ushort) ((uint) HalfFloat.baseTable[num1 >> 23 & 511] + ((num1 & 8388607U) >> (int) HalfFloat.shiftTable[num1 >> 23 & 511]));
+      // Skipped for 65535 so raw cannot wrap to 0. Otherwise the next half up is kept when it lies
+      // closer to the input.
+      if ((int) num2 < (int) ushort.MaxValue)
+      {
+        float floatVal1 = HalfFloat.halfFloatToSingle(num2);
+        ushort raw = (ushort) ((int) num2 + 1);
+        if ((double) Math.Abs(HalfFloat.halfFloatToSingle(raw) - floatVal) < (double) Math.Abs(floatVal1 - floatVal))
+          num2 = raw;
+      }
+      return num2;
+    }
+
+    /// <summary>
+    /// Returns the input rounded to a value a half can hold.
+    /// </summary>
+    public static float ClipValue(float floatValue)
+    {
+      return HalfFloat.halfFloatToSingle(HalfFloat.SingleToHalfFloat(floatValue));
+    }
+  }
+}

@@ -1,0 +1,6 @@
+namespace Linear.Common.Interfaces
+{
+    public class InterfacesMarker
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace Linear.Common.Interfaces
+{
+    /// <summary>
+    /// Zero, the default, groups by chip.
+    /// </summary>
+    public enum eGroupBy
+    {
+        Chips = 0,
+        Rails
+    }
+}

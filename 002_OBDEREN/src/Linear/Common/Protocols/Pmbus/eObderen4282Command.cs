@@ -1,0 +1,69 @@
+namespace Linear.Common.Protocols.Pmbus
+{
+    /// <summary>
+    /// Members are register addresses; multi-byte registers leave gaps, e.g. TICK_COUNTER at 0x18
+    /// leaves four addresses after METER at 0x12... no, six addresses from 0x12 to 0x17 belong to
+    /// METER. EE_ names mirror the live registers 0x20 above them, e.g. EE_GPIO_CONFIG 0x27 against
+    /// GPIO_CONFIG 0x07. Readings from 0x34 on are two bytes each, so addresses step by two.
+    /// </summary>
+    public enum eObderen4282Command
+    {
+        CONTROL_OBDEREN4281__SLASH__2 = 0x00,
+        ALERT_OBDEREN4281__SLASH__2 = 0x02,
+        FAULT_LOG_OBDEREN4281__SLASH__2 = 0x04,
+        ADC_ALERT_LOG_OBDEREN4281__SLASH__2 = 0x05,
+        FET_BAD_FAULT_TIME_OBDEREN4281__SLASH__2 = 0x06,
+        GPIO_CONFIG_OBDEREN4281__SLASH__2 = 0x07,
+        VGPIO_ALARM_MIN_OBDEREN4281__SLASH__2 = 0x08,
+        VGPIO_ALARM_MAX_OBDEREN4281__SLASH__2 = 0x09,
+        VSOURCE_ALARM_MIN_OBDEREN4281__SLASH__2 = 0x0A,
+        VSOURCE_ALARM_MAX_OBDEREN4281__SLASH__2 = 0x0B,
+        VSENSE_ALARM_MIN_OBDEREN4281__SLASH__2 = 0x0C,
+        VSENSE_ALARM_MAX_OBDEREN4281__SLASH__2 = 0x0D,
+        POWER_ALARM_MIN_OBDEREN4281__SLASH__2 = 0x0E,
+        POWER_ALARM_MAX_OBDEREN4281__SLASH__2 = 0x0F,
+        CLOCK_DECIMATOR_OBDEREN4281__SLASH__2 = 0x10,
+        ILIM_ADJUST_OBDEREN4281__SLASH__2 = 0x11,
+        METER_OBDEREN4281__SLASH__2 = 0x12,
+        TICK_COUNTER_OBDEREN4281__SLASH__2 = 0x18,
+        ALERT_CONTROL_OBDEREN4281__SLASH__2 = 0x1C,
+        ADC_CONTROL_OBDEREN4281__SLASH__2 = 0x1D,
+        STATUS_OBDEREN4281__SLASH__2 = 0x1E,
+        EE_CONTROL_OBDEREN4281__SLASH__2 = 0x20,
+        EE_ALERT_OBDEREN4281__SLASH__2 = 0x22,
+        EE_FAULT_LOG_OBDEREN4281__SLASH__2 = 0x24,
+        EE_ADC_ALERT_LOG_OBDEREN4281__SLASH__2 = 0x25,
+        EE_FET_BAD_FAULT_TIME_OBDEREN4281__SLASH__2 = 0x26,
+        EE_GPIO_CONFIG_OBDEREN4281__SLASH__2 = 0x27,
+        EE_VGPIO_ALARM_MIN_OBDEREN4281__SLASH__2 = 0x28,
+        EE_VGPIO_ALARM_MAX_OBDEREN4281__SLASH__2 = 0x29,
+        EE_VSOURCE_ALARM_MIN_OBDEREN4281__SLASH__2 = 0x2A,
+        EE_VSOURCE_ALARM_MAX_OBDEREN4281__SLASH__2 = 0x2B,
+        EE_VSENSE_ALARM_MIN_OBDEREN4281__SLASH__2 = 0x2C,
+        EE_VSENSE_ALARM_MAX_OBDEREN4281__SLASH__2 = 0x2D,
+        EE_POWER_ALARM_MIN_OBDEREN4281__SLASH__2 = 0x2E,
+        EE_POWER_ALARM_MAX_OBDEREN4281__SLASH__2 = 0x2F,
+        EE_CLOCK_DECIMATOR_OBDEREN4281__SLASH__2 = 0x30,
+        EE_ILIM_ADJUST_OBDEREN4281__SLASH__2 = 0x31,
+        VGPIO_OBDEREN4281__SLASH__2 = 0x34,
+        VGPIO_MIN_OBDEREN4281__SLASH__2 = 0x36,
+        VGPIO_MAX_OBDEREN4281__SLASH__2 = 0x38,
+        VSOURCE_OBDEREN4281__SLASH__2 = 0x3A,
+        VSOURCE_MIN_OBDEREN4281__SLASH__2 = 0x3C,
+        VSOURCE_MAX_OBDEREN4281__SLASH__2 = 0x3E,
+        VSENSE_OBDEREN4281__SLASH__2 = 0x40,
+        VSENSE_MIN_OBDEREN4281__SLASH__2 = 0x42,
+        VSENSE_MAX_OBDEREN4281__SLASH__2 = 0x44,
+        POWER_OBDEREN4281__SLASH__2 = 0x46,
+        POWER_MIN_OBDEREN4281__SLASH__2 = 0x48,
+        POWER_MAX_OBDEREN4281__SLASH__2 = 0x4A,
+        EE_SCRATCH_0_OBDEREN4281__SLASH__2 = 0x4C,
+        EE_SCRATCH_1_OBDEREN4281__SLASH__2 = 0x4D,
+        EE_SCRATCH_2_OBDEREN4281__SLASH__2 = 0x4E,
+        EE_SCRATCH_3_OBDEREN4281__SLASH__2 = 0x4F,
+        /// <summary>
+        /// 0xFFFF lies outside the one-byte address range, so it cannot collide with any register.
+        /// </summary>
+        NO_COMMAND = 0xFFFF
+    }
+}

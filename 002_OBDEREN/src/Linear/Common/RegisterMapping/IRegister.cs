@@ -1,0 +1,24 @@
+using System;
+
+namespace Linear.Common.RegisterMapping
+{
+  [Serializable]
+  public enum eFieldType
+  {
+    RawBits,
+    Choice,
+  }
+
+  /// <summary>
+  /// Only the ReadWrite members permit writes; SendCommand carries the command code alone.
+  /// </summary>
+  [Serializable]
+  public enum eProtocol
+  {
+    ReadByte,
+    ReadWriteByte,
+    ReadWord,
+    ReadWriteWord,
+    SendCommand,
+  }
+}

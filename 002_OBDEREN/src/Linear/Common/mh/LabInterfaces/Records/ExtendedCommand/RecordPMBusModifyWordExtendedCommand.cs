@@ -1,0 +1,67 @@
+using System;
+
+namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand {
+    /// <summary>
+    /// Word form of the modify record, with a 16-bit mask and a 16-bit desired value.
+    /// </summary>
+    public class RecordPMBusModifyWordExtendedCommand : RecordPMBusBaseExtendedCommand {
+
+        private ushort desiredData;
+        private ushort maskData;
+
+        //################################################################################################
+
+        protected override string RecordDataToString() {
+            return string.Format("{0} | Mask: : 0x{1:X4} | Desired: 0x{2:X4} ", base.RecordDataToString(), maskData, desiredData);
+        }
+
+        //################################################################################################
+
+        protected override byte[] Payload {
+            get {
+                // Four bytes, each word little-endian: mask 0x00FF with desired 0x0012 becomes FF
+                // 00 12 00.
+                return new byte[] {
+                       (byte)(maskData & 0xFF),
+                       (byte)((maskData >> 8) & 0xFF),
+                       (byte)(desiredData & 0xFF),
+                       (byte)((desiredData >> 8) & 0xFF)
+                };
+            }
+            set {
+                setPayloadBytes(value);
+            }
+        }
+
+        private void setPayloadBytes(byte[] bytes) {
+            // Needs exactly four bytes, the mask word followed by the desired word.
+            if(bytes == null || bytes.Length != 4) {
+                throw new ApplicationException("Data bytes do not match data width");
+            }
+
+            this.maskData = (ushort)((bytes[0]) | (bytes[1] << 8));
+            this.desiredData = (ushort)((bytes[2]) | (bytes[3] << 8));
+        }
+
+        public ushort DesiredData {
+            get {
+                return desiredData;
+            }
+            set {
+                desiredData = value;
+            }
+        }
+
+        public ushort MaskData {
+            get {
+                return maskData;
+            }
+            set {
+                maskData = value;
+            }
+        }
+
+        //################################################################################################
+
+    }
+}

@@ -1,0 +1,65 @@
+using System;
+
+namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand {
+    /// <summary>
+    /// Extended-command block read record that holds the data the device is expected to return, at
+    /// most 255 bytes.
+    /// </summary>
+    public class RecordPMBusReadBlockExpectedExtendedCommand : RecordPMBusBaseExtendedCommand {
+
+        private byte[] expectedData;
+
+        //################################################################################################
+
+        protected override string RecordDataToString() {
+            string result = string.Format("{0} | ", base.RecordDataToString());
+            if(expectedData == null) {
+                result += "No Data";
+            } else {
+                result += "Expected Data:";
+                for(int i = 0; i < expectedData.Length; i++) {
+                    result += string.Format(" 0x{0:X2}", expectedData[i]);
+                }
+                result += " ";
+            }
+            return result;
+        }
+
+        //################################################################################################
+
+        protected override byte[] Payload {
+            get {
+                return expectedData;
+            }
+            // Unlike ExpectedData, this setter leaves RecordLength unchanged.
+            set {
+                if(value != null && value.Length > byte.MaxValue) {
+                    throw new ApplicationException("Data exceeds allowable length for record type");
+                }
+                expectedData = value;
+            }
+        }
+
+        public byte[] ExpectedData {
+            get {
+                return expectedData;
+            }
+            set {
+                if(value != null && value.Length > byte.MaxValue) {
+                    throw new ApplicationException("Data exceeds allowable length for record type");
+                }
+                if(value == null) {
+                    // Nine bytes without expected data, one more than the plain block write; 4
+                    // expected bytes give a length of 13.
+                    RecordLength = (ushort)(9);
+                } else {
+                    RecordLength = (ushort)(9 + value.Length);
+                }
+                expectedData = value;
+            }
+        }
+
+        //################################################################################################
+
+    }
+}

@@ -1,0 +1,68 @@
+namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
+{
+	/// <summary>
+	/// Payload is expected word then mask word, each low byte first, but the text prints mask
+	/// before expected.
+	/// </summary>
+	public class RecordPMBusReadWordExpectedMaskNoPECExtendedCommand : RecordPMBusBaseNoPECExtendedCommand
+	{
+		protected override string RecordDataToString()
+		{
+			return string.Format("{0}0x{1:X4}, 0x{2:X4}, ", base.RecordDataToString(), this.maskData, this.expectedData);
+		}
+
+		protected override byte[] Payload
+		{
+			get
+			{
+				// Expected 0x1234 with mask 0x00FF gives { 0x34, 0x12, 0xFF, 0x00 }.
+				return new byte[]
+				{
+					(byte)(this.expectedData & 255),
+					(byte)(this.expectedData >> 8 & 255),
+					(byte)(this.maskData & 255),
+					(byte)(this.maskData >> 8 & 255)
+				};
+			}
+			set
+			{
+				if (value == null || 4 != value.Length)
+				{
+					throw new global::System.ApplicationException("Payload is not specified as expected.");
+				}
+				// Bytes 0-1 make the expected word and bytes 2-3 the mask word, each low byte
+				// first.
+				this.expectedData = (ushort)((int)value[1] << 8 | (int)value[0]);
+				this.maskData = (ushort)((int)value[3] << 8 | (int)value[2]);
+			}
+		}
+
+		public ushort ExpectedData
+		{
+			get
+			{
+				return this.expectedData;
+			}
+			set
+			{
+				this.expectedData = value;
+			}
+		}
+
+		public ushort MaskData
+		{
+			get
+			{
+				return this.maskData;
+			}
+			set
+			{
+				this.maskData = value;
+			}
+		}
+
+		private ushort expectedData;
+
+		private ushort maskData;
+	}
+}

@@ -1,0 +1,91 @@
+using System;
+
+namespace Linear.common.mh.LabInterfaces.Records
+{
+    /// <summary>
+    /// Same as RecordPMBusReadBlockExpected but without the PEC flag, so the block starts at offset
+    /// 7.
+    /// </summary>
+    public class RecordPMBusReadBlockExpectedNoPEC : RecordPMBusBaseNoPEC
+    {
+        private Byte[] expectedData;
+
+        protected override string RecordDataToString()
+        {
+            String data = String.Format("PMBusReadBlockExpected, {0}", base.RecordDataToString());
+
+            if (this.expectedData == null)
+            {
+                data += "expectedData(Null), ";
+            }
+            else
+            {
+                data += "expectedData(";
+                for (int i = 0; i < this.expectedData.Length; ++i)
+                {
+                    // Bytes are joined with no separator between them.
+                    data += String.Format("0x{0:x2}", this.expectedData[i]);
+                }
+
+                data += "), ";
+            }
+
+            return data;
+        }
+
+        protected override byte[] Payload
+        {
+            get
+            {
+                return this.expectedData;
+            }
+
+            // RecordLength is not changed here, unlike in ExpectedData. The 255-byte limit still
+            // applies.
+            set
+            {
+                if (value != null)
+                {
+                    if (value.Length > byte.MaxValue)
+                    {
+                        throw new ApplicationException("Expected data cannot exceed 255 bytes in length.");
+                    }
+                }
+
+                this.expectedData = value;
+            }
+        }
+
+        public byte[] ExpectedData
+        {
+            get
+            {
+                return this.expectedData;
+            }
+
+            set
+            {
+                if (value != null)
+                {
+                    if (value.Length > byte.MaxValue)
+                    {
+                        throw new ApplicationException("Expected data cannot exceed 255 bytes in length.");
+                    }
+                }
+
+                if (value == null)
+                {
+                    // 7 is MyHeaderLength for records with no PEC. A 3-byte block gives a length
+                    // of 10.
+                    this.RecordLength = 7;
+                }
+                else
+                {
+                    this.RecordLength = (UInt16)(7 + value.Length);
+                }
+
+                this.expectedData = value;
+            }
+        }
+    }
+}

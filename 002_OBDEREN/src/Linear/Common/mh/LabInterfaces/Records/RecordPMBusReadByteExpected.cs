@@ -1,0 +1,52 @@
+using System;
+
+namespace Linear.common.mh.LabInterfaces.Records
+{
+    /// <summary>
+    /// The payload is the single byte that the device read is expected to return.
+    /// </summary>
+    public class RecordPMBusReadByteExpected : RecordPMBusBase
+    {
+        private byte expectedData;
+
+        protected override string RecordDataToString()
+        {
+            return String.Format("PMBusReadByteExpected, {0}, expectedData: 0x{1:x2}, ", base.RecordDataToString(), this.expectedData);
+        }
+
+        protected override byte[] Payload
+        {
+            get
+            {
+                return new byte[]
+                {
+                    this.expectedData
+                };
+            }
+
+            set
+            {
+                // The payload must be exactly 1 byte. Any other length, or null, throws.
+                if (value == null || value.Length != 1)
+                {
+                    throw new ApplicationException("Payload is null or invalid length.");
+                }
+
+                this.expectedData = value[0];
+            }
+        }
+
+        public byte ExpectedData
+        {
+            get
+            {
+                return this.expectedData;
+            }
+
+            set
+            {
+                this.expectedData = value;
+            }
+        }
+    }
+}

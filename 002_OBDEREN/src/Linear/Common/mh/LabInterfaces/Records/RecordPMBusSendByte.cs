@@ -1,0 +1,36 @@
+using System;
+using System.Runtime.CompilerServices;
+
+
+namespace Linear.common.mh.LabInterfaces.Records
+{
+    /// <summary>
+    /// Send-byte record. It carries no payload beyond what the base records.
+    /// </summary>
+    public class RecordPMBusSendByte : RecordPMBusBase
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)] 
+        protected override string RecordDataToString()
+        {
+            return string.Format("{0}", base.RecordDataToString());
+        }
+
+
+        protected override byte[] Payload
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)] 
+            get
+            {
+                // Returns null rather than an empty array, so callers must handle a null payload.
+                return null;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)] 
+            set
+            {
+                // Accepts either null or an empty array. Anything with bytes throws.
+                if(value != null && value.Length != 0)
+                    throw new System.ApplicationException("PayloadLength must have length 0!");
+            }
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Runtime.CompilerServices;
+
+
+namespace Linear.common.mh.LabInterfaces.Records
+{
+    /// <summary>
+    /// Send-byte record without packet error checking. It has no payload.
+    /// </summary>
+    public class RecordPMBusSendByteNoPEC : RecordPMBusBaseNoPEC
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)] 
+        protected override string RecordDataToString()
+        {
+            return string.Format("{0}", base.RecordDataToString());
+        }
+
+
+        protected override byte[] Payload
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)] 
+            get
+            {
+                return null;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)] 
+            set
+            {
+                // Both null and zero-length arrays count as an empty payload.
+                if(value != null && value.Length != 0)
+                    throw new System.ApplicationException("PayloadLength must have length 0!");
+            }
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+
+namespace Linear.common.mh.LabInterfaces.Records {
+    /// <summary>
+    /// Block-write record whose data is carried as a byte array of at most 255 bytes.
+    /// </summary>
+    public class RecordPMBusWriteBlock : RecordPMBusBase {
+
+        private byte[] data;
+
+        //################################################################################################
+
+        protected override string RecordDataToString() {
+            string result = string.Format("{0} | ", base.RecordDataToString());
+            if(data == null) {
+                result += "No Data";
+            } else {
+                result += "Data:";
+                for(int i = 0; i < data.Length; i++) {
+                    result += string.Format(" 0x{0:X2}", data[i]);
+                }
+                result += " ";
+            }
+            return result;
+        }
+
+        //################################################################################################
+
+        protected override byte[] Payload {
+            get {
+                return data;
+            }
+            set {
+                if(value != null && value.Length > byte.MaxValue) {
+                    throw new ApplicationException("Data exceeds allowable length for record type");
+                }
+                data = value;
+            }
+        }
+
+        public byte[] Data {
+            get {
+                return data;
+            }
+            set {
+                if(value != null && value.Length > byte.MaxValue) {
+                    throw new ApplicationException("Data exceeds allowable length for record type");
+                }
+                if(value == null) {
+                    // Eight bytes without data; 3 data bytes give a length of 11.
+                    RecordLength = (ushort)(8);
+                } else {
+                    RecordLength = (ushort)(8 + value.Length);
+                }
+                data = value;
+            }
+        }
+
+        //################################################################################################
+
+    }
+}

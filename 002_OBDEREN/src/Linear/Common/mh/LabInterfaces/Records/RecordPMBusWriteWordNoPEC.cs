@@ -1,0 +1,48 @@
+using System;
+
+namespace Linear.common.mh.LabInterfaces.Records {
+    /// <summary>
+    /// Word-write record without error checking, carrying one 16-bit value sent low byte first.
+    /// </summary>
+    public class RecordPMBusWriteWordNoPEC : RecordPMBusBaseNoPEC {
+
+        private ushort data;
+
+        //################################################################################################
+
+        protected override string RecordDataToString() {
+            // The label reads Byte, but the value printed is the full 16-bit word.
+            return string.Format("{0} | Byte: 0x{1:X4}", base.RecordDataToString(), data);
+        }
+
+        //################################################################################################
+
+        protected override byte[] Payload {
+            get {
+                return new byte[] {
+                       (byte)(data & 0xFF),
+                       (byte)((data >> 8) & 0xFF)
+                };
+            }
+            set {
+                if(value == null || value.Length != 2) {
+                    throw new ApplicationException("Data bytes do not match data width");
+                }
+                // Bytes 0x34 0x12 give 0x1234.
+                data = (ushort)((value[1] << 8) | value[0]);
+            }
+        }
+
+        public ushort Data {
+            get {
+                return data;
+            }
+            set {
+                data = value;
+            }
+        }
+
+        //################################################################################################
+
+    }
+}

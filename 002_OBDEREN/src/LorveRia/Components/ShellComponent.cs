@@ -1,0 +1,12 @@
+namespace LorveRia.Components
+{
+  /// <summary>
+  /// Holds no members beyond an empty public constructor.
+  /// </summary>
+  internal class ShellComponent
+  {
+    public ShellComponent()
+    {
+    }
+  }
+}

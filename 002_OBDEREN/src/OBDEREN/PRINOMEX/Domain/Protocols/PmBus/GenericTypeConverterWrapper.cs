@@ -1,0 +1,24 @@
+using System.ComponentModel;
+
+
+using Plossum.UndoRedo;
+
+using VisualHint.SmartPropertyGrid;
+
+using Linear.LtAardvark;
+
+namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
+{
+	/// <summary>
+	/// Restricts T to TypeConverter types; the class holds no state of its own.
+	/// </summary>
+	public class GenericTypeConverterWrapper<T> where T : TypeConverter
+	{
+		#region Constructors
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public GenericTypeConverterWrapper()
+		{
+		}
+		#endregion
+	}
+}

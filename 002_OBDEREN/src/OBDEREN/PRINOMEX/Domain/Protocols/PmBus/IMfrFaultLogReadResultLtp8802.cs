@@ -1,0 +1,10 @@
+namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
+{
+    public interface IMfrFaultLogReadResultLtp8802: IMfrFaultLogReadResult
+    {
+        /// <summary>
+        /// The log is a flat list of records, with no preamble or loop position.
+        /// </summary>
+        FaultLogRecordLtp8802[] Records { get; }
+    }
+}

@@ -1,0 +1,36 @@
+using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
+using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
+using OBDEREN.PRINOMEX.Workspace;
+
+namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
+    using CClearInfo = ClearableInfo;
+    using cltCmd = CltPmbusCommand;
+    using eClear = eClearMethod;
+
+    /// <summary>
+    /// Extends the Max16545 command set with two extra commands.
+    /// </summary>
+    public class Max16550Commands : Max16545Commands {
+        private static Max16550Commands _instance;
+
+        static Max16550Commands() {
+            _instance = new Max16550Commands();
+        }
+
+        public static new Max16550Commands Instance {
+            get { return _instance; }
+        }
+
+        protected Max16550Commands()
+            : base() {
+        }
+
+        protected override void addCommands() {
+            // The base commands are added first, and the two extras follow at the end of the list.
+            base.addCommands();
+
+            _commands.Add(cltCmd.MFR_DATE_MAXIM);
+            _commands.Add(cltCmd.PEAK_VOUT_MAX165XX);
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System.ComponentModel;
+using OBDEREN.PRINOMEX.PlugIns.DeviceTypes.https___www_linear_com_PMBusAppNotes.MFR_Specific.Obderen4215;
+using OBDEREN.PRINOMEX.Domain.Protocols.Root;
+using OBDEREN.PRINOMEX.Database;
+using OBDEREN.PRINOMEX.PlugIns.DeviceTypes.https___www_linear_com_PMBusAppNotes.MFR_Specific;
+using VisualHint.SmartPropertyGrid;
+using OBDEREN.PRINOMEX.PropertyStuff;
+using LorveRia.OBDEREN.PRINOMEX.Comm;
+using Linear.Common.Utilities;
+
+namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
+{ 
+	/// <summary>
+	/// Same decode as the SENSE_E view but with the SOURCE_F coefficients. AdcVoltage is hidden
+	/// from the grid and appears through ValueString.
+	/// </summary>
+	[TypeConverter(typeof(HexFieldsByteRegConverter))]
+	public class Obderen4215SourceFRegModel:RegisterModelBase
+	{
+		[SortedProperty(2)]
+		[PropertyDisable]
+		[Browsable(false)]
+		public double AdcVoltage
+		{
+			get
+			{
+				return directConvert(_fvp.CurrentValue.RawUShortVal, QuanelinPmbusCommand.Coefficients.Obderen4215.SOURCE_F);
+			}
+		}
+		public override string ValueString
+		{
+			get
+			{
+				return string.Format(NumUtil.FormatNum(AdcVoltage, 3, "V, ", false), new object[0]);
+			}
+		}
+		/// <summary>
+		/// Direct format: X = (Y·10^-R − B) / M. With M = 4, B = 0, R = −1, a raw 20 gives 20·10 /
+		/// 4 = 50.
+		/// </summary>
+		private double directConvert(ushort val, QuanelinPmbusCommand.DirectCoefficients coef)
+		{
+			return QuanelinDirectModeConverter.DirectConvertToFloat(val, coef.M, coef.B, coef.R, coef.TwosComp);
+		}
+	}
+}

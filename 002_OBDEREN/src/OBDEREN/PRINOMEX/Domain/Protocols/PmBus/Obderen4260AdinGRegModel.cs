@@ -1,0 +1,45 @@
+using System.ComponentModel;
+using LorveRia.OBDEREN.PRINOMEX.Comm;
+using Linear.Common.Utilities;
+using OBDEREN.PRINOMEX.PropertyStuff;
+using OBDEREN.PRINOMEX.Plugin;
+using OBDEREN.PRINOMEX.Domain.Protocols.Root;
+using OBDEREN.PRINOMEX.Database;
+using VisualHint.SmartPropertyGrid;
+using OBDEREN.PRINOMEX.PlugIns.DeviceTypes.https___www_linear_com_PMBusAppNotes.MFR_Specific.Obderen4260;
+
+namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
+{ 
+	/// <summary>
+	/// ADIN_G ADC view of the 4260. The voltage is hidden from the grid and shown through
+	/// ValueString.
+	/// </summary>
+	[TypeConverter(typeof(HexFieldsByteRegConverter))]
+	public class Obderen4260AdinGRegModel:RegisterModelBase
+	{
+		[Browsable(false)]
+		[SortedProperty(2)]
+		[PropertyDisable]
+		public double AdcVoltage
+		{
+			get
+			{
+				return directConvert(_fvp.CurrentValue.RawUShortVal, QuanelinPmbusCommand.Coefficients.Obderen4260.ADIN_G);
+			}
+		}
+		public override string ValueString
+		{
+			get
+			{
+				return string.Format(NumUtil.FormatNum(AdcVoltage, 3, "V, ", false), new object[0]);
+			}
+		}
+		/// <summary>
+		/// Direct format: X = (Y·10^-R − B) / M. With M = 2, B = 0, R = 0, a raw 100 gives 50.
+		/// </summary>
+		private double directConvert(ushort val, QuanelinPmbusCommand.DirectCoefficients coef)
+		{
+			return QuanelinDirectModeConverter.DirectConvertToFloat(val, coef.M, coef.B, coef.R, coef.TwosComp);
+		}
+	}
+}

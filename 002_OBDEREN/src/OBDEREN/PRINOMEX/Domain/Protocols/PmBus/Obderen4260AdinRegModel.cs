@@ -1,0 +1,50 @@
+using System.ComponentModel;
+using OBDEREN.PRINOMEX.PlugIns.DeviceTypes.https___www_linear_com_PMBusAppNotes.MFR_Specific.Obderen4215;
+using LorveRia.OBDEREN.PRINOMEX.Comm;
+using Linear.Common.Utilities;
+using OBDEREN.PRINOMEX.PropertyStuff;
+using OBDEREN.PRINOMEX.Plugin;
+using OBDEREN.PRINOMEX.Domain.Protocols.Root;
+using OBDEREN.PRINOMEX.Database;
+using OBDEREN.PRINOMEX.PlugIns.DeviceTypes.https___www_linear_com_PMBusAppNotes.MFR_Specific;
+using VisualHint.SmartPropertyGrid;
+using OBDEREN.PRINOMEX.PlugIns.DeviceTypes.https___www_linear_com_PMBusAppNotes.MFR_Specific.Obderen4260;
+
+namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
+{
+	/// <summary>
+	/// Unlike the AdinG view, the converted value has no Browsable(false), so it appears as its own
+	/// grid row.
+	/// </summary>
+	[TypeConverter(typeof(HexFieldsByteRegConverter))]
+	public class Obderen4260AdinRegModel:RegisterModelBase
+	{
+		/// <summary>
+		/// Uses the same ADIN_G coefficients as Obderen4260AdinGRegModel, so equal raw words give
+		/// equal readings in both views.
+		/// </summary>
+		[SortedProperty(2)]
+		[PropertyDisable]
+		public double ADC_READING
+		{
+			get
+			{
+				return directConvert(_fvp.CurrentValue.RawUShortVal, QuanelinPmbusCommand.Coefficients.Obderen4260.ADIN_G);
+			}
+		}
+		public override string ValueString
+		{
+			get
+			{
+				return string.Format("{0} (Ldo{0}{1}{0})<now>", new object[0]);
+			}
+		}
+		/// <summary>
+		/// Direct format: X = (Y·10^-R − B) / M. With M = 4, B = 0, R = −1, a raw 20 gives 50.
+		/// </summary>
+		private double directConvert(ushort val, QuanelinPmbusCommand.DirectCoefficients coef)
+		{
+			return QuanelinDirectModeConverter.DirectConvertToFloat(val, coef.M, coef.B, coef.R, coef.TwosComp);
+		}
+	}
+}

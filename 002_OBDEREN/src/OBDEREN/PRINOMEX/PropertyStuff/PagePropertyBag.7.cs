@@ -1,0 +1,417 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Text;
+using Linear.Common.Interfaces;
+using Linear.Common.ProjectConfig.V3;
+using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
+
+
+namespace OBDEREN.PRINOMEX.PropertyStuff
+{
+	public partial class PagePropertyBag : PropertyBag, FieldValuePair.IWorkingModes, IVoutExponent, IChipInfo, ICommandPlusCapability, FieldValuePair.IIOutInfo
+	{
+		/// <summary>
+		/// Lists the saved register values that differ from this page's settings. Each entry pairs
+		/// the live field with a copy that holds the register value, so the page's own values are
+		/// never overwritten.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public List<FieldValueCompare> VerifyPagedValues(RegValue[] regValues)
+		{
+			List<FieldValueCompare> list = new List<FieldValueCompare>();
+			List<FieldValuePair> list2 = new List<FieldValuePair>();
+			List<FieldValuePair> list3 = new List<FieldValuePair>();
+			// Only persistent, paged, writable and verifiable fields are compared. list2 holds the
+			// live fields and list3 holds copies at the same indexes.
+			foreach (FieldValuePair fieldValuePair in this.mFieldValues.Values)
+			{
+				if (!fieldValuePair.IsMomentary && !fieldValuePair.PmbusCommand.Global && !fieldValuePair.IsStatus && !fieldValuePair.IsReadOnly && !fieldValuePair.DoNotVerify)
+				{
+					list2.Add(fieldValuePair);
+					list3.Add(fieldValuePair.Copy());
+				}
+			}
+			// num indexes list2 and list3 together. It must rise once for every element, skipped
+			// ones included, or the copies get out of step with their fields.
+			int num = 0;
+			foreach (FieldValuePair fieldValuePair2 in list2)
+			{
+				// A DAC register whose DAC is disconnected or left at the default mode is not
+				// compared. num still advances before the continue.
+				if (fieldValuePair2.PmbusCommand.Equals(CltPmbusCommand.MFR_DAC_OBDEREN) && (fieldValuePair2.WorkingModes.DacMode == CltObderen2978MfrConfigDataValue.eDacMode.DacDisconnected || fieldValuePair2.WorkingModes.DacMode == default(CltObderen2978MfrConfigDataValue.eDacMode)))
+				{
+					num++;
+					continue;
+				}
+				ushort command = list2[num].PmbusCommand.Command;
+				RegValue regValue = this.getRegValue(regValues, command);
+				if (fieldValuePair2.DataType == PmBusDataValue.eDataType.String)
+				{
+					if (!regValue.StringValue.Equals(fieldValuePair2.CurrentValue.StringValue))
+					{
+						list3[num].CurrentValue.StringValue = regValue.StringValue;
+						list.Add(new FieldValueCompare(fieldValuePair2, list3[num].CurrentValue));
+					}
+				}
+				else if (fieldValuePair2.PmbusCommand.NumDataBytes > 8)
+				{
+					// Formats the block as two lowercase hex digits per byte so it can be compared
+					// with HexValueString. For example, bytes 0x1A and 0x05 give "1a05".
+					StringBuilder stringBuilder = new StringBuilder();
+					foreach (byte b in regValue.ByteArray)
+					{
+						stringBuilder.AppendFormat("{0:x2}", b);
+					}
+					if (stringBuilder.ToString() != fieldValuePair2.CurrentValue.HexValueString)
+					{
+						list3[num].CurrentValue.ByteBlockValue = regValue.ByteArray;
+						list.Add(new FieldValueCompare(fieldValuePair2, list3[num].CurrentValue));
+					}
+				}
+				else if (regValue != null)
+				{
+					// Only the bits set in the verification mask count. With mask 0x00FF, register
+					// 0x1234 and setting 0x5634 match, because both low bytes are 0x34.
+					ulong value = regValue.Value;
+					ulong rawULongVal = fieldValuePair2.CurrentValue.RawULongVal;
+					ulong verificationMask = fieldValuePair2.VerificationMask;
+					if ((value & verificationMask) != (rawULongVal & verificationMask))
+					{
+						list3[num].CurrentValue.RawULongVal = regValue.Value;
+						list.Add(new FieldValueCompare(fieldValuePair2, list3[num].CurrentValue));
+					}
+				}
+				num++;
+			}
+			return list;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void WritePagedToDevice()
+		{
+			this.WritePagedToDevice(true);
+		}
+
+		/// <summary>
+		/// Writes run in a fixed order: the first-to-write names, then the output voltage change,
+		/// then every other field, then the last-to-write names. A single filter GO command follows
+		/// if any written command needs one.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void WritePagedToDevice(bool waitVOut)
+		{
+			// Writing can change the chip's state, so the cached status is marked unknown.
+			this._statusIsKnown = false;
+			// The member ordering lists are copied, so the range-change handlers can add names for
+			// this call without changing the stored order.
+			List<string> list = new List<string>();
+			list.AddRange(this.mFirstToWrite);
+			List<string> list2 = new List<string>();
+			list2.AddRange(this.mLastToWrite);
+			bool flag = false;
+			if (this._chipInfo.Is388x)
+			{
+				// When this handler sets flag, it has already dealt with the output voltage, so
+				// the separate change step below is skipped.
+				this.mHandleVoutRangeChange(list, list2, waitVOut, ref flag);
+			}
+			if (this._chipInfo.MfrType == eMfrType.Obderen3888_1)
+			{
+				this.mHandle3888_1ScaleLoopChange(list, list2, waitVOut);
+			}
+			foreach (string text in list)
+			{
+				FieldValuePair fvp;
+				if (this.mFieldValues.TryGetValue(text, out fvp))
+				{
+					this.writeIfPaged(fvp);
+				}
+			}
+			if (!flag)
+			{
+				this.mHandleVOutChange(waitVOut);
+			}
+			bool flag2 = false;
+			foreach (FieldValuePair fieldValuePair in this.mFieldValues.Values)
+			{
+				string name = fieldValuePair.FieldInformation.Name;
+				// Names in either ordering list are written in their own pass, so they are skipped
+				// here to avoid writing them twice.
+				if (!list.Contains(name) && !list2.Contains(name))
+				{
+					this.writeIfPaged(fieldValuePair);
+				}
+				if (this.needsFilterGo(fieldValuePair.PmbusCommand))
+				{
+					flag2 = true;
+				}
+			}
+			foreach (string text2 in list2)
+			{
+				FieldValuePair fvp2;
+				if (this.mFieldValues.TryGetValue(text2, out fvp2))
+				{
+					this.writeIfPaged(fvp2);
+				}
+			}
+			// The GO command is sent once, after all writes, and only when the page actually has
+			// that command.
+			if (flag2 && this.mFieldValues.ContainsKey(CltPmbusCommand.MFR_GO_CMD_LTP88XX.Name))
+			{
+				this._page.Transport.SmBusTransport.WriteByte(this._page.Address, CltPmbusCommand.MFR_GO_CMD_LTP88XX, byte.MaxValue);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddIOutScaleValue(FieldValuePair fvp)
+		{
+			this._ioutScaleValue = fvp;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddVoutValue(FieldValuePair fvp)
+		{
+			this._voutValue = fvp;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddVoutMode(FieldValuePair fvp)
+		{
+			this._voutModeValue = fvp;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddMfrConfig(FieldValuePair fvp)
+		{
+			this._mfrConfigValue = fvp;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddMfrPwmModeFenvanix(FieldValuePair fvp)
+		{
+			this._mfrPwmModeValueFenvanix = fvp;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddMfrPwmModeObderen3886(FieldValuePair fvp)
+		{
+			this._mfrPwmModeValueObderen3886 = fvp;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddMfrPwmModeLt717x(FieldValuePair fvp)
+		{
+			this._mfrPwmModeValueLt717x = fvp;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddMfrPwmModeObderen7182(FieldValuePair fvp)
+		{
+			this._mfrPwmModeValueObderen7182 = fvp;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddMfrPwmModeObderen7880(FieldValuePair fvp)
+		{
+			this._mfrPwmModeValueObderen7880 = fvp;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddMfrPwmModeObderen3889(FieldValuePair fvp)
+		{
+			this._mfrPwmModeValueObderen3889 = fvp;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddMfrPwmModeObderen3888(FieldValuePair fvp)
+		{
+			this._mfrPwmModeValueObderen3888 = fvp;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddMfrPwmModeObderen3888_1(FieldValuePair fvp)
+		{
+			this._mfrPwmModeValueObderen3888_1 = fvp;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddMfrPwmModeObderen3882_1(FieldValuePair fvp)
+		{
+			this._mfrPwmModeValueObderen3882_1 = fvp;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddMfrPwmModeObderen3884(FieldValuePair fvp)
+		{
+			this._mfrPwmModeValueObderen3884 = fvp;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddMfrPwmModeObderen3887(FieldValuePair fvp)
+		{
+			this._mfrPwmModeValueObderen3887 = fvp;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddMfrPwmModeLtm4676(FieldValuePair fvp)
+		{
+			this._mfrPwmModeValueLtm4676 = fvp;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddMfrPwmModeObderen3882(FieldValuePair fvp)
+		{
+			this._mfrPwmModeValueObderen3882 = fvp;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddMfrPwmModeObderen3883(FieldValuePair fvp)
+		{
+			this._mfrPwmModeValueObderen3883 = fvp;
+		}
+
+		/// <summary>
+		/// Reports whether the output is on, based on the cached status registers, which are not
+		/// reread here. The register and bit used depend on the chip type.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public bool IsOutputEnabled()
+		{
+			// Standard PMBus devices and the listed types are read from the OFF bit of STATUS_BYTE
+			// in the else branch. All other types are handled inside this block.
+			if (!this._chipInfo.IsStandardPmbusDevice && this._chipInfo.MfrType != eMfrType.Obderen7106 && this._chipInfo.MfrType != eMfrType.Ltm4710 && this._chipInfo.MfrType != eMfrType.Obderen7842 && this._chipInfo.MfrType != eMfrType.Obderen4287 && this._chipInfo.MfrType != eMfrType.Obderen4286 && this._chipInfo.MfrType != eMfrType.LT4201 && this._chipInfo.MfrType != eMfrType.Lt3074 && this._chipInfo.MfrType != eMfrType.Max20860A && this._chipInfo.MfrType != eMfrType.Max20860B && this._chipInfo.MfrType != eMfrType.Max16550 && this._chipInfo.MfrType != eMfrType.Max16551 && this._chipInfo.MfrType != eMfrType.Max16545 && this._chipInfo.MfrType != eMfrType.Max17616 && this._chipInfo.MfrType != eMfrType.Max17616A && !this.IsADM127x)
+			{
+				if (this._chipInfo.MfrType == eMfrType.Obderen3815 || this._chipInfo.MfrType == eMfrType.Obderen7131 || this._chipInfo.MfrType == eMfrType.Obderen7131_1 || this._chipInfo.MfrType == eMfrType.Ltm4698 || this._chipInfo.MfrType == eMfrType.Obderen7841 || this._chipInfo.MfrType == eMfrType.Lt8665S)
+				{
+					return !StatusWord.Create(this.mFieldValues[CltPmbusCommand.STATUS_WORD.Name].CurrentValue.WordValue.EntireWord).Off;
+				}
+				if (this._chipInfo.Is293xDevice)
+				{
+					return false;
+				}
+				if (this._chipInfo.Is2937)
+				{
+					return false;
+				}
+				if (this._chipInfo.MfrType == eMfrType.Obderen4282 || this._chipInfo.MfrType == eMfrType.Obderen4281)
+				{
+					// Bit 15 (0x8000) of this status word means the output is on.
+					return (this.mFieldValues[CltPmbusCommand.STATUS_OBDEREN4281__SLASH__2.Name].CurrentValue.WordValue.EntireWord & 32768) != 0;
+				}
+				if (this._chipInfo.Is4283_or_4)
+				{
+					// Bit 7 (0x80) of this status byte means the output is on.
+					return (this.mFieldValues[CltPmbusCommand.SYSTEM_STATUS_OBDEREN4283__SLASH__4.Name].CurrentValue.ByteValue & 128) != 0;
+				}
+				if (this._chipInfo.MfrType == eMfrType.Obderen4260 || this._chipInfo.MfrType == eMfrType.Obderen4215 || this._chipInfo.MfrType == eMfrType.Obderen4280)
+				{
+					return (this.GetFieldValue((int)CltPmbusCommand.STATUS_C_OBDEREN4215.Command).CurrentValue.ByteValue & 128) != 0;
+				}
+				// Only Obderen4261 is read from its STATUS_A register, bit 7. Every other type
+				// that reaches this line reports true.
+				return this._chipInfo.MfrType != eMfrType.Obderen4261 || (this.GetFieldValue((int)CltPmbusCommand.STATUS_A_OBDEREN4261.Command).CurrentValue.ByteValue & 128) != 0;
+			}
+			else
+			{
+				return !StatusByte.Create(this.GetFieldValue((int)CltPmbusCommand.STATUS_BYTE.CommandByte).CurrentValue.ByteValue).Off;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void InvalidateStatus()
+		{
+			this._statusIsKnown = false;
+		}
+
+		/// <summary>
+		/// Reads the RegModel property "realWorldValue" through reflection and converts it to
+		/// float. Returns false, leaving floatValue unchanged, when fvp, the model or the property
+		/// is null, or the value is not IConvertible. Any exception also gives false.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private bool getRegModelRealWorldValue(FieldValuePair fvp, ref float floatValue)
+		{
+			bool result;
+			try
+			{
+				if (fvp != null && fvp.RegModel != null)
+				{
+					PropertyInfo property = fvp.RegModel.GetType().GetProperty("realWorldValue");
+					if (property != null)
+					{
+						object value = property.GetValue(fvp.RegModel);
+						if (value != null && value is IConvertible)
+						{
+							floatValue = (float)((IConvertible)value).ToDouble(null);
+							result = true;
+						}
+						else
+						{
+							result = false;
+						}
+					}
+					else
+					{
+						result = false;
+					}
+				}
+				else
+				{
+					result = false;
+				}
+			}
+			catch
+			{
+				result = false;
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Sets the RegModel property "realWorldValue" through reflection. Returns false when fvp,
+		/// the model or the property is null, or when setting throws, for example because the
+		/// property type does not accept a float.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private bool setRegModelRealWorldValue(FieldValuePair fvp, float floatValue)
+		{
+			bool result;
+			try
+			{
+				if (fvp != null && fvp.RegModel != null)
+				{
+					PropertyInfo property = fvp.RegModel.GetType().GetProperty("realWorldValue");
+					if (property != null)
+					{
+						property.SetValue(fvp.RegModel, floatValue);
+						result = true;
+					}
+					else
+					{
+						result = false;
+					}
+				}
+				else
+				{
+					result = false;
+				}
+			}
+			catch
+			{
+				result = false;
+			}
+			return result;
+		}
+
+		public DateTime WhenGlobalTelemetryRead
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return this._whenGlobalTelemetryRead;
+			}
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using Prodige.Drawing;
+using System.Windows.Forms;
+
+namespace OBDEREN.PRINOMEX.UserInterface.Controls
+{
+    public partial class PopupChannelDebugMenu
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Prodige.Drawing;
+
+namespace OBDEREN.PRINOMEX.UserInterface.Controls
+{
+    public partial class PopupRailStatusSummary
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace OBDEREN.PRINOMEX.UserInterface.Controls
+{
+    public partial class PopupTest
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using OBDEREN.PRINOMEX.UserInterface.Plotting;
+
+namespace OBDEREN.PRINOMEX.UserInterface
+{
+    /// <summary>
+    /// User preference view; ConstantlyPingDevices controls whether devices are polled even when
+    /// idle.
+    /// </summary>
+    public interface IAppPreferencesView
+    {
+        bool ConstantlyPingDevices { get; set; }
+    }
+}

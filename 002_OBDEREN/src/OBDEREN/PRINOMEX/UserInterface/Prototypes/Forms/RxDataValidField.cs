@@ -1,0 +1,13 @@
+namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
+{
+    [DisplayFieldNum(10)]
+    public class RxDataValidField : ProtocolDecodeFieldBase
+    {
+        public override string FriendlyValue(ushort value)
+        {
+            // 0 prints as valid, yet RxFrame treats 1 as the set state in its filter and summary.
+            return string.Format("Data {0}", (value == 0 ? "valid" : "invalid"));
+        }
+
+    }
+}

@@ -1,0 +1,19 @@
+namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
+{
+    /// <summary>
+    /// AdcPol field struct - is part of the data field that follows an address of w3_adcctl.
+    /// </summary>
+    public class W3ADCCtl_AdcPolField : ProtocolDecodeFieldBase
+    {
+        /// <summary>
+        /// see base.
+        /// </summary>
+        /// <param name="value"></param>
+        /// <returns></returns>
+        public override string FriendlyValue(ushort value)
+        {
+            // Printed as the plain number with no lookup.
+            return value.ToString();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
+using OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls;
+using OBDEREN.PRINOMEX.UserInterface.Prototypes.Models;
+
+namespace OBDEREN.PRINOMEX.UserInterface.Suites
+{
+    /// <summary>
+    /// Register view that shows fault logs.
+    /// </summary>
+    public interface IFaultLogRegisterView : IRegisterView
+    {
+        void DisplayFaultLogs();
+    }
+}

@@ -1,0 +1,11 @@
+namespace OBDEREN.PRINOMEX.Workspace
+{
+    /// <summary>
+    /// On-disk encodings a project can use.
+    /// </summary>
+    public enum StorageFormat
+    {
+        Binary,
+        Xml
+    };
+}

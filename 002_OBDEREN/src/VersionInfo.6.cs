@@ -1,0 +1,9 @@
+/// <summary>
+/// Release version and company strings shared across the program.
+/// </summary>
+public class VersionInfo
+{
+    public const string REVISION = "1.14.0.0";
+    public const string COMPANY_NAME = "Example Corp";
+    public const string COPYRIGHT = "Copyright © 2007-2024 Example Corp";
+}

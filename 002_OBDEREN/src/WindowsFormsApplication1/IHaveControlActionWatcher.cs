@@ -1,0 +1,12 @@
+using OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
+
+namespace WindowsFormsApplication1
+{
+    /// <summary>
+    /// Exposes the watcher for a control. Whether it may be null is not defined here.
+    /// </summary>
+    public interface IHaveControlActionWatcher
+    {
+        IControlActionWatcher Watcher { get; }
+    }
+}

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using mh=Linear.common.mh.Headers;
-using mp = Linear.common.mh.PlugIn;
 
 public class ml
 {

@@ -1,6 +1,5 @@
 using System.Timers;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.Providers;
 using Linear.Common.Interfaces;
 
 namespace PRINOMEX.Engine

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using Linear.Utilities;
 
 namespace Linear.Common.NumericalLib
 {

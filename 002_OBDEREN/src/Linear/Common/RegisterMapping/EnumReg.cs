@@ -1,5 +1,4 @@
 using System;
-using Linear.Common.IO;
 using Linear.Common.Interfaces;
 using Linear.Common.Interfaces.Dut;
 

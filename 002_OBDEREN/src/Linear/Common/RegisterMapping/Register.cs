@@ -1,4 +1,3 @@
-using Linear.Common.IO;
 using Linear.Common.Interfaces;
 using Linear.Common.Interfaces.Dut;
 

@@ -1,4 +1,3 @@
-using Linear.Common.IO;
 
 namespace Linear.Common.RegisterMapping
 {

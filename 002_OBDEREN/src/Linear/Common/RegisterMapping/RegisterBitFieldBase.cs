@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Linear.Common.IO;
 
 namespace Linear.Common.RegisterMapping
 {

@@ -1,4 +1,3 @@
-using OBDEREN.PRINOMEX.UserInterface.Plotting;
 
 namespace OBDEREN.PRINOMEX.UserInterface
 {

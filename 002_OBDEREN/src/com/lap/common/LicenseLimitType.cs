@@ -1,6 +1,3 @@
-using com.lap.util;
-using OBDEREN.PRINOMEX.Classes;
-using OBDEREN.PRINOMEX.Classes.Diagnostics;
 
 namespace com.lap.common
 {

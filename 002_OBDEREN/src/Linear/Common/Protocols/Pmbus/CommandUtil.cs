@@ -1,4 +1,3 @@
-using Linear.Plugin;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;

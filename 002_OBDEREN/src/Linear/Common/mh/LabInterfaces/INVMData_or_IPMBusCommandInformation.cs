@@ -1,5 +1,4 @@
 using System;
-using Linear.ixteno.obderen6802.wrapper;
 
 namespace Linear.common.mh.LabInterfaces
 {

@@ -1,4 +1,3 @@
-using Linear.ixteno.obderen6802.wrapper;
 
 namespace Linear.common.mh.LabInterfaces
 {

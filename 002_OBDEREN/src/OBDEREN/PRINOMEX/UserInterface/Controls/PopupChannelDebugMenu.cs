@@ -1,4 +1,3 @@
-using Prodige.Drawing;
 using System.Windows.Forms;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls

@@ -1,6 +1,4 @@
-using Prodige.Drawing;
 using System.Windows.Forms;
-using PmSharp;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

@@ -1,4 +1,3 @@
-using Prodige.Drawing;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

@@ -1,9 +1,6 @@
 using System.Windows.Forms;
 
-using OBDEREN.PMBus;
-using OBDEREN.PRINOMEX.Application;
 using Linear.Common.Widgets;
-using AdvancedTreeView;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

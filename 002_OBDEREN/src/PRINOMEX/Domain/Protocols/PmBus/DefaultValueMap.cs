@@ -1,8 +1,5 @@
 using System.Runtime.CompilerServices;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Domain.Family.Pmbus;
-using OBDEREN.PRINOMEX.Domain.Family.PowerManager;
-using OBDEREN.PRINOMEX.Workspace.Families;
 
 namespace PRINOMEX.Domain.Protocols.PmBus
 {

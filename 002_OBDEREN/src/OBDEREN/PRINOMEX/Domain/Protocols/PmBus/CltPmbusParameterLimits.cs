@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using VisualHint.SmartPropertyGrid;
 using Linear.Common.PmbusNumLib;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

@@ -1,11 +1,8 @@
 using System.ComponentModel;
 
 
-using Plossum.UndoRedo;
 
-using VisualHint.SmartPropertyGrid;
 
-using Linear.LtAardvark;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

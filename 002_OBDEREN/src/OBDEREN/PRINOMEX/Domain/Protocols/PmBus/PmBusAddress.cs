@@ -1,4 +1,3 @@
-using Linduino;
 using System;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 

@@ -1,6 +1,5 @@
 using OBDEREN.PRINOMEX.PropertyStuff;
 using System.ComponentModel;
-using VisualHint.SmartPropertyGrid;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Management;
 using System.Net.NetworkInformation;
-using Linear.Common.Hardware.Ftd.USBDriver;
+using static Linear.Common.Hardware.Ftd.USBDriver;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard
 {

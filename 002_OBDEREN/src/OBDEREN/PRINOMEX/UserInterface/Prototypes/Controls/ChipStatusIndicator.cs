@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using OBDEREN.Util;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls {
 	public class ChipStatusIndicator {

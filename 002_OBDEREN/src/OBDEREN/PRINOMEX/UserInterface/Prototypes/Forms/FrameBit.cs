@@ -1,4 +1,3 @@
-using Prodige.Dds.Driver;
 namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
 {
     /// <summary>

@@ -32,7 +32,7 @@ namespace VisualHint.SmartPropertyGrid
     }
 
     /// <summary>Names the feel (in-place editor) of a property: "checkbox", "radiobutton", "list", "trackbar", ...</summary>
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = false, Inherited = true)]
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = true)]
     public class PropertyFeelAttribute : Attribute
     {
         public PropertyFeelAttribute(string feelName)

@@ -13,17 +13,17 @@ using System.Windows.Forms;
 
 namespace VisualHint.SmartPropertyGrid
 {
-    public enum HitTests
-    {
-        None,
-        Label,
-        Value,
-        PlusMinusSign,
-        Comments,
-    }
-
     public class PropertyGrid : UserControl
     {
+        public enum HitTests
+        {
+            None,
+            Label,
+            Value,
+            PlusMinusSign,
+            Comments,
+        }
+
         public enum DisableModes
         {
             NoValueSelection,

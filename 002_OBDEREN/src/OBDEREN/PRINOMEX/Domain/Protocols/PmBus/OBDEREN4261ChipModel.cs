@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using OBDEREN.PRINOMEX.PropertyStuff;
+using VisualHint.SmartPropertyGrid;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -16,9 +16,6 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     using PDISABLE = VisualHint.SmartPropertyGrid.PropertyDisableAttribute;
     using BFEEL = VisualHint.SmartPropertyGrid.PropertyFeelAttribute;
     using CBLOOKDISP = VisualHint.SmartPropertyGrid.PropertyValueDisplayedAsAttribute;
-    using LUCUST = VisualHint.SmartPropertyGrid.CustomLookAttribute;
-    using CMASK = VisualHint.SmartPropertyGrid.CheckboxMaskPropertyAttribute;
-    using PVAL = VisualHint.SmartPropertyGrid.PropertyValueAttribute;
     [TYPECONV(typeof(HexFieldsRegConverter))]
     /// <summary>
     /// deals with PmbusDefs to produce more user friendly values to display

@@ -17,7 +17,7 @@ using OBDEREN.PRINOMEX.UserInterface.Prototypes;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
 {
-	public partial class CltLowLevelPropertyGrid : PropertyGrid
+	public partial class CltLowLevelPropertyGrid : VisualHint.SmartPropertyGrid.PropertyGrid
 	{
 		/// <summary>
 		/// Runs on the key-watcher's thread, so the Ctrl+A handling is queued onto the shell's UI

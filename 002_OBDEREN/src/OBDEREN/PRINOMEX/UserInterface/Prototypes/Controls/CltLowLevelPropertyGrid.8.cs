@@ -2,7 +2,6 @@ using System;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using PRINOMEX.PropertyStuff;
 using VisualHint.SmartPropertyGrid;
-using DialogResult = VisualHint.SmartPropertyGrid.DialogResult;
 using PropertyEnumerator = VisualHint.SmartPropertyGrid.PropertyEnumerator;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls

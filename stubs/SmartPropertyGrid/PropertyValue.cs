@@ -226,6 +226,12 @@ namespace VisualHint.SmartPropertyGrid
             return new TypeDescriptorContext(this);
         }
 
+        /// <summary>The context of the value as seen from the row of <paramref name="propEnum"/>.</summary>
+        public ITypeDescriptorContext GetTypeDescriptorContext(PropertyEnumerator propEnum)
+        {
+            return new TypeDescriptorContext(this);
+        }
+
         internal void SetExtraAttributes(Attribute[] attributes)
         {
             _extraAttributes = attributes ?? new Attribute[0];

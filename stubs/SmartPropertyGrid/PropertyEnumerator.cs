@@ -130,17 +130,6 @@ namespace VisualHint.SmartPropertyGrid
             }
         }
 
-        /// <summary>The position before the first row of the range.</summary>
-        public PropertyEnumerator LeftBound
-        {
-            get
-            {
-                PropertyEnumerator e = Make(_anchor);
-                e._anchor = _anchor;
-                e._restricted = _restricted;
-                return e;
-            }
-        }
 
         public void MoveToLeftBound()
         {
@@ -148,11 +137,6 @@ namespace VisualHint.SmartPropertyGrid
             _atEnd = false;
         }
 
-        public void MoveToRightBound()
-        {
-            _node = null;
-            _atEnd = true;
-        }
 
         public PropertyEnumerator MoveNext()
         {
@@ -164,23 +148,6 @@ namespace VisualHint.SmartPropertyGrid
             return this;
         }
 
-        public PropertyEnumerator MovePrev()
-        {
-            Property prev = null;
-            Property p = _anchor;
-            Property target = _atEnd ? null : _node;
-            while (p != null && p != target)
-            {
-                prev = p;
-                p = Next(p);
-            }
-            if (prev != null)
-            {
-                _node = prev;
-                _atEnd = false;
-            }
-            return this;
-        }
 
         public PropertyEnumerator GetDeepEnumerator()
         {
@@ -197,7 +164,7 @@ namespace VisualHint.SmartPropertyGrid
             return Copy(new PropertySiblingEnumerator(_grid, Node));
         }
 
-        public PropertyEnumerator Clone()
+        internal PropertyEnumerator Clone()
         {
             PropertyEnumerator e = Make(Node);
             e._anchor = _anchor;
@@ -269,10 +236,6 @@ namespace VisualHint.SmartPropertyGrid
             return e.Clone().MoveNext();
         }
 
-        public static PropertyEnumerator operator --(PropertyEnumerator e)
-        {
-            return e.Clone().MovePrev();
-        }
 
         public static bool operator ==(PropertyEnumerator a, PropertyEnumerator b)
         {

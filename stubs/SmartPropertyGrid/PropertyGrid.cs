@@ -78,8 +78,6 @@ namespace VisualHint.SmartPropertyGrid
 
         public delegate void ValueValidationEventHandler(object sender, ValueValidationEventArgs e);
 
-        public delegate void SelectedObjectChangedEventHandler(object sender, SelectedObjectChangedEventArgs e);
-
         internal const int IndentWidth = 12;
 
         private readonly Property _root;
@@ -151,8 +149,6 @@ namespace VisualHint.SmartPropertyGrid
 
         public event ValueValidationEventHandler ValueValidation;
 
-        public event SelectedObjectChangedEventHandler SelectedObjectChanged;
-
         #endregion
 
         #region Appearance and modes
@@ -203,7 +199,7 @@ namespace VisualHint.SmartPropertyGrid
         public IComparer PropertyComparer { get; set; }
 
         /// <summary>Share of the width taken by the label column.</summary>
-        public double LabelColumnRatio { get; set; }
+        internal double LabelColumnRatio { get; set; }
 
         internal int LabelColumnWidth
         {
@@ -396,14 +392,6 @@ namespace VisualHint.SmartPropertyGrid
             return e;
         }
 
-        public PropertyEnumerator AppendSubCategory(PropertyEnumerator parentEnum, int id, string categoryName)
-        {
-            var category = new SubCategory(this, id, categoryName);
-            Attach(ParentNode(parentEnum), category, -1);
-            PropertyEnumerator e = EnumeratorFor(category);
-            OnPropertyCreated(new PropertyCreatedEventArgs(e));
-            return e;
-        }
 
         /// <summary>Inserts a subcategory before the row of <paramref name="beforeEnum"/>, at its level.</summary>
         public PropertyEnumerator InsertSubCategory(PropertyEnumerator beforeEnum, int id, string categoryName)
@@ -678,7 +666,7 @@ namespace VisualHint.SmartPropertyGrid
             return feelName != null && _feels.TryGetValue(feelName, out feel) ? feel : null;
         }
 
-        public void RegisterFeel(string feelName, PropertyFeel feel)
+        private void RegisterFeel(string feelName, PropertyFeel feel)
         {
             _feels[feelName] = feel;
         }
@@ -768,7 +756,6 @@ namespace VisualHint.SmartPropertyGrid
 
         protected virtual void OnSelectedObjectChanged(SelectedObjectChangedEventArgs e)
         {
-            SelectedObjectChanged?.Invoke(this, e);
         }
 
         protected virtual void OnDrawingManagerChanged(EventArgs e)

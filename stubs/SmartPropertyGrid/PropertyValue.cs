@@ -101,7 +101,7 @@ namespace VisualHint.SmartPropertyGrid
             get { return PropertyDescriptor.Converter; }
         }
 
-        public AttributeCollection Attributes
+        internal AttributeCollection Attributes
         {
             get
             {

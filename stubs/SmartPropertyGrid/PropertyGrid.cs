@@ -195,7 +195,7 @@ namespace VisualHint.SmartPropertyGrid
 
         public ImageList ImageList { get; set; }
 
-        /// <summary>Orders sibling rows; when null, rows follow SortedProperty, then their display names.</summary>
+        /// <summary>Orders the property descriptors of sibling rows; when null, rows follow SortedProperty, then their display names.</summary>
         public IComparer PropertyComparer { get; set; }
 
         /// <summary>Share of the width taken by the label column.</summary>
@@ -1058,18 +1058,27 @@ namespace VisualHint.SmartPropertyGrid
 
         private IEnumerable<PropertyDescriptor> SortDescriptors(IEnumerable<PropertyDescriptor> props)
         {
-            List<PropertyDescriptor> list = props.ToList();
-            list.Sort((a, b) =>
+            // A stable sort: descriptors found equal keep their order.
+            var indexed = props.Select((pd, i) => new KeyValuePair<int, PropertyDescriptor>(i, pd)).ToList();
+            IComparer comparer = PropertyComparer;
+            indexed.Sort((a, b) =>
             {
-                int ia = SortIndex(a);
-                int ib = SortIndex(b);
-                if (ia != ib)
+                int c;
+                if (comparer != null)
                 {
-                    return ia.CompareTo(ib);
+                    c = comparer.Compare(a.Value, b.Value);
                 }
-                return string.Compare(a.DisplayName, b.DisplayName, StringComparison.CurrentCulture);
+                else
+                {
+                    c = SortIndex(a.Value).CompareTo(SortIndex(b.Value));
+                    if (c == 0)
+                    {
+                        c = string.Compare(a.Value.DisplayName, b.Value.DisplayName, StringComparison.CurrentCulture);
+                    }
+                }
+                return c != 0 ? c : a.Key.CompareTo(b.Key);
             });
-            return list;
+            return indexed.Select(kv => kv.Value).ToList();
         }
 
         private static int SortIndex(PropertyDescriptor pd)
@@ -1139,43 +1148,10 @@ namespace VisualHint.SmartPropertyGrid
                     FinishRow(catNode, -1, p, null);
                 }
             }
-            if (PropertyComparer != null)
-            {
-                SortChildren(_root);
-            }
             for (Property p = PropertyEnumerator.NextPreOrder(_root, false); p != null; p = PropertyEnumerator.NextPreOrder(p, false))
             {
                 OnPropertyPostFilterOut(new PropertyPostFilterOutEventArgs(EnumeratorFor(p)));
             }
-        }
-
-        private void SortChildren(Property parent)
-        {
-            if (!(parent is RootCategory) && parent != _root)
-            {
-                List<Property> sorted = parent.Children.ToList();
-                Comparison<Property> cmp = (a, b) => PropertyComparer.Compare(a, b);
-                MergeSort(sorted, cmp);
-                parent.Children.Clear();
-                parent.Children.AddRange(sorted);
-            }
-            foreach (Property child in parent.Children)
-            {
-                SortChildren(child);
-            }
-        }
-
-        private static void MergeSort(List<Property> list, Comparison<Property> cmp)
-        {
-            // A stable sort, so rows the comparer finds equal keep their order.
-            var indexed = list.Select((p, i) => new KeyValuePair<int, Property>(i, p)).ToList();
-            indexed.Sort((a, b) =>
-            {
-                int c = cmp(a.Value, b.Value);
-                return c != 0 ? c : a.Key.CompareTo(b.Key);
-            });
-            list.Clear();
-            list.AddRange(indexed.Select(kv => kv.Value));
         }
 
         #endregion

@@ -5,6 +5,8 @@ using System.Runtime.CompilerServices;
 using System.Text;
 namespace Linear.ixteno.fenvanix.common
 {
+	using LabInterfaces = Linear.common.mh.LabInterfaces;
+	using PMBus = Linear.common.mh.PMBus;
 	/// <summary>
 	/// This class holds the per-command values of a paged device. It packs and unpacks them as the
 	/// user NVM image and writes a production script whose expected CRC comes from those values.

@@ -2,6 +2,7 @@ namespace PRINOMEX.Domain
 {
     using Selvazo.OBDEREN.PRINOMEX.Generic;
     using OBDEREN.PRINOMEX.PropertyStuff;
+    using global::PRINOMEX.PropertyStuff;
     using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
     using Linear.Common;
     using OBDEREN.PRINOMEX.Domain;

@@ -6,6 +6,7 @@ namespace PRINOMEX.Domain
     using OBDEREN.PRINOMEX.Domain;
     using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
     using OBDEREN.PRINOMEX.PropertyStuff;
+    using global::PRINOMEX.PropertyStuff;
 
     /// <summary>
     /// Error rule that all MFR_PWM_CONFIG phase settings on a rail map to the same maximum duty

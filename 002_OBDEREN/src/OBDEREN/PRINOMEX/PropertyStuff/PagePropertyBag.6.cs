@@ -469,37 +469,6 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 			}
 		}
 
-		public class FieldValueCompare
-		{
-			public FieldValuePair FVP;
-			public PmBusDataValue HWValue;
-
-			public FieldValueCompare(FieldValuePair fvp, PmBusDataValue hwValue)
-			{
-				FVP = fvp;
-				HWValue = hwValue;
-			}
-		}
-
-		private class VerifyContainer
-		{
-			public PagePropertyBag Bag;
-			public string DeviceName;
-			protected List<FieldValuePair> FVP;
-
-			public VerifyContainer(PagePropertyBag bag)
-			{
-				Bag = bag;
-				DeviceName = bag._page.ToString();
-				FVP = new List<FieldValuePair>();
-			}
-
-			public void AddFVP(FieldValuePair fvp)
-			{
-				FVP.Add(fvp);
-			}
-		}
-
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public List<FieldValueCompare> VerifyGlobals()
 		{

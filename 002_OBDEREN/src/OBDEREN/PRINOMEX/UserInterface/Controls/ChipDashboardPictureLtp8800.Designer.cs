@@ -64,7 +64,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             }
 
             //update from global state
-            var pagePropertyRegistry = Linear.Common.ObjectFactory.GetInstance<PRINOMEX.PropertyStuff.IPagePropertyRegistry>();
+            var pagePropertyRegistry = Linear.Common.ObjectFactory.GetInstance<global::PRINOMEX.PropertyStuff.IPagePropertyRegistry>();
             var chipBag = pagePropertyRegistry.GetChipBag(chip);
             _chip = chip;
 

@@ -40,7 +40,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		/// </summary>
 		private double directConvert(ushort val, QuanelinPmbusCommand.DirectCoefficients coef)
 		{
-			return QuanelinDirectModeConverter.DirectConvertToFloat(val, coef.M, coef.B, coef.R, coef.TwosComp);
+			return CltDirectModeConverter.DirectConvertToFloat(val, coef.M, coef.B, coef.R, coef.TwosComp);
 		}
 	}
 }

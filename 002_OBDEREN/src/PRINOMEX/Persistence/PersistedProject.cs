@@ -30,7 +30,7 @@ namespace PRINOMEX.Persistence
             _filename = filename;
             // Wraps a live hierarchy in its persisted form; the other constructor takes an already
             // persisted one as is.
-            _hierarchy = new OBDEREN.PRINOMEX.Domain.Protocols.PmBus.PersistedProjectHieararchy(hierarchy);
+            _hierarchy = new OBDEREN.PRINOMEX.Management.AllChipsListing.PersistedProjectHieararchy(hierarchy);
             _configState = configState;
         }
 
@@ -50,7 +50,7 @@ namespace PRINOMEX.Persistence
             _filename = reference.Filename;
             // The hierarchy and config state are rebuilt through CreateFrom rather than shared by
             // reference with the source project.
-            _hierarchy = OBDEREN.PRINOMEX.Domain.Protocols.PmBus.PersistedProjectHieararchy.CreateFrom(reference.Hierarchy);
+            _hierarchy = OBDEREN.PRINOMEX.Management.AllChipsListing.PersistedProjectHieararchy.CreateFrom(reference.Hierarchy);
             _configState = OBDEREN.PRINOMEX.Domain.ProjectConfigState.CreateFrom(reference.ConfigState);
         }
 
@@ -60,7 +60,7 @@ namespace PRINOMEX.Persistence
         {
             _versionOnDisk = ProjectRepository.ePersistedProjectVersion.V1;
             _filename = info.GetString("Filename");
-            _hierarchy = (IPersistedProjectHierarchy)info.GetValue("Hierarchy", typeof(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.PersistedProjectHieararchy));
+            _hierarchy = (IPersistedProjectHierarchy)info.GetValue("Hierarchy", typeof(OBDEREN.PRINOMEX.Management.AllChipsListing.PersistedProjectHieararchy));
             // A stream without "ConfigState" or with an unreadable value still loads, but
             // _configState then stays null and ComputeConfigChecksum would fail on it.
             try { _configState = (IProjectConfigState)info.GetValue("ConfigState", typeof(OBDEREN.PRINOMEX.Domain.ProjectConfigState)); }

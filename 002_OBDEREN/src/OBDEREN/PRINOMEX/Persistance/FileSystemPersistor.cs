@@ -31,6 +31,11 @@ namespace OBDEREN.PRINOMEX.Persistance
             Console.Write("\t0x{0:X}", devicePage.Address.ToString());
         }
 
+        public override void ProcessHierarchy(Domain.IProjectHierarchy hierarchy) { }
+        public override void ProcessChip(Domain.Protocols.PmBus.IChip chip) { }
+        public override void ProcessRail(Domain.MultiphaseRailGroup rail) { }
+        public override void ProcessGroup(Domain.Protocols.PmBus.IGroup group) { }
+
         public void PersistLeaf(Domain.ILeaf leaf)
         {
             // Walks the leaf with this persistor as visitor, so device pages reach the

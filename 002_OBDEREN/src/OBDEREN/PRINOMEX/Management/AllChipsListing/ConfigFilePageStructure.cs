@@ -9,7 +9,7 @@ namespace OBDEREN.PRINOMEX.Management.AllChipsListing
 	/// Per-page settings copied from a version 3 project config page; later edits change only this
 	/// copy, not the config.
 	/// </summary>
-	public class ConfigFilePageStructure : Linear.Common.Interfaces.IPageStructurePersistence
+	public class ConfigFilePageStructure : Domain.Protocols.PmBus.IPageStructurePersistence
     {
         private Linear.Common.ProjectConfig.V3.PageConfig _config;
         private PageRef _pageRef;

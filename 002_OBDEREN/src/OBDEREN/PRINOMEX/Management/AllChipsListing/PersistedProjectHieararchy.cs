@@ -16,21 +16,21 @@ namespace OBDEREN.PRINOMEX.Management.AllChipsListing
 	/// one was stored.
 	/// </summary>
 	[Serializable]
-	public class PersistedProjectHieararchy : Linear.Common.Interfaces.IPersistedProjectHierarchy
+	public class PersistedProjectHieararchy : IPersistedProjectHierarchy
 	{
 		private string _Name;
-		private Linear.Common.Interfaces.IChipStructurePersistence[] _AllChips;
+		private IChipStructurePersistence[] _AllChips;
 
-        private Linear.Common.Interfaces.IPersistedProjectHierarchy _persistedProjectHierarchy;
-        private Linear.Common.Interfaces.IProjectHierarchy _projectHierarchy;
+        private IPersistedProjectHierarchy _persistedProjectHierarchy;
+        private Domain.IProjectHierarchy _projectHierarchy;
 		
 		/// <summary>
 		/// Takes a snapshot of each chip's structure when the object is built, so chips added later
 		/// are not included.
 		/// </summary>
-		public PersistedProjectHieararchy(Linear.Common.Interfaces.IProjectHierarchy hierarchy)
+		public PersistedProjectHieararchy(Domain.IProjectHierarchy hierarchy)
 		{
-			List<Linear.Common.Interfaces.IChipStructurePersistence> listChipStructs = new List<Linear.Common.Interfaces.IChipStructurePersistence>();
+			List<IChipStructurePersistence> listChipStructs = new List<IChipStructurePersistence>();
 			foreach (IChip chip in hierarchy.AllChips)
 			{
                 listChipStructs.Add(new ChipStructurePersistence(chip));											
@@ -44,9 +44,9 @@ namespace OBDEREN.PRINOMEX.Management.AllChipsListing
         /// Copy path: each persisted chip is rebuilt through ChipStructurePersistence.CreateFrom,
         /// not shared with the source.
         /// </summary>
-        protected PersistedProjectHieararchy(Linear.Common.Interfaces.IPersistedProjectHierarchy hierarchy)
+        protected PersistedProjectHieararchy(IPersistedProjectHierarchy hierarchy)
         {
-            List<Linear.Common.Interfaces.IChipStructurePersistence> listChipStructs = new List<Linear.Common.Interfaces.IChipStructurePersistence>();
+            List<IChipStructurePersistence> listChipStructs = new List<IChipStructurePersistence>();
             foreach (IChipStructurePersistence persistedChip in hierarchy.AllChips)
             {
                 listChipStructs.Add(ChipStructurePersistence.CreateFrom(persistedChip));
@@ -64,7 +64,7 @@ namespace OBDEREN.PRINOMEX.Management.AllChipsListing
 			get { return _Name; }
 		}
 
-		public Linear.Common.Interfaces.IChipStructurePersistence[] AllChips
+		public IChipStructurePersistence[] AllChips
 		{
 			get { return _AllChips; }
 		}
@@ -132,7 +132,7 @@ namespace OBDEREN.PRINOMEX.Management.AllChipsListing
             }
         }
 
-        public static Linear.Common.Interfaces.IPersistedProjectHierarchy CreateFrom(Linear.Common.Interfaces.IPersistedProjectHierarchy hierarchy)
+        public static IPersistedProjectHierarchy CreateFrom(IPersistedProjectHierarchy hierarchy)
         {
             return new PersistedProjectHieararchy(hierarchy);
         }

@@ -1,4 +1,4 @@
-using OBDEREN.PRINOMEX.Management.Dataflash.Common;
+using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 
 namespace OBDEREN.PRINOMEX.Management.Dataflash
 {

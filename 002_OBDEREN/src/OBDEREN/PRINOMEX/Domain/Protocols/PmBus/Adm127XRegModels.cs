@@ -567,7 +567,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     /// Each model below feeds m, b and R to the PMBus direct-format conversion in its base class,
     /// and they are read again on every access, so they follow the current configuration.
     /// </summary>
-    [TypeConverter(typeof(TemperatureConverter))]
+    [TypeConverter(typeof(TempConverter))]
     
     public class Adm127XTempRegModel : PmBusDirectRegModel
     {

@@ -863,7 +863,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                     // The signed 16-bit linear format gets its own converter and is not covered by
                     // the unit switch below, so its unit is ignored.
                     case PmBusDataValue.eDataType.LinearFloat16s:
-                        retVal = typeof(SignedLinear16Converter);
+                        retVal = typeof(Lin16sConverter);
                         break;
                     case PmBusDataValue.eDataType.Word:
                         retVal = typeof(HexWordConverter);
@@ -902,7 +902,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                             case eUnitType.Watt:
                                 return typeof(PowerConverter);
                             case eUnitType.Temperature:
-                                return typeof(TemperatureConverter);
+                                return typeof(TempConverter);
                             // All of these unrelated units share the slew rate converter, so a
                             // change to it affects resistance, percent, thermal resistance and
                             // full-scale values too.

@@ -8,7 +8,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     /// Temperature display of a Linear11-or-half-float register; only the type converter differs
     /// from the base.
     /// </summary>
-    [TypeConverter(typeof(TemperatureConverter))]
+    [TypeConverter(typeof(TempConverter))]
     public class TemperatureLinear11orHalfFloatRegModel : Linear11orHalfFloatRegModel
     {
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -294,55 +294,6 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     }
 
     /// <summary>
-    /// Only NoAdditional is explicit. The others count up from it, so Deglitch200us = 1 through
-    /// Deglitch100ms = 7, and the codes depend on declaration order.
-    /// </summary>
-    public enum ePGOvUvDeglitch : int
-    {
-        [VisualHint.SmartPropertyGrid.SortedProperty(1)]
-        [VisualHint.SmartPropertyGrid.PropertyValueDisplayedAs("000b (No additional deglitch delay applied to the signal)")]
-        NoAdditional = 0,
-
-        [VisualHint.SmartPropertyGrid.SortedProperty(2)]
-        [VisualHint.SmartPropertyGrid.PropertyValueDisplayedAs("0x1 (200us additional deglitch)")]
-        Deglitch200us,
-
-        [VisualHint.SmartPropertyGrid.SortedProperty(3)]
-        [VisualHint.SmartPropertyGrid.PropertyValueDisplayedAs("0x1 (1ms additional deglitch)")]
-        Deglitch1ms,
-
-        [VisualHint.SmartPropertyGrid.SortedProperty(3)]
-        [VisualHint.SmartPropertyGrid.PropertyValueDisplayedAs("0x1 (5ms additional deglitch)")]
-        Deglitch5ms,
-
-        [VisualHint.SmartPropertyGrid.SortedProperty(3)]
-        [VisualHint.SmartPropertyGrid.PropertyValueDisplayedAs("0x1 (10ms additional deglitch)")]
-        Deglitch10ms,
-
-        [VisualHint.SmartPropertyGrid.SortedProperty(3)]
-        [VisualHint.SmartPropertyGrid.PropertyValueDisplayedAs("0x1 (20ms additional deglitch)")]
-        Deglitch20ms,
-
-        [VisualHint.SmartPropertyGrid.SortedProperty(3)]
-        [VisualHint.SmartPropertyGrid.PropertyValueDisplayedAs("0x1 (50ms additional deglitch)")]
-        Deglitch50ms,
-
-        [VisualHint.SmartPropertyGrid.SortedProperty(3)]
-        [VisualHint.SmartPropertyGrid.PropertyValueDisplayedAs("0x1 (100ms additional deglitch)")]
-        Deglitch100ms,
-    }
-
-    /// <summary>
-    /// ForceValue takes 0 implicitly. Code 0x01 has no member, so casting 1 gives an unnamed value.
-    /// </summary>
-    public enum ePgOperation : int
-    {
-        ForceValue,
-        ActiveLowPropagate = 0x02,
-        ActiveHighZPropagate = 0x03,
-    }
-
-    /// <summary>
     /// Unrecognized is 0, so it is what a default-initialised revision holds.
     /// </summary>
     public enum ePmBusRevision : int

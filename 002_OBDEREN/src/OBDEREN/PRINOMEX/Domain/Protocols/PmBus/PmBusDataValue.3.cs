@@ -24,8 +24,6 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             newDV.VoutModeLt8665SDataValue.EXPONENT_N = (VoutModeLt8665SDataValue.eExponentN)exponent;
             return newDV;
         }
-
-        public VoutModeLt8665SDataValue VoutModeLt8665SDataValue { get; }
     }
 
 }

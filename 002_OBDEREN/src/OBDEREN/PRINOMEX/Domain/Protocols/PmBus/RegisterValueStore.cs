@@ -4,11 +4,6 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
     using FieldValuePair;
 
-    public interface IRegisterValueStore
-    {
-         PmBusDataValue CreateWordReg( CltPmbusCommand cmd, IWorkingModes modes );
-    }
-
     public class RegisterValueStore: IRegisterValueStore
     {
         /// <summary>

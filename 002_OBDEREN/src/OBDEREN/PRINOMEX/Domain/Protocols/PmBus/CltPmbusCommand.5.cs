@@ -1,4 +1,5 @@
 using System;
+using PmBusCommand = OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;

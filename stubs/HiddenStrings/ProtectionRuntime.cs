@@ -56,3 +56,16 @@ namespace Startup
         public static void Initialize() { }
     }
 }
+
+public static class RuntimeProtection
+{
+    public static class Bootstrap { public static void Initialize() { } }
+}
+
+namespace DEPFKCCHKONGJKENGBCEDGANBNABPCNIMBFF
+{
+    public static class KEGKMCLJODGLNHNBPEPEIMDAJHHJFLNNHBLO
+    {
+        public static void FILBJIADJDFDDOGPHNKMPANFNHDCGLBDOOJE() { }
+    }
+}

@@ -2,9 +2,7 @@ using System.Reflection;            // Assembly
 using System.IO;                    // File 
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using AxSHDocVw;
 using mshtml;
-using EvviVo;
 
 namespace mshtml
 {

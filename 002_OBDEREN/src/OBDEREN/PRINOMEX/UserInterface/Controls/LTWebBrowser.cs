@@ -109,8 +109,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 		}
 
 		/// <summary>
-		/// The text a reader sees: head, scripts, styles and comments dropped, blocks and line
-		/// breaks on their own lines, table cells split by tabs, entities decoded.
+		/// The text a reader sees: head, scripts, styles and comments dropped, blocks, table rows,
+		/// list items and line breaks on their own lines, table cells split by tabs, entities decoded.
 		/// </summary>
 		private static string ToPlainText(string html)
 		{
@@ -119,7 +119,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			s = Regex.Replace(s, @"<(head|script|style|title)\b[^>]*>.*?</\1\s*>", "", opts);
 			s = Regex.Replace(s, @"\s+", " ");
 			s = Regex.Replace(s, @"<br\b[^>]*>", "\n", opts);
-			s = Regex.Replace(s, @"</?(p|div|tr|table|h[1-6]|ul|ol|li|dl|dt|dd|pre|blockquote|hr)\b[^>]*>", "\n", opts);
+			s = Regex.Replace(s, @"</?(p|div|table|h[1-6]|ul|ol|dl|pre|blockquote|hr)\b[^>]*>", "\n", opts);
+			s = Regex.Replace(s, @"<(tr|li|dt|dd)\b[^>]*>", "\n", opts);
 			s = Regex.Replace(s, @"<t[dh]\b[^>]*>", "\t", opts);
 			s = Regex.Replace(s, @"<[^>]*>", "", opts);
 			s = WebUtility.HtmlDecode(s);

@@ -7,7 +7,7 @@ using System.ComponentModel;
 namespace VisualHint.SmartPropertyGrid
 {
     /// <summary>Position of a property among its siblings; lower indexes come first.</summary>
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = false, Inherited = true)]
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = true)]
     public class SortedPropertyAttribute : Attribute
     {
         public SortedPropertyAttribute(int sortedIndex)
@@ -19,7 +19,7 @@ namespace VisualHint.SmartPropertyGrid
     }
 
     /// <summary>A category with a position among the other categories.</summary>
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = false, Inherited = true)]
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = true)]
     public class SortedCategoryAttribute : CategoryAttribute
     {
         public SortedCategoryAttribute(string category, int sortedIndex)
@@ -44,7 +44,7 @@ namespace VisualHint.SmartPropertyGrid
     }
 
     /// <summary>Names the look (how the value is shown) of a property by the type of a <see cref="PropertyLook"/>.</summary>
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = false, Inherited = true)]
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = true)]
     public class PropertyLookAttribute : Attribute
     {
         public PropertyLookAttribute(Type lookType)
@@ -61,7 +61,7 @@ namespace VisualHint.SmartPropertyGrid
     }
 
     /// <summary>Shows the property disabled (grayed, not editable).</summary>
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = false, Inherited = true)]
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = true)]
     public class PropertyDisableAttribute : Attribute
     {
         public PropertyDisableAttribute()
@@ -77,7 +77,7 @@ namespace VisualHint.SmartPropertyGrid
     }
 
     /// <summary>Keeps the property out of the grid.</summary>
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = false, Inherited = true)]
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = true)]
     public class PropertyHideAttribute : Attribute
     {
         public PropertyHideAttribute()
@@ -93,7 +93,7 @@ namespace VisualHint.SmartPropertyGrid
     }
 
     /// <summary>Row height of the property, in multiples of the normal row height.</summary>
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = false, Inherited = true)]
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = true)]
     public class PropertyHeightMultiplierAttribute : Attribute
     {
         public PropertyHeightMultiplierAttribute(int heightMultiplier)
@@ -105,7 +105,7 @@ namespace VisualHint.SmartPropertyGrid
     }
 
     /// <summary>Steps and tick frequency of the track bar of a "trackbar" feel.</summary>
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = false, Inherited = true)]
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = true)]
     public class TrackBarSettingsAttribute : Attribute
     {
         public TrackBarSettingsAttribute(object smallChangeValue, object largeChangeValue, object ticFrequency)
@@ -122,14 +122,8 @@ namespace VisualHint.SmartPropertyGrid
         public object TicFrequency { get; }
     }
 
-    /// <summary>A change of this property does not refresh the whole grid.</summary>
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = false, Inherited = true)]
-    public class PreventRefreshPropertiesAttribute : Attribute
-    {
-    }
-
     /// <summary>Names the control shown in the drop-down of the property.</summary>
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = false, Inherited = true)]
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = true)]
     public class PropertyDropDownContentAttribute : Attribute
     {
         public PropertyDropDownContentAttribute(Type dropDownContentType)
@@ -141,7 +135,7 @@ namespace VisualHint.SmartPropertyGrid
     }
 
     /// <summary>Validates a value before it is stored; the validator is made from its type and arguments.</summary>
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = false, Inherited = true)]
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = true)]
     public class PropertyValidatorAttribute : Attribute
     {
         public PropertyValidatorAttribute(Type validatorType, params object[] arguments)
@@ -171,7 +165,7 @@ namespace VisualHint.SmartPropertyGrid
     /// enum: set then clear); value / string pairs (a null string drops the value); or a leading flag
     /// before the pairs (true) or before plain strings (false).
     /// </summary>
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = false, Inherited = true)]
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = true)]
     public class PropertyValueDisplayedAsAttribute : Attribute
     {
         public PropertyValueDisplayedAsAttribute(params string[] displayedValues)

@@ -73,6 +73,15 @@ namespace VisualHint.SmartPropertyGrid
             return base.IsInputKey(keyData);
         }
 
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            if (Visible)
+            {
+                CommitChanges(true);
+            }
+        }
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return && !Multiline)
@@ -272,6 +281,13 @@ namespace VisualHint.SmartPropertyGrid
             if (editable)
             {
                 mEdit = new TextBox { Dock = DockStyle.Fill, BorderStyle = BorderStyle.None };
+                mEdit.Leave += (s, e) =>
+                {
+                    if (Visible)
+                    {
+                        CommitChanges(true);
+                    }
+                };
                 mEdit.KeyDown += (s, e) =>
                 {
                     if (e.KeyCode == Keys.Return)

@@ -305,26 +305,26 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
 
                     if (type == typeof(Obderen2933WdGpio1ConfigValueWrapper))
                     {
-                        this.ReplaceFaultResponseProperty<Obderen2933WdGpio1ConfigValueWrapper>(e);
+                        this.ReplaceFaultResponseProperty<Obderen2933WdGpio1ConfigValueWrapper>(e, nameof(Obderen2933WdGpio1ConfigValueWrapper.RegValue));
                     }
 
                     else if (e.PropertyEnum.Property.Value.PropertyDescriptor.PropertyType ==
                              typeof(CltPwmModeFenvanixDataValue))
                     {
-                        this.ReplaceFaultResponseProperty<MfrPwmModeFenvanixValueWrapper>(e);
+                        this.ReplaceFaultResponseProperty<MfrPwmModeFenvanixValueWrapper>(e, nameof(MfrPwmModeFenvanixValueWrapper.PwmModeFenvanixValue));
                     }
 
 
                     else if (e.PropertyEnum.Property.Value.PropertyDescriptor.PropertyType ==
                              typeof(CltObderen2978MfrConfigDataValue))
                     {
-                        this.ReplaceFaultResponseProperty<MfrConfigObderen2978ValueWrapper>(e);
+                        this.ReplaceFaultResponseProperty<MfrConfigObderen2978ValueWrapper>(e, nameof(MfrConfigObderen2978ValueWrapper.MfrConfigObderen2978Value));
                     }
 
                     else if (e.PropertyEnum.Property.Value.PropertyDescriptor.PropertyType ==
                              typeof(CltObderen2977MfrConfigDataValue))
                     {
-                        this.ReplaceFaultResponseProperty<MfrConfigObderen2977ValueWrapper>(e);
+                        this.ReplaceFaultResponseProperty<MfrConfigObderen2977ValueWrapper>(e, nameof(MfrConfigObderen2977ValueWrapper.MfrConfigObderen2977Value));
                     }
 
                     // this is more general for all parts
@@ -332,32 +332,32 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
                         e.PropertyEnum.Property.Value.PropertyDescriptor.Converter != null &&
                         e.PropertyEnum.Property.Value.PropertyDescriptor.Converter is CltMfrGpsDataConverter)
                     {
-                        this.ReplaceFaultResponseProperty<MfrGpsDataValueWrapper>(e);
+                        this.ReplaceFaultResponseProperty<MfrGpsDataValueWrapper>(e, nameof(MfrGpsDataValueWrapper.MfrGpsDataValue));
                     }
                     else if (type == typeof(Obderen4282StatusAdcControlRegModel))
                     {
-                        this.ReplaceFaultResponseProperty<RegModelWrapper<Obderen4282StatusAdcControlRegModel>>(e);
+                        this.ReplaceFaultResponseProperty<RegModelWrapper<Obderen4282StatusAdcControlRegModel>>(e, nameof(RegModelWrapper<Obderen4282StatusAdcControlRegModel>.WrappedValue));
                     }
                     else if (type == typeof(Obderen4282StatusAlertControlRegModel))
                     {
-                        this.ReplaceFaultResponseProperty<RegModelWrapper<Obderen4282StatusAlertControlRegModel>>(e);
+                        this.ReplaceFaultResponseProperty<RegModelWrapper<Obderen4282StatusAlertControlRegModel>>(e, nameof(RegModelWrapper<Obderen4282StatusAlertControlRegModel>.WrappedValue));
                     }
                     else if (type == typeof(Obderen4282StatusControlRegModel))
                     {
-                        this.ReplaceFaultResponseProperty<RegModelWrapper<Obderen4282StatusControlRegModel>>(e);
+                        this.ReplaceFaultResponseProperty<RegModelWrapper<Obderen4282StatusControlRegModel>>(e, nameof(RegModelWrapper<Obderen4282StatusControlRegModel>.WrappedValue));
                     }
                     else if (type == typeof(CltMfrFirstFaultValue))
                     {
-                        this.ReplaceFaultResponseProperty<MfrFirstFaultWrapper>(e);
+                        this.ReplaceFaultResponseProperty<MfrFirstFaultWrapper>(e, nameof(MfrFirstFaultWrapper.WrappedValue));
                     }
                     else if (type == typeof(CltVOutModeValue))
                     {
-                        this.ReplaceFaultResponseProperty<VOutModeWrapper>(e);
+                        this.ReplaceFaultResponseProperty<VOutModeWrapper>(e, nameof(VOutModeWrapper.WrappedValue));
                     }
                     else if (type == typeof(CltFaultResponseBase))
                     {
                         PropertyEnumerator pretemp =
-                            this.ReplaceFaultResponseProperty<FaultResponseWrapper>(e);
+                            this.ReplaceFaultResponseProperty<FaultResponseWrapper>(e, nameof(FaultResponseWrapper.WrappedValue));
 
                         // Fault-response properties return here after replacement. They get no
                         // unit look and no mDecorateProperty.

@@ -9,6 +9,29 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordNvmData : RecordPMBusBase
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordNvmData(byte[] bytes)
+            : base(bytes, (bytes == null ? 0 : bytes.Length - MyHeaderLength), "NvmData", RECORD_TYPE_NVM_DATA)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordNvmData(int deviceAddress, byte command, bool requestPec, byte[] data)
+            : base(deviceAddress, command, requestPec, (data == null ? 0 : data.Length), "NvmData", RECORD_TYPE_NVM_DATA)
+        {
+            this.data = data;
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordNvmData(int deviceAddress, byte command, byte[] data)
+            : this(deviceAddress, command, false, data)
+        {
+        }
+
         byte[] data;
 
         [MethodImpl(MethodImplOptions.NoInlining)] 

@@ -8,6 +8,30 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordPMBusModifyByte : RecordPMBusBase
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusModifyByte(byte[] bytes)
+            : base(bytes, 2, "PMBusModifyByte", RECORD_TYPE_PMBUS_MODIFY_BYTE)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusModifyByte(int deviceAddress, byte command, bool requestPec, byte maskData, byte desiredData)
+            : base(deviceAddress, command, requestPec, 2, "PMBusModifyByte", RECORD_TYPE_PMBUS_MODIFY_BYTE)
+        {
+            this.maskData = maskData;
+            this.desiredData = desiredData;
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordPMBusModifyByte(int deviceAddress, byte command, byte maskData, byte desiredData)
+            : this(deviceAddress, command, false, maskData, desiredData)
+        {
+        }
+
         private byte desiredData;
         private byte maskData;
 

@@ -7,6 +7,30 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordPMBusModifyWord : RecordPMBusBase
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusModifyWord(byte[] bytes)
+            : base(bytes, 4, "PMBusModifyWord", RECORD_TYPE_PMBUS_MODIFY_WORD)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusModifyWord(int deviceAddress, byte command, bool requestPec, ushort maskData, ushort desiredData)
+            : base(deviceAddress, command, requestPec, 4, "PMBusModifyWord", RECORD_TYPE_PMBUS_MODIFY_WORD)
+        {
+            this.maskData = maskData;
+            this.desiredData = desiredData;
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordPMBusModifyWord(int deviceAddress, byte command, ushort maskData, ushort desiredData)
+            : this(deviceAddress, command, false, maskData, desiredData)
+        {
+        }
+
         private ushort desiredData;
         private ushort maskData;
 

@@ -8,6 +8,21 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordPMBusPollUntilACK : RecordPMBusBaseNoPEC
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusPollUntilACK(byte[] bytes)
+            : base(bytes, 2, "PMBusPollUntilACK", RECORD_TYPE_PMBUS_POLL_UNTIL_ACK)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusPollUntilACK(int deviceAddress, byte command, short timeout)
+            : base(deviceAddress, command, 2, "PMBusPollUntilACK", RECORD_TYPE_PMBUS_POLL_UNTIL_ACK)
+        {
+            this.timeout = timeout;
+        }
+
         private Int16 timeout; // value in ms. If < 0, will poll forever.
 
         protected override string RecordDataToString()

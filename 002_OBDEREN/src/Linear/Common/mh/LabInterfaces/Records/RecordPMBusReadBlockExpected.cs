@@ -7,6 +7,29 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordPMBusReadBlockExpected : RecordPMBusBase
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusReadBlockExpected(byte[] bytes)
+            : base(bytes, (bytes == null ? 0 : bytes.Length - MyHeaderLength), "PMBusReadBlockExpected", RECORD_TYPE_PMBUS_READ_BLOCK_EXPECT)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadBlockExpected(int deviceAddress, byte command, bool requestPec, byte[] expectedData)
+            : base(deviceAddress, command, requestPec, (expectedData == null ? 0 : expectedData.Length), "PMBusReadBlockExpected", RECORD_TYPE_PMBUS_READ_BLOCK_EXPECT)
+        {
+            this.expectedData = expectedData;
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordPMBusReadBlockExpected(int deviceAddress, byte command, byte[] expectedData)
+            : this(deviceAddress, command, false, expectedData)
+        {
+        }
+
         private Byte[] expectedData;
 
         protected override string RecordDataToString()

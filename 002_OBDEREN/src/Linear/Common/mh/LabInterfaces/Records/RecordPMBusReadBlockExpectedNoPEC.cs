@@ -8,6 +8,21 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordPMBusReadBlockExpectedNoPEC : RecordPMBusBaseNoPEC
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusReadBlockExpectedNoPEC(byte[] bytes)
+            : base(bytes, (bytes == null ? 0 : bytes.Length - MyHeaderLength), "PMBusReadBlockExpectedNoPEC", RECORD_TYPE_PMBUS_READ_BLOCK_EXPECT_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadBlockExpectedNoPEC(int deviceAddress, byte command, byte[] expectedData)
+            : base(deviceAddress, command, (expectedData == null ? 0 : expectedData.Length), "PMBusReadBlockExpectedNoPEC", RECORD_TYPE_PMBUS_READ_BLOCK_EXPECT_NOPEC)
+        {
+            this.expectedData = expectedData;
+        }
+
         private Byte[] expectedData;
 
         protected override string RecordDataToString()

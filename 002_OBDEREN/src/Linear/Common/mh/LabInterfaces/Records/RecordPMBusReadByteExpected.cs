@@ -7,6 +7,29 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordPMBusReadByteExpected : RecordPMBusBase
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusReadByteExpected(byte[] bytes)
+            : base(bytes, 1, "PMBusReadByteExpected", RECORD_TYPE_PMBUS_READ_BYTE_EXPECT)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadByteExpected(int deviceAddress, byte command, bool requestPec, byte expectedData)
+            : base(deviceAddress, command, requestPec, 1, "PMBusReadByteExpected", RECORD_TYPE_PMBUS_READ_BYTE_EXPECT)
+        {
+            this.expectedData = expectedData;
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordPMBusReadByteExpected(int deviceAddress, byte command, byte expectedData)
+            : this(deviceAddress, command, false, expectedData)
+        {
+        }
+
         private byte expectedData;
 
         protected override string RecordDataToString()

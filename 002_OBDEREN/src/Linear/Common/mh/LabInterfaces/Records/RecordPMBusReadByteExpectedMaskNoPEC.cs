@@ -8,6 +8,22 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordPMBusReadByteExpectedMaskNoPEC : RecordPMBusBaseNoPEC
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusReadByteExpectedMaskNoPEC(byte[] bytes)
+            : base(bytes, 2, "PMBusReadByteExpectedMaskNoPEC", RECORD_TYPE_PMBUS_READ_BYTE_EXPECTED_MASK_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadByteExpectedMaskNoPEC(int deviceAddress, byte command, byte expectedData, byte maskData)
+            : base(deviceAddress, command, 2, "PMBusReadByteExpectedMaskNoPEC", RECORD_TYPE_PMBUS_READ_BYTE_EXPECTED_MASK_NOPEC)
+        {
+            this.expectedData = expectedData;
+            this.maskData = maskData;
+        }
+
         private byte expectedData;
         private byte maskData;
 

@@ -7,6 +7,30 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordPMBusReadByteLoopMask : RecordPMBusBase
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusReadByteLoopMask(byte[] bytes)
+            : base(bytes, 2, "PMBusReadByteLoopMask", RECORD_TYPE_PMBUS_READ_BYTE_LOOP_MASK)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadByteLoopMask(int deviceAddress, byte command, bool requestPec, byte mask, byte maskData)
+            : base(deviceAddress, command, requestPec, 2, "PMBusReadByteLoopMask", RECORD_TYPE_PMBUS_READ_BYTE_LOOP_MASK)
+        {
+            this.mask = mask;
+            this.maskData = maskData;
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordPMBusReadByteLoopMask(int deviceAddress, byte command, byte mask, byte maskData)
+            : this(deviceAddress, command, false, mask, maskData)
+        {
+        }
+
         private byte maskData;
         private byte mask;
 

@@ -10,6 +10,22 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordPMBusReadByteLoopMaskNoPEC : RecordPMBusBaseNoPEC
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusReadByteLoopMaskNoPEC(byte[] bytes)
+            : base(bytes, 2, "PMBusReadByteLoopMaskNoPEC", RECORD_TYPE_PMBUS_READ_BYTE_LOOP_MASK_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadByteLoopMaskNoPEC(int deviceAddress, byte command, byte mask, byte maskData)
+            : base(deviceAddress, command, 2, "PMBusReadByteLoopMaskNoPEC", RECORD_TYPE_PMBUS_READ_BYTE_LOOP_MASK_NOPEC)
+        {
+            this.mask = mask;
+            this.maskData = maskData;
+        }
+
         byte maskData;
         byte mask;
 

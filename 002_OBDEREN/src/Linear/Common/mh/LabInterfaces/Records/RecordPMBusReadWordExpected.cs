@@ -10,6 +10,29 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordPMBusReadWordExpected : RecordPMBusBase
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusReadWordExpected(byte[] bytes)
+            : base(bytes, 2, "PMBusReadWordExpected", RECORD_TYPE_PMBUS_READ_WORD_EXPECT)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadWordExpected(int deviceAddress, byte command, bool requestPec, ushort expectedData)
+            : base(deviceAddress, command, requestPec, 2, "PMBusReadWordExpected", RECORD_TYPE_PMBUS_READ_WORD_EXPECT)
+        {
+            this.expectedData = expectedData;
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordPMBusReadWordExpected(int deviceAddress, byte command, ushort expectedData)
+            : this(deviceAddress, command, false, expectedData)
+        {
+        }
+
         ushort expectedData;
 
         [MethodImpl(MethodImplOptions.NoInlining)] 

@@ -10,6 +10,22 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordPMBusReadWordExpectedMaskNoPEC : RecordPMBusBaseNoPEC
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusReadWordExpectedMaskNoPEC(byte[] bytes)
+            : base(bytes, 4, "PMBusReadWordExpectedMaskNoPEC", RECORD_TYPE_PMBUS_READ_WORD_EXPECTED_MASK_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadWordExpectedMaskNoPEC(int deviceAddress, byte command, ushort expectedData, ushort maskData)
+            : base(deviceAddress, command, 4, "PMBusReadWordExpectedMaskNoPEC", RECORD_TYPE_PMBUS_READ_WORD_EXPECTED_MASK_NOPEC)
+        {
+            this.expectedData = expectedData;
+            this.maskData = maskData;
+        }
+
         ushort expectedData;
         ushort maskData;
 

@@ -9,6 +9,21 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordPMBusReadWordExpectedNoPEC : RecordPMBusBaseNoPEC
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusReadWordExpectedNoPEC(byte[] bytes)
+            : base(bytes, 2, "PMBusReadWordExpectedNoPEC", RECORD_TYPE_PMBUS_READ_WORD_EXPECT_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadWordExpectedNoPEC(int deviceAddress, byte command, ushort expectedData)
+            : base(deviceAddress, command, 2, "PMBusReadWordExpectedNoPEC", RECORD_TYPE_PMBUS_READ_WORD_EXPECT_NOPEC)
+        {
+            this.expectedData = expectedData;
+        }
+
         ushort expectedData;
 
         [MethodImpl(MethodImplOptions.NoInlining)] 

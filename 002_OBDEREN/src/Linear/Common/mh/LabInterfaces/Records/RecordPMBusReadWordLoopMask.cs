@@ -10,6 +10,30 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordPMBusReadWordLoopMask : RecordPMBusBase
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusReadWordLoopMask(byte[] bytes)
+            : base(bytes, 4, "PMBusReadWordLoopMask", RECORD_TYPE_PMBUS_READ_WORD_LOOP_MASK)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadWordLoopMask(int deviceAddress, byte command, bool requestPec, ushort mask, ushort maskData)
+            : base(deviceAddress, command, requestPec, 4, "PMBusReadWordLoopMask", RECORD_TYPE_PMBUS_READ_WORD_LOOP_MASK)
+        {
+            this.mask = mask;
+            this.maskData = maskData;
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordPMBusReadWordLoopMask(int deviceAddress, byte command, ushort mask, ushort maskData)
+            : this(deviceAddress, command, false, mask, maskData)
+        {
+        }
+
         ushort maskData;
         ushort mask;
 

@@ -10,6 +10,22 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordPMBusReadWordLoopMaskNoPEC : RecordPMBusBaseNoPEC
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusReadWordLoopMaskNoPEC(byte[] bytes)
+            : base(bytes, 4, "PMBusReadWordLoopMaskNoPEC", RECORD_TYPE_PMBUS_READ_WORD_LOOP_MASK_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadWordLoopMaskNoPEC(int deviceAddress, byte command, ushort mask, ushort maskData)
+            : base(deviceAddress, command, 4, "PMBusReadWordLoopMaskNoPEC", RECORD_TYPE_PMBUS_READ_WORD_LOOP_MASK_NOPEC)
+        {
+            this.mask = mask;
+            this.maskData = maskData;
+        }
+
         ushort maskData;
         ushort mask;
 

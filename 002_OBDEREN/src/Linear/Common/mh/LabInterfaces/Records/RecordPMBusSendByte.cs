@@ -9,6 +9,28 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordPMBusSendByte : RecordPMBusBase
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusSendByte(byte[] bytes)
+            : base(bytes, 0, "PMBusSendByte", RECORD_TYPE_PMBUS_SEND_BYTE)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusSendByte(int deviceAddress, byte command, bool requestPec)
+            : base(deviceAddress, command, requestPec, 0, "PMBusSendByte", RECORD_TYPE_PMBUS_SEND_BYTE)
+        {
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordPMBusSendByte(int deviceAddress, byte command)
+            : this(deviceAddress, command, false)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)] 
         protected override string RecordDataToString()
         {

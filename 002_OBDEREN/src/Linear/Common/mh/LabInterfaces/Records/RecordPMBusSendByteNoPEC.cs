@@ -9,6 +9,20 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordPMBusSendByteNoPEC : RecordPMBusBaseNoPEC
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusSendByteNoPEC(byte[] bytes)
+            : base(bytes, 0, "PMBusSendByteNoPEC", RECORD_TYPE_PMBUS_SEND_BYTE_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusSendByteNoPEC(int deviceAddress, byte command)
+            : base(deviceAddress, command, 0, "PMBusSendByteNoPEC", RECORD_TYPE_PMBUS_SEND_BYTE_NOPEC)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)] 
         protected override string RecordDataToString()
         {

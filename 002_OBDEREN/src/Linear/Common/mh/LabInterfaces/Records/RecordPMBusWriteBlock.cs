@@ -5,6 +5,29 @@ namespace Linear.common.mh.LabInterfaces.Records {
     /// Block-write record whose data is carried as a byte array of at most 255 bytes.
     /// </summary>
     public class RecordPMBusWriteBlock : RecordPMBusBase {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusWriteBlock(byte[] bytes)
+            : base(bytes, (bytes == null ? 0 : bytes.Length - MyHeaderLength), "PMBusWriteBlock", RECORD_TYPE_PMBUS_WRITE_BLOCK)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusWriteBlock(int deviceAddress, byte command, bool requestPec, byte[] data)
+            : base(deviceAddress, command, requestPec, (data == null ? 0 : data.Length), "PMBusWriteBlock", RECORD_TYPE_PMBUS_WRITE_BLOCK)
+        {
+            this.data = data;
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordPMBusWriteBlock(int deviceAddress, byte command, byte[] data)
+            : this(deviceAddress, command, false, data)
+        {
+        }
+
 
         private byte[] data;
 

@@ -10,6 +10,21 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordPMBusWriteBlockNoPEC : RecordPMBusBaseNoPEC
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusWriteBlockNoPEC(byte[] bytes)
+            : base(bytes, (bytes == null ? 0 : bytes.Length - MyHeaderLength), "PMBusWriteBlockNoPEC", RECORD_TYPE_PMBUS_WRITE_BLOCK_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusWriteBlockNoPEC(int deviceAddress, byte command, byte[] data)
+            : base(deviceAddress, command, (data == null ? 0 : data.Length), "PMBusWriteBlockNoPEC", RECORD_TYPE_PMBUS_WRITE_BLOCK_NOPEC)
+        {
+            this.data = data;
+        }
+
         byte[] data;
 
         [MethodImpl(MethodImplOptions.NoInlining)] 

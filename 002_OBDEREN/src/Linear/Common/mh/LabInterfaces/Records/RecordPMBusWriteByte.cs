@@ -9,6 +9,29 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordPMBusWriteByte : RecordPMBusBase
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusWriteByte(byte[] bytes)
+            : base(bytes, 1, "PMBusWriteByte", RECORD_TYPE_PMBUS_WRITE_BYTE)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusWriteByte(int deviceAddress, byte command, bool requestPec, byte data)
+            : base(deviceAddress, command, requestPec, 1, "PMBusWriteByte", RECORD_TYPE_PMBUS_WRITE_BYTE)
+        {
+            this.data = data;
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordPMBusWriteByte(int deviceAddress, byte command, byte data)
+            : this(deviceAddress, command, false, data)
+        {
+        }
+
         byte data;
 
         [MethodImpl(MethodImplOptions.NoInlining)] 

@@ -9,6 +9,21 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordPMBusWriteByteNoPEC : RecordPMBusBaseNoPEC
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusWriteByteNoPEC(byte[] bytes)
+            : base(bytes, 1, "PMBusWriteByteNoPEC", RECORD_TYPE_PMBUS_WRITE_BYTE_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusWriteByteNoPEC(int deviceAddress, byte command, byte data)
+            : base(deviceAddress, command, 1, "PMBusWriteByteNoPEC", RECORD_TYPE_PMBUS_WRITE_BYTE_NOPEC)
+        {
+            this.data = data;
+        }
+
         byte data;
 
         [MethodImpl(MethodImplOptions.NoInlining)] 

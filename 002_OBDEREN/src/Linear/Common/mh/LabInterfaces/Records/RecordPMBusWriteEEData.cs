@@ -8,6 +8,20 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     class RecordPMBusWriteEEData : RecordPMBusBase
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusWriteEEData(byte[] bytes)
+            : base(bytes, 0, "PMBusWriteEEData", RECORD_TYPE_PMBUS_WRITE_EE_DATA)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusWriteEEData(int deviceAddress, bool requestPec)
+            : base(deviceAddress, (byte)Commands.MFR_EE_DATA, requestPec, 0, "PMBusWriteEEData", RECORD_TYPE_PMBUS_WRITE_EE_DATA)
+        {
+        }
+
         static int _payloadLength = 0;
 
         [MethodImpl(MethodImplOptions.NoInlining)] 

@@ -9,6 +9,29 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordPMBusWriteWord : RecordPMBusBase
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusWriteWord(byte[] bytes)
+            : base(bytes, 2, "PMBusWriteWord", RECORD_TYPE_PMBUS_WRITE_WORD)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusWriteWord(int deviceAddress, byte command, bool requestPec, ushort data)
+            : base(deviceAddress, command, requestPec, 2, "PMBusWriteWord", RECORD_TYPE_PMBUS_WRITE_WORD)
+        {
+            this.data = data;
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordPMBusWriteWord(int deviceAddress, byte command, ushort data)
+            : this(deviceAddress, command, false, data)
+        {
+        }
+
         ushort data;
 
         [MethodImpl(MethodImplOptions.NoInlining)] 

@@ -5,6 +5,21 @@ namespace Linear.common.mh.LabInterfaces.Records {
     /// Word-write record without error checking, carrying one 16-bit value sent low byte first.
     /// </summary>
     public class RecordPMBusWriteWordNoPEC : RecordPMBusBaseNoPEC {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusWriteWordNoPEC(byte[] bytes)
+            : base(bytes, 2, "PMBusWriteWordNoPEC", RECORD_TYPE_PMBUS_WRITE_WORD_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusWriteWordNoPEC(int deviceAddress, byte command, ushort data)
+            : base(deviceAddress, command, 2, "PMBusWriteWordNoPEC", RECORD_TYPE_PMBUS_WRITE_WORD_NOPEC)
+        {
+            this.data = data;
+        }
+
 
         private ushort data;
 

@@ -7,6 +7,21 @@ namespace Linear.common.mh.LabInterfaces.Records
     /// </summary>
     public class RecordPMBusReadByteExpectedNoPEC : RecordPMBusBaseNoPEC
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusReadByteExpectedNoPEC(byte[] bytes)
+            : base(bytes, 1, "PMBusReadByteExpectedNoPEC", RECORD_TYPE_PMBUS_READ_BYTE_EXPECT_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadByteExpectedNoPEC(int deviceAddress, byte command, byte expectedData)
+            : base(deviceAddress, command, 1, "PMBusReadByteExpectedNoPEC", RECORD_TYPE_PMBUS_READ_BYTE_EXPECT_NOPEC)
+        {
+            this.expectedData = expectedData;
+        }
+
         private byte expectedData;
 
         protected override string RecordDataToString()

@@ -10,13 +10,16 @@ namespace Linear.common.mh.LabInterfaces.Records
     {
         private UInt16 packingCode;
 
-        public RecordPackingCode(Byte[] bytes) : base((UInt16) HeaderLength, RecordTypes.PackingCode)
+        // The 4-byte header plus the 2-byte code.
+        private const int HeaderLength = 6;
+
+        public RecordPackingCode(Byte[] bytes) : base((UInt16) HeaderLength, RECORD_TYPE_PACKING_CODE)
         {
             // Reads bytes 4 and 5 only, so the array must hold at least 6 bytes or this throws.
             this.packingCode = (UInt16) ((bytes[5] << 8) | (bytes[4]));
         }
 
-        public RecordPackingCode(UInt16 packingCode) : base((UInt16) HeaderLength, RecordTypes.PackingCode)
+        public RecordPackingCode(UInt16 packingCode) : base((UInt16) HeaderLength, RECORD_TYPE_PACKING_CODE)
         {
             this.packingCode = packingCode;
         }

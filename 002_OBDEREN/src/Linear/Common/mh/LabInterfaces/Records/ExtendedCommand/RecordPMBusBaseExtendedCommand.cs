@@ -30,7 +30,7 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
         }        
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected RecordPMBusBaseExtendedCommand(int deviceAddress, UInt16 command, bool requestPec, int payloadLength, string commandName, UInt16 recordType)
+        protected RecordPMBusBaseExtendedCommand(int deviceAddress, ushort command, bool requestPec, int payloadLength, string commandName, UInt16 recordType)
             : base(payloadLength + MyHeaderLength, recordType)
         {
             if (deviceAddress < 0) throw new ApplicationException("Device address less than zero.");
@@ -148,7 +148,7 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
         protected abstract byte[] Payload { get; set; }
 
         private int deviceAddress;
-        private UInt16 command;
+        private ushort command;
         private bool requestPec;
         private readonly string commandName;
     }

@@ -22,7 +22,7 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected RecordPMBusBaseNoPECExtendedCommand(int deviceAddress, UInt16 command, int payloadLength, string commandName, UInt16 recordType)
+        protected RecordPMBusBaseNoPECExtendedCommand(int deviceAddress, ushort command, int payloadLength, string commandName, UInt16 recordType)
             : base(payloadLength + MyHeaderLength, recordType)
         {
             if (deviceAddress < 0) throw new ApplicationException("Device address less than zero.");
@@ -119,7 +119,7 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
         protected abstract byte[] Payload { get; set; }
 
         private int deviceAddress;
-        private UInt16 command;
+        private ushort command;
         private readonly string commandName;
     }
 }

@@ -6,6 +6,30 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand {
     /// desired value gives their new state.
     /// </summary>
     public class RecordPMBusModifyByteExtendedCommand : RecordPMBusBaseExtendedCommand {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusModifyByteExtendedCommand(byte[] bytes)
+            : base(bytes, 2, "PMBusModifyByteExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_MODIFY_BYTE)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusModifyByteExtendedCommand(int deviceAddress, ushort command, bool requestPec, byte maskData, byte desiredData)
+            : base(deviceAddress, command, requestPec, 2, "PMBusModifyByteExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_MODIFY_BYTE)
+        {
+            this.maskData = maskData;
+            this.desiredData = desiredData;
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordPMBusModifyByteExtendedCommand(int deviceAddress, ushort command, byte maskData, byte desiredData)
+            : this(deviceAddress, command, false, maskData, desiredData)
+        {
+        }
+
 
         private byte desiredData;
         private byte maskData;

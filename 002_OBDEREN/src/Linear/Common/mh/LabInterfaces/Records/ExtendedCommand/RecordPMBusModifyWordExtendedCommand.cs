@@ -5,6 +5,30 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand {
     /// Word form of the modify record, with a 16-bit mask and a 16-bit desired value.
     /// </summary>
     public class RecordPMBusModifyWordExtendedCommand : RecordPMBusBaseExtendedCommand {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusModifyWordExtendedCommand(byte[] bytes)
+            : base(bytes, 4, "PMBusModifyWordExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_MODIFY_WORD)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusModifyWordExtendedCommand(int deviceAddress, ushort command, bool requestPec, ushort maskData, ushort desiredData)
+            : base(deviceAddress, command, requestPec, 4, "PMBusModifyWordExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_MODIFY_WORD)
+        {
+            this.maskData = maskData;
+            this.desiredData = desiredData;
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordPMBusModifyWordExtendedCommand(int deviceAddress, ushort command, ushort maskData, ushort desiredData)
+            : this(deviceAddress, command, false, maskData, desiredData)
+        {
+        }
+
 
         private ushort desiredData;
         private ushort maskData;

@@ -6,6 +6,29 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand {
     /// most 255 bytes.
     /// </summary>
     public class RecordPMBusReadBlockExpectedExtendedCommand : RecordPMBusBaseExtendedCommand {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusReadBlockExpectedExtendedCommand(byte[] bytes)
+            : base(bytes, (bytes == null ? 0 : bytes.Length - MyHeaderLength), "PMBusReadBlockExpectedExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_BLOCK_EXPECT)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadBlockExpectedExtendedCommand(int deviceAddress, ushort command, bool requestPec, byte[] expectedData)
+            : base(deviceAddress, command, requestPec, (expectedData == null ? 0 : expectedData.Length), "PMBusReadBlockExpectedExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_BLOCK_EXPECT)
+        {
+            this.expectedData = expectedData;
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordPMBusReadBlockExpectedExtendedCommand(int deviceAddress, ushort command, byte[] expectedData)
+            : this(deviceAddress, command, false, expectedData)
+        {
+        }
+
 
         private byte[] expectedData;
 

@@ -6,6 +6,21 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
 	/// </summary>
 	public class RecordPMBusReadBlockExpectedNoPECExtendedCommand : RecordPMBusBaseNoPECExtendedCommand
 	{
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusReadBlockExpectedNoPECExtendedCommand(byte[] bytes)
+            : base(bytes, (bytes == null ? 0 : bytes.Length - MyHeaderLength), "PMBusReadBlockExpectedNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_BLOCK_EXPECT_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadBlockExpectedNoPECExtendedCommand(int deviceAddress, ushort command, byte[] expectedData)
+            : base(deviceAddress, command, (expectedData == null ? 0 : expectedData.Length), "PMBusReadBlockExpectedNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_BLOCK_EXPECT_NOPEC)
+        {
+            this.expectedData = expectedData;
+        }
+
 		protected override string RecordDataToString()
 		{
 			string text = string.Format("{0}", base.RecordDataToString());

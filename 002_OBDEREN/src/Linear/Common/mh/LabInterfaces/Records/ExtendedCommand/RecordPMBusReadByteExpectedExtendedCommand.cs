@@ -5,6 +5,29 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
 	/// </summary>
 	public class RecordPMBusReadByteExpectedExtendedCommand : RecordPMBusBaseExtendedCommand
 	{
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusReadByteExpectedExtendedCommand(byte[] bytes)
+            : base(bytes, 1, "PMBusReadByteExpectedExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_BYTE_EXPECT)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadByteExpectedExtendedCommand(int deviceAddress, ushort command, bool requestPec, byte expectedData)
+            : base(deviceAddress, command, requestPec, 1, "PMBusReadByteExpectedExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_BYTE_EXPECT)
+        {
+            this.expectedData = expectedData;
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordPMBusReadByteExpectedExtendedCommand(int deviceAddress, ushort command, byte expectedData)
+            : this(deviceAddress, command, false, expectedData)
+        {
+        }
+
 		protected override string RecordDataToString()
 		{
 			return string.Format("{0}0x{1:X2}, ", base.RecordDataToString(), this.expectedData);

@@ -5,6 +5,22 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
 	/// </summary>
 	public class RecordPMBusReadByteExpectedMaskNoPECExtendedCommand : RecordPMBusBaseNoPECExtendedCommand
 	{
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusReadByteExpectedMaskNoPECExtendedCommand(byte[] bytes)
+            : base(bytes, 2, "PMBusReadByteExpectedMaskNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_BYTE_EXPECTED_MASK_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadByteExpectedMaskNoPECExtendedCommand(int deviceAddress, ushort command, byte expectedData, byte maskData)
+            : base(deviceAddress, command, 2, "PMBusReadByteExpectedMaskNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_BYTE_EXPECTED_MASK_NOPEC)
+        {
+            this.expectedData = expectedData;
+            this.maskData = maskData;
+        }
+
 		protected override string RecordDataToString()
 		{
 			return string.Format("{0}0x{1:X2}, 0x{2:X2}, ", base.RecordDataToString(), this.maskData, this.expectedData);

@@ -5,6 +5,21 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
 	/// </summary>
 	public class RecordPMBusReadByteExpectedNoPECExtendedCommand : RecordPMBusBaseNoPECExtendedCommand
 	{
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusReadByteExpectedNoPECExtendedCommand(byte[] bytes)
+            : base(bytes, 1, "PMBusReadByteExpectedNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_BYTE_EXPECT_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadByteExpectedNoPECExtendedCommand(int deviceAddress, ushort command, byte expectedData)
+            : base(deviceAddress, command, 1, "PMBusReadByteExpectedNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_BYTE_EXPECT_NOPEC)
+        {
+            this.expectedData = expectedData;
+        }
+
 		protected override string RecordDataToString()
 		{
 			return string.Format("{0}0x{1:X2}, ", base.RecordDataToString(), this.expectedData);

@@ -5,6 +5,30 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
 	/// </summary>
 	public class RecordPMBusReadByteLoopMaskExtendedCommand : RecordPMBusBaseExtendedCommand
 	{
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusReadByteLoopMaskExtendedCommand(byte[] bytes)
+            : base(bytes, 2, "PMBusReadByteLoopMaskExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_BYTE_LOOP_MASK)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadByteLoopMaskExtendedCommand(int deviceAddress, ushort command, bool requestPec, byte mask, byte maskData)
+            : base(deviceAddress, command, requestPec, 2, "PMBusReadByteLoopMaskExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_BYTE_LOOP_MASK)
+        {
+            this.mask = mask;
+            this.maskData = maskData;
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordPMBusReadByteLoopMaskExtendedCommand(int deviceAddress, ushort command, byte mask, byte maskData)
+            : this(deviceAddress, command, false, mask, maskData)
+        {
+        }
+
 		protected override string RecordDataToString()
 		{
 			return string.Format("{0}0x{1:X2}, 0x{2:X2}, ", base.RecordDataToString(), this.mask, this.maskData);

@@ -5,6 +5,22 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
 	/// </summary>
 	public class RecordPMBusReadByteLoopMaskNoPECExtendedCommand : RecordPMBusBaseNoPECExtendedCommand
 	{
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusReadByteLoopMaskNoPECExtendedCommand(byte[] bytes)
+            : base(bytes, 2, "PMBusReadByteLoopMaskNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_BYTE_LOOP_MASK_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadByteLoopMaskNoPECExtendedCommand(int deviceAddress, ushort command, byte mask, byte maskData)
+            : base(deviceAddress, command, 2, "PMBusReadByteLoopMaskNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_BYTE_LOOP_MASK_NOPEC)
+        {
+            this.mask = mask;
+            this.maskData = maskData;
+        }
+
 		protected override string RecordDataToString()
 		{
 			return string.Format("{0}0x{1:X2}, 0x{2:X2}, ", base.RecordDataToString(), this.mask, this.maskData);

@@ -5,6 +5,29 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
 	/// </summary>
 	public class RecordPMBusReadWordExpectedExtendedCommand : RecordPMBusBaseExtendedCommand
 	{
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusReadWordExpectedExtendedCommand(byte[] bytes)
+            : base(bytes, 2, "PMBusReadWordExpectedExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_WORD_EXPECT)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadWordExpectedExtendedCommand(int deviceAddress, ushort command, bool requestPec, ushort expectedData)
+            : base(deviceAddress, command, requestPec, 2, "PMBusReadWordExpectedExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_WORD_EXPECT)
+        {
+            this.expectedData = expectedData;
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordPMBusReadWordExpectedExtendedCommand(int deviceAddress, ushort command, ushort expectedData)
+            : this(deviceAddress, command, false, expectedData)
+        {
+        }
+
 		protected override string RecordDataToString()
 		{
 			return string.Format("{0}0x{1:X4}, ", base.RecordDataToString(), this.expectedData);

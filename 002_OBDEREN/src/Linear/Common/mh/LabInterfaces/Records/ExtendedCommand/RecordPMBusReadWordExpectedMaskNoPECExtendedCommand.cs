@@ -6,6 +6,22 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
 	/// </summary>
 	public class RecordPMBusReadWordExpectedMaskNoPECExtendedCommand : RecordPMBusBaseNoPECExtendedCommand
 	{
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusReadWordExpectedMaskNoPECExtendedCommand(byte[] bytes)
+            : base(bytes, 4, "PMBusReadWordExpectedMaskNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_WORD_EXPECTED_MASK_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadWordExpectedMaskNoPECExtendedCommand(int deviceAddress, ushort command, ushort expectedData, ushort maskData)
+            : base(deviceAddress, command, 4, "PMBusReadWordExpectedMaskNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_WORD_EXPECTED_MASK_NOPEC)
+        {
+            this.expectedData = expectedData;
+            this.maskData = maskData;
+        }
+
 		protected override string RecordDataToString()
 		{
 			return string.Format("{0}0x{1:X4}, 0x{2:X4}, ", base.RecordDataToString(), this.maskData, this.expectedData);

@@ -5,6 +5,21 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
 	/// </summary>
 	public class RecordPMBusReadWordExpectedNoPECExtendedCommand : RecordPMBusBaseNoPECExtendedCommand
 	{
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusReadWordExpectedNoPECExtendedCommand(byte[] bytes)
+            : base(bytes, 2, "PMBusReadWordExpectedNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_WORD_EXPECT_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadWordExpectedNoPECExtendedCommand(int deviceAddress, ushort command, ushort expectedData)
+            : base(deviceAddress, command, 2, "PMBusReadWordExpectedNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_WORD_EXPECT_NOPEC)
+        {
+            this.expectedData = expectedData;
+        }
+
 		protected override string RecordDataToString()
 		{
 			return string.Format("{0}0x{1:X4}, ", base.RecordDataToString(), this.expectedData);

@@ -5,6 +5,30 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
 	/// </summary>
 	public class RecordPMBusReadWordLoopMaskExtendedCommand : RecordPMBusBaseExtendedCommand
 	{
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusReadWordLoopMaskExtendedCommand(byte[] bytes)
+            : base(bytes, 4, "PMBusReadWordLoopMaskExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_WORD_LOOP_MASK)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadWordLoopMaskExtendedCommand(int deviceAddress, ushort command, bool requestPec, ushort mask, ushort maskData)
+            : base(deviceAddress, command, requestPec, 4, "PMBusReadWordLoopMaskExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_WORD_LOOP_MASK)
+        {
+            this.mask = mask;
+            this.maskData = maskData;
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordPMBusReadWordLoopMaskExtendedCommand(int deviceAddress, ushort command, ushort mask, ushort maskData)
+            : this(deviceAddress, command, false, mask, maskData)
+        {
+        }
+
 		protected override string RecordDataToString()
 		{
 			return string.Format("{0}0x{1:X4}, 0x{2:X4}, ", base.RecordDataToString(), this.mask, this.maskData);

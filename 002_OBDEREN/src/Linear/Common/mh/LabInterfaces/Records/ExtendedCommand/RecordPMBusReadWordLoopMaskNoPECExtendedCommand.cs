@@ -5,6 +5,22 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
 	/// </summary>
 	public class RecordPMBusReadWordLoopMaskNoPECExtendedCommand : RecordPMBusBaseNoPECExtendedCommand
 	{
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusReadWordLoopMaskNoPECExtendedCommand(byte[] bytes)
+            : base(bytes, 4, "PMBusReadWordLoopMaskNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_WORD_LOOP_MASK_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusReadWordLoopMaskNoPECExtendedCommand(int deviceAddress, ushort command, ushort mask, ushort maskData)
+            : base(deviceAddress, command, 4, "PMBusReadWordLoopMaskNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_READ_WORD_LOOP_MASK_NOPEC)
+        {
+            this.mask = mask;
+            this.maskData = maskData;
+        }
+
 		protected override string RecordDataToString()
 		{
 			return string.Format("{0}0x{1:X4}, 0x{2:X4}, ", base.RecordDataToString(), this.mask, this.maskData);

@@ -5,6 +5,20 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
 	/// </summary>
 	public class RecordPMBusSendByteNoPECExtendedCommand : RecordPMBusBaseNoPECExtendedCommand
 	{
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusSendByteNoPECExtendedCommand(byte[] bytes)
+            : base(bytes, 0, "PMBusSendByteNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_SEND_BYTE_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusSendByteNoPECExtendedCommand(int deviceAddress, ushort command)
+            : base(deviceAddress, command, 0, "PMBusSendByteNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_SEND_BYTE_NOPEC)
+        {
+        }
+
 		protected override string RecordDataToString()
 		{
 			return string.Format("{0}", base.RecordDataToString());

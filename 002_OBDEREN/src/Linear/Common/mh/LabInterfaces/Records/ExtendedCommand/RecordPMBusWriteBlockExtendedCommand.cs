@@ -5,6 +5,29 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
 	/// </summary>
 	public class RecordPMBusWriteBlockExtendedCommand : RecordPMBusBaseExtendedCommand
 	{
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusWriteBlockExtendedCommand(byte[] bytes)
+            : base(bytes, (bytes == null ? 0 : bytes.Length - MyHeaderLength), "PMBusWriteBlockExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_WRITE_BLOCK)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusWriteBlockExtendedCommand(int deviceAddress, ushort command, bool requestPec, byte[] data)
+            : base(deviceAddress, command, requestPec, (data == null ? 0 : data.Length), "PMBusWriteBlockExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_WRITE_BLOCK)
+        {
+            this.data = data;
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordPMBusWriteBlockExtendedCommand(int deviceAddress, ushort command, byte[] data)
+            : this(deviceAddress, command, false, data)
+        {
+        }
+
 		protected override string RecordDataToString()
 		{
 			string text = string.Format("{0}", base.RecordDataToString());

@@ -5,6 +5,21 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
 	/// </summary>
 	public class RecordPMBusWriteBlockNoPECExtendedCommand : RecordPMBusBaseNoPECExtendedCommand
 	{
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusWriteBlockNoPECExtendedCommand(byte[] bytes)
+            : base(bytes, (bytes == null ? 0 : bytes.Length - MyHeaderLength), "PMBusWriteBlockNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_WRITE_BLOCK_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusWriteBlockNoPECExtendedCommand(int deviceAddress, ushort command, byte[] data)
+            : base(deviceAddress, command, (data == null ? 0 : data.Length), "PMBusWriteBlockNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_WRITE_BLOCK_NOPEC)
+        {
+            this.data = data;
+        }
+
 		protected override string RecordDataToString()
 		{
 			string text = string.Format("{0}", base.RecordDataToString());

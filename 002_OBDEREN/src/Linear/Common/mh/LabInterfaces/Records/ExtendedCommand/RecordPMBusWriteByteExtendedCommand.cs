@@ -7,6 +7,29 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
     /// </summary>
     public class RecordPMBusWriteByteExtendedCommand : RecordPMBusBaseExtendedCommand
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusWriteByteExtendedCommand(byte[] bytes)
+            : base(bytes, 1, "PMBusWriteByteExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_WRITE_BYTE)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusWriteByteExtendedCommand(int deviceAddress, ushort command, bool requestPec, byte data)
+            : base(deviceAddress, command, requestPec, 1, "PMBusWriteByteExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_WRITE_BYTE)
+        {
+            this.data = data;
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordPMBusWriteByteExtendedCommand(int deviceAddress, ushort command, byte data)
+            : this(deviceAddress, command, false, data)
+        {
+        }
+
         protected override string RecordDataToString()
         {
             return string.Format("{0:}Payload = 0x{1:X2}, ", base.RecordDataToString(), this.data);

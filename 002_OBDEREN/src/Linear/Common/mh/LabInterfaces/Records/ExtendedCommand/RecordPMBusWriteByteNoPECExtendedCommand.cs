@@ -7,6 +7,21 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
     /// </summary>
     public class RecordPMBusWriteByteNoPECExtendedCommand : RecordPMBusBaseNoPECExtendedCommand
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusWriteByteNoPECExtendedCommand(byte[] bytes)
+            : base(bytes, 1, "PMBusWriteByteNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_WRITE_BYTE_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusWriteByteNoPECExtendedCommand(int deviceAddress, ushort command, byte data)
+            : base(deviceAddress, command, 1, "PMBusWriteByteNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_WRITE_BYTE_NOPEC)
+        {
+            this.data = data;
+        }
+
         protected override string RecordDataToString()
         {
             return string.Format("{0:}Payload = 0x{1:X2}, ", base.RecordDataToString(), this.data);

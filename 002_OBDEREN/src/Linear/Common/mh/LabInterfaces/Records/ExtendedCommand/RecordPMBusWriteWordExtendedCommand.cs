@@ -9,6 +9,29 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
     /// </summary>
     public class RecordPMBusWriteWordExtendedCommand : RecordPMBusBaseExtendedCommand
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, PEC flag, payload).
+        /// </summary>
+        public RecordPMBusWriteWordExtendedCommand(byte[] bytes)
+            : base(bytes, 2, "PMBusWriteWordExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_WRITE_WORD)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusWriteWordExtendedCommand(int deviceAddress, ushort command, bool requestPec, ushort data)
+            : base(deviceAddress, command, requestPec, 2, "PMBusWriteWordExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_WRITE_WORD)
+        {
+            this.data = data;
+        }
+
+        /// <summary>
+        /// Without PEC.
+        /// </summary>
+        public RecordPMBusWriteWordExtendedCommand(int deviceAddress, ushort command, ushort data)
+            : this(deviceAddress, command, false, data)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override string RecordDataToString() 
         {

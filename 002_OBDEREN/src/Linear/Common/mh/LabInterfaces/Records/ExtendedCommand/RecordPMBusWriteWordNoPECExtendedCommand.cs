@@ -9,6 +9,21 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
     /// </summary>
     public class RecordPMBusWriteWordNoPECExtendedCommand : RecordPMBusBaseNoPECExtendedCommand
     {
+        /// <summary>
+        /// Rebuilds the record from its bytes (header, address, command, payload).
+        /// </summary>
+        public RecordPMBusWriteWordNoPECExtendedCommand(byte[] bytes)
+            : base(bytes, 2, "PMBusWriteWordNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_WRITE_WORD_NOPEC)
+        {
+            Bytes = bytes;
+        }
+
+        public RecordPMBusWriteWordNoPECExtendedCommand(int deviceAddress, ushort command, ushort data)
+            : base(deviceAddress, command, 2, "PMBusWriteWordNoPECExtendedCommand", RECORD_TYPE_PMBUS_EXTENDED_WRITE_WORD_NOPEC)
+        {
+            this.data = data;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override string RecordDataToString()
         {

@@ -6,6 +6,9 @@ namespace Linear.ixteno.ltm4676.common.Implementations
     /// </summary>
     internal class PackingCode_0x0400 : Linear.ixteno.belvatec.common.Ltcg1NvmPackingBase
     {
+        // The layout's revision text, set once by the constructor.
+        internal string Path { get; private set; }
+
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal PackingCode_0x0400()
             : base(2, 204, 6)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Linear.Common.ObderenPackingLibrary;
 using System.Runtime.Serialization.Formatters.Binary;
-using Linear.Utilities;
 using Linear.Common;
 
 namespace ElveFen

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 
 using Linear.Common.ObderenPackingLibrary;
 using System.Runtime.Serialization.Formatters.Binary;
-using Linear.Utilities;
 using Linear.Common;
 
 namespace ElveFen

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Linear.common.mh.LabInterfaces;
-using Linear.common.mh.LabInterfaces.PacksRegs;
 
 namespace Linear.Common.ObderenPackingLibrary
 {

@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 namespace Linear.Common.ObderenPackingLibrary
 {
-  public abstract class PackingLibraryBase: PackingLibraryCommonBase, INVMData, IPMBusDeviceCommandInformation
+  public abstract partial class PackingLibraryBase: PackingLibraryCommonBase, INVMData, IPMBusDeviceCommandInformation
   {
         private SortedDictionary<int, CommandInfo> _commandList;
 

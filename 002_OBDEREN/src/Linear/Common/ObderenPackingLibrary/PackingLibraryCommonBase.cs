@@ -13,7 +13,7 @@ namespace Linear.Common.ObderenPackingLibrary
   /// Holds each command's value per page as a ushort, keyed by command code and then by page 0 to
   /// NPages-1.
   /// </summary>
-  public abstract class PackingLibraryCommonBase
+  public abstract partial class PackingLibraryCommonBase
   {
     #region Data Structures
     /// <summary>

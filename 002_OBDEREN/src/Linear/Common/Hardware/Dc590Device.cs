@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Linear.Common.Hardware.Ftd;
-using Linear.Utilities;
 
 namespace Linear.Common.Hardware
 {

@@ -3,7 +3,6 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using Linear.Common.Hardware.Ftd;
-using Linear.Utilities;
 
 namespace Linear.Common.Hardware
 {

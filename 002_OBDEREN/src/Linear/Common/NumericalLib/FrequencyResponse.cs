@@ -1,4 +1,5 @@
 using System;
+using System.Numerics;
 using System.Runtime.CompilerServices;
 
 namespace Linear.Common.NumericalLib
@@ -262,7 +263,7 @@ namespace Linear.Common.NumericalLib
                     }
                     Complex temp = pole + aVar;
                     // Atan of Im/Re keeps each term's angle within -90 to +90 degrees.
-                    anglesum -= Math.Atan(temp.Im / temp.Re);
+                    anglesum -= Math.Atan(temp.Imaginary / temp.Real);
                 }
 
                 for (int N = 0; N < zeros.Length; N++)
@@ -277,7 +278,7 @@ namespace Linear.Common.NumericalLib
                     }
                     Complex temp = zero + aVar;
 
-                    anglesum += Math.Atan(temp.Im / temp.Re);
+                    anglesum += Math.Atan(temp.Imaginary / temp.Real);
                 }
                 // Converts the summed radians to degrees.
                 anglesum = anglesum * 180 / Math.PI;

@@ -4,7 +4,7 @@ namespace Linear.Common.Utilities
     using System.Collections;
     using System.Collections.Generic;
     using System;
-    using Linear.Common.Protocols.SmBus;
+    using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 
     public class CltDc1613Bootloader
     {

@@ -45,7 +45,7 @@ namespace LorveRia.Preferences
     }
 
     
-    public void OnPageValueChanged(PropertySpecEventArgs a)
+    public void OnPageValueChanged(object sender, PropertySpecEventArgs a)
     {
     }
   }

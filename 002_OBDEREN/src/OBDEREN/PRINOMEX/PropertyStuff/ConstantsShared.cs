@@ -1,0 +1,16 @@
+namespace OBDEREN.PRINOMEX.PropertyStuff
+{
+    /// <summary>
+    /// Display formats and unit names shared by the converters.
+    /// </summary>
+    public static class ConstantsShared
+    {
+        public static class BuildConstantsShared
+        {
+            public const string CelciusString = "{0}";
+            public const string DegC_Unit = "\u00B0C";
+            public const string VoltsString = "{0}";
+            public const string Volts_Unit = "V";
+        }
+    }
+}

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 
 namespace OBDEREN.PRINOMEX.PropertyStuff
 {

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using OBDEREN.PRINOMEX.Domain;
+using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 
 namespace OBDEREN.PRINOMEX.PropertyStuff
 {
@@ -36,7 +38,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         {
             if (_propagating)
                 return;
-            OBDEREN.PRINOMEX.PropertyStuff.BindingRuleManager.Instance.SuspendRules();
+            BindingRuleManager.Instance.SuspendRules();
             _propagating = true;
             try
             {
@@ -60,7 +62,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         {
             foreach (FieldValuePair fvp in _allFvpsToMonitor)
             {
-                PropertyStuff.BindingRuleManager.Instance.RegisterChangeListener(fvp, anyInGroupChanged);
+                BindingRuleManager.Instance.RegisterChangeListener(fvp, anyInGroupChanged);
             }
         }
         /// <summary>
@@ -71,7 +73,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         {
             foreach (FieldValuePair fvp in _allFvpsToMonitor)
             {
-                PropertyStuff.BindingRuleManager.Instance.UnregisterChangeListener(fvp, anyInGroupChanged);
+                BindingRuleManager.Instance.UnregisterChangeListener(fvp, anyInGroupChanged);
             }
         }
     }

@@ -1,4 +1,4 @@
-using PmbusConstants.ColorDefs;
+using static OBDEREN.PRINOMEX.PmbusConstants.ColorDefs;
 
 namespace OBDEREN.PRINOMEX.PropertyStuff
 {

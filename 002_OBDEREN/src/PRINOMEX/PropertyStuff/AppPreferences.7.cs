@@ -156,6 +156,14 @@ namespace PRINOMEX.PropertyStuff
         [Serializable]
         public class LTOnlyAttribute : Attribute
         {
+            // A bare [LTOnly] restricts the setting.
+            public eLTOnlyState LTOnly { get; set; } = eLTOnlyState.LTOnly_Yes;
+        }
+
+        public enum eLTOnlyState
+        {
+            LTOnly_No,
+            LTOnly_Yes
         }
 
         

@@ -1,6 +1,6 @@
 namespace OBDEREN.PRINOMEX.PropertyStuff
 {
-    using PmbusConstants;
+    using static OBDEREN.PRINOMEX.PmbusConstants;
     using System;
 
     /// <summary>

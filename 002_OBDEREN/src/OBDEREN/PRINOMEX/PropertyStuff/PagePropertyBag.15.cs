@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Linear.Common;
 using Linear.Common.Interfaces;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -43,7 +44,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             List<Dictionary<ushort,FieldValuePair>> cmdToFvp=new List<Dictionary<ushort, FieldValuePair>>();
             for (int i = 0; i < 2; i++)
             {
-                bags.Add(config.GetBag(new global::PRINOMEX.PropertyStuff.PageRef(this.PageRef.ChipId, perPageNum: i)));
+                bags.Add(config.GetBag(new global::PRINOMEX.PropertyStuff.PageRef(this.PageRef.ChipId, pageNum: i)));
                 Dictionary<ushort, FieldValuePair> fvpsByCmd = new Dictionary<ushort, FieldValuePair>();
                 cmdToFvp.Add(fvpsByCmd);
                 foreach (FieldValuePair fvp in bags[i].AllCurrentValues)
@@ -55,7 +56,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 }
             }
 
-            PagePropertyBag devrootBag = config.GetBag(new global::PRINOMEX.PropertyStuff.PageRef(this.PageRef.ChipId, perPageNum: 0));
+            PagePropertyBag devrootBag = config.GetBag(new global::PRINOMEX.PropertyStuff.PageRef(this.PageRef.ChipId, pageNum: 0));
             // Old page-0 values are also kept by command name, because the FENVANIX commands
             // read below are looked up by name after the rebuild.
             Dictionary<string,FieldValuePair> parentFvpsByName=new Dictionary<string, FieldValuePair>();
@@ -77,7 +78,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             }
             // Page 0 is fetched again for the same reason, so the bit edits below land on the
             // converted bag.
-            devrootBag = config.GetBag(new global::PRINOMEX.PropertyStuff.PageRef(this.PageRef.ChipId, perPageNum: 0));
+            devrootBag = config.GetBag(new global::PRINOMEX.PropertyStuff.PageRef(this.PageRef.ChipId, pageNum: 0));
 
             for (int i = 0; i < 2; i++)
             {
@@ -197,7 +198,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             List<Dictionary<ushort, FieldValuePair>> cmdToFvp = new List<Dictionary<ushort, FieldValuePair>>();
             for (int i = 0; i < 2; i++)
             {
-                bags.Add(config.GetBag(new global::PRINOMEX.PropertyStuff.PageRef(this.PageRef.ChipId, perPageNum: i)));
+                bags.Add(config.GetBag(new global::PRINOMEX.PropertyStuff.PageRef(this.PageRef.ChipId, pageNum: i)));
                 Dictionary<ushort, FieldValuePair> fvpsByCmd = new Dictionary<ushort, FieldValuePair>();
                 cmdToFvp.Add(fvpsByCmd);
                 foreach (FieldValuePair fvp in bags[i].AllCurrentValues)
@@ -209,7 +210,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 }
             }
 
-            PagePropertyBag devrootBag = config.GetBag(new global::PRINOMEX.PropertyStuff.PageRef(this.PageRef.ChipId, perPageNum: 0));
+            PagePropertyBag devrootBag = config.GetBag(new global::PRINOMEX.PropertyStuff.PageRef(this.PageRef.ChipId, pageNum: 0));
             Dictionary<string, FieldValuePair> parentFvpsByName = new Dictionary<string, FieldValuePair>();
             foreach (FieldValuePair fvp in devrootBag.AllCurrentValues)
             {

@@ -415,6 +415,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         public bool SupportsReboot => _chipInfo.SupportsReboot;
         public bool SupportsClearPeaks => _chipInfo.SupportsClearPeaks;
         public bool SupportsOperation => _chipInfo.SupportsOperation;
+        public bool SupportsPmbusSequencing => _chipInfo.SupportsPmbusSequencing;
         public bool UsesChipModel => _chipInfo.UsesChipModel;
         public bool VoutRangeIsGlobal => _chipInfo.VoutRangeIsGlobal;
         public bool IsGxVoltageMode => _chipInfo.IsGxVoltageMode;

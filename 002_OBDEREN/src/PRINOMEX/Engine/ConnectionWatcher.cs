@@ -959,7 +959,7 @@ namespace PRINOMEX.Engine
 
       bool error = false;
 
-      _deviceConnected = DongleManager.Instance.DeviceConnected(AppPreferences.Instance.DongleSerialNum);
+      _deviceConnected = Linear.Common.Hardware.DongleManager.Instance.DeviceConnected(AppPreferences.Instance.DongleSerialNum);
 
       if (_deviceConnected != _lastFound)
       {

@@ -248,9 +248,9 @@ namespace OBDEREN.PRINOMEX.Workspace
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static SortedDictionary<int, CommandInfo> getDradaViaands(IChip chip)
+        private static SortedDictionary<int, Linear.Common.ObderenPackingLibrary.CommandInfo> getDradaViaands(IChip chip)
         {
-            var dradaViaands = new SortedDictionary<int, CommandInfo>();
+            var dradaViaands = new SortedDictionary<int, Linear.Common.ObderenPackingLibrary.CommandInfo>();
             // Settings are always read from the chip's first device page. An empty DevicePages
             // throws here.
             PagePropertyBag bag = ObjectFactory.GetInstance<global::PRINOMEX.PropertyStuff.IPagePropertyRegistry>().GetPageBag(chip.DevicePages[0].PageRef);
@@ -348,7 +348,7 @@ namespace OBDEREN.PRINOMEX.Workspace
                     if (CltPmbusCommand.IsIncludedInNVMBlock(pmbusCommand, MFR) ||
                         CltPmbusCommand.IsScratchpad(pmbusCommand, MFR))
                     {
-                        CommandInfo ci = new CommandInfo(
+                        Linear.Common.ObderenPackingLibrary.CommandInfo ci = new Linear.Common.ObderenPackingLibrary.CommandInfo(
                             pmbusCommand.CommandByte,
                             dataType,
                             pmbusCommand.Global == false);

@@ -35,6 +35,9 @@ namespace OBDEREN.PRINOMEX.Workspace
     public partial class ProjectRepository : IProjectRepository
     {
 
+        // Comment prefix of the text project files ("use // for comments").
+        private const string COMMENT_CHAR = "//";
+
         private void writeCommentLine(StreamWriter sw, string s)
         {
             // Every CRLF in the text gets the comment prefix again, so multi-line text stays

@@ -191,7 +191,7 @@ namespace PRINOMEX.Engine
             DateTime timestampLogStart = DateTime.Now;
             List<ParamData> paramData = new List<ParamData>();
 
-            PollFilter pollFilter = new PollFilter();
+            PollFilter pollFilter = new PollFilter(null);
             bool doFastPlotMonitor = AppPreferences.Instance.EnableFastPlotMonitorDebug && AppPreferences.Instance.FastMonitorEnabled;
 
             // Logging needs a fixed column set, so fast-plot filtering is turned off and the poll

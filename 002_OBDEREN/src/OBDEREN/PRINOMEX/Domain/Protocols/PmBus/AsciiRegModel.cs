@@ -10,6 +10,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(RegModelAsciiConverter))]
     public class AsciiRegModel : RegisterModelBase
 	{
+		public AsciiRegModel(FieldValuePair fvp)
+			: base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, null)
+		{
+		}
+
 		/// <summary>
 		/// Returns the text as received with no hex or numeric formatting, so the grid shows the
 		/// register's ASCII content directly.

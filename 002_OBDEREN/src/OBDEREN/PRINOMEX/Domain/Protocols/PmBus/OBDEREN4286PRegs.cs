@@ -18,6 +18,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             // splitting it.
             _fieldAll = new FieldDef(15, 16);
         }
+
+        public EnumFlagsRegModelBase(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, new FieldDef[] { _fieldAll })
+        {
+        }
     }
 
     /// <summary>

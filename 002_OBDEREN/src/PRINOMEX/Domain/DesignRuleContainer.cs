@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
+using static PRINOMEX.Domain.DesignRuleCheckBase;
 
 namespace PRINOMEX.Domain
 {

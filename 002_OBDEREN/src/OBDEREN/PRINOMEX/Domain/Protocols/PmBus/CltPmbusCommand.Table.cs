@@ -501,6 +501,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public static readonly CltPmbusCommand MFR_GPIO3_FAULT_RESPONSE = Define(0xFE3B, 1, "MFR_GPIO3_FAULT_RESPONSE", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         public static readonly CltPmbusCommand MFR_GPIO4_FAULT_RESPONSE = Define(0xFE3C, 1, "MFR_GPIO4_FAULT_RESPONSE", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         public static readonly CltPmbusCommand MFR_GPIO_CONFIG_LT4201 = Define(0xDB, 2, "MFR_GPIO_CONFIG_LT4201", PmBusDataValue.eDataType.Word, eUnitType.None, false);
+        // MFR_EEPROM_STATUS of the FENVANIX family (0xF1, FenvanixPMBusCommands), named so by its caller.
+        public static readonly CltPmbusCommand mfr_EEPROM_STATUS_FENVANIXMPW = Define(0xF1, 1, "mfr_EEPROM_STATUS_FENVANIXMPW", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
         public static readonly CltPmbusCommand MFR_GPIO_FEN_FENVANIXMPW = Define(0xE0, 2, "MFR_GPIO_FEN_FENVANIXMPW", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         public static readonly CltPmbusCommand MFR_GPIO_INV = Define(0xF4, 2, "MFR_GPIO_INV", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         public static readonly CltPmbusCommand MFR_GPIO_PROPAGATE = Define(0xD2, 2, "MFR_GPIO_PROPAGATE", PmBusDataValue.eDataType.Word, eUnitType.None, false);
@@ -1376,6 +1378,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
         private static readonly CltPmbusCommand[] AllCommands =
         {
+            mfr_EEPROM_STATUS_FENVANIXMPW,
             ADC_ALARM_LOG_OBDEREN4283__SLASH__4,
             ADC_ALERT_LOG_OBDEREN4281__SLASH__2,
             ADC_ALERT_OBDEREN4283__SLASH__4,

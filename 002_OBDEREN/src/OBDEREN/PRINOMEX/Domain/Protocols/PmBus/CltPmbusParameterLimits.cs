@@ -61,6 +61,14 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		}
 
 		/// <summary>
+		/// A plain range: min is both under levels and max both over levels.
+		/// </summary>
+		public CltPmbusParameterLimits( float min, float max )
+			: this( max, max, min, min )
+		{
+		}
+
+		/// <summary>
 		/// All four flags keep their default of true.
 		/// </summary>
 		public CltPmbusParameterLimits( float overFault, float overWarn, float underWarn, float underFault )

@@ -41,6 +41,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             }
         }
 
+        [System.ComponentModel.Browsable(false)]
+        public PmBusDataValue PmbusDataValue
+        {
+            get { return _dataValue; }
+        }
+
         protected override PmBusDataValue mGetPmbusDataValue()
         {
             return _dataValue;

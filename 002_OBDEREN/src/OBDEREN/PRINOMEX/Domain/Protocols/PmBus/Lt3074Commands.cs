@@ -1,3 +1,5 @@
+using PRINOMEX.Domain;
+using PRINOMEX.Domain.Protocols.PmBus;
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
 	using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;

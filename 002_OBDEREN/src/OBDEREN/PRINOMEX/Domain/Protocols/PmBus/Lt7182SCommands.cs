@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
 using System.ComponentModel;
+using PRINOMEX.Domain;
+using PRINOMEX.Domain.Protocols.PmBus;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

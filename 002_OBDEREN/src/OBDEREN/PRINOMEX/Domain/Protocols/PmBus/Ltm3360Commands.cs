@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using PRINOMEX.Domain;
+using PRINOMEX.Domain.Protocols.PmBus;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -1,6 +1,7 @@
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
 using OBDEREN.PRINOMEX.Workspace;
+using PRINOMEX.Domain.Protocols.PmBus;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
     using CClearInfo = ClearableInfo;

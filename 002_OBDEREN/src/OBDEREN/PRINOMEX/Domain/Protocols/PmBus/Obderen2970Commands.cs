@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms.Design;
 using VisualHint.SmartPropertyGrid;
+using PRINOMEX.Domain.Protocols.PmBus;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

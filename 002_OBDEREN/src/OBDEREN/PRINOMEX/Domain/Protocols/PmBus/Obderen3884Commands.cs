@@ -10,6 +10,7 @@ using OBDEREN.PRINOMEX.SharedSource;
 using OBDEREN.PRINOMEX.Manager;
 using OBDEREN.PRINOMEX.Domain.Devices;
 using OBDEREN.PRINOMEX.Domain.Datasheets;   
+using PRINOMEX.Domain.Protocols.PmBus;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -5,6 +5,7 @@ using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.HexUtils;
 using OBDEREN.PRINOMEX.Workspace;
 using System.Runtime.CompilerServices;
 using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand;
+using PRINOMEX.Domain.Protocols.PmBus;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

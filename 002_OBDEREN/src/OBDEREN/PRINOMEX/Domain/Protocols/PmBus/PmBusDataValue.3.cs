@@ -15,7 +15,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             // Built as a byte-sized value so the three fields below share one register byte.
             var newDV = mCreateByte();
-            newDV.VoutModeLt8665SDataValue.VMODE_SCALE = relativeValues ? VoutModeLt8665SDataValue.eVmodeScale.RELATIVE : VoutModeLt8665SDataValue.eVmodeScale.NONRELATIVE;
+            newDV.VoutModeLt8665SDataValue.VMODE_SCALE = relativeValues ? VoutModeLt8665SDataValue.eVmodeScale.Relative : VoutModeLt8665SDataValue.eVmodeScale.Absolute;
             // The cast copies the numeric value of eVoutMode, so its members must line up
             // numerically with eVmodeFormat or the wrong format is written.
             newDV.VoutModeLt8665SDataValue.VMODE_FORMAT = (VoutModeLt8665SDataValue.eVmodeFormat)mode;

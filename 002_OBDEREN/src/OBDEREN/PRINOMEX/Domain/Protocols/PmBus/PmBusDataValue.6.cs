@@ -193,7 +193,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         /// Builds an error message naming both enum members, for example "Expected datatype of Word
         /// but actual datatype is Byte".
         /// </summary>
-        string InvalidDataTypeMessage(eDataType expectedDataType, eDataType actualDataType)
+        static string InvalidDataTypeMessage(eDataType expectedDataType, eDataType actualDataType)
         {
             return (string.Format("Expected datatype of {0} but actual datatype is {1}",
                 System.Enum.GetName(typeof(eDataType), expectedDataType),

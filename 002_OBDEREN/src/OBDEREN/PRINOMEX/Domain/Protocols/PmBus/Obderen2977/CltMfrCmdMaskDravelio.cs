@@ -8,7 +8,7 @@ using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Obderen2977;
 using System.Runtime.Serialization;
 using System.Runtime.CompilerServices;
 
-namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Obderen2977
+namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
     /// <summary>
     /// Command-mask register whose text form is the number of enabled actions.

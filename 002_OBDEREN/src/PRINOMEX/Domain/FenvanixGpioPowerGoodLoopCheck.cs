@@ -58,8 +58,8 @@ namespace PRINOMEX.Domain
             if (!isGood)
             {
                 result = new DRCResult(bag, _ruleType,
-                    Localization.Strings.FENVANIX_GpioLoop_NON_MFR_WARNING,
-                    Localization.Strings.FENVANIX_GpioLoop_NON_MFR_WARNING);
+                    OBDEREN.PRINOMEX.Localization.Strings.FENVANIX_GpioLoop_NON_MFR_WARNING,
+                    OBDEREN.PRINOMEX.Localization.Strings.FENVANIX_GpioLoop_NON_MFR_WARNING);
             }
             return isGood;
         }

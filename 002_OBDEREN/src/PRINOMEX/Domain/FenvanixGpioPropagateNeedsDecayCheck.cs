@@ -52,8 +52,8 @@ namespace PRINOMEX.Domain
             if (!isGood)
             {
                 result = new DRCResult(bag, _ruleType,
-                    Localization.Strings.FENVANIX_GpioDecayRequired_warning,
-                    Localization.Strings.FENVANIX_GpioDecayRequired_warning);
+                    OBDEREN.PRINOMEX.Localization.Strings.FENVANIX_GpioDecayRequired_warning,
+                    OBDEREN.PRINOMEX.Localization.Strings.FENVANIX_GpioDecayRequired_warning);
             }
             return isGood;
         }

@@ -85,8 +85,8 @@ namespace PRINOMEX.Domain
             if (!isGood)
             {
                 result = new DRCResult(bag, _ruleType, 
-                    Localization.Strings.FENVANIX_VfbCombined_bind, 
-                    Localization.Strings.FENVANIX_VfbCombined_bind);
+                    OBDEREN.PRINOMEX.Localization.Strings.FENVANIX_VfbCombined_bind, 
+                    OBDEREN.PRINOMEX.Localization.Strings.FENVANIX_VfbCombined_bind);
             }
             return isGood;
         }

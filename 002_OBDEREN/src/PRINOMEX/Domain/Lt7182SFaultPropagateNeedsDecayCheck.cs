@@ -39,8 +39,8 @@ namespace PRINOMEX.Domain
                 {
                     isGood = false;
                     result = new DRCResult(bag, _ruleType, 
-                        Localization.Strings.FENVANIX_GpioDecayRequired_warning,
-                        Localization.Strings.FENVANIX_GpioDecayRequired_warning);
+                        OBDEREN.PRINOMEX.Localization.Strings.FENVANIX_GpioDecayRequired_warning,
+                        OBDEREN.PRINOMEX.Localization.Strings.FENVANIX_GpioDecayRequired_warning);
                 }
             }
 

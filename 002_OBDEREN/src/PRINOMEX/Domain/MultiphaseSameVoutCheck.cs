@@ -67,7 +67,7 @@ namespace PRINOMEX.Domain
                         {
                             // The message names the rail and this page's voltage; fields hold the
                             // last mismatch, shared across calls on this instance.
-                            _summary = _message = String.Format(Localization.Strings.FENVANIX_mphRailVoutMismatch, rail.RailName, thisVoutFev.FloatVal);
+                            _summary = _message = String.Format(OBDEREN.PRINOMEX.Localization.Strings.FENVANIX_mphRailVoutMismatch, rail.RailName, thisVoutFev.FloatVal);
                             isGood = false;
                         }
                     }

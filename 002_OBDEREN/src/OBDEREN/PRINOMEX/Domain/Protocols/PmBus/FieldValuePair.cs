@@ -2376,7 +2376,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 {
                     this.CurrentValue.RawUShortVal &= 0x00FF;
                     PagePropertyBag bag = WorkingModes as PagePropertyBag;
-                    uint pgNum = bag.PageRef.PageNum;
+                    uint pgNum = (uint)bag.PageRef.PageNum;
 
 
                     IDevicePage page = ObjectFactory.GetInstance<IPhysicalPageRegistry>().GetPage(bag.PageRef);
@@ -2461,7 +2461,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                     {
                         this.CurrentValue.RawUShortVal &= 0x00FF;
                         PagePropertyBag bag = WorkingModes as PagePropertyBag;
-                        uint pgNum = bag.PageRef.PageNum;
+                        uint pgNum = (uint)bag.PageRef.PageNum;
 
 
                         IDevicePage page = ObjectFactory.GetInstance<IPhysicalPageRegistry>().GetPage(bag.PageRef);
@@ -2620,8 +2620,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             {
                 if ((CurrentValue.ByteValue & 0b10000000) != 0)
                 {
-                    NumberOfOutputs numOutputs = ChipInfo.MfrNumChans(WorkingModes.GetChipInfo.MfrType);
-                    if (numOutputs == NumberOfOutputs.Two)
+                    int numOutputs = ChipInfo.MfrNumChans(WorkingModes.GetChipInfo.MfrType);
+                    if (numOutputs == 2)
                     {
                         PageRef basePGRef = new PageRef(WorkingModes.PageRef.ChipId, 0);
                         PagePropertyBag basePg = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(basePGRef);
@@ -2963,7 +2963,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
                 if (!(globalCmd ? workingModes.Get388XAllChansOff() : !workingModes.IsOutputEnabled()))
                 {
-                    warnings.Add(new RegisterWarn(warnStr, true));
+                    warnings.Add(new OBDEREN.PRINOMEX.Management.Dataflash.RegisterWarn(warnStr, true, false, null));
                 }
             }
 

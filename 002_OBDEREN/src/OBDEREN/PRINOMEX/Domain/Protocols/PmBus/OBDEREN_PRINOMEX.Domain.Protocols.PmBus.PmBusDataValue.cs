@@ -252,6 +252,19 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             return CreateLinearFloat16(value, modes.VoutExponentValue, modes.TotalVoutScaleFactor, modes.VoutOffsetValue);
         }
 
+        /// <summary>
+        /// The value with the given VOUT_MODE exponent, unscaled (scale 1, offset 0).
+        /// </summary>
+        internal static PmBusDataValue CreateLinearFloat16(float value, int mLinearExponent)
+        {
+            return CreateLinearFloat16(value, mLinearExponent, 1d, 0d);
+        }
+
+        internal static PmBusDataValue CreateLinearFloat16s(float value, int mLinearExponent)
+        {
+            return CreateLinearFloat16s(value, mLinearExponent, 1d, 0d);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static PmBusDataValue CreateLinearFloat16(float value, int mLinearExponent, double scaleFactor, double offsetValue)
         {

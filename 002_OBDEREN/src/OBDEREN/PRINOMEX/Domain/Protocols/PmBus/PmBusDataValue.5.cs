@@ -431,8 +431,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 					case eDataType.DirectByte:
 						// The DIRECT coefficients are taken from the command definition: m, b, R,
 						// twos-complement and a mask for the valid bits.
-						int mcoefficient = cmd.DirectCoefs.M;
-						int bcoefficient = cmd.DirectCoefs.B;
+						float mcoefficient = cmd.DirectCoefs.M;
+						float bcoefficient = cmd.DirectCoefs.B;
 						int rExponentCoefficient = cmd.DirectCoefs.R;
 						bool useTwosComplement = cmd.DirectCoefs.TwosComp;
 						ushort bitMask = cmd.DirectCoefs.ValueMask;
@@ -491,7 +491,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 if (dt == eDataType.LinearFloat16)
                 {
                     // Is input voltage FP format safer than CHIP FP format?
-                    dt = workingModes.VoltageFormat == eFloatingPointRepresentation.FixedExponentLinear11Format ? eDataType.LinearFloat5_11 : eDataType.LinearFloat16s;
+                    dt = workingModes.VoltageFormat == FieldValuePair.eVoutFormat.Linear5_11 ? eDataType.LinearFloat5_11 : eDataType.LinearFloat16s;
                 }
 
                 // The float check reads mDataType, so a LinearFloat16 that was remapped above
@@ -550,6 +550,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		#endregion
 
 		#region Events
+		private EventHandler aec;
+
 		public event EventHandler Changed
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]

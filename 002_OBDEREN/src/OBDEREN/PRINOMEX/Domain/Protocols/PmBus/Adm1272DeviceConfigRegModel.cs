@@ -13,6 +13,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[System.ComponentModel.TypeConverter(typeof(HexFieldsRegConverter))]
 	public class Adm1272DeviceConfigRegModel : RegisterModelBase
 	{
+		public Adm1272DeviceConfigRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		#region Enums ======================================
 		/// <summary>
 		/// Enum members take their values 0 to 3 from declaration order, and that order matches the

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Adm1272StatusGpioRegModel : RegisterModelByteBase
     {
+        public Adm1272StatusGpioRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDef[] _FieldDefs;
         private static FieldDef fldReserved2;
         private static FieldDef fldGpio2High;

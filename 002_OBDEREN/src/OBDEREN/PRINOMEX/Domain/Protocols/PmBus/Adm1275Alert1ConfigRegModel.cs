@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Adm1275Alert1ConfigRegModel : RegisterModelBase
     {
+        public Adm1275Alert1ConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Holds the full field list produced by calcFields; each entry below maps one property to
         /// one bit of dataValue.

@@ -17,6 +17,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Adm1275Alert2ConfigRegModel : RegisterModelBase
     {
+        public Adm1275Alert2ConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         // Field definition objects
         private static FieldDef[] _FieldDefs;
 

@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Adm1275PmonConfigRegModel : RegisterModelByteBase
     {
+        public Adm1275PmonConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDef fldAveraging;
         private static FieldDef fldPmonMode;
         private static FieldDef fldReserved3;

@@ -11,8 +11,13 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Adm1275_6StatusMfrSpecificRegModel : RegisterModelByteBase
     {
+        public Adm1275_6StatusMfrSpecificRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
-        /// Filled only by calcFields, which the shown code never calls; the individual fields are
+        /// Filled only by calcFields; the individual fields are
         /// set by the static constructor.
         /// </summary>
         private static FieldDef[] _FieldDefs;

@@ -11,8 +11,13 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Adm1276Alert2ConfigRegModel : RegisterModelBase
     {
+        public Adm1276Alert2ConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
-        /// Filled only by calcFields, which the shown code never calls.
+        /// Filled only by calcFields.
         /// </summary>
         private static FieldDef[] _FieldDefs;
         private static FieldDef fldFetHealthFault;

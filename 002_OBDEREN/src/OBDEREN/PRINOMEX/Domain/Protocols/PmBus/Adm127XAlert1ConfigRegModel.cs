@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Adm127XAlert1ConfigRegModel : RegisterModelBase
     {
+        public Adm127XAlert1ConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Stays null until calcFields runs. It is declared first with no initializer, so the field
         /// initializers below do not depend on it.

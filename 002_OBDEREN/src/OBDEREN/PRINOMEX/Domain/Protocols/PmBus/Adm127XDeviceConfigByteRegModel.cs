@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 [TypeConverter(typeof(HexFieldsRegConverter))]
 public class Adm127XDeviceConfigByteRegModel : RegisterModelBase
 {
+    public Adm127XDeviceConfigByteRegModel(FieldValuePair fvp)
+        : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+    {
+    }
+
     private static FieldDef[] _FieldDefs;
 
     private static FieldDef fldOcGlitchTime = new FieldDef(7, 1);

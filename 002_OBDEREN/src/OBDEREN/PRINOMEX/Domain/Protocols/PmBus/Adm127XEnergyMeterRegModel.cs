@@ -20,6 +20,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFields6ByteRegConverter))]
     public class Adm127XEnergyMeterRegModel : RegisterModelLongFieldsBase
     {
+        public Adm127XEnergyMeterRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDefLong[] _fieldDefs;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -66,6 +66,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Adm127XPmonConfigRegModel : RegisterModelBase       // register 0xD4
     {
+        public Adm127XPmonConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Keep this list in the same order as the bit layout comment, from highest bit to lowest,
         /// because the field views follow this order.

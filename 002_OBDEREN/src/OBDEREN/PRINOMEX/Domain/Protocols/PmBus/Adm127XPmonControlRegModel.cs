@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Adm127XPmonControlRegModel : RegisterModelByteBase
     {
+        public Adm127XPmonControlRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDef[] _FieldDefs;
         private static FieldDef fldReserved;
         private static FieldDef fldConvert;

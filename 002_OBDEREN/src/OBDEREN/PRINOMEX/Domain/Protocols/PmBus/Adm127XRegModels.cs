@@ -14,6 +14,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Adm1278DeviceConfigRegModel : RegisterModelBase
     {
+        public Adm1278DeviceConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Filled only by calcFields, so this stays null until calcFields runs.
         /// </summary>

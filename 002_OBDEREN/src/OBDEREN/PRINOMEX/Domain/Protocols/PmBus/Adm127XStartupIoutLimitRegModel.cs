@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Adm127XStartupIoutLimitRegModel : RegisterModelBase
     {
+        public Adm127XStartupIoutLimitRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDef[] _FieldDefs;
         private static FieldDef fldReserved;
         private static FieldDef fldStartupLimit;

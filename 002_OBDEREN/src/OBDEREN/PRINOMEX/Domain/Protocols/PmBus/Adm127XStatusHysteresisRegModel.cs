@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Adm127XStatusHysteresisRegModel : RegisterModelByteBase
     {
+        public Adm127XStatusHysteresisRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDef[] _FieldDefs;
         private static FieldDef fldReserved;
         private static FieldDef fldIoutOcWarn;

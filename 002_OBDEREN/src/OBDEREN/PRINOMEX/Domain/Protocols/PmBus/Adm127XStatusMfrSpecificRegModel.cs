@@ -13,6 +13,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Adm127XStatusMfrSpecificRegModel : RegisterModelByteBase
     {
+        public Adm127XStatusMfrSpecificRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         //-----------------------------------------------
 
         private static FieldDef _fldFetHealthFault;

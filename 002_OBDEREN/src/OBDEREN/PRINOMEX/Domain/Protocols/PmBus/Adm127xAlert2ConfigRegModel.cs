@@ -14,6 +14,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Adm127XAlert2ConfigRegModel : RegisterModelBase
     {
+        public Adm127XAlert2ConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// The field definitions are static and shared by every instance. Only the per-instance
         /// dataValue holds register contents, so two models of this register never share bit state.

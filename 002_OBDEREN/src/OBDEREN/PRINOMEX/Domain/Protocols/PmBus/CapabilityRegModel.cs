@@ -13,6 +13,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class CapabilityRegModel : RegisterModelByteBase
     {
+        public CapabilityRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         private static FieldDef _pecSupported;
         private static FieldDef _maxBusSpeed;
         private static FieldDef _smbAlertSupported;

@@ -18,6 +18,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4282AdcAlertLogRegModel : RegisterModelBase
     {
+        public Obderen4282AdcAlertLogRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         static FieldDef[] _fieldDefs;
         static FieldDef fieldPowerAlarmHigh, fieldPowerAlarmLow;
         static FieldDef fieldVsenseAlarmHigh, fieldVsenseAlarmLow;
@@ -134,6 +139,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4282AdcControlRegModel : RegisterModelBase
     {
+        public Obderen4282AdcControlRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         static FieldDef[] _fieldDefs;
         static FieldDef fieldReboot, fieldMeterReset, fieldMeterHalt, fieldReserved, fieldFaultLogEnable, fieldGateUp,
              fieldAdcHalt;
@@ -222,6 +232,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4282AlertControlRegModel : ConvertibleRegisterModelBase
     {
+        public Obderen4282AlertControlRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         static FieldDef[] _fieldDefs;
         static FieldDef fieldAlertGenerated, fieldAlertPd;
         

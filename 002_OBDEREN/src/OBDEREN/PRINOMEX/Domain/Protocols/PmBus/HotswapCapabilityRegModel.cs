@@ -16,6 +16,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsRegConverter))]
 	public class HotswapCapabilityRegModel : RegisterModelLongFieldsBase
 	{
+		public HotswapCapabilityRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		/// <summary>
 		/// Maximum supported bus speeds
 		/// </summary>

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class HotswapOperationRegModel : RegisterModelLongFieldsBase
     {
+        public HotswapOperationRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         static FieldDefLong[] _FieldDefLongs;
         static readonly FieldDefLong _on = new FieldDefLong(7, 1);
         /// <summary>

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class HotswapWriteProtectRegModel : RegisterModelByteBase
     {
+        public HotswapWriteProtectRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         private static RegisterModelBase.FieldDef[] _fieldDefs;
         private static RegisterModelBase.FieldDef fieldWriteProtect;
 

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class TCA9545AControlConfigRegModel : RegisterModelBase
     {
+        public TCA9545AControlConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// A new list is built on each read, so callers may change the returned list without
         /// affecting other reads.
@@ -143,6 +148,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class TCA9545AControlStatusRegModel : RegisterModelBase
     {
+        public TCA9545AControlStatusRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         public override List<string> ExtraLtProdFields
         {
             get

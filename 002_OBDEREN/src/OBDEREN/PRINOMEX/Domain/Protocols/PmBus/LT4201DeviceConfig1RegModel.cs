@@ -10,6 +10,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class LT4201DeviceConfig1RegModel : RegisterModelLongFieldsBase
     {
+        public LT4201DeviceConfig1RegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Filled by calcFields. It lists every field from the highest bits to the lowest.
         /// </summary>

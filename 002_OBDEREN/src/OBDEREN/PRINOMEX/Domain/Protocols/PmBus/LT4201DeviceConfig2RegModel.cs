@@ -8,6 +8,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
   /// </summary>
   [TypeConverter(typeof (HexFieldsRegConverter))]
   public class LT4201DeviceConfig2RegModel : RegisterModelLongFieldsBase {
+      public LT4201DeviceConfig2RegModel(FieldValuePair fvp)
+          : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+      {
+      }
+
     #region Field Definitions
     /// <summary>
     /// Filled by calcFields with every field of this register, listed from the highest bit down to

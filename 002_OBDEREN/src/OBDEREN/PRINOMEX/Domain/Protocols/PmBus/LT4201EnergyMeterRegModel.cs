@@ -9,6 +9,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
   [TypeConverter(typeof(HexFields6ByteRegConverter))]
   public class LT4201EnergyMeterRegModel : RegisterModelLongFieldsBase
   {
+      public LT4201EnergyMeterRegModel(FieldValuePair fvp)
+          : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+      {
+      }
+
     #region -------- properties --------
     [SortedProperty(1)]
     [PropertyDisable]

@@ -9,6 +9,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsRegConverter))]
 	public class LT4201IoutCalGainRegModel : RegisterModelLongFieldsBase
 	{
+		public LT4201IoutCalGainRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		#region -------- (1) ---- fields ---------------
 
 		private static FieldDefLong[] _FieldDefLongs;

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class LT4201MfrAuxAlert1ConfigRegModel : RegisterModelLongFieldsBase
     {
+        public LT4201MfrAuxAlert1ConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region Bit Field Definitions
         #region Member Variables
         /// <summary>

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsRegConverter))]
 	public class LT4201MfrAuxAlert2ConfigRegModel : RegisterModelLongFieldsBase
 	{
+		public LT4201MfrAuxAlert2ConfigRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		private static FieldDefLong[] _FieldDefLongs;
 		private static readonly FieldDefLong _fastOcFaultEn2;
 		private static readonly FieldDefLong _fetHealthFaultEn2;

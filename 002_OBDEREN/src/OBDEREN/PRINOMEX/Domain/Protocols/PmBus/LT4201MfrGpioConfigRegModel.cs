@@ -10,6 +10,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [System.ComponentModel.TypeConverter(typeof(Source.HexFieldsRegConverter))]
     public class LT4201MfrGpioConfigRegModel : RegisterModelLongFieldsBase
     {
+        public LT4201MfrGpioConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Member values are the raw 3-bit codes of bits [15:13], so they must stay within 0..7. A
         /// value outside that range would not fit the field's width.

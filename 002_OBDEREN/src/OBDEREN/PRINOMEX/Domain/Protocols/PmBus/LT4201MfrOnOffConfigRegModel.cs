@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsRegConverter))]
 	public class LT4201MfrOnOffConfigRegModel : RegisterModelLongFieldsBase
 	{
+		public LT4201MfrOnOffConfigRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		private static FieldDefLong[] _FieldDefLongs;
 		private static readonly FieldDefLong _powerOffDelay;
 		private static readonly FieldDefLong _reserved;

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(Source.HexFieldsRegConverter))]
     public class LT4201MfrPgdIpuConfigRegModel : RegisterModelLongFieldsBase
     {
+        public LT4201MfrPgdIpuConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Each code doubles the delay of the one before it, starting from 2.5 ms. For code n the
         /// delay is 2.5 ms × 2^n, so code 5 gives 80 ms and code 7 gives 320 ms. Raw values must

@@ -10,6 +10,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsRegConverter))]
 	public class LT4201MfrSdCauseRegModel : RegisterModelLongFieldsBase
 	{
+		public LT4201MfrSdCauseRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		/// <summary>
 		/// Members are in numeric order, so each member's underlying value 0..15 equals the 4-bit
 		/// code shown in its label. Reordering or inserting members would map the codes to the

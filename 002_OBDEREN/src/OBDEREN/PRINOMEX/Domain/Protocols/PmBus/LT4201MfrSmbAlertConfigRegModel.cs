@@ -13,6 +13,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsRegConverter))]
 	public class LT4201MfrSmbAlertConfigRegModel : RegisterModelLongFieldsBase
 	{
+		public LT4201MfrSmbAlertConfigRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		public override string ValueString
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]

@@ -4,6 +4,11 @@ using VisualHint.SmartPropertyGrid;
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
   [TypeConverter(typeof (HexFieldsRegConverter))]
   public class LT4201OT2LimitRegModel : RegisterModelLongFieldsBase {
+      public LT4201OT2LimitRegModel(FieldValuePair fvp)
+          : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+      {
+      }
+
     #region Field Definitions
     static FieldDefLong[] _FieldDefLongs;
 

@@ -20,6 +20,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class LT4201AdcControlRegModel : RegisterModelLongFieldsBase
     {
+        public LT4201AdcControlRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Filled only by calcFields, which returns the same array it stores; the order of entries
         /// follows the bit positions from high to low.
@@ -222,6 +227,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class LT4201AdcConfigRegModel : RegisterModelLongFieldsBase
     {
+        public LT4201AdcConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Filled only by calcFields; entries are ordered from bit 15 down to bit 0.
         /// </summary>

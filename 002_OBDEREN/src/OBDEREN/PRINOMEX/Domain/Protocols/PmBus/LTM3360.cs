@@ -9,6 +9,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
   [TypeConverter(typeof(HexFieldsRegConverter))]
   public class LTM3360AdcOutputRegModel : RegisterModelLongFieldsBase
   {
+      public LTM3360AdcOutputRegModel(FieldValuePair fvp)
+          : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+      {
+      }
+
     private static FieldDefLong[] _FieldDefLongs;
     /// <summary>
     /// Register field at 7, 8 holding the raw ADC code that the properties below scale.

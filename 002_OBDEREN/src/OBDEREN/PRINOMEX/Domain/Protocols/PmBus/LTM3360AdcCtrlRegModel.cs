@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class LTM3360AdcCtrlRegModel : RegisterModelLongFieldsBase
     {
+        public LTM3360AdcCtrlRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDefLong[] _FieldDefLongs;
         private static readonly FieldDefLong _enAdc = new FieldDefLong(0, 1);
 

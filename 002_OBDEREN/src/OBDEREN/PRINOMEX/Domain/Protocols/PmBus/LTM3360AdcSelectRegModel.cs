@@ -14,6 +14,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class LTM3360AdcSelectRegModel : RegisterModelLongFieldsBase
     {
+        public LTM3360AdcSelectRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         public enum eAdcSelect
         {
             [PropertyValueDisplayedAs("000b: IMON")]

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class LTM3360EnImonCtrlRegModel : RegisterModelLongFieldsBase
     {
+        public LTM3360EnImonCtrlRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         public enum eThreshold
         {
             [PropertyValueDisplayedAs("00b: 100% threshold")]

@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class LTM3360VoutSettingRegModel : RegisterModelLongFieldsBase
     {
+        public LTM3360VoutSettingRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDefLong[] _FieldDefLongs;
         private static readonly FieldDefLong _optVout = new FieldDefLong(7, 8);
 

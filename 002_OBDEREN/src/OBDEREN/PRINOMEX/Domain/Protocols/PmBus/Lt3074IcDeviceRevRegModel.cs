@@ -10,6 +10,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof (HexFieldsByteRegConverter))]
     public class Lt3074IcDeviceRevRegModel : RegisterModelLongFieldsBase
     {
+        public Lt3074IcDeviceRevRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDefLong[])null)
+        {
+        }
+
         private static readonly FieldDefLong _size;
         private static readonly FieldDefLong _silicon_revision;
         private static readonly FieldDefLong _umodule_use;

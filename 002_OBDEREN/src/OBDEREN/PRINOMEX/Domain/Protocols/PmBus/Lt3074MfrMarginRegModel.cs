@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof (HexFieldsByteRegConverter))]
     public class Lt3074MfrMarginRegModel : RegisterModelByteBase
     {
+        public Lt3074MfrMarginRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         private static readonly FieldDef _marginHigh;
         private static readonly FieldDef _marginLow;
         private static readonly FieldDef[] _fieldDefinitions;

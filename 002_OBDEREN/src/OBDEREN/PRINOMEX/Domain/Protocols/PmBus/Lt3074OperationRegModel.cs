@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Lt3074OperationRegModel : RegisterModelByteBase
     {
+        public Lt3074OperationRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         private static FieldDef _operation;
         private static FieldDef[] _fieldDefinitions;
 

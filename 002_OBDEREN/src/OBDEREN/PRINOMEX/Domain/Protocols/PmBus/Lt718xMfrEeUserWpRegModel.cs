@@ -10,6 +10,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Lt718xMfrEeUserWpRegModel : RegisterModelByteBase
     {
+        public Lt718xMfrEeUserWpRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         private static FieldDef _mfrEeUserWriteProtect;
         private static FieldDef[] _fieldDefinitions;
 

@@ -21,6 +21,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Ltm4719AccumChargeRegModel : RegisterModelLongFieldsBase
     {
+        public Ltm4719AccumChargeRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region fields for averaging current
         /// <summary>
         /// These two queues are kept in step: the same index in each holds the time and the charge

@@ -122,6 +122,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Ltm4719ConfigRegModel : RegisterModelLongFieldsBase
     {
+        public Ltm4719ConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         static FieldDefLong[] _FieldDefLongs;
         /// <summary>
         /// Fields are (start bit, width). Bits 3..0 hold the prescaler M, 0..15.

@@ -15,6 +15,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Ltm4719StatusTempRegModel : RegisterModelLongFieldsBase
     {
+        public Ltm4719StatusTempRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Members are in bit order, so each enum value equals the raw 3-bit code of the IPK field;
         /// reordering or inserting members would break the mapping.

@@ -13,6 +13,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Ltm4719TempAlarmsRegModel : RegisterModelLongFieldsBase
     {
+        public Ltm4719TempAlarmsRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDefLong[] _FieldDefLongs;
         private static readonly FieldDefLong fldColdDieTemp;
         private static readonly FieldDefLong fldHotDieTemp;

@@ -192,6 +192,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Max165XXDateRegModel : RegisterModelLongFieldsBase
     {
+        public Max165XXDateRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDefLong[])null)
+        {
+        }
+
         private static FieldDefLong[] _FieldDefLongs;
         /// <summary>
         /// Build the Manufacturer date string from the raw 16-bit word,
@@ -377,6 +382,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Max20860AmsOptRegModel : RegisterModelBase
     {
+        public Max20860AmsOptRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         /// <summary>
         /// This defines the enum
         /// </summary>
@@ -475,6 +485,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Max20860BOperationRegModel : RegisterModelBase
     {
+        public Max20860BOperationRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         /// <summary>
         /// This defines the enum
         /// </summary>

@@ -9,6 +9,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsRegConverter)),]
 	public class Max16545Config2RegModel : RegisterModelLongFieldsBase
 	{
+		public Max16545Config2RegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		#region Static Fields and Constructor
 		private static FieldDefLong[] _FieldDefLongs;
 

@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsRegConverter))]
 	public class Max16545ConfigRegModel : RegisterModelLongFieldsBase
 	{
+		public Max16545ConfigRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		#region Static Fields and Constructor
 		private static FieldDefLong[] _FieldDefLongs;
 

@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Max16550ConfigRegModel : RegisterModelLongFieldsBase
     {
+        public Max16550ConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region Types
         // you could define a more complex internal storage variable but we are just going to store
         // the the actual number in the device as a 16 bit unsigned int

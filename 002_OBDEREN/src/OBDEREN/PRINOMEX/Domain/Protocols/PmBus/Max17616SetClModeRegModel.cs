@@ -14,6 +14,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Max17616SetCLModeRegModel : RegisterModelLongFieldsBase
     {
+        public Max17616SetCLModeRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region Non-editable stuff
 
         private static FieldDefLong[] _FieldDefLongs;

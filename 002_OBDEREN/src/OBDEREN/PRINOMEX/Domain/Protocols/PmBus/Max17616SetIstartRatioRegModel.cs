@@ -13,6 +13,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Max17616SetIstartRatioRegModel : RegisterModelLongFieldsBase
     {
+        public Max17616SetIstartRatioRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region Non-editable stuff
 
         private static FieldDefLong[] _FieldDefLongs;

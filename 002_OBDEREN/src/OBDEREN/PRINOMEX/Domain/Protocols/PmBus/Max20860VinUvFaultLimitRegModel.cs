@@ -10,6 +10,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Max20860VinUvFaultLimitRegModel : RegisterModelBase
     {
+        public Max20860VinUvFaultLimitRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         #region Constants and Fields
 
         /// <summary>

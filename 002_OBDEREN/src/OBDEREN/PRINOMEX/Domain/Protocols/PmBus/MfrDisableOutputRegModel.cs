@@ -15,6 +15,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class MfrDisableOutputRegModel:RegisterModelByteBase
     {
+        public MfrDisableOutputRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         #region static fields and properties
         static FieldDef _mfrDisableOutput;
         static FieldDef[] _fieldDefinitions;

@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4261ControlDRegModel : RegisterModelBase
     {
+        public Obderen4261ControlDRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Values 0 to 3 are the four codes of the two-bit field. For example, a raw field value of
         /// 2 reads back as GpoOnB6.

@@ -236,6 +236,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen7106MfrChipCtrlRegModel : RegisterModelByteBase
     {
+        public Obderen7106MfrChipCtrlRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         protected static FieldDef fieldWriteProtect;
         protected static FieldDef fieldBypass;
         protected static FieldDef fieldGpo;
@@ -349,6 +354,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen7106MfrDacCtrlRegModel : RegisterModelByteBase, I7106IOutRange
     {
+        public Obderen7106MfrDacCtrlRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         protected static FieldDef fieldRange;
         protected static FieldDef fieldTimePerStep;
 
@@ -484,6 +494,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen7106OperationRegModel : RegisterModelByteBase
     {
+        public Obderen7106OperationRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         public enum eObderen7106Operation
         {
             [PropertyValueDisplayedAs("(0x00) Off")]

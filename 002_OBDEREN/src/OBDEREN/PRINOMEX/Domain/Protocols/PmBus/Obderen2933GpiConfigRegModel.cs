@@ -14,6 +14,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[System.ComponentModel.TypeConverter(typeof(HexFieldsRegConverter))]
 	public class Obderen2933GpiConfigRegModel : RegisterModelBase
 	{
+		public Obderen2933GpiConfigRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+		{
+		}
+
 		public enum eGpiAssignmentAndPolarity
 		{
 			[PropertyValueDisplayedAs("(3'b 000) Manual Reset (MR, active low, 15uA pull-up)")]

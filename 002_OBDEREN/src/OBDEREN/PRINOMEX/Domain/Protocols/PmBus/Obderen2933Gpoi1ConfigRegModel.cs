@@ -8,6 +8,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof (HexFieldsRegConverter))]
 	public class Obderen2933Gpoi1ConfigRegModel : RegisterModelBase
 	{
+		public Obderen2933Gpoi1ConfigRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+		{
+		}
+
 		#region protected fields
 		static FieldDef[] _fieldDefs;
 		static FieldDef fieldReserved15_8;

@@ -15,6 +15,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof (HexFieldsRegConverter))]
     public class Obderen2936GpiConfigRegModel : RegisterModelBase
     {
+        public Obderen2936GpiConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         #region Types
 
         /// <summary>

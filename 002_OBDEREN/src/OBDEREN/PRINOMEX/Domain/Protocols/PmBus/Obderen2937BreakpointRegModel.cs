@@ -6,6 +6,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
 	public class Obderen2937BreakpointRegModel : RegisterModelBase
 	{
+		public Obderen2937BreakpointRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		private static FieldDef[] _fieldDefs;
 
 		private static FieldDef fieldBreakpointEnable = new FieldDef(10, 1);

@@ -18,6 +18,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen2937MonitorStatusHistoryRegModel : RegisterModelBase
     {
+        public Obderen2937MonitorStatusHistoryRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Filled by calcFields, which lists the same FieldDef objects created in the static
         /// constructor.

@@ -22,6 +22,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     /// </summary>
     public class Obderen2937MonitorStatusRegModel : RegisterModelBase
     {
+        public Obderen2937MonitorStatusRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDef[] _fieldDefs;
         private static FieldDef fieldMarginStatus;
         private static FieldDef fieldRstBStatus;

@@ -16,6 +16,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen2937StatusFaultResponseRegModel : RegisterModelBase
     {
+        public Obderen2937StatusFaultResponseRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Values are the raw 2-bit codes shown in each label, so each number must stay as it is.
         /// </summary>

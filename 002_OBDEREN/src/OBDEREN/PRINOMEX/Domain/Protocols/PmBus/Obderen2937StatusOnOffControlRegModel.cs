@@ -16,6 +16,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen2937StatusOnOffControlRegModel : RegisterModelBase
     {
+        public Obderen2937StatusOnOffControlRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDef[] _fieldDefs;
 
         [MethodImpl(MethodImplOptions.NoInlining)]

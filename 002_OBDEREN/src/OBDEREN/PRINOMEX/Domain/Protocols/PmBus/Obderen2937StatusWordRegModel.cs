@@ -15,6 +15,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsRegConverter))]
 	public class Obderen2937StatusWordRegModel : RegisterModelBase
 	{
+		public Obderen2937StatusWordRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		private static FieldDef[] _fieldDefs=null;
 		/// <summary>
 		/// FieldDef takes the top bit and then the width, as the display names show: (15, 3) covers

@@ -9,6 +9,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen2937TimePositionCountRegModel : RegisterModelBase
     {
+        public Obderen2937TimePositionCountRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDef[] _fieldDefs;
         /// <summary>
         /// Each FieldDef gives the top bit and then the width, matching the display names: bit 10

@@ -9,6 +9,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen2937TimePositionDownRegModel : RegisterModelBase
     {
+        public Obderen2937TimePositionDownRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDef[] _fieldDefs;
         private static FieldDef fielReserved15_11 = new FieldDef(15, 5);
         private static FieldDef fieldActivePulldown = new FieldDef(10, 1);

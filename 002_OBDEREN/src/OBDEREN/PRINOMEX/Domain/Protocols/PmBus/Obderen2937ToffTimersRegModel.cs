@@ -13,6 +13,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [System.ComponentModel.TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen2937ToffTimersRegModel : RegisterModelBase
     {
+        public Obderen2937ToffTimersRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
 		#region destinations
 		/// <summary>
 		/// Three bits, 15..13, that pick one of eight fixed maximum off times. 0 means no limit.

@@ -9,6 +9,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen2937TonTimersRegModel : RegisterModelBase
     {
+        public Obderen2937TonTimersRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDef[] _fieldDefs;
         /// <summary>
         /// Bits 15:13 hold the max on-time code and bits 12:0 the delay, so together they fill the

@@ -7,6 +7,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen2937VRangeRegModel : RegisterModelBase, I2937Range
     {
+        public Obderen2937VRangeRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDef[] _fieldDefs;
         /// <summary>
         /// Each channel takes two bits, from v1 in bits 1:0 up to v6 in bits 11:10; GetRangeForChan

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen2970AdcMonRegModel : RegisterModelBase
     {
+        public Obderen2970AdcMonRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDef fieldReserved15_7;
         private static FieldDef fieldTemp;
         private static FieldDef fieldCh1B;

@@ -13,6 +13,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4215AdinGRegModel : RegisterModelBase
     {
+        public Obderen4215AdinGRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         /// <summary>
         /// Get ADIN reading in Volts
         /// </summary>

@@ -13,6 +13,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4215AlertBRegModel : RegisterModelBase
     {
+        public Obderen4215AlertBRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region fields
 
         private static FieldDef[] _fieldDefs;

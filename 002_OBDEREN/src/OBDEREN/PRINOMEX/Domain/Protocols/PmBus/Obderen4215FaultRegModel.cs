@@ -16,6 +16,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsByteRegConverter))]
 	public class Obderen4215FaultRegModel:RegisterModelBase
     {
+		public Obderen4215FaultRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		/// <summary>
 		/// Assigned only inside calcFields. The six FieldDefs below are static, set once in the
 		/// static constructor and shared by every instance.

@@ -18,6 +18,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsByteRegConverter))]
 	public class Obderen4215SenseERegModel:RegisterModelBase
 	{
+		public Obderen4215SenseERegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+		{
+		}
+
 		[Browsable(false)]
 		[PropertyDisable]
 		[SortedProperty(2)]

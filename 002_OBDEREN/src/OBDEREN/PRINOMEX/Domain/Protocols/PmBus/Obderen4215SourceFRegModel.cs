@@ -17,6 +17,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsByteRegConverter))]
 	public class Obderen4215SourceFRegModel:RegisterModelBase
 	{
+		public Obderen4215SourceFRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+		{
+		}
+
 		[SortedProperty(2)]
 		[PropertyDisable]
 		[Browsable(false)]

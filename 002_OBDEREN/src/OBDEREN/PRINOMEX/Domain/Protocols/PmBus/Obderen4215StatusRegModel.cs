@@ -16,6 +16,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsByteRegConverter))]
 	public class Obderen4215StatusRegModel:RegisterModelBase
     {
+		public Obderen4215StatusRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		/// <summary>
 		/// Assigned only inside calcFields. It lists just fieldOnStatus and fieldGpioStatus, not
 		/// all eight fields.

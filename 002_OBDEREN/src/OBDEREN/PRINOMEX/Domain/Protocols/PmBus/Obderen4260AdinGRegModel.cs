@@ -17,6 +17,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsByteRegConverter))]
 	public class Obderen4260AdinGRegModel:RegisterModelBase
 	{
+		public Obderen4260AdinGRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+		{
+		}
+
 		[Browsable(false)]
 		[SortedProperty(2)]
 		[PropertyDisable]

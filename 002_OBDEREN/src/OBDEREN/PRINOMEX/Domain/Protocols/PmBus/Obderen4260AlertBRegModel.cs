@@ -15,6 +15,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4260AlertBRegModel : RegisterModelBase
     {
+        public Obderen4260AlertBRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         static FieldDef[] _fieldDefs;
         static FieldDef fieldGpioOutput;
         static FieldDef fieldFetShortAlert;

@@ -13,6 +13,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4260ControlARegModel : RegisterModelBase
     {
+        public Obderen4260ControlARegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         static FieldDef[] _fieldDefs;
         static FieldDef fieldGpioConfig;
         static FieldDef fieldTestModeEnable;

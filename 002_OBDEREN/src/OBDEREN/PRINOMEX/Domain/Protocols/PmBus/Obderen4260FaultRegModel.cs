@@ -14,6 +14,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
   [TypeConverter(typeof(HexFieldsByteRegConverter))]
   public class Obderen4260FaultRegModel : RegisterModelBase
   {
+      public Obderen4260FaultRegModel(FieldValuePair fvp)
+          : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+      {
+      }
+
     static FieldDef[] _fieldDefs;
 
     [MethodImpl(MethodImplOptions.NoInlining)]

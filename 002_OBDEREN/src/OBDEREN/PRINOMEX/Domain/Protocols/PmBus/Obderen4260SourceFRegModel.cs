@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
   [TypeConverter(typeof(HexFieldsByteRegConverter))]
   public class Obderen4260SourceFRegModel : RegisterModelBase
   {
+      public Obderen4260SourceFRegModel(FieldValuePair fvp)
+          : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+      {
+      }
+
     #region Public Properties
 
     /// <summary>

@@ -15,6 +15,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
   [TypeConverter(typeof(HexFieldsByteRegConverter))]
   public class Obderen4260StatusRegModel : RegisterModelBase
   {
+      public Obderen4260StatusRegModel(FieldValuePair fvp)
+          : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+      {
+      }
+
     static FieldDef[] _fieldDefs;
 
     [MethodImpl(MethodImplOptions.NoInlining)]

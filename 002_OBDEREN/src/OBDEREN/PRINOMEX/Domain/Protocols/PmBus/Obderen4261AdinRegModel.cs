@@ -14,6 +14,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
   [TypeConverter(typeof(HexFieldsRegConverter))]
   public class Obderen4261AdinRegModel : RegisterModelBase
   {
+      public Obderen4261AdinRegModel(FieldValuePair fvp)
+          : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+      {
+      }
+
     #region Public Properties
 
     /// <summary>

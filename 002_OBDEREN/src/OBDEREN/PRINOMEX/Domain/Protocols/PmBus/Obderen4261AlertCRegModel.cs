@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4261AlertCRegModel : RegisterModelBase
     {
+        public Obderen4261AlertCRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
 		#region 
 		/// <summary>
 		/// These definitions are static, so every instance decodes the same layout and only

@@ -10,6 +10,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
     /// </summary>
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4261FaultRegModel : RegisterModelBase {
+        public Obderen4261FaultRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region Public Methods (numerous)
 
         /// <summary>

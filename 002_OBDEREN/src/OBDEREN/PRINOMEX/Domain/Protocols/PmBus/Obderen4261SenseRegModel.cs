@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
     /// </summary>
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen4261SenseRegModel : RegisterModelBase {
+        public Obderen4261SenseRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
 
         #region Public Accessors (properties)
         [SortedProperty(2)]

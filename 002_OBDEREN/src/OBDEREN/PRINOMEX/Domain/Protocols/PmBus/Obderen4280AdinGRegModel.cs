@@ -10,6 +10,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
     /// </summary>
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4280AdinGRegModel : RegisterModelBase {
+        public Obderen4280AdinGRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
 
         #region Public Accessors (properties)
         [SortedProperty(2)]

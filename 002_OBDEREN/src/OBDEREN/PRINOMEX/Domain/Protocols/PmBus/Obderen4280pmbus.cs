@@ -15,6 +15,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4280FaultRegModel : RegisterModelBase
     {
+        public Obderen4280FaultRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region Field definitions
         /// <summary>
         /// Each FieldDef here is a one-bit field at the given bit. For example, a raw value of 0x24
@@ -112,6 +117,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4280SenseERegModel: RegisterModelBase
     {
+        public Obderen4280SenseERegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         #region Readonly model properties. Could be either measurements or parts of fields.
 
         /// <summary>
@@ -150,6 +160,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4280SourceFRegModel: RegisterModelBase
     {
+        public Obderen4280SourceFRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         [SortedProperty(2)]
         [PropertyDisable]
         [Browsable(false)]
@@ -173,6 +188,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4280StatusRegModel : RegisterModelBase
     {
+        public Obderen4280StatusRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region Field definitions
         static FieldDef fieldOnStatus = new FieldDef(7, 1);
         static FieldDef fieldGpioStatus = new FieldDef(6, 1);

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsByteRegConverter))]
 	public class Obderen4282ClockDecimatorRegModel : RegisterModelBase
 	{
+		public Obderen4282ClockDecimatorRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		/// <summary>
 		/// Values are implicit, 0 to 31, so inserting or reordering a name shifts every code after
 		/// it. A code n above zero divides by 2n: Divide_10x is 5.

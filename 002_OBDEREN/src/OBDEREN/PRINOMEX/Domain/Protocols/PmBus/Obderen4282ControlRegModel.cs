@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsRegConverter))]
 	public class Obderen4282ControlRegModel : RegisterModelBase
 	{
+		public Obderen4282ControlRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		/// <summary>
 		/// Explicit values tie each member to its 2-bit code, so reordering the members leaves what
 		/// is written unchanged.

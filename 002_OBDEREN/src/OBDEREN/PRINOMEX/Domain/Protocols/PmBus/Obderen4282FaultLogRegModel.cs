@@ -9,6 +9,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [System.ComponentModel.TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4282FaultLogRegModel : RegisterModelBase
     {
+        public Obderen4282FaultLogRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Set only by calcFields, which rebuilds the array on every call.
         /// </summary>

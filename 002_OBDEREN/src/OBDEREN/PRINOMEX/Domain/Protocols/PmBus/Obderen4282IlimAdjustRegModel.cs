@@ -9,6 +9,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [System.ComponentModel.TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4282IlimAdjustRegModel : RegisterModelBase
     {
+        public Obderen4282IlimAdjustRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDef[] _fieldDefs;
         
         private static FieldDef fieldIlimAdjust;

@@ -6,6 +6,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen4282MeterRegModel : RegisterModelBase
     {
+        public Obderen4282MeterRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Set only by calcFields; null until it has run.
         /// </summary>

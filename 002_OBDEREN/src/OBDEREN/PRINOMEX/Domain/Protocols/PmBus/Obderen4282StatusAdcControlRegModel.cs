@@ -6,6 +6,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter( typeof( HexFieldsByteRegConverter ) )]
     public class Obderen4282StatusAdcControlRegModel : ConvertibleRegisterModelBase
     {
+        public Obderen4282StatusAdcControlRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDef[] _fieldDefs;
 
         private static FieldDef fieldGateUp = new FieldDef( 1, 1 );

@@ -6,6 +6,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter( typeof( HexFieldsByteRegConverter ) )]
     public class Obderen4282StatusAlertControlRegModel : ConvertibleRegisterModelBase
     {
+        public Obderen4282StatusAlertControlRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDef[] _fieldDefs;
 
         private static FieldDef fieldAlertGenerated = new FieldDef(7, 1);

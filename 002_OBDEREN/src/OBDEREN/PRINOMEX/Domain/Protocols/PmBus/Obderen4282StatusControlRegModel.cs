@@ -7,6 +7,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4282StatusControlRegModel : ConvertibleRegisterModelBase
     {
+        public Obderen4282StatusControlRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Enum values equal the two-bit field codes. The display text shows the code and its
         /// nominal input voltage.

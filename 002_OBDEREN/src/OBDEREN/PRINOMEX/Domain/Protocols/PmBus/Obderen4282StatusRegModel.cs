@@ -15,6 +15,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4282StatusRegModel : RegisterModelBase
     {
+        public Obderen4282StatusRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Covers only the low 16 bits, which are exactly the sixteen flag positions defined below.
         /// </summary>

@@ -15,6 +15,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen4282TickCounterRegModel : RegisterModelBase
     {
+        public Obderen4282TickCounterRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
 
         static FieldDef[] _fieldDefs = null;
 

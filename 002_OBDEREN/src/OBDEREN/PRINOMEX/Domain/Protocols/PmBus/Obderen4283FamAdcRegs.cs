@@ -14,6 +14,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4283AdcSnapshotRegModel : RegisterModelBase
     {
+        public Obderen4283AdcSnapshotRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region Static and Embedded Definitions
 
         private static FieldDef[] _fieldDefs;

@@ -13,6 +13,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4284AdcStatusRegModel : RegisterModelBase
     {
+        public Obderen4284AdcStatusRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDef[] _fieldDefs;
 
         protected static FieldDef fieldAUX_ADC_CH = new FieldDef(7, 4);

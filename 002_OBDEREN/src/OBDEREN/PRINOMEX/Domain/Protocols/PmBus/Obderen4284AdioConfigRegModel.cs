@@ -13,6 +13,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
   [TypeConverter(typeof(HexFieldsByteRegConverter))]
   public class Obderen4284AdioConfigRegModel : RegisterModelBase
   {
+      public Obderen4284AdioConfigRegModel(FieldValuePair fvp)
+          : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+      {
+      }
+
 
     #region Bit-level field definitions
 

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFields3ByteRegConverter))]
     public class Obderen4284ConfigRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4284ConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Declaration order is the field code: each member's position must match the binary code
         /// in its label, because the enum is read and written through its ordinal. Do not reorder

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
 	/// </summary>
 	[TypeConverter(typeof(HexFieldsRegConverter))]
 	public class Obderen4284ControlRegModel : RegisterModelBase {
+		public Obderen4284ControlRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		private static FieldDef[] _fieldDefs;
 		private static FieldDef fieldOnControl;
 		private static FieldDef fieldDvdt;

@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFields6ByteRegConverter))]
     public class Obderen4284EnergyMeterRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4284EnergyMeterRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region properties
 
         // Fields and properties

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsByteRegConverter))]
 	public class Obderen4284FaultAlertRegModel : RegisterModelBase
 	{
+		public Obderen4284FaultAlertRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		/// <summary>
 		/// Filled only when calcFields runs; until then it stays null.
 		/// </summary>

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsByteRegConverter))]
 	public class Obderen4284FaultLogControlStatusRegModel : RegisterModelBase
 	{
+		public Obderen4284FaultLogControlStatusRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		static FieldDef[] _fieldDefs;
 		/// <summary>
 		/// 0xF8 covers bits 7 to 3, so bits 2 to 0 are left out of verification.

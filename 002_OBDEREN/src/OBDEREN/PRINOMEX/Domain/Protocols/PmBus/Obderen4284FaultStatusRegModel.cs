@@ -16,6 +16,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4284FaultStatusRegModel : RegisterModelBase
     {
+        public Obderen4284FaultStatusRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDef[] _fieldDefs;
         private static FieldDef fieldEXT_FAULT_STATUS;
         private static FieldDef fieldFET_SHORT_STATUS; // bit 6

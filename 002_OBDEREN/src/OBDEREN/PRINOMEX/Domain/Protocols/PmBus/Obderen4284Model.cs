@@ -403,6 +403,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFields4ByteRegConverter))]
     public class Obderen4284TickCounterRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4284TickCounterRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDefLong[] _fieldDefs;
 
         [VisualHint.SmartPropertyGrid.SortedProperty(3)]

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4284RebootRegModel : RegisterModelBase
     {
+        public Obderen4284RebootRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region Base Class Override Definitions==========
 
         /// <summary>
@@ -137,6 +142,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4284InputStatusRegModel : RegisterModelBase
     {
+        public Obderen4284InputStatusRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region Field Definitions======================
 
         private static FieldDef[] _fieldDefs;
@@ -308,6 +318,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4284MeterControlRegModel : RegisterModelBase
     {
+        public Obderen4284MeterControlRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region Base Class Override Definitions==========
 
         public override ulong VerificationMask
@@ -394,6 +409,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4284MeterControlStatusRegModel : RegisterModelBase
     {
+        public Obderen4284MeterControlStatusRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region Field Definitions======================
 
         private static FieldDef[] _fieldDefs;

@@ -14,6 +14,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4286CfgVersRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286CfgVersRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region Internal members
         private static FieldDefLong fieldSkip;
         private static FieldDefLong fieldWp;

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4286MfrAdcConfigRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286MfrAdcConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Holds the fields in the order calcFields lists them, from bit 7 down to bit 0. It is
         /// null until calcFields runs.

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4286MfrAvgSelRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286MfrAvgSelRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDefLong[] _FieldDefLongs;
         // 7:7 R/W (0) DISP_AVG
         private static FieldDefLong fieldDispAvg;

@@ -8,6 +8,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [System.ComponentModel.TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen4286MfrConfig1RegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286MfrConfig1RegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Field layouts are static and shared by every instance; each property reads and writes
         /// only its own field in this.dataValue.

@@ -8,6 +8,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [System.ComponentModel.TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen4286MfrConfig2RegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286MfrConfig2RegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Static layout shared by every instance, as in MFR_CONFIG1; properties only mask their
         /// own field within this.dataValue.

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen4286MfrGpiSelRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286MfrGpiSelRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// (3'b 000) Input=GPIO1
         /// </summary>

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen4286MfrGpioInvRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286MfrGpioInvRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// The field definitions are static and set once in the static constructor, so they exist
         /// before any property getter or setter runs.

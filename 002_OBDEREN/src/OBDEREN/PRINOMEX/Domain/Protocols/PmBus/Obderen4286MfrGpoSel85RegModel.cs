@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen4286MfrGpoSel85RegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286MfrGpoSel85RegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
 		private static FieldDefLong[] _FieldDefLongs;
  
 		/// <summary>

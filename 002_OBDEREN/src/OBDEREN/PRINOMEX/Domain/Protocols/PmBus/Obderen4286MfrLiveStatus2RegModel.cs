@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4286MfrLiveStatus2RegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286MfrLiveStatus2RegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
 		private static FieldDefLong[] _FieldDefLongs;
  
 		/// <summary>

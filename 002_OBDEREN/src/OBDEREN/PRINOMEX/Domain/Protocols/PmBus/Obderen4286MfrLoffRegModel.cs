@@ -15,6 +15,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4286MfrLoffRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286MfrLoffRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDefLong[] _FieldDefLongs;
         #region field defs: name: "fieldDefLongs" type: { FieldDefLong }
         private static FieldDefLong fieldReserved;

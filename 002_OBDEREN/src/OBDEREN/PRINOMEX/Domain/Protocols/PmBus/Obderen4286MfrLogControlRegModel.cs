@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4286MfrLogControlRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286MfrLogControlRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Values of the two-bit NV_LOG_EN field. The four members cover every code the field can
         /// hold, so any value read back maps to a named member.

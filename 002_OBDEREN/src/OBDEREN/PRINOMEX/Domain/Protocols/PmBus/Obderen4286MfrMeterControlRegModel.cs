@@ -10,6 +10,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4286MfrMeterControlRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286MfrMeterControlRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         static FieldDefLong[] _FieldDefLongs = null;
         /// <summary>
         /// Bit 7: writing 1 resets both the meter and the tick counter.

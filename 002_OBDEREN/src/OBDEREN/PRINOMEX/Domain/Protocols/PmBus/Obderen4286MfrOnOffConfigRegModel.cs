@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen4286MfrOnOffConfigRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286MfrOnOffConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         static FieldDefLong[] _FieldDefLongs = null;
         /// <summary>
         /// Bits 15..8 hold a delay code in steps of 0.142 ms, so the range is 0 to 36.21 ms (255 ×

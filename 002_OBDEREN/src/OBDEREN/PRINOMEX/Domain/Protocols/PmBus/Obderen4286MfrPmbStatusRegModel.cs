@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4286MfrPmbStatusRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286MfrPmbStatusRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Bus error codes 0x00 to 0x1F. All 32 values of the five-bit field have a member,
         /// including the reserved ones, so any value read back maps to a member. Do not remove the

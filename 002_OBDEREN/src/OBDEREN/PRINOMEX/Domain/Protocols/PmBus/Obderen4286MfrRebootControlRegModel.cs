@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4286MfrRebootControlRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286MfrRebootControlRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Only three of the four two-bit codes are named, so a raw value of 3 maps to no member.
         /// </summary>

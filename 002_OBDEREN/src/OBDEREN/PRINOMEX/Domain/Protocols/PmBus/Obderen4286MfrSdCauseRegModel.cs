@@ -10,6 +10,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4286MfrSdCauseRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286MfrSdCauseRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Members rely on implicit numbering from zero, so their order must match the hex codes in
         /// the labels; inserting one shifts every later cause.

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4286MfrSsControlRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286MfrSsControlRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Codes 6 and 7 of the three-bit field have no named member.
         /// </summary>

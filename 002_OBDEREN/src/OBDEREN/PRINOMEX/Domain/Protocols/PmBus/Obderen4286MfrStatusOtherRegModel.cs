@@ -10,6 +10,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4286MfrStatusOtherRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286MfrStatusOtherRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDefLong[] _FieldDefLongs = null;
 
         /// <summary>

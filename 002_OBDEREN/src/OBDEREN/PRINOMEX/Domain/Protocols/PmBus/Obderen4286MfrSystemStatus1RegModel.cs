@@ -13,6 +13,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen4286MfrSystemStatus1RegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286MfrSystemStatus1RegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region Field Meta Define ( FieldDescriptor )
 
         /// <summary>

@@ -14,6 +14,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFields6ByteRegConverter))]
     public class Obderen4286UserTimeRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286UserTimeRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDefLong[] _fieldDefs;
 
         /// <summary>

@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverterAttribute(typeof(HexFieldsByteRegConverter))]
     public class Obderen4305Reg0RegModel : RegisterModelBase
     {
+        public Obderen4305Reg0RegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// A new list is built on each get, so a caller that changes the returned list alters no
         /// other caller's copy.

@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverterAttribute(typeof(HexFieldsByteRegConverter))]
     public class Obderen4305Reg1RegModel : RegisterModelBase
     {
+        public Obderen4305Reg1RegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// A new list is built on each get, so changes to the returned list stay with that caller.
         /// </summary>

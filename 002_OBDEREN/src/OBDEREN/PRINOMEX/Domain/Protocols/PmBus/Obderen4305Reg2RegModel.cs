@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverterAttribute(typeof(HexFieldsByteRegConverter))]
     public class Obderen4305Reg2RegModel : RegisterModelBase
     {
+        public Obderen4305Reg2RegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         public override List<string> ExtraLtProdFields
         {
             get

@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverterAttribute(typeof(HexFieldsByteRegConverter))]
     public class Obderen4305Reg3ConfigRegModel : RegisterModelBase
     {
+        public Obderen4305Reg3ConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         public override List<string> ExtraLtProdFields
         {
             get

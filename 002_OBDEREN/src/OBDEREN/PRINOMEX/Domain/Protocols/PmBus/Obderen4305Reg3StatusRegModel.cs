@@ -13,6 +13,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverterAttribute(typeof(HexFieldsByteRegConverter))]
     public class Obderen4305Reg3StatusRegModel : RegisterModelBase
     {
+        public Obderen4305Reg3StatusRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// A new list is built on each get, so changes to the returned list stay with that caller.
         /// </summary>

@@ -233,6 +233,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4306Reg0RegModel : RegisterModelBase
     {
+        public Obderen4306Reg0RegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         static FieldDef[] _fieldDefs;
         static FieldDef fieldDownstreamConnected;
         static FieldDef fieldAlertb1LogicState;
@@ -416,6 +421,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4306Reg1ConfigRegModel : RegisterModelBase
     {
+        public Obderen4306Reg1ConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         static FieldDef[] _fieldDefs;
         static FieldDef fieldUpstreamAcceleratorsEnabled;
         static FieldDef fieldDownstreamAcceleratorsEnabled;

@@ -22,6 +22,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4306Reg1StatusRegModel : RegisterModelBase
     {
+        public Obderen4306Reg1StatusRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region Static Declarations
 
         /// <summary>

@@ -21,6 +21,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4306Reg2RegModel : RegisterModelBase
     {
+        public Obderen4306Reg2RegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region Static Declarations
 
         /// <summary>

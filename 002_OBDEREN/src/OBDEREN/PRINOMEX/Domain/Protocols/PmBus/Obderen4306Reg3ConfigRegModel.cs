@@ -21,6 +21,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4306Reg3ConfigRegModel : RegisterModelBase
     {
+        public Obderen4306Reg3ConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region Static Declarations
 
         private static FieldDef[] _fieldDefs;

@@ -204,6 +204,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
   [TypeConverter(typeof(HexFieldsRegConverter))]
   public class Obderen9899ConfigRegModel : RegisterModelBase
   {
+      public Obderen9899ConfigRegModel(FieldValuePair fvp)
+          : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+      {
+      }
+
 
     #region enums for fields
     //-----------------------------------------------------------------------------
@@ -351,6 +356,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
   [TypeConverter(typeof(HexFieldsRegConverter))]
   public class Obderen9899ControlRegModel : RegisterModelBase
   {
+      public Obderen9899ControlRegModel(FieldValuePair fvp)
+          : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+      {
+      }
+
     #region enums for fields
     //-----------------------------------------------------------------------------
     //-----------------------------------------------------------------------------

@@ -9,6 +9,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsRegConverter))]
 	public class Obderen9899InertiaRegModel : RegisterModelBase
 	{
+		public Obderen9899InertiaRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		/// <summary>
 		/// Values 0 to 3 match the two-bit field codes shown in each display label, so they must
 		/// not be renumbered.

@@ -8,6 +8,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsRegConverter))]
 	public class ObdeRen9899RippleAlertThresholdRegModel : RegisterModelByteBase
 	{
+		public ObdeRen9899RippleAlertThresholdRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		static ObdeRen9899RippleAlertThresholdRegModel()
 		{
 		}

@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsByteRegConverter))]
 	public class Obderen9899RippleRegModel : RegisterModelBase
 	{
+		public Obderen9899RippleRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+		{
+		}
+
 		[Browsable(false)]
 		[PropertyDisable]
 		[SortedProperty(2)]

@@ -8,6 +8,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsRegConverter))]
 	public class Obderen9899StatusRegModel : RegisterModelBase
 	{
+		public Obderen9899StatusRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		static Obderen9899StatusRegModel()
 		{
 		}

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class OperationRegModel : RegisterModelBase
     {
+        public OperationRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         private static readonly FieldDef _operation;
         private static readonly FieldDef[] _fieldDefinitions;
 

@@ -31,6 +31,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Max20860FrequencySwitchRegModel : RegisterModelBase
     {
+        public Max20860FrequencySwitchRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         #region EnumTypeDefs.FrequencySwitch
         public enum eFrequencySwitch
         {
@@ -100,6 +105,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Max20860InterleaveRegModel : RegisterModelBase
     {
+        public Max20860InterleaveRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         #region EnumTypeDefs.Interleave
         /// <summary>
         /// There are two groups of codes. 0x018n steps in 45-degree units (0x0181 gives 45, 0x0183
@@ -170,6 +180,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Max20860IoutOcFaultLimitRegModel : RegisterModelBase
     {
+        public Max20860IoutOcFaultLimitRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         #region EnumTypeDefs.Iout_OC_FAULT_LIMIT
         /// <summary>
         /// Each code is a whole 16-bit word. The label gives the current limit and the phase count
@@ -285,6 +300,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Max20860OperationRegModel : RegisterModelBase
     {
+        public Max20860OperationRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         #region EnumTypeDefs.Operation
         public enum eOperation
         {
@@ -338,6 +358,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Max20860OtFaultLimitRegModel : RegisterModelBase
     {
+        public Max20860OtFaultLimitRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         #region EnumTypeDefs.OT_FAULT_LIMIT
         /// <summary>
         /// In each label the first temperature is the one used in the member name, so
@@ -392,6 +417,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Max20860OtWarnLimitRegModel : RegisterModelBase
     {
+        public Max20860OtWarnLimitRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         #region EnumTypeDefs.OT_WARN_LIMIT
         /// <summary>
         /// Only two warning thresholds are offered, 105 and 125. Any other register word reads back
@@ -443,6 +473,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Max20860RampSlpRegModel : RegisterModelBase
     {
+        public Max20860RampSlpRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         #region EnumTypeDefs.PWM_RAMP
         /// <summary>
         /// This is a 3-bit code, 0 to 7, in 210 nA steps from 420 nA. For example, 0x3 gives 420 +
@@ -521,6 +556,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Max20860RocrRegModel : RegisterModelBase
     {
+        public Max20860RocrRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         #region EnumTypeDefs.OrthogonalGain
         /// <summary>
         /// The code is 2 bits wide, so all four values must be named. Codes 0x2 and 0x3 both mean a

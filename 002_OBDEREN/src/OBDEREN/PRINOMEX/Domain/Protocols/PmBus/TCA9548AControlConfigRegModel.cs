@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class TCA9548AControlConfigRegModel : RegisterModelBase
     {
+        public TCA9548AControlConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// A new single-entry list is built on each read, so the caller may change it freely.
         /// </summary>

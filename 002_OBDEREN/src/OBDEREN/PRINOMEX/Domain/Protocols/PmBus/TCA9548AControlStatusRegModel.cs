@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsByteRegConverter))]
 	public class TCA9548AControlStatusRegModel : RegisterModelBase
 	{
+		public TCA9548AControlStatusRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		static FieldDef[] _fieldDefs;
 
 		static FieldDef fieldChannel7State;

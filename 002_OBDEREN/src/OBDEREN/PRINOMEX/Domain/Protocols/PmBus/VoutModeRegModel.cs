@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class VoutModeRegModel : RegisterModelByteBase
     {
+        public VoutModeRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+        {
+        }
+
         private static FieldDef _scale, _format, _exponent;
         private static FieldDef[] _fieldDefinitions;
         /// <summary>

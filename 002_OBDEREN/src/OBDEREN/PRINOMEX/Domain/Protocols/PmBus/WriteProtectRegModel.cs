@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsByteRegConverter)),]
 	public class WriteProtectRegModel : RegisterModelByteBase
 	{
+		public WriteProtectRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+		{
+		}
+
 		#region Static Fields and Constructor
 		private static FieldDef _writeProtect;
 		private static FieldDef[] _fieldDefinitions;

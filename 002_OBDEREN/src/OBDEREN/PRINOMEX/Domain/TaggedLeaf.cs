@@ -21,6 +21,12 @@ namespace OBDEREN.PRINOMEX.Domain
 
         public abstract void Delete();
 
+        protected TaggedLeaf()
+        {
+            _name = string.Empty;
+            _tags = new List<string>();
+        }
+
         public TaggedLeaf(Guid testId)
         {
             _name = string.Empty;

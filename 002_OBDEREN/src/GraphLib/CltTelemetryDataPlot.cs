@@ -1632,7 +1632,7 @@ namespace GraphLib
 				    }
 
 
-                    CltParameterDataManager<String>.Instance.GetData(timeFromNowInSeconds, this.mCommand.ToString(), out ordinateData, out abscissaData, historySecs, deltaSecs);
+                    CltParameterDataManager<String>.Instance.GetData(timeFromNowInSeconds, this.mCommand.ToString(), ref ordinateData, ref abscissaData, historySecs, deltaSecs);
 
                     // Status-only values are cut to 16 bits and masked; a mask of 0xFFFF leaves
                     // them unchanged, so the loop is skipped.

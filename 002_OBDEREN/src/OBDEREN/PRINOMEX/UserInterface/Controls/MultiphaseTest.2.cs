@@ -7,7 +7,7 @@ using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {
   [SuppressMessage("Microsoft.Interoperability", "CA1405:ComVisibleTypeBaseTypesShouldBeComVisible", Justification = "Required by Microsoft.FxCop.Winforms.Analyzers.")]
-  public class MultiphaseTest : Form
+  public partial class MultiphaseTest : Form
   {
     private class OperatingModeEditor : MyComboBoxEditor
     {

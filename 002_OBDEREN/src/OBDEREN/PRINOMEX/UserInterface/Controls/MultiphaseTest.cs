@@ -18,7 +18,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 	using SourceGrid.Cells.Editors;
 
 
-	public class MultiphaseTest : Form
+	public partial class MultiphaseTest : Form
 	{
 		MultiPhaseConfigState _multiphaseConfigCopy;
 		List<MyWiredEditor> _wiredEditors;

@@ -340,7 +340,7 @@ namespace BrightIdeasSoftware
         private void FillItem(OLVListItem item)
         {
             item.UseItemStyleForSubItems = false;
-            item.SubItems.Clear();
+            while (item.SubItems.Count > 1) item.SubItems.RemoveAt(item.SubItems.Count - 1);
             item.Text = string.Empty;
             for (int i = 0; i < Columns.Count; i++)
             {
@@ -370,6 +370,13 @@ namespace BrightIdeasSoftware
             if (FormatRow == null && FormatCell == null) return;
             FormatRowEventArgs rowArgs = new FormatRowEventArgs { ListView = this, Item = item, RowIndex = item.Index };
             if (FormatRow != null) FormatRow(this, rowArgs);
+            // What the row handler set on the row holds for all its cells; the cell handlers may then change single cells.
+            for (int i = 1; i < item.SubItems.Count; i++)
+            {
+                item.SubItems[i].Font = item.Font;
+                item.SubItems[i].ForeColor = item.ForeColor;
+                item.SubItems[i].BackColor = item.BackColor;
+            }
             if (!rowArgs.UseCellFormatEvents || FormatCell == null) return;
             for (int i = 0; i < item.SubItems.Count && i < Columns.Count; i++)
             {

@@ -197,10 +197,10 @@ namespace BrightIdeasSoftware
             get
             {
                 ArrayList list = new ArrayList();
-                foreach (ListViewItem item in SelectedItems)
+                foreach (ListViewItem item in Items)
                 {
                     OLVListItem olvItem = item as OLVListItem;
-                    if (olvItem != null) list.Add(olvItem.RowObject);
+                    if (olvItem != null && olvItem.Selected) list.Add(olvItem.RowObject);
                 }
                 return list;
             }
@@ -285,9 +285,9 @@ namespace BrightIdeasSoftware
         public void SelectObject(object modelObject)
         {
             OLVListItem item = ItemFor(modelObject);
-            foreach (ListViewItem other in SelectedItems)
+            foreach (ListViewItem other in Items)
             {
-                if (other != item) other.Selected = false;
+                if (other != item && other.Selected) other.Selected = false;
             }
             if (item != null)
             {

@@ -249,6 +249,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
             this.dockPanel.ShowDocumentIcon = true;
             this.dockPanel.Size = new System.Drawing.Size(643, 646);
             this.dockPanel.TabIndex = 0;
+            this.dockPanel.Theme = new DockPanelTheme.PlainTheme();
             // 
             // splitter1
             // 

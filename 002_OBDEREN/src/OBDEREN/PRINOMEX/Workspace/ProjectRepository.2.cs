@@ -173,7 +173,7 @@ namespace OBDEREN.PRINOMEX.Workspace
             // The border runs from the title row to the last written row. With no chips, rowIdx
             // stays 3, so only the header rows 0 to 2 are enclosed.
             CellRangeAddress  region2 = new CellRangeAddress(0, rowIdx-1, 0, maxCol);
-            sheet.SetEnclosedBorderOfRegion(region2, BorderStyle.THICK, HSSFColor.BLACK.index);
+            sheet.SetEnclosedBorderOfRegion(region2, BorderStyle.Thick, HSSFColor.Black.Index);
 
             // FileMode.Create overwrites an existing report at the same path.
             FileStream file = new FileStream( persistedProject.Filename, FileMode.Create);
@@ -201,51 +201,51 @@ namespace OBDEREN.PRINOMEX.Workspace
             font1.Boldweight = (Int16)FontBoldWeight.Bold;
             
             style1 = wb.CreateCellStyle();
-            style1.Alignment = HorizontalAlignment.CENTER;
-            style1.VerticalAlignment = VerticalAlignment.CENTER;
+            style1.Alignment = HorizontalAlignment.Center;
+            style1.VerticalAlignment = VerticalAlignment.Center;
             style1.SetFont(font1);
             dicStyles.Add( "highlight-red", style1);
 
             //Create new font and alter it.
             var font2 = wb.CreateFont();
-            font2.Color = IndexedColors.BLACK.Index;
+            font2.Color = IndexedColors.Black.Index;
             font2.Boldweight = (Int16)FontBoldWeight.Bold;
             
             style1 = wb.CreateCellStyle();
-            style1.Alignment = HorizontalAlignment.CENTER;
-            style1.VerticalAlignment = VerticalAlignment.CENTER;
+            style1.Alignment = HorizontalAlignment.Center;
+            style1.VerticalAlignment = VerticalAlignment.Center;
             style1.SetFont(font2);
             style1.WrapText = true;
             dicStyles.Add( "longTableHeader", style1);
 
             style1 = wb.CreateCellStyle();
-            style1.Alignment = HorizontalAlignment.CENTER;
+            style1.Alignment = HorizontalAlignment.Center;
             style1.WrapText = true;
-          style1.BorderRight = BorderStyle.THIN;
-            style1.RightBorderColor = IndexedColors.BLACK.Index;
-            style1.BorderLeft = BorderStyle.THIN;
-            style1.LeftBorderColor = IndexedColors.BLACK.Index;
-            style1.BorderTop = BorderStyle.THIN;
-            style1.TopBorderColor = IndexedColors.BLACK.Index;
-            style1.BorderBottom = BorderStyle.THIN;
-            style1.BottomBorderColor = IndexedColors.BLACK.Index;
+          style1.BorderRight = BorderStyle.Thin;
+            style1.RightBorderColor = IndexedColors.Black.Index;
+            style1.BorderLeft = BorderStyle.Thin;
+            style1.LeftBorderColor = IndexedColors.Black.Index;
+            style1.BorderTop = BorderStyle.Thin;
+            style1.TopBorderColor = IndexedColors.Black.Index;
+            style1.BorderBottom = BorderStyle.Thin;
+            style1.BottomBorderColor = IndexedColors.Black.Index;
             dicStyles.Add("bordercell", style1);
 
             style1 = wb.CreateCellStyle();
-            style1.Alignment = HorizontalAlignment.CENTER;
-            style1.VerticalAlignment = VerticalAlignment.CENTER;
-            style1.FillForegroundColor = IndexedColors.GREY_25_PERCENT.Index;
-            style1.FillPattern = FillPatternType.SOLID_FOREGROUND;
+            style1.Alignment = HorizontalAlignment.Center;
+            style1.VerticalAlignment = VerticalAlignment.Center;
+            style1.FillForegroundColor = IndexedColors.Grey25Percent.Index;
+            style1.FillPattern = FillPattern.SolidForeground;
             // "@" is the text number format, so cells with this style keep their contents as text
             // rather than converting them to numbers.
             style1.DataFormat = wb.CreateDataFormat().GetFormat("@");
             dicStyles.Add("@", style1);
 
             style1 = wb.CreateCellStyle();
-            style1.Alignment = HorizontalAlignment.CENTER;
-            style1.VerticalAlignment = VerticalAlignment.CENTER;
-            style1.FillForegroundColor = IndexedColors.GREY_40_PERCENT.Index;
-            style1.FillPattern = FillPatternType.SOLID_FOREGROUND;
+            style1.Alignment = HorizontalAlignment.Center;
+            style1.VerticalAlignment = VerticalAlignment.Center;
+            style1.FillForegroundColor = IndexedColors.Grey40Percent.Index;
+            style1.FillPattern = FillPattern.SolidForeground;
             style1.DataFormat = wb.CreateDataFormat().GetFormat("@");
             dicStyles.Add("doubleDataFormat", style1);
 
@@ -270,11 +270,11 @@ namespace OBDEREN.PRINOMEX.Workspace
             cell.SetCellValue(textContents);
             //Apply the cell style to the item.
             cell.CellStyle.CloneStyleFrom(style);
-            // CENTER_SELECTION centres the text across the selected cells, and WrapText lets the
+            // CenterSelection centres the text across the selected cells, and WrapText lets the
             // "\n" in captions break the line.
-            cell.CellStyle.Alignment = HorizontalAlignment.CENTER_SELECTION;
+            cell.CellStyle.Alignment = HorizontalAlignment.CenterSelection;
             cell.CellStyle.WrapText = true;
-            cell.CellStyle.Alignment = HorizontalAlignment.CENTER_SELECTION;
+            cell.CellStyle.Alignment = HorizontalAlignment.CenterSelection;
             return cell;
         }
 

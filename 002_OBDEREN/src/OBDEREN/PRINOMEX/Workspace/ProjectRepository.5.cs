@@ -271,7 +271,7 @@ namespace OBDEREN.PRINOMEX.Workspace
                               // describe different byte sequences.
                               ihexData = ihexFmt.Data.Clone() as byte[];
                            }
-                           ICSharpCode.SharpZipLib.Checksums.Crc32 crc32 = new ICSharpCode.SharpZipLib.Checksums.Crc32();
+                           ICSharpCode.SharpZipLib.Checksum.Crc32 crc32 = new ICSharpCode.SharpZipLib.Checksum.Crc32();
                            crc32.Update(ihexData);
                            crc32_u = crc32.Value;
                            // The decimal CRC32 value is part of the file name, so two items with

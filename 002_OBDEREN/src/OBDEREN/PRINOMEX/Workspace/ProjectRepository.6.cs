@@ -244,7 +244,7 @@ namespace OBDEREN.PRINOMEX.Workspace
 									{
 										nvmData = new IntelHex386Format(hexReader) { StartingAddress = 0, OuputLineLength = 32 }.Data.Clone() as byte[];
 									}
-									var crc = new ICSharpCode.SharpZipLib.Checksums.Crc32();
+									var crc = new ICSharpCode.SharpZipLib.Checksum.Crc32();
 									crc.Update(nvmData);
 									dpCrc32 = crc.Value;
 								}

@@ -71,7 +71,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Menus
 			// The container gets Node and Subject as named arguments. A command constructor
 			// parameter is only filled from this context if its name matches one of those
 			// properties.
-			var cmd=(ICommand)ObjectFactory.Container.Resolve(type,ctx.ToAnon());
+			var cmd=(ICommand)ObjectFactory.Container.Resolve(type,Castle.MicroKernel.Arguments.FromProperties(ctx.ToAnon()));
 			return cmd;
 		}
 	}

@@ -174,7 +174,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Menus
 
             // REGISTER COMMANDS (MENU ITEMS THAT COULD BE ON MORE THAN ONE TREE LEVEL)
             container.Register(
-                AllTypes.FromThisAssembly()
+                Classes.FromThisAssembly()
                    .BasedOn<ICommand>()
                    .WithService.Self()
                    .WithService.AllInterfaces()
@@ -183,7 +183,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Menus
 
             // REGISTER ALL FORMS AS TRANSIENT
             container.Register(
-                AllTypes.FromThisAssembly()
+                Classes.FromThisAssembly()
                     .BasedOn<IDialogControl>()
                     .WithService.Self()
                     .WithService.AllInterfaces()

@@ -24,10 +24,14 @@ namespace Plossum.CommandLine
         {
             if (options == null) throw new ArgumentNullException("options");
             _options = options;
-            foreach (MemberInfo member in options.GetType().GetMembers(BindingFlags.Public | BindingFlags.Instance))
+            // Fields come before properties, each kind in the order it is declared, as the usage text lists them.
+            Type type = options.GetType();
+            var members = type.GetFields(BindingFlags.Public | BindingFlags.Instance).OrderBy(f => f.MetadataToken).Cast<MemberInfo>()
+                .Concat(type.GetProperties(BindingFlags.Public | BindingFlags.Instance).OrderBy(p => p.MetadataToken));
+            foreach (MemberInfo member in members)
             {
                 var attribute = (CommandLineOptionAttribute)Attribute.GetCustomAttribute(member, typeof(CommandLineOptionAttribute));
-                if (attribute == null || !(member is FieldInfo || member is PropertyInfo))
+                if (attribute == null)
                     continue;
                 var option = new Option(member, attribute);
                 _declared.Add(option);
@@ -38,7 +42,7 @@ namespace Plossum.CommandLine
                     _byName.Add(name, option);
                 }
             }
-            var manager = (CommandLineManagerAttribute)Attribute.GetCustomAttribute(options.GetType(), typeof(CommandLineManagerAttribute));
+            var manager = (CommandLineManagerAttribute)Attribute.GetCustomAttribute(type, typeof(CommandLineManagerAttribute));
             _usage = new UsageInfo(manager, _declared);
         }
 

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 
 using LorveRia.Plugin;
 using Linear.ixteno.belvatec.common;
-using Linear.ixteno.belvatec.common.Shell;
 using Linear.ixteno.fenvanix.common;
-using Linear.ixteno.pmbus;
 
 #endregion
 

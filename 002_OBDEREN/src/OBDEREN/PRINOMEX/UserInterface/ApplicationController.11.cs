@@ -42,7 +42,6 @@ using System.Runtime.InteropServices.ComTypes;
 using global::LorveRia.Plugin.Essentials;
 using Linear.Common.Utilities;
 using NDde.Client;
-using NDde.Server;
 using System.Numerics;
 using OBDEREN.PRINOMEX.LDC_PMBUS;
 using System.Reflection.Emit;

@@ -23,7 +23,6 @@ using PRINOMEX.PropertyStuff;
 using PRINOMEX.UserInterface;
 using PRINOMEX.Licensing;
 using Microsoft.ApplicationBlocks.Updater;
-using Microsoft.ApplicationBlocks.Updater.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -37,9 +37,7 @@ using PRINOMEX.UserInterface;
 using OBDEREN.PRINOMEX.UserInterface.Utilities;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Generated;
 
-using PRINOMEX.ApplicationBlocks.Security.WinNT;
 using PRINOMEX.Controls;
-using PRINOMEX.ApplicationBlocks.Updater;
 
 using Linear.Common;
 using Linear.Common.Resources;
@@ -81,9 +79,7 @@ using Microsoft.Win32.SafeHandles;
 using Userinterface.ScreenWorkflow;
 using WeifenLuo.WinFormsUI.Docking;
 using OBDEREN.PRINOMEX.UserInterface.Controls.VoltageVisualizer;
-using PRINOMEX.ApplicationBlocks.Security.WinNT;
 using PRINOMEX.Controls;
-using PRINOMEX.ApplicationBlocks.Updater;
 
 using Linear.Common;
 using Linear.Common.Interfaces;

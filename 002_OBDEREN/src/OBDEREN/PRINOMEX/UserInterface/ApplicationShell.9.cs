@@ -15,7 +15,6 @@ using OBDEREN.PRINOMEX.Domain.Protocols;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Engine;
 using global::PRINOMEX.PropertyStuff;
-using Microsoft.ApplicationBlocks.Updater.Controls;
 using Linear.Common;
 using Prodige.Forms;
 using Linear.Common.Interfaces;

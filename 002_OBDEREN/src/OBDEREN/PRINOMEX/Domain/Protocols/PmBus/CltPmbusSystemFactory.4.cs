@@ -29,7 +29,6 @@ using Ltpowerview4.Extensions;
 using Linear.PowerPlay.Datalogger.CLT.ProtocolImplementations.SmBus.CommandWrappers;
 using Linear.PowerPlay.Datalogger.CLT.SimulationSupport;
 using Linear.PowerPlay.Datalogger.V4.FileSave;
-using Microsoft.ApplicationBlocks.UIProcess;
 using System.Xml.Serialization;
 using Linear.Utilities.V3;
 using PRINOMEX.PropertyStuff;

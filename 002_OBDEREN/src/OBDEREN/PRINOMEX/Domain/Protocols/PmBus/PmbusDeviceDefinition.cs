@@ -6,7 +6,6 @@ using Linear.Modularity;
 
 using Linear.PmBus;
 using Linear.LtAardvark;
-using Plossum.UndoRedo;
 
 using OBDEREN.PRINOMEX.PropertyStuff;
 

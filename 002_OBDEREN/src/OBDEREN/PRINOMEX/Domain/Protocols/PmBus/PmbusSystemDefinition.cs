@@ -9,7 +9,6 @@ using Linear.LtAardvark;
 
 using OBDEREN.PRINOMEX.PropertyStuff;
 
-using Plossum.UndoRedo;
 
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

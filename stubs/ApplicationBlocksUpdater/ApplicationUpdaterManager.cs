@@ -39,24 +39,21 @@ namespace Microsoft.ApplicationBlocks.Updater
                 .ToArray();
         }
 
+        /// <summary>
+        /// Stops at the first manifest, whose files cannot be fetched.
+        /// </summary>
         public void Download(Manifest[] manifests, TimeSpan timeout)
         {
-            foreach (Manifest manifest in manifests ?? new Manifest[0])
-            {
-                var handler = DownloadError;
-                if (handler != null)
-                    handler(this, new ManifestErrorEventArgs(manifest, new NotSupportedException("This updater cannot download the files of an update.")));
-            }
+            var handler = DownloadError;
+            if (manifests != null && manifests.Length > 0 && handler != null)
+                handler(this, new ManifestErrorEventArgs(manifests[0], new NotSupportedException("This updater cannot download the files of an update.")));
         }
 
         public void Activate(Manifest[] manifests)
         {
-            foreach (Manifest manifest in manifests ?? new Manifest[0])
-            {
-                var handler = ActivationError;
-                if (handler != null)
-                    handler(this, new ManifestErrorEventArgs(manifest, new NotSupportedException("This updater cannot activate an update.")));
-            }
+            var handler = ActivationError;
+            if (manifests != null && manifests.Length > 0 && handler != null)
+                handler(this, new ManifestErrorEventArgs(manifests[0], new NotSupportedException("This updater cannot activate an update.")));
         }
 
         private static string ChildText(XElement element, string name)

@@ -292,7 +292,7 @@ namespace Prodige.Drawing
         public float Shearing { get => _shearing; set { _shearing = value; Invalidate(); } }
         public Vector Translation { get => _translation; set { _translation = value; Invalidate(); } }
         public TransformationReference TransformationReference { get => _reference; set { _reference = value ?? TransformationReference.Center; Invalidate(); } }
-        public Vector TransformationReferencePoint => _reference.Compute(GetBoundsCore());
+        public Vector TransformationReferencePoint => _reference.Compute(SafeBounds());
 
         /// <summary>The whole transformation of this element, as a matrix around its reference point.</summary>
         public Transformation Transformation
@@ -336,7 +336,7 @@ namespace Prodige.Drawing
         /// <summary>Element to parent coordinates.</summary>
         public FMatrix GetLocalMatrix()
         {
-            Vector r = _reference.Compute(GetBoundsCore());
+            Vector r = _reference.Compute(SafeBounds());
             using (var m = new Matrix())
             {
                 m.Translate(-r.X, -r.Y, MatrixOrder.Append);
@@ -383,15 +383,17 @@ namespace Prodige.Drawing
         // Bounds
 
         /// <summary>Untransformed bounds, in element coordinates.</summary>
-        public FRectangle Bounds { get => GetBoundsCore(); set { if (SetBoundsCore(value, BoundsChanges.All)) Invalidate(); } }
+        public FRectangle Bounds { get => SafeBounds(); set { if (SetBoundsCore(value, BoundsChanges.All)) Invalidate(); } }
 
         protected virtual FRectangle GetBoundsCore() { return FRectangle.Empty; }
+
+        internal FRectangle SafeBounds() { return GetBoundsCore() ?? FRectangle.Empty; }
 
         protected virtual bool SetBoundsCore(FRectangle newBounds, BoundsChanges changes) { return false; }
 
         /// <summary>Bounds after this element's transformation, in its parent's coordinates.</summary>
         [Browsable(false)]
-        public FRectangle TransformedBounds => GetLocalMatrix().TransformRectangle(GetBoundsCore());
+        public FRectangle TransformedBounds => GetLocalMatrix().TransformRectangle(SafeBounds());
 
         /// <summary>Bounds in the coordinates of the top picture.</summary>
         [Browsable(false)]
@@ -399,21 +401,21 @@ namespace Prodige.Drawing
 
         /// <summary>Bounds in canvas pixels.</summary>
         [Browsable(false)]
-        public FRectangle DeviceBounds => GetChildToDeviceMatrix().TransformRectangle(GetBoundsCore());
+        public FRectangle DeviceBounds => GetChildToDeviceMatrix().TransformRectangle(SafeBounds());
 
         [Browsable(false)]
         public System.Drawing.Rectangle PixelBounds => (System.Drawing.Rectangle)DeviceBounds;
 
         public Vector Location
         {
-            get => GetBoundsCore().Location;
-            set { FRectangle b = GetBoundsCore(); if (SetBoundsCore(new FRectangle(value, b.Size), BoundsChanges.Location)) Invalidate(); }
+            get => SafeBounds().Location;
+            set { FRectangle b = SafeBounds(); if (SetBoundsCore(new FRectangle(value, b.Size), BoundsChanges.Location)) Invalidate(); }
         }
 
         public FSize Size
         {
-            get => GetBoundsCore().Size;
-            set { FRectangle b = GetBoundsCore(); if (SetBoundsCore(new FRectangle(b.Location, value), BoundsChanges.Size)) Invalidate(); }
+            get => SafeBounds().Size;
+            set { FRectangle b = SafeBounds(); if (SetBoundsCore(new FRectangle(b.Location, value), BoundsChanges.Size)) Invalidate(); }
         }
 
         [Browsable(false)] public float Width { get => Size.Width; set => Size = new FSize(value, Size.Height); }
@@ -721,7 +723,7 @@ namespace Prodige.Drawing
 
         internal virtual bool FillsArea => true;
 
-        internal virtual RectangleF TextArea => GetBoundsCore();
+        internal virtual RectangleF TextArea => SafeBounds();
 
         internal void DrawText(Graphics graphics, TextAppearance ta, string text, RectangleF area)
         {
@@ -763,19 +765,19 @@ namespace Prodige.Drawing
         private Radii _radii;
 
         public Rectangle() { }
-        public Rectangle(FRectangle bounds) { _bounds = bounds; }
+        public Rectangle(FRectangle bounds) { _bounds = new FRectangle(bounds ?? FRectangle.Empty); }
         public Rectangle(float x, float y, float width, float height) { _bounds = new FRectangle(x, y, width, height); }
-        public Rectangle(FRectangle bounds, Fill fill) { _bounds = bounds; Fill = fill; }
-        public Rectangle(FRectangle bounds, string style) { _bounds = bounds; Style = style; }
-        public Rectangle(FRectangle bounds, Radii radii, string style) { _bounds = bounds; _radii = radii; Style = style; }
+        public Rectangle(FRectangle bounds, Fill fill) { _bounds = new FRectangle(bounds ?? FRectangle.Empty); Fill = fill; }
+        public Rectangle(FRectangle bounds, string style) { _bounds = new FRectangle(bounds ?? FRectangle.Empty); Style = style; }
+        public Rectangle(FRectangle bounds, Stroke stroke, Fill fill) { _bounds = new FRectangle(bounds ?? FRectangle.Empty); Stroke = stroke; Fill = fill; }
 
         public Radii CornerRadii { get => _radii; set { _radii = value; Invalidate(); } }
         public float CornerRadius { get => _radii.X; set => CornerRadii = new Radii(value); }
         public bool Rounded => !_radii.IsEmpty;
 
-        protected override FRectangle GetBoundsCore() { return _bounds; }
+        protected override FRectangle GetBoundsCore() { return new FRectangle(_bounds); }
 
-        protected override bool SetBoundsCore(FRectangle newBounds, BoundsChanges changes) { _bounds = newBounds; return true; }
+        protected override bool SetBoundsCore(FRectangle newBounds, BoundsChanges changes) { if (newBounds == null) return false; _bounds = new FRectangle(newBounds); return true; }
 
         public override GraphicsPath GetPath()
         {
@@ -805,11 +807,11 @@ namespace Prodige.Drawing
         private FRectangle _bounds = new FRectangle(0, 0, 50, 50);
 
         public Ellipse() { }
-        public Ellipse(FRectangle bounds) { _bounds = bounds; }
+        public Ellipse(FRectangle bounds) { _bounds = new FRectangle(bounds ?? FRectangle.Empty); }
         public Ellipse(float x, float y, float width, float height) { _bounds = new FRectangle(x, y, width, height); }
 
-        protected override FRectangle GetBoundsCore() { return _bounds; }
-        protected override bool SetBoundsCore(FRectangle newBounds, BoundsChanges changes) { _bounds = newBounds; return true; }
+        protected override FRectangle GetBoundsCore() { return new FRectangle(_bounds); }
+        protected override bool SetBoundsCore(FRectangle newBounds, BoundsChanges changes) { if (newBounds == null) return false; _bounds = new FRectangle(newBounds); return true; }
 
         public override GraphicsPath GetPath()
         {
@@ -827,13 +829,13 @@ namespace Prodige.Drawing
         private float _sweep = 90;
 
         public Arc() { }
-        public Arc(FRectangle bounds, float startAngle, float sweepAngle) { _bounds = bounds; _start = startAngle; _sweep = sweepAngle; }
+        public Arc(FRectangle bounds, float startAngle, float sweepAngle) { _bounds = new FRectangle(bounds ?? FRectangle.Empty); _start = startAngle; _sweep = sweepAngle; }
 
         public float StartAngle { get => _start; set { _start = value; Invalidate(); } }
         public float SweepAngle { get => _sweep; set { _sweep = value; Invalidate(); } }
 
-        protected override FRectangle GetBoundsCore() { return _bounds; }
-        protected override bool SetBoundsCore(FRectangle newBounds, BoundsChanges changes) { _bounds = newBounds; return true; }
+        protected override FRectangle GetBoundsCore() { return new FRectangle(_bounds); }
+        protected override bool SetBoundsCore(FRectangle newBounds, BoundsChanges changes) { if (newBounds == null) return false; _bounds = new FRectangle(newBounds); return true; }
         internal override bool FillsArea => false;
 
         public override GraphicsPath GetPath()
@@ -851,13 +853,13 @@ namespace Prodige.Drawing
         private float _sweep = 90;
 
         public Pie() { }
-        public Pie(FRectangle bounds, float startAngle, float sweepAngle) { _bounds = bounds; _start = startAngle; _sweep = sweepAngle; }
+        public Pie(FRectangle bounds, float startAngle, float sweepAngle) { _bounds = new FRectangle(bounds ?? FRectangle.Empty); _start = startAngle; _sweep = sweepAngle; }
 
         public float StartAngle { get => _start; set { _start = value; Invalidate(); } }
         public float SweepAngle { get => _sweep; set { _sweep = value; Invalidate(); } }
 
-        protected override FRectangle GetBoundsCore() { return _bounds; }
-        protected override bool SetBoundsCore(FRectangle newBounds, BoundsChanges changes) { _bounds = newBounds; return true; }
+        protected override FRectangle GetBoundsCore() { return new FRectangle(_bounds); }
+        protected override bool SetBoundsCore(FRectangle newBounds, BoundsChanges changes) { if (newBounds == null) return false; _bounds = new FRectangle(newBounds); return true; }
 
         public override GraphicsPath GetPath()
         {
@@ -876,7 +878,8 @@ namespace Prodige.Drawing
 
         protected override bool SetBoundsCore(FRectangle newBounds, BoundsChanges changes)
         {
-            FRectangle old = GetBoundsCore();
+            FRectangle old = SafeBounds();
+            if (newBounds == null) return false;
             float sx = old.Width == 0 ? 1 : newBounds.Width / old.Width;
             float sy = old.Height == 0 ? 1 : newBounds.Height / old.Height;
             for (int i = 0; i < PointCount; i++)
@@ -1021,7 +1024,7 @@ namespace Prodige.Drawing
             return new FRectangle(_location.X, _location.Y, s.Width, s.Height);
         }
 
-        protected override bool SetBoundsCore(FRectangle newBounds, BoundsChanges changes) { _location = newBounds.Location; return true; }
+        protected override bool SetBoundsCore(FRectangle newBounds, BoundsChanges changes) { if (newBounds == null) return false; _location = newBounds.Location; return true; }
 
         public FRectangle GetDisplayedBounds() { return GetBoundsCore(); }
 
@@ -1031,7 +1034,7 @@ namespace Prodige.Drawing
         public override GraphicsPath GetPath()
         {
             var p = new GraphicsPath();
-            p.AddRectangle(GetBoundsCore());
+            p.AddRectangle(SafeBounds());
             return p;
         }
 
@@ -1078,6 +1081,7 @@ namespace Prodige.Drawing
         protected override bool SetBoundsCore(FRectangle newBounds, BoundsChanges changes)
         {
             FRectangle now = TransformedBounds;
+            if (newBounds == null) return false;
             if ((changes & BoundsChanges.Size) != 0 && now.Width > 0 && now.Height > 0 && newBounds.Width > 0 && newBounds.Height > 0)
             {
                 Scaling = new Scaling(Scaling.X * newBounds.Width / now.Width, Scaling.Y * newBounds.Height / now.Height);

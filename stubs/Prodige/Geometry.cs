@@ -74,16 +74,20 @@ namespace Prodige.Drawing
         public override string ToString() { return "{" + Width + ", " + Height + "}"; }
     }
 
+    /// <summary>A rectangle in page or element units (a class: callers use null for "no bounds").</summary>
     [Serializable]
-    public struct FRectangle
+    public class FRectangle
     {
         public float X;
         public float Y;
         public float Width;
         public float Height;
-        public static readonly FRectangle Empty = new FRectangle(0, 0, 0, 0);
+        public static FRectangle Empty => new FRectangle(0, 0, 0, 0);
+
+        public FRectangle() { }
 
         public FRectangle(float x, float y, float width, float height) { X = x; Y = y; Width = width; Height = height; }
+        public FRectangle(FRectangle r) : this(r.X, r.Y, r.Width, r.Height) { }
         public FRectangle(double x, double y, double width, double height) : this((float)x, (float)y, (float)width, (float)height) { }
         public FRectangle(Vector location, FSize size) : this(location.X, location.Y, size.Width, size.Height) { }
         public FRectangle(Vector a, Vector b) : this(Math.Min(a.X, b.X), Math.Min(a.Y, b.Y), Math.Abs(b.X - a.X), Math.Abs(b.Y - a.Y)) { }
@@ -124,14 +128,20 @@ namespace Prodige.Drawing
         }
 
         public RectangleF ToRectangleF() { return new RectangleF(X, Y, Width, Height); }
-        public static implicit operator RectangleF(FRectangle r) { return r.ToRectangleF(); }
+        public static implicit operator RectangleF(FRectangle r) { return r == null ? RectangleF.Empty : r.ToRectangleF(); }
         public static implicit operator FRectangle(RectangleF r) { return new FRectangle(r); }
         public static implicit operator FRectangle(System.Drawing.Rectangle r) { return new FRectangle(r.X, r.Y, r.Width, r.Height); }
+        public static FRectangle operator *(FRectangle r, Scaling s) { return new FRectangle(r.X * s.X, r.Y * s.Y, r.Width * s.X, r.Height * s.Y); }
         public static explicit operator System.Drawing.Rectangle(FRectangle r)
         {
             return System.Drawing.Rectangle.FromLTRB((int)Math.Floor(r.Left), (int)Math.Floor(r.Top), (int)Math.Ceiling(r.Right), (int)Math.Ceiling(r.Bottom));
         }
-        public static bool operator ==(FRectangle a, FRectangle b) { return a.X == b.X && a.Y == b.Y && a.Width == b.Width && a.Height == b.Height; }
+        public static bool operator ==(FRectangle a, FRectangle b)
+        {
+            if (ReferenceEquals(a, b)) return true;
+            if (ReferenceEquals(a, null) || ReferenceEquals(b, null)) return false;
+            return a.X == b.X && a.Y == b.Y && a.Width == b.Width && a.Height == b.Height;
+        }
         public static bool operator !=(FRectangle a, FRectangle b) { return !(a == b); }
         public override bool Equals(object obj) { return obj is FRectangle r && r == this; }
         public override int GetHashCode() { return X.GetHashCode() ^ Y.GetHashCode() ^ Width.GetHashCode() ^ Height.GetHashCode(); }
@@ -217,6 +227,13 @@ namespace Prodige.Drawing
                 Dx * next.M11 + Dy * next.M21 + next.Dx, Dx * next.M12 + Dy * next.M22 + next.Dy);
         }
         public static FMatrix operator *(FMatrix a, FMatrix b) { return a.Then(b); }
+        public FMatrix GetMatrix() { return Clone(); }
+        public FMatrix Translate(Vector v) { return Then(new FMatrix(1, 0, 0, 1, v.X, v.Y)); }
+        public FMatrix Scale(Scaling s) { return Then(new FMatrix(s.X, 0, 0, s.Y, 0, 0)); }
+        public FMatrix Rotate(float degrees)
+        {
+            using (var m = new Matrix()) { m.Rotate(degrees); return Then(new FMatrix(m)); }
+        }
     }
 
     /// <summary>A transformation of an element: a matrix applied around a reference point.</summary>
@@ -231,6 +248,7 @@ namespace Prodige.Drawing
 
         public FMatrix Matrix { get; set; }
         public Vector ReferencePoint { get; set; }
+        public FMatrix GetMatrix(Vector referencePoint) { return Matrix.Clone(); }
         public Vector Translation => Matrix.Translation;
         public float Rotation => Matrix.RotationAngle;
         public Scaling Scaling

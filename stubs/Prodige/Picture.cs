@@ -292,7 +292,10 @@ namespace Prodige.Drawing
             }
             else
             {
-                _picture.HostMatrix = new FMatrix(1, 0, 0, 1, padX - Math.Min(0, b.X), padY - Math.Min(0, b.Y));
+                // Pictures reaching into negative page coordinates are shifted into view; the shift follows
+                // the picture's own contents, not its transformation, so zooming and panning stay put.
+                FRectangle own = _picture.Bounds;
+                _picture.HostMatrix = new FMatrix(1, 0, 0, 1, padX - Math.Min(0, own.X), padY - Math.Min(0, own.Y));
             }
         }
 
@@ -438,6 +441,19 @@ namespace Prodige.Drawing
             base.OnMouseWheel(e);
             ElementMouseEventArgs args = MouseArgs(HitChain(new Vector(e.X, e.Y)), e);
             Dispatch(args, (el, a) => el.OnMouseWheel(a));
+        }
+
+        /// <summary>Zooms the picture so that <paramref name="rectangle"/> (in the picture's element coordinates)
+        /// fills the view, leaving <paramref name="margin"/> (a fraction of its size) around it.</summary>
+        public void ZoomTo(FRectangle rectangle, float margin)
+        {
+            if (_picture == null || rectangle == null || rectangle.Width <= 0 || rectangle.Height <= 0) return;
+            UpdateHostMatrix();
+            var r = new FRectangle(rectangle);
+            r.Inflate(r.Width * margin, r.Height * margin);
+            FMatrix toDevice = new ScalingTranslation(r, ViewPort, true).Matrix;
+            _picture.Transformation = new Transformation(toDevice.Then(_picture.HostMatrix.Inverted()), _picture.TransformationReferencePoint);
+            Invalidate();
         }
 
         public virtual void OnPictureClick(InputEventArgs e) { }

@@ -47,6 +47,8 @@ namespace Prodige.Drawing.Styles
 
         public Color Color { get; set; }
         public override float Opacity { get => Color.A / 255f; set => Color = Alpha.With(Color, value); }
+        /// <summary>Back to the default colour (black), keeping the opacity.</summary>
+        public void ResetColor() { Color = Alpha.With(Color.Black, Opacity); }
         public override Color FirstColor => Color;
         public override Brush CreateBrush(RectangleF bounds, Func<string, Image> images) { return new SolidBrush(Color); }
         public override object Clone() { return new SolidFill(Color); }
@@ -89,6 +91,28 @@ namespace Prodige.Drawing.Styles
         public GradientColor(float position, Color color) { Position = position; Color = color; }
     }
 
+    public class GradientColorCollection : Collection<GradientColor>
+    {
+        public void AddRange(IEnumerable<GradientColor> items) { foreach (GradientColor c in items) Add(c); }
+        public static implicit operator GradientColorCollection(GradientColor[] items)
+        {
+            var c = new GradientColorCollection();
+            if (items != null) c.AddRange(items);
+            return c;
+        }
+    }
+
+    public class BlendFactorCollection : Collection<BlendFactor>
+    {
+        public void AddRange(IEnumerable<BlendFactor> items) { foreach (BlendFactor f in items) Add(f); }
+        public static implicit operator BlendFactorCollection(BlendFactor[] items)
+        {
+            var c = new BlendFactorCollection();
+            if (items != null) c.AddRange(items);
+            return c;
+        }
+    }
+
     public abstract class GradientFill : Fill
     {
         protected GradientFill() : this(GradientType.Linear) { }
@@ -110,8 +134,8 @@ namespace Prodige.Drawing.Styles
         public WrapMode WrapMode { get; set; } = WrapMode.Clamp;
         public FRectangle Bounds { get; set; } = FRectangle.Empty;
         public FillCoordinateType CoordinateType { get; set; } = FillCoordinateType.Relative;
-        public GradientColor[] GradientColors { get; set; }
-        public BlendFactor[] BlendFactors { get; set; }
+        public GradientColorCollection GradientColors { get; set; } = new GradientColorCollection();
+        public BlendFactorCollection BlendFactors { get; set; } = new BlendFactorCollection();
         public override Color FirstColor => StartColor;
 
         protected RectangleF Area(RectangleF bounds)
@@ -127,7 +151,7 @@ namespace Prodige.Drawing.Styles
         {
             try
             {
-                if (GradientColors != null && GradientColors.Length >= 2)
+                if (GradientColors != null && GradientColors.Count >= 2)
                 {
                     var sorted = new List<GradientColor>(GradientColors);
                     sorted.Sort((a, b) => a.Position.CompareTo(b.Position));
@@ -137,7 +161,7 @@ namespace Prodige.Drawing.Styles
                     for (int i = 0; i < sorted.Count; i++) { cb.Colors[i] = sorted[i].Color; cb.Positions[i] = sorted[i].Position; }
                     setColors(cb);
                 }
-                else if (BlendFactors != null && BlendFactors.Length >= 2)
+                else if (BlendFactors != null && BlendFactors.Count >= 2)
                 {
                     var sorted = new List<BlendFactor>(BlendFactors);
                     sorted.Sort((a, b) => a.Position.CompareTo(b.Position));
@@ -191,7 +215,13 @@ namespace Prodige.Drawing.Styles
             }
         }
 
-        public override object Clone() { return MemberwiseClone(); }
+        public override object Clone()
+        {
+            var f = (LinearGradientFill)MemberwiseClone();
+            f.GradientColors = new List<GradientColor>(GradientColors).ToArray();
+            f.BlendFactors = new List<BlendFactor>(BlendFactors).ToArray();
+            return f;
+        }
     }
 
     public class PathGradientFill : GradientFill
@@ -325,7 +355,7 @@ namespace Prodige.Drawing.Styles
         public Stroke(Fill fill) : this(fill, 1f) { }
         public Stroke(Fill fill, float width) { Fill = fill; Width = width; }
         public Stroke(float width) : this(Color.Black, width) { }
-        public Stroke(Color color, float width, DashStyle dashStyle) : this(color, width) { DashStyle = dashStyle; }
+        public Stroke(Color color, float width, Fill fill) : this(color, width) { if (fill != null) Fill = fill; }
 
         public Fill Fill { get; set; }
         public float Width { get; set; }
@@ -506,6 +536,7 @@ namespace Prodige.Drawing.Styles
     public class ShapeStyle : Style
     {
         public ShapeStyle(string name) : base(name) { }
+        public static implicit operator string(ShapeStyle s) { return s?.Name; }
     }
 
     /// <summary>Reference to a style by name.</summary>

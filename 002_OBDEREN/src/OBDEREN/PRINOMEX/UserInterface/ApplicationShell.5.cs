@@ -6,7 +6,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Prodige.Drawing;
 using SmartPropertyGrid;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Security.Cryptography;

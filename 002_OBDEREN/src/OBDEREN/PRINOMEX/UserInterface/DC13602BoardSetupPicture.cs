@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using Prodige.Drawing;
-using Prodige.Drawing.Primitives;
 using System.Drawing;
 using Prodige.Drawing.Styles;
-using OBDEREN.PRINOMEX.UserInterface.Progress;
 using System.Drawing.Drawing2D;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
 

@@ -6,14 +6,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
     using System.Drawing.Drawing2D;
 
     using Prodige.Drawing;
-    using Prodige.Drawing.Paths;
-    using Prodige.Drawing.Primitives;
     using Prodige.Drawing.Styles;
-    using Prodige.Drawing.Tools;
 
     using Rectangle = Prodige.Drawing.Rectangle;
     using System.Runtime.CompilerServices;
-    using Linear.NovusCommon;
 
     /// <summary>
     /// Drawing picture that holds one rectangle and, while AutoSize is on, resizes itself to fit

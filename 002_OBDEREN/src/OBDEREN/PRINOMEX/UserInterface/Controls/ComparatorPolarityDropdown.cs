@@ -116,7 +116,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			this.rectangle11.Fill = new Prodige.Drawing.Styles.SolidFill(System.Drawing.Color.FromArgb(((int)(((byte)(193)))), ((int)(((byte)(193)))), ((int)(((byte)(255)))))) as Prodige.Drawing.Styles.Fill;
 			this.rectangle11.Location = new Prodige.Drawing.Vector(75F, 125F);
 			this.rectangle11.Size = new Prodige.Drawing.FSize(276F, 59F);
-			this.rectangle11.Stroke = new Prodige.Drawing.Styles.Stroke(new Prodige.Drawing.Styles.SolidFill(((float)(0.1058824F))) as Prodige.Drawing.Styles.Fill) as Prodige.Drawing.Styles.IStroke;
+			this.rectangle11.Stroke = new Prodige.Drawing.Styles.Stroke(new Prodige.Drawing.Styles.SolidFill(((float)(0.1058824F))) as Prodige.Drawing.Styles.Fill);
 			// 
 			// rectangle10
 			// 
@@ -251,7 +251,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			this.rectangle9.Location = new Prodige.Drawing.Vector(64F, 19F);
 			this.rectangle9.Size = new Prodige.Drawing.FSize(299F, 176F);
 			stroke2.Width = 4F;
-			this.rectangle9.Stroke = stroke2 as Prodige.Drawing.Styles.IStroke;
+			this.rectangle9.Stroke = stroke2;
 			// 
 			// pointText9
 			// 
@@ -368,7 +368,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             new Prodige.Drawing.Vector(79F, 49F),
             new Prodige.Drawing.Vector(352F, 49F)});
 			stroke3.Width = 0F;
-			this.polyline7.Stroke = stroke3 as Prodige.Drawing.Styles.IStroke;
+			this.polyline7.Stroke = stroke3;
 			// 
 			// comparator2
 			// 

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 
 using Prodige.Drawing;
-using Prodige.Drawing.Controls;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

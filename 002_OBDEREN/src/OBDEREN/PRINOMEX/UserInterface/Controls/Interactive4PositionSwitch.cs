@@ -472,7 +472,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             this.body.DrawAction = Prodige.Drawing.ShapeDrawAction.Fill;
             this.body.Location = new Prodige.Drawing.Vector(6F, 3F);
             this.body.Size = new Prodige.Drawing.FSize(191F, 323F);
-            this.body.Style = Prodige.Drawing.Styles.GetCachedStyle("style.default.group");
+            this.body.Style = Styles.GetCachedStyle("style.default.group");
             Prodige.Drawing.Styles.TextAppearance textAppearance2 = new Prodige.Drawing.Styles.TextAppearance();
             textAppearance2.HorizontalAlignment = System.Drawing.StringAlignment.Center;
             textAppearance2.Trimming = System.Drawing.StringTrimming.None;

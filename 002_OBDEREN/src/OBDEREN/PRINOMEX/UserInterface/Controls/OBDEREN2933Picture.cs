@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Printing;
+using Prodige.Drawing;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

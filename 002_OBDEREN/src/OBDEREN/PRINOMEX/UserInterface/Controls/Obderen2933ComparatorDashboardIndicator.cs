@@ -116,7 +116,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             this.Styles.Add(new Prodige.Drawing.Styles.Style("comparator_outline", stroke4, null, null, null));
             this.ThemeReferences.AddRange(new Prodige.Drawing.ThemeReference[] {
             Symbols.DefaultTheme.Reference,
-            Prodige.Drawing.BaseThemes.Reference});
+            BaseThemes.Reference});
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
         }
     }

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Prodige.Drawing;
-using Prodige.Drawing.Elements;
 using System.Drawing;
 using Prodige.Drawing.Styles;
 using System.Drawing.Drawing2D;
-using Prodige.Drawing.Animation;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

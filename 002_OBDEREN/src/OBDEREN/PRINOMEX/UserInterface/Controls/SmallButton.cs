@@ -1,8 +1,6 @@
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {
-    using Prodige.Drawing.Base;
     using Prodige.Drawing.Styles;
-    using Prodige.Drawing.Base.ComponentModel;
 
     public class SmallButton : Prodige.Drawing.Picture
     {

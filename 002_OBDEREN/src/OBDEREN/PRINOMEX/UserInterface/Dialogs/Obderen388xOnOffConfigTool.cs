@@ -7,6 +7,7 @@ using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
 using PRINOMEX.PropertyStuff;
 using Prodige.Drawing;
+using Button = System.Windows.Forms.Button;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
     {

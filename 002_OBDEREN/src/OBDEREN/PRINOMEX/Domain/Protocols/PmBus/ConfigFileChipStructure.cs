@@ -10,7 +10,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	using OBDEREN.PRINOMEX.Domain.Utilities;
 	using PRINOMEX;
 	using Microsoft.ApplicationBlocks.Updater;
-	using Prodige.Device;
+	using OBDEREN.PRINOMEX.Management.AllChipsListing;
 	using Prodige.Flash;
 
 	/// <summary>

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.ComponentModel;
 using Prodige.Drawing;
-using Prodige.Drawing.Visual; 
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls.Symbols {
     /// <summary>

@@ -4,7 +4,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls.Symbols
     using System.Drawing;
     using System.Drawing.Drawing2D;
     using Prodige.Drawing;
-    using Prodige.Drawing.Geometry;
     using Prodige.Drawing.Styles;
 
     /// <summary>

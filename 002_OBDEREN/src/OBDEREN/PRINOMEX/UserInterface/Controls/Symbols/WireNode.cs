@@ -1,8 +1,5 @@
-using OBDEREN.PRINOMEX.UserInterface.Adapter;
 using Prodige.Drawing;
 using Prodige.Drawing.Styles;
-using Prodige.Drawing.Utility;
-using Prodige.Drawing.Windows;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls.Symbols
 {

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using Prodige.Drawing;
-using Prodige.Drawing.Visual; 
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls.Symbols {
     public class gate_or : Prodige.Drawing.Picture {

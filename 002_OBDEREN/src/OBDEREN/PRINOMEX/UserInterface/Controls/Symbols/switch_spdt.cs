@@ -1,9 +1,6 @@
 using System;
-using OBDEREN.PRINOMEX.UserInterface.Adapter;
 using Prodige.Drawing;
 using Prodige.Drawing.Styles;
-using Prodige.Drawing.Utility;
-using Prodige.Drawing.Windows;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls.Symbols
 {

@@ -63,7 +63,7 @@ namespace Prodige.Drawing
 
         public Picture()
         {
-            Styles = new StyleCollection();
+            Styles = new StyleCollection(Invalidate);
             ThemeReferences = new ThemeReferenceCollection();
             ImageDataObjects = new ImageDataCollection();
         }

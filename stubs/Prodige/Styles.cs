@@ -519,15 +519,28 @@ namespace Prodige.Drawing.Styles
         public Style(string name, Stroke stroke, Fill fill, TextAppearance textAppearance, RenderAppearance renderAppearance, string baseStyle, StylePrecedence precedence)
             : this(name, stroke, fill, textAppearance, renderAppearance, baseStyle) { Precedence = precedence; }
 
+        private Stroke _stroke;
+        private Fill _fill;
+        private TextAppearance _textAppearance;
+        private RenderAppearance _renderAppearance;
+
+        /// <summary>Raised when a part of the style is replaced, so the pictures using it redraw.</summary>
+        internal event Action Changed;
+
         public string Name { get; set; }
-        public Stroke Stroke { get; set; }
-        public Fill Fill { get; set; }
-        public TextAppearance TextAppearance { get; set; }
-        public RenderAppearance RenderAppearance { get; set; }
+        public Stroke Stroke { get => _stroke; set { _stroke = value; Changed?.Invoke(); } }
+        public Fill Fill { get => _fill; set { _fill = value; Changed?.Invoke(); } }
+        public TextAppearance TextAppearance { get => _textAppearance; set { _textAppearance = value; Changed?.Invoke(); } }
+        public RenderAppearance RenderAppearance { get => _renderAppearance; set { _renderAppearance = value; Changed?.Invoke(); } }
         public string BaseStyle { get; set; }
         public StylePrecedence Precedence { get; set; }
 
-        public Style Clone() { return (Style)MemberwiseClone(); }
+        public Style Clone()
+        {
+            var s = (Style)MemberwiseClone();
+            s.Changed = null;
+            return s;
+        }
         object ICloneable.Clone() { return Clone(); }
         public override string ToString() { return Name; }
     }
@@ -551,6 +564,25 @@ namespace Prodige.Drawing.Styles
 
     public class StyleCollection : Collection<Style>
     {
+        private readonly Action _changed;
+
+        public StyleCollection() { }
+        public StyleCollection(Action changed) { _changed = changed; }
+
+        protected override void InsertItem(int index, Style item)
+        {
+            base.InsertItem(index, item);
+            if (item != null && _changed != null) item.Changed += _changed;
+            _changed?.Invoke();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            if (this[index] != null && _changed != null) this[index].Changed -= _changed;
+            base.RemoveItem(index);
+            _changed?.Invoke();
+        }
+
         public Style this[string name]
         {
             get

@@ -14,6 +14,7 @@ using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using Linear.Common.Interfaces;
 using PRINOMEX.Settings;
 using static OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
+using Interfaces = Linear.Common.Interfaces;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

@@ -1065,11 +1065,14 @@ namespace Prodige.Drawing
 
         protected override FRectangle GetBoundsCore()
         {
+            // Hidden children count only when nothing is shown.
+            bool anyVisible = false;
+            foreach (Element e in Elements) if (e != null && e.Visible) { anyVisible = true; break; }
             bool any = false;
             FRectangle r = FRectangle.Empty;
             foreach (Element e in Elements)
             {
-                if (e == null) continue;
+                if (e == null || (anyVisible && !e.Visible)) continue;
                 FRectangle b = e.TransformedBounds;
                 r = any ? FRectangle.Union(r, b) : b;
                 any = true;

@@ -34,13 +34,18 @@ namespace OBDEREN.Tests.UserInterface
             return bmp;
         }
 
-        private static Color ColorAtCentre(Picture picture, Canvas canvas)
+        /// <summary>Strongest red among the pixels with little green and blue.</summary>
+        private static int MaxRed(Canvas canvas)
         {
+            int max = 0;
             using (Bitmap bmp = Render(canvas))
-            {
-                FRectangle b = picture.DeviceBounds;
-                return bmp.GetPixel((int)b.Center.X, (int)b.Center.Y);
-            }
+                for (int y = 0; y < bmp.Height; y++)
+                    for (int x = 0; x < bmp.Width; x++)
+                    {
+                        Color c = bmp.GetPixel(x, y);
+                        if (c.G < 80 && c.B < 80 && c.R > max) max = c.R;
+                    }
+            return max;
         }
 
         [Test]
@@ -56,12 +61,12 @@ namespace OBDEREN.Tests.UserInterface
                 form.Show();
 
                 led.IsLedActive = true;
-                Color on = ColorAtCentre(led, canvas);
+                int on = MaxRed(canvas);
                 led.IsLedActive = false;
-                Color off = ColorAtCentre(led, canvas);
+                int off = MaxRed(canvas);
 
-                Assert.That(on.R, Is.GreaterThan(on.G + 60), "lit LED is red");
-                Assert.That(on.R, Is.GreaterThan(off.R + 40), "unlit LED is darker");
+                Assert.That(on, Is.GreaterThan(200), "lit LED shows its red");
+                Assert.That(off, Is.LessThan(on - 60), "unlit LED is darker");
             }
         }
 

@@ -1,15 +1,13 @@
 using OBDEREN.PRINOMEX.UserInterface.Adapter;
 using Prodige.Drawing;
 using Prodige.Drawing.Styles;
-using Prodige.Drawing.Utility;
-using Prodige.Drawing.Windows;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls.Symbols
 {
 	/// <summary>
 	/// Triangle: Non Interactive by default
 	/// </summary>
-	public class Triangle : Picture, OBDEREN.PRINOMEX.UserInterface.Adapter.IOpaqueElement
+	public class Triangle : Picture, OBDEREN.PRINOMEX.UserInterface.Controls.IOpaqueElement
 	{
 		#region Ctor
 		public Triangle()

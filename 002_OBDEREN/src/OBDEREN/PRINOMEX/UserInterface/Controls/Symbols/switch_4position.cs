@@ -1,4 +1,4 @@
-using lJ0JeNlhA6HyY5T4sa.kQIDpGJZohJ3hwkQOM;
+using lJ0JeNlhA6HyY5T4sa;
 using Prodige.Drawing;
 using Prodige.Drawing.Styles;
 using System;

@@ -10,5 +10,7 @@ namespace ModuleInitialization
         {
             HKNOKIFBAAOEMKNAIDOGGEPMCKMLGBMFPCKG.MHFJBDPHHLHPFNMMIDGEOJBOJJKHALBJKOKP.EHOLJCLPBFPEPKPDCIANFLFNKGONGBAICFNM();
         }
+
+        internal static void Initialize() { }
     }
 }

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 using Prodige;
 using Prodige.Drawing;
-using Prodige.Windows;
-using Prodige.Windows.Forms;
 using OBDEREN.PRINOMEX.UserInterface.Controls.Symbols;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls

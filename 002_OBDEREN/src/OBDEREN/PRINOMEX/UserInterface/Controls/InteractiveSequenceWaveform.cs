@@ -1,6 +1,5 @@
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {
-    using OBDEREN.PRINOMEX.UserInterface.Common;
     using OBDEREN.PRINOMEX.UserInterface.Controls.Symbols;
     using Prodige.Drawing;
     using Prodige.Drawing.Styles;

@@ -1,5 +1,6 @@
 namespace OBDEREN.PRINOMEX.UserInterface.Controls.Symbols
 {
+    using ModuleInitialization;
     using Prodige.Drawing;
     using System.ComponentModel;
     using System.Drawing;

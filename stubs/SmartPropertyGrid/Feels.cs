@@ -444,3 +444,154 @@ namespace VisualHint.SmartPropertyGrid
         }
     }
 }
+
+namespace VisualHint.SmartPropertyGrid
+{
+    /// <summary>Check box editor for a bool shown with <see cref="PropertyCheckboxLook"/>.</summary>
+    [ToolboxItem(false)]
+    internal class PropInPlaceCheckbox : CheckBox, IInPlaceControl
+    {
+        private PropertyEnumerator _owner;
+        private bool _filling;
+
+        public PropInPlaceCheckbox()
+        {
+            AutoEllipsis = true;
+        }
+
+        public TextBox TextBox
+        {
+            get { return null; }
+        }
+
+        public PropertyEnumerator OwnerPropertyEnumerator
+        {
+            get { return _owner; }
+            set
+            {
+                _owner = value;
+                _filling = true;
+                try
+                {
+                    PropertyValue pv = value?.Property?.Value;
+                    object v = pv?.SafeGetValue();
+                    Checked = v is bool && (bool)v;
+                    Text = pv?.DisplayString ?? string.Empty;
+                }
+                finally
+                {
+                    _filling = false;
+                }
+            }
+        }
+
+        public PropertyValue.ValueValidationResult CommitChanges(bool final)
+        {
+            if (_owner == null || _owner.Property == null || _owner.Property.Value == null)
+            {
+                return PropertyValue.ValueValidationResult.Validated;
+            }
+            object v = _owner.Property.Value.SafeGetValue();
+            if (v is bool && (bool)v == Checked)
+            {
+                return PropertyValue.ValueValidationResult.Validated;
+            }
+            return _owner.Property.ParentGrid.CommitValue(_owner, Checked);
+        }
+
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            base.OnCheckedChanged(e);
+            if (!_filling)
+            {
+                CommitChanges(true);
+            }
+        }
+    }
+
+    /// <summary>One radio button per choice, for a value shown with <see cref="PropertyRadioButtonLook"/>.</summary>
+    [ToolboxItem(false)]
+    internal class PropInPlaceRadioButtons : Panel, IInPlaceControl
+    {
+        private PropertyEnumerator _owner;
+        private bool _filling;
+
+        public TextBox TextBox
+        {
+            get { return null; }
+        }
+
+        public PropertyEnumerator OwnerPropertyEnumerator
+        {
+            get { return _owner; }
+            set
+            {
+                _owner = value;
+                _filling = true;
+                try
+                {
+                    Controls.Clear();
+                    PropertyValue pv = value?.Property?.Value;
+                    List<KeyValuePair<object, string>> pairs = pv?.GetDisplayedValues();
+                    if (pairs == null)
+                    {
+                        return;
+                    }
+                    object current = pv.SafeGetValue();
+                    int rowHeight = value.Property.ParentGrid.RowHeight;
+                    int y = 0;
+                    foreach (var pair in pairs)
+                    {
+                        if (pair.Value == null)
+                        {
+                            continue;
+                        }
+                        var button = new RadioButton
+                        {
+                            Text = pair.Value,
+                            Tag = pair.Key,
+                            AutoEllipsis = true,
+                            Bounds = new Rectangle(0, y, Math.Max(0, Width), rowHeight),
+                            Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top,
+                            Checked = Equals(pair.Key, current),
+                        };
+                        button.CheckedChanged += (s, e) =>
+                        {
+                            if (!_filling && ((RadioButton)s).Checked)
+                            {
+                                CommitChanges(true);
+                            }
+                        };
+                        Controls.Add(button);
+                        y += rowHeight;
+                    }
+                }
+                finally
+                {
+                    _filling = false;
+                }
+            }
+        }
+
+        public PropertyValue.ValueValidationResult CommitChanges(bool final)
+        {
+            if (_owner == null || _owner.Property == null || _owner.Property.Value == null)
+            {
+                return PropertyValue.ValueValidationResult.Validated;
+            }
+            foreach (Control c in Controls)
+            {
+                RadioButton button = c as RadioButton;
+                if (button != null && button.Checked)
+                {
+                    if (Equals(button.Tag, _owner.Property.Value.SafeGetValue()))
+                    {
+                        return PropertyValue.ValueValidationResult.Validated;
+                    }
+                    return _owner.Property.ParentGrid.CommitValue(_owner, button.Tag);
+                }
+            }
+            return PropertyValue.ValueValidationResult.Validated;
+        }
+    }
+}

@@ -130,8 +130,8 @@ namespace VisualHint.SmartPropertyGrid
             RegisterFeel("updown", new PropertyFeel(this, textbox));
             RegisterFeel("list", new PropertyFeel(this, list));
             RegisterFeel("editlist", new PropertyFeel(this, list));
-            RegisterFeel("checkbox", new PropertyFeel(this, list));
-            RegisterFeel("radiobutton", new PropertyFeel(this, list));
+            RegisterFeel("checkbox", new PropertyFeel(this, () => new PropInPlaceCheckbox()));
+            RegisterFeel("radiobutton", new PropertyFeel(this, () => new PropInPlaceRadioButtons()));
             RegisterFeel("trackbar", new PropertyFeel(this, trackbar));
             RegisterFeel("trackbaredit", new PropertyFeel(this, trackbar));
             RegisterFeel("multilineedit", new PropertyFeel(this, multiline));
@@ -1196,14 +1196,34 @@ namespace VisualHint.SmartPropertyGrid
             {
                 return null;
             }
-            if (p.Feel != null)
-            {
-                return p.Feel;
-            }
             PropertyFeelAttribute attr = (PropertyFeelAttribute)p.Value.Attributes[typeof(PropertyFeelAttribute)];
-            if (attr != null && attr.FeelName != null && attr.FeelName.IndexOf("noedit", StringComparison.OrdinalIgnoreCase) >= 0)
+            if (p.Feel == null && attr != null && attr.FeelName != null && attr.FeelName.IndexOf("noedit", StringComparison.OrdinalIgnoreCase) >= 0)
             {
                 return null;
+            }
+            PropertyFeel checkbox = GetRegisteredFeel("checkbox");
+            PropertyFeel radio = GetRegisteredFeel("radiobutton");
+            PropertyFeel feel = p.Feel;
+            if (feel == null && p.Look is PropertyCheckboxLook)
+            {
+                feel = checkbox;
+            }
+            if (feel == null && p.Look is PropertyRadioButtonLook)
+            {
+                feel = radio;
+            }
+            // A check box edits only a bool; radio buttons need a list of choices.
+            if (feel == checkbox && !ShowsCheckbox(p))
+            {
+                feel = null;
+            }
+            if (feel == radio && !ShowsRadioButtons(p))
+            {
+                feel = null;
+            }
+            if (feel != null)
+            {
+                return feel;
             }
             if (p.Value.GetDisplayedValues() != null)
             {
@@ -1214,6 +1234,47 @@ namespace VisualHint.SmartPropertyGrid
                 return null;
             }
             return GetRegisteredFeel("edit");
+        }
+
+        private static bool IsBool(Property p)
+        {
+            Type t = p.Value.PropertyDescriptor.PropertyType;
+            return t == typeof(bool) || t == typeof(bool?);
+        }
+
+        /// <summary>True when the row shows its bool value as a check box.</summary>
+        internal bool ShowsCheckbox(Property p)
+        {
+            if (p.Value == null || !IsBool(p))
+            {
+                return false;
+            }
+            if (p.Look is PropertyCheckboxLook || p.Feel == GetRegisteredFeel("checkbox"))
+            {
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>True when the row shows its choices as radio buttons, one line each.</summary>
+        internal bool ShowsRadioButtons(Property p)
+        {
+            if (p.Value == null || !(p.Look is PropertyRadioButtonLook || p.Feel == GetRegisteredFeel("radiobutton")))
+            {
+                return false;
+            }
+            return p.Value.GetDisplayedValues() != null;
+        }
+
+        /// <summary>Height of the row in normal rows: its multiplier, or one line per radio button.</summary>
+        internal int RowUnits(Property p)
+        {
+            int units = Math.Max(1, p.HeightMultiplier);
+            if (ShowsRadioButtons(p))
+            {
+                units = Math.Max(units, p.Value.GetDisplayedValues().Count(pair => pair.Value != null));
+            }
+            return units;
         }
 
         private void ShowInPlaceControl()
@@ -1314,7 +1375,7 @@ namespace VisualHint.SmartPropertyGrid
                 _rows[i].DisplayedAtPosition = i;
             }
             int shown = Math.Max(1, RowsArea.Height / Math.Max(1, RowHeight));
-            int units = _rows.Sum(r => Math.Max(1, r.HeightMultiplier));
+            int units = _rows.Sum(r => RowUnits(r));
             if (units > shown && _freezeCount == 0)
             {
                 _scrollBar.Visible = true;
@@ -1339,7 +1400,7 @@ namespace VisualHint.SmartPropertyGrid
             int y = area.Top;
             for (int i = first; i < _rows.Count && y < area.Bottom; i++)
             {
-                int h = RowHeight * Math.Max(1, _rows[i].HeightMultiplier);
+                int h = RowHeight * RowUnits(_rows[i]);
                 if (_rows[i] == p)
                 {
                     return new Rectangle(area.Left, y, area.Width, h);
@@ -1371,7 +1432,7 @@ namespace VisualHint.SmartPropertyGrid
             int y = area.Top;
             for (int i = first; i < _rows.Count && y < area.Bottom; i++)
             {
-                int h = RowHeight * Math.Max(1, _rows[i].HeightMultiplier);
+                int h = RowHeight * RowUnits(_rows[i]);
                 if (point.Y >= y && point.Y < y + h)
                 {
                     return _rows[i];
@@ -1393,7 +1454,7 @@ namespace VisualHint.SmartPropertyGrid
             for (int i = first; i < _rows.Count && y < area.Bottom; i++)
             {
                 Property p = _rows[i];
-                int h = RowHeight * Math.Max(1, p.HeightMultiplier);
+                int h = RowHeight * RowUnits(p);
                 var row = new Rectangle(area.Left, y, area.Width, h);
                 PaintRow(g, dm, p, row);
                 y += h;
@@ -1463,10 +1524,7 @@ namespace VisualHint.SmartPropertyGrid
                 TextRenderer.DrawText(g, p.DisplayName, Font, labelText, labelColor, TextFormatFlags.NoPrefix | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
                 if (p.Value != null)
                 {
-                    Font font = p.Value.Font;
-                    Rectangle text = valueRect;
-                    text.Inflate(-GlobalTextMargin, 0);
-                    TextRenderer.DrawText(g, p.Value.DisplayString, font, text, textColor, TextFormatFlags.NoPrefix | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                    PaintValue(g, p, valueRect, textColor);
                 }
                 using (Pen pen = new Pen(GridColor))
                 {
@@ -1486,6 +1544,53 @@ namespace VisualHint.SmartPropertyGrid
             {
                 dm.DrawPlusMinusSign(g, this, row, e);
             }
+        }
+
+        private void PaintValue(Graphics g, Property p, Rectangle valueRect, Color textColor)
+        {
+            Font font = p.Value.Font;
+            Rectangle text = valueRect;
+            text.Inflate(-GlobalTextMargin, 0);
+            TextFormatFlags flags = TextFormatFlags.NoPrefix | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis;
+            bool enabled = p.Enabled && !p.Value.ReadOnly;
+            if (ShowsCheckbox(p))
+            {
+                object v = p.Value.SafeGetValue();
+                bool isChecked = v is bool && (bool)v;
+                Rectangle line = new Rectangle(text.Left, text.Top, text.Width, RowHeight);
+                Size glyph = CheckBoxRenderer.GetGlyphSize(g, System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal);
+                Point at = new Point(line.Left, line.Top + (line.Height - glyph.Height) / 2);
+                CheckBoxRenderer.DrawCheckBox(g, at, isChecked
+                    ? (enabled ? System.Windows.Forms.VisualStyles.CheckBoxState.CheckedNormal : System.Windows.Forms.VisualStyles.CheckBoxState.CheckedDisabled)
+                    : (enabled ? System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal : System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedDisabled));
+                line = new Rectangle(line.Left + glyph.Width + 3, line.Top, Math.Max(0, line.Width - glyph.Width - 3), line.Height);
+                TextRenderer.DrawText(g, p.Value.DisplayString, font, line, textColor, flags);
+                return;
+            }
+            if (ShowsRadioButtons(p))
+            {
+                object v = p.Value.SafeGetValue();
+                int y = text.Top;
+                foreach (var pair in p.Value.GetDisplayedValues())
+                {
+                    if (pair.Value == null)
+                    {
+                        continue;
+                    }
+                    Rectangle line = new Rectangle(text.Left, y, text.Width, RowHeight);
+                    bool isChecked = Equals(pair.Key, v);
+                    Size glyph = RadioButtonRenderer.GetGlyphSize(g, System.Windows.Forms.VisualStyles.RadioButtonState.UncheckedNormal);
+                    Point at = new Point(line.Left, line.Top + (line.Height - glyph.Height) / 2);
+                    RadioButtonRenderer.DrawRadioButton(g, at, isChecked
+                        ? (enabled ? System.Windows.Forms.VisualStyles.RadioButtonState.CheckedNormal : System.Windows.Forms.VisualStyles.RadioButtonState.CheckedDisabled)
+                        : (enabled ? System.Windows.Forms.VisualStyles.RadioButtonState.UncheckedNormal : System.Windows.Forms.VisualStyles.RadioButtonState.UncheckedDisabled));
+                    line = new Rectangle(line.Left + glyph.Width + 3, line.Top, Math.Max(0, line.Width - glyph.Width - 3), line.Height);
+                    TextRenderer.DrawText(g, pair.Value, font, line, textColor, flags);
+                    y += RowHeight;
+                }
+                return;
+            }
+            TextRenderer.DrawText(g, p.Value.DisplayString, font, text, textColor, flags);
         }
 
         protected override void OnResize(EventArgs e)

@@ -13,7 +13,7 @@ using System.Windows.Forms;
 
 namespace VisualHint.SmartPropertyGrid
 {
-    public class PropertyGrid : UserControl
+    public class PropertyGrid : UserControl, ISupportInitialize
     {
         public enum HitTests
         {
@@ -358,6 +358,16 @@ namespace VisualHint.SmartPropertyGrid
             {
                 RowsChanged();
             }
+        }
+
+        void ISupportInitialize.BeginInit()
+        {
+            BeginUpdate();
+        }
+
+        void ISupportInitialize.EndInit()
+        {
+            EndUpdate();
         }
 
         public void BeginVerticalFreeze()

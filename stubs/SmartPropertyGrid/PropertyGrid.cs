@@ -962,6 +962,7 @@ namespace VisualHint.SmartPropertyGrid
             {
                 AddChildRows(p);
             }
+            RowsChanged();
             return e;
         }
 

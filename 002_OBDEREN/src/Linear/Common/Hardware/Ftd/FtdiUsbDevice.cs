@@ -253,9 +253,9 @@ namespace Linear.Common.Hardware.Ftd
             {
                 var lineStatus = new sLineStatus();
                 FtdiUsbDriver.FT_GetStatus(_handle,
-                                           out lineStatus.rxBytes,
-                                           out lineStatus.txBytes,
-                                           out lineStatus.eventDWord);
+                                           ref lineStatus.rxBytes,
+                                           ref lineStatus.txBytes,
+                                           ref lineStatus.eventDWord);
                 return lineStatus;
             }
         }
@@ -428,7 +428,7 @@ namespace Linear.Common.Hardware.Ftd
                     maxBytesCanRead = 0;
                 }
 
-                _status = (FtdiUsbDriver.eOpenStatus)FtdiUsbDriver.FT_Read(_handle, _tempReadBuffer, read, out numberOfBytesRead);
+                _status = (FtdiUsbDriver.eOpenStatus)FtdiUsbDriver.FT_Read(_handle, _tempReadBuffer, read, ref numberOfBytesRead);
 
                 if (_status != FtdiUsbDriver.eOpenStatus.FT_OK)
                 {
@@ -483,22 +483,22 @@ namespace Linear.Common.Hardware.Ftd
             while (!gotTerminator)
             {
                 ulong rxBytes = 0;
-                ulong txBytes;
-                ulong eventDword;
+                ulong txBytes = 0;
+                ulong eventDword = 0;
 
                 // Polls the receive count until bytes are waiting or the timeout runs out, then
                 // reads exactly that many so the read call does not block waiting for more.
                 while (rxBytes == 0 && (DateTime.Now - start).TotalMilliseconds < _receiveTimeoutMs)
                 {
                     _status =
-                        (FtdiUsbDriver.eOpenStatus)FtdiUsbDriver.FT_GetStatus(_handle, out rxBytes, out txBytes, out eventDword);
+                        (FtdiUsbDriver.eOpenStatus)FtdiUsbDriver.FT_GetStatus(_handle, ref rxBytes, ref txBytes, ref eventDword);
                     checkStatus(eOperation.ReadString);
                 }
                 if (rxBytes == 0)
                 {
                     // try again
                     _status =
-                        (FtdiUsbDriver.eOpenStatus)FtdiUsbDriver.FT_GetStatus(_handle, out rxBytes, out txBytes, out eventDword);
+                        (FtdiUsbDriver.eOpenStatus)FtdiUsbDriver.FT_GetStatus(_handle, ref rxBytes, ref txBytes, ref eventDword);
                     checkStatus(eOperation.ReadString);
                 }
 
@@ -581,7 +581,7 @@ namespace Linear.Common.Hardware.Ftd
 
         public void Purge()
         {
-            FtdiUsbDriver.FT_Purge(_handle, FtdiUsbDriver.FT_PURGE_RX | FtdiUsbDriver.FT_PURGE_TX);
+            FtdiUsbDriver.FT_Purge(_handle, (uint)(FtdiUsbDriver.ePurgeMask.FT_PURGE_RX | FtdiUsbDriver.ePurgeMask.FT_PURGE_TX));
         }
 
         /// <summary>
@@ -638,7 +638,7 @@ namespace Linear.Common.Hardware.Ftd
             {
                 // ToArray is called again on each pass because sent bytes have been removed from
                 // the front of the list.
-                status = (FtdiUsbDriver.eOpenStatus)FtdiUsbDriver.FT_Write(_handle, bytes.ToArray(), numBytesToWriteNow, out numBytesWritten);
+                status = (FtdiUsbDriver.eOpenStatus)FtdiUsbDriver.FT_Write(_handle, bytes.ToArray(), numBytesToWriteNow, ref numBytesWritten);
                 numBytesToWrite -= numBytesWritten;
                 bytes.RemoveRange(0, (int)numBytesWritten);
                 numBytesToWriteNow = Math.Min(20, numBytesToWrite);
@@ -667,7 +667,7 @@ namespace Linear.Common.Hardware.Ftd
             var bytes = new List<byte>();
             uint numberOfBytesRead = 0x00;
 
-            _status = (FtdiUsbDriver.eOpenStatus)FtdiUsbDriver.FT_Read(_handle, _tempReadBuffer, count, out numberOfBytesRead);
+            _status = (FtdiUsbDriver.eOpenStatus)FtdiUsbDriver.FT_Read(_handle, _tempReadBuffer, count, ref numberOfBytesRead);
 
             if (count != numberOfBytesRead)
             {

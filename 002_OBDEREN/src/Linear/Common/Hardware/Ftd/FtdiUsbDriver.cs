@@ -11,7 +11,7 @@ namespace Linear.Common.Hardware.Ftd
     /// Static wrapper over the D2XX driver. Handles are plain uint values that the caller gets from
     /// OpenByDescription and must pass back to Close.
     /// </summary>
-    class FtdiUsbDriver
+    partial class FtdiUsbDriver
     {
         // these are for debuggin purposes to track open/close
         static StackTrace _lastOpener = null;

@@ -9,7 +9,8 @@ using OBDEREN.PRINOMEX.UserInterface.Dialogs;
 using OBDEREN.PRINOMEX.UserInterface.Graphics;
 using OBDEREN.PRINOMEX.UserInterface.TreeNodes;
 
-using lJ0JeNlhA6HyY5T4sa = global::Pqvc5Pd0xotQUJ4w2f.mtA0a3PkOVw2NnYt5P;namespace OBDEREN.PRINOMEX.UserInterface.Commands {
+namespace OBDEREN.PRINOMEX.UserInterface.Commands {
+	using lJ0JeNlhA6HyY5T4sa = global::Pqvc5Pd0xotQUJ4w2f.mtA0a3PkOVw2NnYt5P;
 	/// <summary>
 	/// Toolbar command that opens the DCR auto-calibration panel; it also visits the selected leaf
 	/// to refresh its caption.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.Eventing.Reader;
 using Linear.Common.Interfaces;
-using Linear.Common.Protocols.SmBus;
+using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 
 
 namespace Linear.Common.HardwareLibrary

@@ -12,6 +12,7 @@ namespace Linear.Common.Interfaces
         DC1613,
         DC1613K,
         DC1613L,
-        Unprogrammed
+        Unprogrammed,
+        UberTinyDongle
     }
 }

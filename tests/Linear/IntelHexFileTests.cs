@@ -53,5 +53,18 @@ namespace OBDEREN.Tests.Linear
             // This writer puts its hex digits in lower case.
             Assert.AreEqual(file, written.ToString().ToUpperInvariant());
         }
+
+        // A record whose checksum does not add up is refused, with the line it sits on.
+        [Test]
+        public void Hex8FileWithBadChecksumIsRefused()
+        {
+            string file =
+                ":0400100001020304E3" + Environment.NewLine +
+                ":00000001FF" + Environment.NewLine;
+
+            var ex = Assert.Throws<ApplicationException>(() => new IntelHex8Format(Reader(file)));
+            StringAssert.Contains("line 1", ex.Message);
+            Assert.DoesNotThrow(() => new IntelHex8Format(Reader(file), true));
+        }
     }
 }

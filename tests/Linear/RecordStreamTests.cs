@@ -27,5 +27,13 @@ namespace OBDEREN.Tests.Linear
             Assert.AreEqual(rm.NRecords, back.NRecords);
             CollectionAssert.AreEqual(stream, back.Bytes);
         }
+
+        // Device addresses are 10-bit: 1023 is the last one a record takes.
+        [Test]
+        public void RecordRefusesAddressBeyondTenBits()
+        {
+            Assert.DoesNotThrow(() => new RecordPMBusWriteByte(1023, 0x01, false, 0));
+            Assert.Throws<System.ApplicationException>(() => new RecordPMBusWriteByte(1024, 0x01, false, 0));
+        }
     }
 }

@@ -6,8 +6,9 @@ namespace Linear.Common.Utilities
 {
     /// <summary>
     /// Number to text and back for the grids and dashboards: values are shown to a number of
-    /// significant figures with an SI prefix ahead of the unit (0.0005 V shows as "500µV"), and
-    /// typed text is read back with the same prefixes ("1.2 mV", "3k", "2.5e-3").
+    /// significant figures with an SI prefix ahead of the unit (0.0005 V shows as "500µV"; whole
+    /// digits of the prefixed number are never dropped), and typed text is read back with the
+    /// same prefixes ("1.2 mV", "3k", "2.5e-3").
     /// </summary>
     public static class NumUtil
     {
@@ -100,12 +101,11 @@ namespace Linear.Common.Utilities
         {
             if (value == 0.0)
                 return 0.0;
+            // The mantissa is below 1000 here, so its whole digits are kept even when they
+            // exceed SigFigs (25.3 to one figure stays 25).
             int digitsBeforePoint = (int)Math.Floor(Math.Log10(Math.Abs(value))) + 1;
-            int decimals = sigFigs - digitsBeforePoint;
-            if (decimals >= 0)
-                return Math.Round(value, Math.Min(decimals, 15), MidpointRounding.AwayFromZero);
-            double scale = Math.Pow(10.0, -decimals);
-            return Math.Round(value / scale, MidpointRounding.AwayFromZero) * scale;
+            int decimals = Math.Max(0, sigFigs - digitsBeforePoint);
+            return Math.Round(value, Math.Min(decimals, 15), MidpointRounding.AwayFromZero);
         }
 
         private static string Join(string number, string prefix, string unit, bool createSpaces)

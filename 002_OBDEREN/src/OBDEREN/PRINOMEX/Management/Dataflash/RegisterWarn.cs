@@ -24,6 +24,14 @@ namespace OBDEREN.PRINOMEX.Management.Dataflash
             _chip = chip;
         }
 
+        /// <summary>
+        /// A warning about no chip in particular that needs no clearing before the write.
+        /// </summary>
+        public RegisterWarn(string message, bool mustAbortWrite)
+            : this(message, mustAbortWrite, false, null)
+        {
+        }
+
         public IChip Chip
         {
             get { return _chip; }

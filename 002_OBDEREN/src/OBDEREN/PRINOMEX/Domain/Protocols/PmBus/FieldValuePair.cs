@@ -12,6 +12,7 @@ using Linear.Common.Interfaces;
 using Linear.Common.OBSOLETE;
 using Linear.Common.PmbusNumLib;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
+using OBDEREN.PRINOMEX.Management.Dataflash;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Utilities;
 using PRINOMEX;

@@ -75,7 +75,7 @@ namespace PRINOMEX.PropertyStuff
         /// <summary>
         /// Formats one raw fault-response byte as text, e.g. "0x80: &lt;shutdown name&gt;,&lt;retry
         /// name&gt;", and for a deglitched action "&lt;shutdown name&gt; DG(&lt;delay_count&gt;)
-        /// ,&lt;retry name&gt;". Ignore_Fault prints only the shutdown name and Inhibit omits the
+        /// ,&lt;retry name&gt;". Ignore prints only the shutdown name and Inhibit omits the
         /// retry part. Throws KeyNotFoundException if the model or command has no definition.
         /// </summary>
         public static string ConvertToString(eMfrType type, CltPmbusCommand command, byte b)
@@ -96,7 +96,7 @@ namespace PRINOMEX.PropertyStuff
             // Prints the byte re-read from the decoded value, as two lowercase hex digits.
             sb.AppendFormat("0x{0:x2}: ", fr.DataValue.ByteValue);
 
-            if (fr.action == eFaultShutdownAction.Ignore_Fault)
+            if (fr.action == eFaultShutdownAction.Ignore)
             {
                 sb.Append(shutdown);
             }

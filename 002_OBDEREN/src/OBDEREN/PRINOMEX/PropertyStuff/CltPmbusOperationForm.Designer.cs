@@ -29,7 +29,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         /// </summary>
         private void InitializeComponent()
         {
-            this.cltPmbusOperation1 = new OBDEREN.PRINOMEX.Controls.PmBus.CltPmbusOperation();
+            this.cltPmbusOperation1 = new CltPmbusOperation();
             this.SuspendLayout();
             // 
             // cltPmbusOperation1

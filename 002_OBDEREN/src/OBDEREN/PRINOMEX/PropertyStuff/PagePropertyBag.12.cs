@@ -503,9 +503,9 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 // updates DataValue, which is then stored back into the pair.
                 CltFaultResponseBase faultResponse = new CltFaultResponseBase(fvp.PmbusCommand, this._page, fvp.CurrentValue.ByteValue);
                 faultResponse.DataValue.ByteValue = fvp.CurrentValue.ByteValue;
-                // Responses whose action is ChipIgnore keep their byte unchanged, so ignored
+                // Responses whose action is Ignore keep their byte unchanged, so ignored
                 // faults never gain a retry setting. Read-only pairs are also skipped.
-                if (faultResponse.action != eFaultAction.ChipIgnore)
+                if (faultResponse.action != eFaultShutdownAction.Ignore)
                 {
                     faultResponse.retry = retryAction;
                     fvp.CurrentValue.ByteValue = faultResponse.DataValue.ByteValue;

@@ -199,7 +199,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                     )
                 {
                     // Check vmode scale. 0 means otu is percent of vout. Anything else is percent of vout nominal.
-                    if (_voutModeValue.CurrentValue.VoutModeLt8665SDataValue.VMODE_SCALE == eVmodeScale.VMODE_PERCENT_VOUT)
+                    if (_voutModeValue.CurrentValue.VoutModeLt8665SDataValue.VMODE_SCALE == VoutModeLt8665SDataValue.eVmodeScale.Absolute)
                     {
                         fvp.UnitType = eUnitType.PercentOfVout;
                         // The unit is written onto the shared PmbusCommand as well as onto the
@@ -365,7 +365,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                     )
                 {
                     // Check vmode scale. 0 means otu is percent of vout. Anything else is percent of vout nominal.
-                    if (_voutModeValue.CurrentValue.VoutModeLt8665SDataValue.VMODE_SCALE == eVmodeScale.VMODE_PERCENT_VOUT)
+                    if (_voutModeValue.CurrentValue.VoutModeLt8665SDataValue.VMODE_SCALE == VoutModeLt8665SDataValue.eVmodeScale.Absolute)
                     {
                         for (int i = lAttrList.Count - 1; i >= 0; i--)
                         {

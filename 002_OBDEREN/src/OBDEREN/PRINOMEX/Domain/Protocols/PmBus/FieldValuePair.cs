@@ -2377,7 +2377,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 {
                     this.CurrentValue.RawUShortVal &= 0x00FF;
                     PagePropertyBag bag = WorkingModes as PagePropertyBag;
-                    uint pgNum = bag.PageRef.PageNum;
+                    uint pgNum = (uint)bag.PageRef.PageNum;
 
 
                     IDevicePage page = ObjectFactory.GetInstance<IPhysicalPageRegistry>().GetPage(bag.PageRef);
@@ -2462,7 +2462,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                     {
                         this.CurrentValue.RawUShortVal &= 0x00FF;
                         PagePropertyBag bag = WorkingModes as PagePropertyBag;
-                        uint pgNum = bag.PageRef.PageNum;
+                        uint pgNum = (uint)bag.PageRef.PageNum;
 
 
                         IDevicePage page = ObjectFactory.GetInstance<IPhysicalPageRegistry>().GetPage(bag.PageRef);
@@ -2621,8 +2621,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             {
                 if ((CurrentValue.ByteValue & 0b10000000) != 0)
                 {
-                    NumberOfOutputs numOutputs = ChipInfo.MfrNumChans(WorkingModes.GetChipInfo.MfrType);
-                    if (numOutputs == NumberOfOutputs.Two)
+                    int numOutputs = ChipInfo.MfrNumChans(WorkingModes.GetChipInfo.MfrType);
+                    if (numOutputs == 2)
                     {
                         PageRef basePGRef = new PageRef(WorkingModes.PageRef.ChipId, 0);
                         PagePropertyBag basePg = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(basePGRef);
@@ -2964,7 +2964,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
                 if (!(globalCmd ? workingModes.Get388XAllChansOff() : !workingModes.IsOutputEnabled()))
                 {
-                    warnings.Add(new RegisterWarn(warnStr, true));
+                    warnings.Add(new OBDEREN.PRINOMEX.Management.Dataflash.RegisterWarn(warnStr, true, false, null));
                 }
             }
 

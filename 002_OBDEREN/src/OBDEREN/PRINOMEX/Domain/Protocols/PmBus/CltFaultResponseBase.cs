@@ -224,9 +224,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
 			ushort byteVal = faultResp;
 			// Fields are set through the properties so each lands in its own bits of DataValue.
-			newFaultResponse.delay_count = byteVal.GetBitField( 2, 3);
-			newFaultResponse.retry = (eFaultRetryAction)byteVal.GetBitField( 5, 3);
-			newFaultResponse.action = (eFaultShutdownAction)byteVal.GetBitField( 7, 2);
+			newFaultResponse.delay_count = CltNumberTransforms.GetBitField(byteVal, 2, 3);
+			newFaultResponse.retry = (eFaultRetryAction)CltNumberTransforms.GetBitField(byteVal, 5, 3);
+			newFaultResponse.action = (eFaultShutdownAction)CltNumberTransforms.GetBitField(byteVal, 7, 2);
 
 			return newFaultResponse;
 		}

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using OBDEREN.PRINOMEX.PropertyStuff;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
@@ -50,6 +51,13 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         protected override PmBusDataValue mGetPmbusDataValue()
         {
             return _dataValue;
+        }
+
+        /// <summary>
+        /// Nothing is written: like the other grid wrappers, a serialized view keeps no data value.
+        /// </summary>
+        public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
         }
 
         /// <summary>

@@ -3153,7 +3153,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCodeStyle.WaypointLegacy)
+                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCode.CCode)
                 {
                     return "Protocol.Write";
                 }
@@ -3168,7 +3168,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCodeStyle.WaypointLegacy)
+                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCode.CCode)
                 {
                     return "Protocol.Read";
                 }
@@ -3183,7 +3183,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCodeStyle.WaypointLegacy)
+                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCode.CCode)
                 {
                     return "Protocol.WriteReverse";
                 }
@@ -3198,7 +3198,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCodeStyle.WaypointLegacy)
+                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCode.CCode)
                 {
                     return "Protocol.ReadReverse";
                 }
@@ -3213,7 +3213,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCodeStyle.WaypointLegacy)
+                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCode.CCode)
                 {
                     return "Protocol.WriteByte";
                 }
@@ -3228,7 +3228,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCodeStyle.WaypointLegacy)
+                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCode.CCode)
                 {
                     return "Protocol.ReadByte";
                 }

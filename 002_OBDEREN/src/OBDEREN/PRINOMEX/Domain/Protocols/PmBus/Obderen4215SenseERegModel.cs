@@ -30,7 +30,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		{
 			get
 			{
-				return directConvert(_fvp.CurrentValue.RawUShortVal, QuanelinPmbusCommand.Coefficients.Obderen4215.SENSE_E);
+				return directConvert(_fvp.CurrentValue.RawUShortVal, CltPmbusCommand.Coefficients.Obderen4215.SENSE_E);
 			}
 		}
 		public override string ValueString
@@ -43,7 +43,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		/// <summary>
 		/// Direct format: X = (Y·10^-R − B) / M. With M = 2, B = 0, R = 0, a raw 100 reads as 50.
 		/// </summary>
-		private double directConvert(ushort val, QuanelinPmbusCommand.DirectCoefficients coef)
+		private double directConvert(ushort val, CltPmbusCommand.DirectCoefficients coef)
 		{
 			return CltDirectModeConverter.DirectConvertToFloat(val, coef.M, coef.B, coef.R, coef.TwosComp);
 		}

@@ -29,7 +29,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		{
 			get
 			{
-				return directConvert(_fvp.CurrentValue.RawUShortVal, QuanelinPmbusCommand.Coefficients.Obderen4215.SOURCE_F);
+				return directConvert(_fvp.CurrentValue.RawUShortVal, CltPmbusCommand.Coefficients.Obderen4215.SOURCE_F);
 			}
 		}
 		public override string ValueString
@@ -43,7 +43,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		/// Direct format: X = (Y·10^-R − B) / M. With M = 4, B = 0, R = −1, a raw 20 gives 20·10 /
 		/// 4 = 50.
 		/// </summary>
-		private double directConvert(ushort val, QuanelinPmbusCommand.DirectCoefficients coef)
+		private double directConvert(ushort val, CltPmbusCommand.DirectCoefficients coef)
 		{
 			return CltDirectModeConverter.DirectConvertToFloat(val, coef.M, coef.B, coef.R, coef.TwosComp);
 		}

@@ -29,7 +29,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		{
 			get
 			{
-				return directConvert(_fvp.CurrentValue.RawUShortVal, QuanelinPmbusCommand.Coefficients.Obderen4260.ADIN_G);
+				return directConvert(_fvp.CurrentValue.RawUShortVal, CltPmbusCommand.Coefficients.Obderen4260.ADIN_G);
 			}
 		}
 		public override string ValueString
@@ -42,7 +42,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		/// <summary>
 		/// Direct format: X = (Y·10^-R − B) / M. With M = 4, B = 0, R = −1, a raw 20 gives 50.
 		/// </summary>
-		private double directConvert(ushort val, QuanelinPmbusCommand.DirectCoefficients coef)
+		private double directConvert(ushort val, CltPmbusCommand.DirectCoefficients coef)
 		{
 			return CltDirectModeConverter.DirectConvertToFloat(val, coef.M, coef.B, coef.R, coef.TwosComp);
 		}

@@ -47,6 +47,8 @@ namespace Prodige.Drawing.Styles
 
         public Color Color { get; set; }
         public override float Opacity { get => Color.A / 255f; set => Color = Alpha.With(Color, value); }
+        /// <summary>Back to the default colour (black), keeping the opacity.</summary>
+        public void ResetColor() { Color = Alpha.With(Color.Black, Opacity); }
         public override Color FirstColor => Color;
         public override Brush CreateBrush(RectangleF bounds, Func<string, Image> images) { return new SolidBrush(Color); }
         public override object Clone() { return new SolidFill(Color); }
@@ -89,6 +91,28 @@ namespace Prodige.Drawing.Styles
         public GradientColor(float position, Color color) { Position = position; Color = color; }
     }
 
+    public class GradientColorCollection : Collection<GradientColor>
+    {
+        public void AddRange(IEnumerable<GradientColor> items) { foreach (GradientColor c in items) Add(c); }
+        public static implicit operator GradientColorCollection(GradientColor[] items)
+        {
+            var c = new GradientColorCollection();
+            if (items != null) c.AddRange(items);
+            return c;
+        }
+    }
+
+    public class BlendFactorCollection : Collection<BlendFactor>
+    {
+        public void AddRange(IEnumerable<BlendFactor> items) { foreach (BlendFactor f in items) Add(f); }
+        public static implicit operator BlendFactorCollection(BlendFactor[] items)
+        {
+            var c = new BlendFactorCollection();
+            if (items != null) c.AddRange(items);
+            return c;
+        }
+    }
+
     public abstract class GradientFill : Fill
     {
         protected GradientFill() : this(GradientType.Linear) { }
@@ -110,8 +134,8 @@ namespace Prodige.Drawing.Styles
         public WrapMode WrapMode { get; set; } = WrapMode.Clamp;
         public FRectangle Bounds { get; set; } = FRectangle.Empty;
         public FillCoordinateType CoordinateType { get; set; } = FillCoordinateType.Relative;
-        public GradientColor[] GradientColors { get; set; }
-        public BlendFactor[] BlendFactors { get; set; }
+        public GradientColorCollection GradientColors { get; set; } = new GradientColorCollection();
+        public BlendFactorCollection BlendFactors { get; set; } = new BlendFactorCollection();
         public override Color FirstColor => StartColor;
 
         protected RectangleF Area(RectangleF bounds)
@@ -127,7 +151,7 @@ namespace Prodige.Drawing.Styles
         {
             try
             {
-                if (GradientColors != null && GradientColors.Length >= 2)
+                if (GradientColors != null && GradientColors.Count >= 2)
                 {
                     var sorted = new List<GradientColor>(GradientColors);
                     sorted.Sort((a, b) => a.Position.CompareTo(b.Position));
@@ -137,7 +161,7 @@ namespace Prodige.Drawing.Styles
                     for (int i = 0; i < sorted.Count; i++) { cb.Colors[i] = sorted[i].Color; cb.Positions[i] = sorted[i].Position; }
                     setColors(cb);
                 }
-                else if (BlendFactors != null && BlendFactors.Length >= 2)
+                else if (BlendFactors != null && BlendFactors.Count >= 2)
                 {
                     var sorted = new List<BlendFactor>(BlendFactors);
                     sorted.Sort((a, b) => a.Position.CompareTo(b.Position));
@@ -191,7 +215,13 @@ namespace Prodige.Drawing.Styles
             }
         }
 
-        public override object Clone() { return MemberwiseClone(); }
+        public override object Clone()
+        {
+            var f = (LinearGradientFill)MemberwiseClone();
+            f.GradientColors = new List<GradientColor>(GradientColors).ToArray();
+            f.BlendFactors = new List<BlendFactor>(BlendFactors).ToArray();
+            return f;
+        }
     }
 
     public class PathGradientFill : GradientFill
@@ -325,7 +355,7 @@ namespace Prodige.Drawing.Styles
         public Stroke(Fill fill) : this(fill, 1f) { }
         public Stroke(Fill fill, float width) { Fill = fill; Width = width; }
         public Stroke(float width) : this(Color.Black, width) { }
-        public Stroke(Color color, float width, DashStyle dashStyle) : this(color, width) { DashStyle = dashStyle; }
+        public Stroke(Color color, float width, Fill fill) : this(color, width) { if (fill != null) Fill = fill; }
 
         public Fill Fill { get; set; }
         public float Width { get; set; }
@@ -489,15 +519,28 @@ namespace Prodige.Drawing.Styles
         public Style(string name, Stroke stroke, Fill fill, TextAppearance textAppearance, RenderAppearance renderAppearance, string baseStyle, StylePrecedence precedence)
             : this(name, stroke, fill, textAppearance, renderAppearance, baseStyle) { Precedence = precedence; }
 
+        private Stroke _stroke;
+        private Fill _fill;
+        private TextAppearance _textAppearance;
+        private RenderAppearance _renderAppearance;
+
+        /// <summary>Raised when a part of the style is replaced, so the pictures using it redraw.</summary>
+        internal event Action Changed;
+
         public string Name { get; set; }
-        public Stroke Stroke { get; set; }
-        public Fill Fill { get; set; }
-        public TextAppearance TextAppearance { get; set; }
-        public RenderAppearance RenderAppearance { get; set; }
+        public Stroke Stroke { get => _stroke; set { _stroke = value; Changed?.Invoke(); } }
+        public Fill Fill { get => _fill; set { _fill = value; Changed?.Invoke(); } }
+        public TextAppearance TextAppearance { get => _textAppearance; set { _textAppearance = value; Changed?.Invoke(); } }
+        public RenderAppearance RenderAppearance { get => _renderAppearance; set { _renderAppearance = value; Changed?.Invoke(); } }
         public string BaseStyle { get; set; }
         public StylePrecedence Precedence { get; set; }
 
-        public Style Clone() { return (Style)MemberwiseClone(); }
+        public Style Clone()
+        {
+            var s = (Style)MemberwiseClone();
+            s.Changed = null;
+            return s;
+        }
         object ICloneable.Clone() { return Clone(); }
         public override string ToString() { return Name; }
     }
@@ -506,6 +549,7 @@ namespace Prodige.Drawing.Styles
     public class ShapeStyle : Style
     {
         public ShapeStyle(string name) : base(name) { }
+        public static implicit operator string(ShapeStyle s) { return s?.Name; }
     }
 
     /// <summary>Reference to a style by name.</summary>
@@ -520,6 +564,25 @@ namespace Prodige.Drawing.Styles
 
     public class StyleCollection : Collection<Style>
     {
+        private readonly Action _changed;
+
+        public StyleCollection() { }
+        public StyleCollection(Action changed) { _changed = changed; }
+
+        protected override void InsertItem(int index, Style item)
+        {
+            base.InsertItem(index, item);
+            if (item != null && _changed != null) item.Changed += _changed;
+            _changed?.Invoke();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            if (this[index] != null && _changed != null) this[index].Changed -= _changed;
+            base.RemoveItem(index);
+            _changed?.Invoke();
+        }
+
         public Style this[string name]
         {
             get

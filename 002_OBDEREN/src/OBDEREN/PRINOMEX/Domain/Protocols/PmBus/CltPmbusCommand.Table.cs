@@ -17,6 +17,27 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [NonSerialized]
         private System.Type _typeConverter;
 
+        /// <summary>
+        /// The command code as the datasheet tables and SMBus calls take it, e.g. (byte)CltPmbusCommand.VOUT_MAX.
+        /// </summary>
+        public static explicit operator byte(CltPmbusCommand command)
+        {
+            return command.CommandByte;
+        }
+
+        public byte Byte
+        {
+            get { return CommandByte; }
+        }
+
+        /// <summary>
+        /// The text a datasheet-info entry is listed under: the command's name.
+        /// </summary>
+        public string Description
+        {
+            get { return Name; }
+        }
+
         private static CltPmbusCommand Define(ushort code, int numDataBytes, string name, PmBusDataValue.eDataType dataType,
             eUnitType unitType, bool global, bool showValueAsPercentOfVout = false)
         {

@@ -107,10 +107,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         private double scaleFactor {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_SERVO_OBDEREN2970)) {
-                    return abd.WorkingModes.Obderen2970_Ch0AScaleFactor;
-                } else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_SERVO_OBDEREN2970)) {
-                    return abd.WorkingModes.Obderen2970_Ch1AScaleFactor;
+                if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_A_SERVO_OBDEREN2970)) {
+                    return Fvp.WorkingModes.Obderen2970_Ch0AScaleFactor;
+                } else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_A_SERVO_OBDEREN2970)) {
+                    return Fvp.WorkingModes.Obderen2970_Ch1AScaleFactor;
                 } else {
                     throw new NotImplementedException();
                 }
@@ -124,10 +124,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         private double offsetFactor {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_SERVO_OBDEREN2970)) {
-                    return abd.WorkingModes.Obderen2970_Ch0AOffsetFactor;
-                } else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_SERVO_OBDEREN2970)) {
-                    return abd.WorkingModes.Obderen2970_Ch1AOffsetFactor;
+                if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_A_SERVO_OBDEREN2970)) {
+                    return Fvp.WorkingModes.Obderen2970_Ch0AOffsetFactor;
+                } else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_A_SERVO_OBDEREN2970)) {
+                    return Fvp.WorkingModes.Obderen2970_Ch1AOffsetFactor;
                 } else {
                     throw new NotImplementedException();
                 }
@@ -141,10 +141,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         private string unitName {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_SERVO_OBDEREN2970)) {
-                    return abd.WorkingModes.Obderen2970_Ch0AUnitName;
-                } else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_SERVO_OBDEREN2970)) {
-                    return abd.WorkingModes.Obderen2970_Ch1AUnitName;
+                if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_A_SERVO_OBDEREN2970)) {
+                    return Fvp.WorkingModes.Obderen2970_Ch0AUnitName;
+                } else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_A_SERVO_OBDEREN2970)) {
+                    return Fvp.WorkingModes.Obderen2970_Ch1AUnitName;
                 } else {
                     throw new NotImplementedException();
                 }

@@ -382,14 +382,14 @@ There are two ways to enable VOUTn.
         {
             get
             {
-                if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_UV_OBDEREN2970))
-                    return abd.WorkingModes.Obderen2970_Ch0AScaleFactor;
-                else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_B_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH0_B_UV_OBDEREN2970))
-                    return abd.WorkingModes.Obderen2970_Ch0AScaleFactor;
-                else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_UV_OBDEREN2970))
-                    return abd.WorkingModes.Obderen2970_Ch1AScaleFactor;
-                else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_B_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH1_B_UV_OBDEREN2970))
-                    return abd.WorkingModes.Obderen2970_Ch1AScaleFactor;
+                if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_A_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_A_UV_OBDEREN2970))
+                    return Fvp.WorkingModes.Obderen2970_Ch0AScaleFactor;
+                else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_B_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_B_UV_OBDEREN2970))
+                    return Fvp.WorkingModes.Obderen2970_Ch0AScaleFactor;
+                else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_A_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_A_UV_OBDEREN2970))
+                    return Fvp.WorkingModes.Obderen2970_Ch1AScaleFactor;
+                else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_B_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_B_UV_OBDEREN2970))
+                    return Fvp.WorkingModes.Obderen2970_Ch1AScaleFactor;
                 else
                     return 1.0;
             }
@@ -403,14 +403,14 @@ There are two ways to enable VOUTn.
         {
             get
             {
-                if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_UV_OBDEREN2970))
-                    return abd.WorkingModes.Obderen2970_Ch0AOffsetFactor;
-                else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_B_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH0_B_UV_OBDEREN2970))
-                    return abd.WorkingModes.Obderen2970_Ch0AOffsetFactor;
-                else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_UV_OBDEREN2970))
-                    return abd.WorkingModes.Obderen2970_Ch1AOffsetFactor;
-                else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_B_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH1_B_UV_OBDEREN2970))
-                    return abd.WorkingModes.Obderen2970_Ch1AOffsetFactor;
+                if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_A_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_A_UV_OBDEREN2970))
+                    return Fvp.WorkingModes.Obderen2970_Ch0AOffsetFactor;
+                else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_B_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_B_UV_OBDEREN2970))
+                    return Fvp.WorkingModes.Obderen2970_Ch0AOffsetFactor;
+                else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_A_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_A_UV_OBDEREN2970))
+                    return Fvp.WorkingModes.Obderen2970_Ch1AOffsetFactor;
+                else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_B_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_B_UV_OBDEREN2970))
+                    return Fvp.WorkingModes.Obderen2970_Ch1AOffsetFactor;
                 else
                     return 0;
             }
@@ -424,14 +424,14 @@ There are two ways to enable VOUTn.
         {
             get
             {
-                if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_UV_OBDEREN2970))
-                    return abd.WorkingModes.Obderen2970_Ch0AUnitName;
-                else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_B_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH0_B_UV_OBDEREN2970))
-                    return abd.WorkingModes.Obderen2970_Ch0BUnitName;
-                else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_UV_OBDEREN2970))
-                    return abd.WorkingModes.Obderen2970_Ch1AUnitName;
-                else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_B_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH1_B_UV_OBDEREN2970))
-                    return abd.WorkingModes.Obderen2970_Ch1BUnitName;
+                if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_A_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_A_UV_OBDEREN2970))
+                    return Fvp.WorkingModes.Obderen2970_Ch0AUnitName;
+                else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_B_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_B_UV_OBDEREN2970))
+                    return Fvp.WorkingModes.Obderen2970_Ch0BUnitName;
+                else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_A_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_A_UV_OBDEREN2970))
+                    return Fvp.WorkingModes.Obderen2970_Ch1AUnitName;
+                else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_B_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_B_UV_OBDEREN2970))
+                    return Fvp.WorkingModes.Obderen2970_Ch1BUnitName;
                 else
                     return "[?]";
             }

@@ -100,6 +100,14 @@ namespace Prodige.Drawing
         protected override void RemoveItem(int index) { base.RemoveItem(index); Owner?.Invalidate(); }
         protected override void ClearItems() { base.ClearItems(); Owner?.Invalidate(); }
         public Vector[] ToArray() { var a = new Vector[Count]; CopyTo(a, 0); return a; }
+
+        /// <summary>Makes <paramref name="target"/> hold the same points as this collection.</summary>
+        public void CopyTo(VectorCollection target)
+        {
+            Vector[] points = ToArray();
+            target.Items.Clear();
+            target.AddRange(points);
+        }
     }
 
     public class PathPointCollection : Collection<PathPoint>
@@ -476,7 +484,7 @@ namespace Prodige.Drawing
         {
             Element top = this;
             while (top.Parent != null) top = top.Parent;
-            return (top as Picture)?.Control;
+            return (top as Picture)?.HostCanvas;
         }
 
         public Picture GetTopPicture()
@@ -773,7 +781,12 @@ namespace Prodige.Drawing
 
         public Radii CornerRadii { get => _radii; set { _radii = value; Invalidate(); } }
         public float CornerRadius { get => _radii.X; set => CornerRadii = new Radii(value); }
-        public bool Rounded => !_radii.IsEmpty;
+        /// <summary>True when the corners are rounded; setting it rounds them with a small default radius.</summary>
+        public bool Rounded
+        {
+            get => !_radii.IsEmpty;
+            set => CornerRadii = value ? (_radii.IsEmpty ? new Radii(5f) : _radii) : new Radii(0f);
+        }
 
         protected override FRectangle GetBoundsCore() { return new FRectangle(_bounds); }
 

@@ -79,7 +79,9 @@ namespace Prodige.Drawing
 
         /// <summary>The canvas showing this picture when it is the top picture.</summary>
         [Browsable(false)]
-        public Canvas Control { get => _control; internal set => _control = value; }
+        public Control Control => _control;
+
+        internal Canvas HostCanvas { get => _control; set => _control = value; }
 
         /// <summary>Page to canvas pixels, set by the canvas showing this picture.</summary>
         internal FMatrix HostMatrix;
@@ -247,11 +249,11 @@ namespace Prodige.Drawing
             set
             {
                 if (_picture == value) return;
-                if (_picture != null) { _picture.Control = null; _picture.HostMatrix = null; }
+                if (_picture != null) { _picture.HostCanvas = null; _picture.HostMatrix = null; }
                 _picture = value;
                 _under = new ElementCollection();
                 CapturedElement = null;
-                if (_picture != null) _picture.Control = this;
+                if (_picture != null) _picture.HostCanvas = this;
                 UpdateHostMatrix();
                 Invalidate();
             }

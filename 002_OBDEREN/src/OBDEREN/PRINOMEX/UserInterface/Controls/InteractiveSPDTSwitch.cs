@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Prodige.Drawing;
 using System.Windows.Forms;
-using Prodige.Drawing.Controls;
 using System.ComponentModel;
 using Prodige.Drawing.Styles;
 using OBDEREN.PRINOMEX.UserInterface.Controls;

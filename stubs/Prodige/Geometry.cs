@@ -249,8 +249,9 @@ namespace Prodige.Drawing
         public FMatrix Matrix { get; set; }
         public Vector ReferencePoint { get; set; }
         public FMatrix GetMatrix(Vector referencePoint) { return Matrix.Clone(); }
-        public Vector Translation => Matrix.Translation;
-        public float Rotation => Matrix.RotationAngle;
+        /// <summary>Setting a part rebuilds the matrix as scaling, then rotation, then translation.</summary>
+        public Vector Translation { get => Matrix.Translation; set => Compose(Scaling, Rotation, value); }
+        public float Rotation { get => Matrix.RotationAngle; set => Compose(Scaling, value, Translation); }
         public Scaling Scaling
         {
             get
@@ -258,6 +259,18 @@ namespace Prodige.Drawing
                 double sx = Math.Sqrt(Matrix.M11 * Matrix.M11 + Matrix.M12 * Matrix.M12);
                 double sy = Math.Sqrt(Matrix.M21 * Matrix.M21 + Matrix.M22 * Matrix.M22);
                 return new Scaling(sx, sy);
+            }
+            set => Compose(value, Rotation, Translation);
+        }
+
+        private void Compose(Scaling scaling, float rotation, Vector translation)
+        {
+            using (var m = new Matrix())
+            {
+                m.Scale(scaling.X, scaling.Y, MatrixOrder.Append);
+                m.Rotate(rotation, MatrixOrder.Append);
+                m.Translate(translation.X, translation.Y, MatrixOrder.Append);
+                Matrix = new FMatrix(m);
             }
         }
     }

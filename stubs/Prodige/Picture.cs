@@ -83,6 +83,9 @@ namespace Prodige.Drawing
 
         internal Canvas HostCanvas { get => _control; set => _control = value; }
 
+        /// <summary>The modifier keys now held down.</summary>
+        protected static Keys ModifierKeys => System.Windows.Forms.Control.ModifierKeys;
+
         /// <summary>Page to canvas pixels, set by the canvas showing this picture.</summary>
         internal FMatrix HostMatrix;
 

@@ -344,6 +344,12 @@ namespace Prodige.Drawing
         /// <summary>Element to parent coordinates.</summary>
         public FMatrix GetLocalMatrix()
         {
+            if (_scaling == Scaling.Identity && _rotation == 0 && _shearing == 0)
+            {
+                // Only a translation: the reference point plays no part, so the bounds are not needed.
+                var t = new FMatrix(1, 0, 0, 1, _translation.X, _translation.Y);
+                return _extra == null ? t : t.Then(_extra);
+            }
             Vector r = _reference.Compute(SafeBounds());
             using (var m = new Matrix())
             {
@@ -1017,17 +1023,22 @@ namespace Prodige.Drawing
         public PointText() { DrawAction = ShapeDrawAction.Fill; }
         public PointText(string text, Vector location) : this() { Text = text; _location = location; }
 
+        private static readonly object MeasureLock = new object();
+        private static Graphics _measure;
+
         internal SizeF MeasureText()
         {
             if (string.IsNullOrEmpty(Text)) return SizeF.Empty;
             TextAppearance ta = ResolveLook().Text ?? new TextAppearance();
-            using (var bmp = new Bitmap(1, 1))
-            using (Graphics g = Graphics.FromImage(bmp))
-            using (Font font = ta.ToFont())
-            using (StringFormat format = ta.ToStringFormat())
+            lock (MeasureLock)
             {
-                format.FormatFlags |= StringFormatFlags.NoWrap;
-                return g.MeasureString(Text, font, new PointF(0, 0), format);
+                if (_measure == null) _measure = Graphics.FromImage(new Bitmap(1, 1));
+                using (Font font = ta.ToFont())
+                using (StringFormat format = ta.ToStringFormat())
+                {
+                    format.FormatFlags |= StringFormatFlags.NoWrap;
+                    return _measure.MeasureString(Text, font, new PointF(0, 0), format);
+                }
             }
         }
 

@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using NUnit.Framework;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
+using OBDEREN.PRINOMEX.UserInterface.Controls.Symbols;
 using Prodige.Drawing;
 
 namespace OBDEREN.Tests.UserInterface
@@ -67,6 +68,37 @@ namespace OBDEREN.Tests.UserInterface
 
                 Assert.That(on, Is.GreaterThan(200), "lit LED shows its red");
                 Assert.That(off, Is.LessThan(on - 60), "unlit LED is darker");
+            }
+        }
+
+        /// <summary>Pixels drawn dark (the outline of lit segments).</summary>
+        private static int DarkPixels(Canvas canvas)
+        {
+            int n = 0;
+            using (Bitmap bmp = Render(canvas))
+                for (int y = 0; y < bmp.Height; y++)
+                    for (int x = 0; x < bmp.Width; x++)
+                        if (bmp.GetPixel(x, y).GetBrightness() < 0.3f) n++;
+            return n;
+        }
+
+        [Test]
+        public void SevenSegmentDigitEightLightsMoreThanDigitOne()
+        {
+            var digit = new seven_seg_led();
+            using (var form = new Form { ClientSize = new Size(100, 160) })
+            using (var canvas = new Canvas { Dock = DockStyle.Fill, AutoSizePicture = true, BackColor = Color.White })
+            {
+                form.Controls.Add(canvas);
+                canvas.Picture = digit;
+                form.Show();
+
+                digit.DisplayDigit = 1;
+                int one = DarkPixels(canvas);
+                digit.DisplayDigit = 8;
+                int eight = DarkPixels(canvas);
+
+                Assert.That(eight, Is.GreaterThan(one * 2));
             }
         }
 

@@ -507,9 +507,14 @@ namespace Prodige.Drawing.Styles
     public class Style : ICloneable
     {
         public Style(string name) { Name = name; }
-        public Style(string name, Stroke stroke) : this(name) { Stroke = stroke; }
-        public Style(string name, Fill fill) : this(name) { Fill = fill; }
-        public Style(string name, TextAppearance textAppearance) : this(name) { TextAppearance = textAppearance; }
+        /// <summary>A style with one part: a Stroke, Fill, TextAppearance or RenderAppearance (null gives an empty style).</summary>
+        public Style(string name, object part) : this(name)
+        {
+            if (part is Stroke stroke) Stroke = stroke;
+            else if (part is Fill fill) Fill = fill;
+            else if (part is TextAppearance text) TextAppearance = text;
+            else if (part is RenderAppearance render) RenderAppearance = render;
+        }
         public Style(string name, Stroke stroke, Fill fill) : this(name) { Stroke = stroke; Fill = fill; }
         public Style(string name, Stroke stroke, Fill fill, TextAppearance textAppearance) : this(name, stroke, fill) { TextAppearance = textAppearance; }
         public Style(string name, Stroke stroke, Fill fill, TextAppearance textAppearance, RenderAppearance renderAppearance)

@@ -915,10 +915,18 @@ namespace Prodige.Drawing
         private bool _closed;
 
         public Polyline() { Points = new VectorCollection { Owner = this }; }
+
+        protected override Element CloneCore()
+        {
+            var c = (Polyline)base.CloneCore();
+            c.Points = new VectorCollection { Owner = c };
+            c.Points.AddRange(Points);
+            return c;
+        }
         public Polyline(IEnumerable<Vector> points, bool closed) : this() { Points.AddRange(points); _closed = closed; }
         public Polyline(IEnumerable<Vector> points) : this(points, false) { }
 
-        public VectorCollection Points { get; }
+        public VectorCollection Points { get; private set; }
         public bool Closed { get => _closed; set { _closed = value; Invalidate(); } }
 
         internal override int PointCount => Points.Count;
@@ -947,7 +955,15 @@ namespace Prodige.Drawing
 
         public Spline() { Points = new VectorCollection { Owner = this }; }
 
-        public VectorCollection Points { get; }
+        protected override Element CloneCore()
+        {
+            var c = (Spline)base.CloneCore();
+            c.Points = new VectorCollection { Owner = c };
+            c.Points.AddRange(Points);
+            return c;
+        }
+
+        public VectorCollection Points { get; private set; }
         public bool Closed { get => _closed; set { _closed = value; Invalidate(); } }
         public float Tension { get; set; } = 0.5f;
 
@@ -973,9 +989,17 @@ namespace Prodige.Drawing
     public class Path : PointShape
     {
         public Path() { PathPoints = new PathPointCollection { Owner = this }; }
+
+        protected override Element CloneCore()
+        {
+            var c = (Path)base.CloneCore();
+            c.PathPoints = new PathPointCollection { Owner = c };
+            c.PathPoints.AddRange(PathPoints);
+            return c;
+        }
         public Path(IEnumerable<PathPoint> points) : this() { PathPoints.AddRange(points); }
 
-        public PathPointCollection PathPoints { get; }
+        public PathPointCollection PathPoints { get; private set; }
 
         internal override int PointCount => PathPoints.Count;
         internal override Vector GetPoint(int i) { return PathPoints[i].Point; }
@@ -1082,10 +1106,21 @@ namespace Prodige.Drawing
     /// <summary>A group of elements transformed together; its bounds are those of its children.</summary>
     public class Group : Element
     {
-        public Group() { Elements = new ChildCollection(this); }
+        private ChildCollection _elements;
+
+        public Group() { _elements = new ChildCollection(this); }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public ChildCollection Elements { get; }
+        public ChildCollection Elements => _elements;
+
+        /// <summary>A copy of the group with copies of its children.</summary>
+        protected override Element CloneCore()
+        {
+            var g = (Group)base.CloneCore();
+            g._elements = new ChildCollection(g);
+            foreach (Element e in _elements) if (e != null) g._elements.Add(e.Clone());
+            return g;
+        }
 
         protected override FRectangle GetBoundsCore()
         {

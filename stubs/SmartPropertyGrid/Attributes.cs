@@ -261,10 +261,10 @@ namespace VisualHint.SmartPropertyGrid
             }
             else if (t != null && t.IsEnum)
             {
-                Array values = Enum.GetValues(t);
-                for (int i = 0; i < strings.Count && i < values.Length; i++)
+                List<object> values = SortedEnumValues(t);
+                for (int i = 0; i < strings.Count && i < values.Count; i++)
                 {
-                    pairs.Add(new KeyValuePair<object, string>(values.GetValue(i), strings[i]));
+                    pairs.Add(new KeyValuePair<object, string>(values[i], strings[i]));
                 }
             }
             else
@@ -275,6 +275,40 @@ namespace VisualHint.SmartPropertyGrid
                 }
             }
             return pairs;
+        }
+
+        /// <summary>The values of an enum in the order the grid lists them: by the SortedProperty of their fields, else by value.</summary>
+        internal static List<object> SortedEnumValues(Type enumType)
+        {
+            var values = new List<object>();
+            foreach (object v in Enum.GetValues(enumType))
+            {
+                values.Add(v);
+            }
+            var keyed = new List<KeyValuePair<int, object>>();
+            for (int i = 0; i < values.Count; i++)
+            {
+                keyed.Add(new KeyValuePair<int, object>(i, values[i]));
+            }
+            keyed.Sort((a, b) =>
+            {
+                int c = FieldSortIndex(enumType, a.Value).CompareTo(FieldSortIndex(enumType, b.Value));
+                return c != 0 ? c : a.Key.CompareTo(b.Key);
+            });
+            values.Clear();
+            foreach (var kv in keyed)
+            {
+                values.Add(kv.Value);
+            }
+            return values;
+        }
+
+        private static int FieldSortIndex(Type enumType, object value)
+        {
+            string name = Enum.GetName(enumType, value);
+            System.Reflection.FieldInfo field = name == null ? null : enumType.GetField(name);
+            SortedPropertyAttribute attr = field == null ? null : (SortedPropertyAttribute)Attribute.GetCustomAttribute(field, typeof(SortedPropertyAttribute));
+            return attr == null ? int.MaxValue : attr.SortedIndex;
         }
 
         private static bool IsPairList(object[] args, int start)

@@ -273,7 +273,7 @@ namespace VisualHint.SmartPropertyGrid
                 else if (t.IsEnum && !t.IsDefined(typeof(FlagsAttribute), false))
                 {
                     _displayedValues = new List<KeyValuePair<object, string>>();
-                    foreach (object v in Enum.GetValues(t))
+                    foreach (object v in DisplayedValuesParser.SortedEnumValues(t))
                     {
                         PropertyValueDisplayedAsAttribute fieldAttr = GetFieldAttribute(t, v);
                         string text = fieldAttr != null && fieldAttr.DisplayedValues.Length > 0 && fieldAttr.DisplayedValues[0] is string

@@ -11,6 +11,19 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     /// </summary>
     public abstract class FloatRegisterModelBase : RegisterModelBase
     {
+        protected FloatRegisterModelBase(FieldValuePair fvp)
+            : this(fvp == null ? null : fvp.PmbusCommand.Name, fvp)
+        {
+        }
+
+        /// <summary>
+        /// The value is the whole word, so there are no bit fields.
+        /// </summary>
+        protected FloatRegisterModelBase(string regName, FieldValuePair fvp)
+            : base(regName, fvp, (FieldDef[])null)
+        {
+        }
+
         public abstract float FloatVal
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

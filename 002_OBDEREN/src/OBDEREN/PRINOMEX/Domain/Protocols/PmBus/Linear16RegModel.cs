@@ -10,6 +10,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(MySingleConverter))]
     public class Linear16RegModel : FloatRegisterModelBase
     {
+        public Linear16RegModel(FieldValuePair fvp)
+            : base(fvp)
+        {
+        }
+
         public override float FloatVal
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

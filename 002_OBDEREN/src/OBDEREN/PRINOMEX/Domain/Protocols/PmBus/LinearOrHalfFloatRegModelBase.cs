@@ -11,6 +11,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     {
         private bool _useLinear;
 
+        protected LinearOrHalfFloatRegModelBase(FieldValuePair fvp, bool useLinear)
+            : base(fvp)
+        {
+            _useLinear = useLinear;
+        }
+
         public bool UseLinear
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

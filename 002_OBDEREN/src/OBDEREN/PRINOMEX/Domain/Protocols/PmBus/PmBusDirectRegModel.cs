@@ -14,6 +14,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         protected abstract short  b { get; }
         protected abstract sbyte  R { get; }
 
+        protected PmBusDirectRegModel(FieldValuePair fvp)
+            : base(fvp)
+        {
+        }
+
         
         public override float FloatVal
         {

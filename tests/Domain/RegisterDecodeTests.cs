@@ -1,0 +1,83 @@
+using NUnit.Framework;
+using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
+
+namespace OBDEREN.Tests.Domain
+{
+    /// <summary>
+    /// A chip's register models decoding the register words they are given, and a value written back as the
+    /// bytes its command carries on the bus.
+    /// </summary>
+    [TestFixture]
+    public class RegisterDecodeTests
+    {
+        private static FieldValuePair register(CltPmbusCommand command, ushort word, int voutModeExponent)
+        {
+            var modes = new HardCodedModes(voutModeExponent);
+            PmBusDataValue value = command.CreateValue(modes);
+            value.RawUShortVal = word;
+            return new FieldValuePair(value, command, modes);
+        }
+
+        [Test]
+        public void ReadVinLinear11WordDecodesToVolts()
+        {
+            // Linear11: exponent 0b11101 (-3), mantissa 96, so 96 / 8 = 12 V.
+            var readVin = new VinLinear11RegModel(register(CltPmbusCommand.READ_VIN, 0xE860, -12));
+
+            Assert.That(readVin.FloatVal, Is.EqualTo(12.0f).Within(1e-4f));
+        }
+
+        [Test]
+        public void ReadVinLinear11NegativeMantissa()
+        {
+            // Exponent -2, mantissa 0x7FF (-1): -0.25.
+            var readVin = new VinLinear11RegModel(register(CltPmbusCommand.READ_VIN, 0xF7FF, -12));
+
+            Assert.That(readVin.FloatVal, Is.EqualTo(-0.25f).Within(1e-6f));
+        }
+
+        [Test]
+        public void ReadVoutLinear16WordDecodesWithTheVoutModeExponent()
+        {
+            // 0x1800 = 6144, times 2^-12 = 1.5 V.
+            var readVout = new VoutLinear16RegModel(register(CltPmbusCommand.READ_VOUT, 0x1800, -12));
+
+            Assert.That(readVout.FloatVal, Is.EqualTo(1.5f).Within(1e-4f));
+        }
+
+        [Test]
+        public void StatusByteSplitsIntoItsFlags()
+        {
+            // OFF (bit 6) and IOUT_OC (bit 4).
+            StatusByte status = StatusByte.Create((byte)register(CltPmbusCommand.STATUS_BYTE, 0x50, -12).CurrentValue.ByteValue);
+
+            Assert.That(status.Off, Is.True);
+            Assert.That(status.IOutOc, Is.True);
+            Assert.That(status.VOutOV, Is.False);
+            Assert.That(status.Temperature, Is.False);
+            Assert.That(status.AnyFaults, Is.True);
+        }
+
+        [Test]
+        public void VoutCommandWrittenBackAsLinear16Bytes()
+        {
+            FieldValuePair voutCommand = register(CltPmbusCommand.VOUT_COMMAND, 0, -12);
+            var model = new VoutLinear16RegModel(voutCommand);
+
+            model.FloatVal = 1.2f;
+
+            // 1.2 * 4096 = 4915.2, stored as 4915 = 0x1333 and sent low byte first.
+            Assert.That(voutCommand.CurrentValue.WordValue.LowByte, Is.EqualTo(0x33));
+            Assert.That(voutCommand.CurrentValue.WordValue.HighByte, Is.EqualTo(0x13));
+            Assert.That(CltPmbusCommand.VOUT_COMMAND.NumDataBytes, Is.EqualTo(2));
+            Assert.That((byte)CltPmbusCommand.VOUT_COMMAND, Is.EqualTo(0x21));
+        }
+
+        [Test]
+        public void CommandTableLooksUpByCodeAndName()
+        {
+            Assert.That(CltPmbusCommand.GetCommand(Linear.Common.Protocols.Pmbus.ePmbusCommand.READ_VIN), Is.SameAs(CltPmbusCommand.READ_VIN));
+            Assert.That(CltPmbusCommand.GetCommand("STATUS_BYTE"), Is.SameAs(CltPmbusCommand.STATUS_BYTE));
+        }
+    }
+}

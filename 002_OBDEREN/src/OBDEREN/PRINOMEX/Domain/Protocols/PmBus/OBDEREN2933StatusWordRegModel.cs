@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen2933StatusWordRegModel : RegisterModelBase
     {
+        public Obderen2933StatusWordRegModel(string regName, FieldValuePair fvp)
+            : base(regName, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Stays null until calcFields runs. The static constructor never fills it.
         /// </summary>

@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsRegConverter))]
 	public class Obderen2970FaultEnRegModel : RegisterModelBase
 	{
+		public Obderen2970FaultEnRegModel(string regName, FieldValuePair fvp)
+		    : base(regName, fvp, calcFields())
+		{
+		}
+
 		#region Reg Fields
 		static FieldDef[] _fieldDefs = null;
 		/// <summary>

@@ -13,6 +13,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[System.ComponentModel.TypeConverter(typeof(HexFieldsRegConverter))]
 	public class Obderen2970LimitRegModel : RegisterModelBase
 	{
+		public Obderen2970LimitRegModel(string regName, FieldValuePair fvp)
+		    : base(regName, fvp, calcFields())
+		{
+		}
+
         #region destinations
         [Description("RESERVED")]
         [SortedProperty(1)]

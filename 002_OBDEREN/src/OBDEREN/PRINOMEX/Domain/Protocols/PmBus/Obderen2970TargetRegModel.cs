@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[System.ComponentModel.TypeConverter(typeof(HexFieldsRegConverter))]
 	public class Obderen2970TargetRegModel : RegisterModelBase
 	{
+		public Obderen2970TargetRegModel(string regName, FieldValuePair fvp)
+		    : base(regName, fvp, calcFields())
+		{
+		}
+
 		#region destinations
 		/// <summary>
 		/// This is bit 15 of the word. Setting it leaves the target bits unchanged.

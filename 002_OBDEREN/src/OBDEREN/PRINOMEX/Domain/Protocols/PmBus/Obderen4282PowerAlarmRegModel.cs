@@ -9,6 +9,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4282PowerAlarmRegModel : RegisterModelByteBase
     {
+        public Obderen4282PowerAlarmRegModel(string regName, FieldValuePair fvp)
+            : base(regName, fvp, calcFields())
+        {
+        }
+
         private static FieldDef[] _fieldDefs;
 
         private static FieldDef _fieldThreshold = new FieldDef( 7, 8 );

@@ -15,6 +15,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4282VGpioAlarmRegModel : RegisterModelByteBase
     {
+        public Obderen4282VGpioAlarmRegModel(string regName, FieldValuePair fvp)
+            : base(regName, fvp, calcFields())
+        {
+        }
+
 
         static FieldDef[] _fieldDefs = null;
         /// <summary>

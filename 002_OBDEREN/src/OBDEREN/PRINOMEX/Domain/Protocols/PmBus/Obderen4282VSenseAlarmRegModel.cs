@@ -16,6 +16,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4282VSenseAlarmRegModel : RegisterModelByteBase
     {
+        public Obderen4282VSenseAlarmRegModel(string regName, FieldValuePair fvp)
+            : base(regName, fvp, calcFields())
+        {
+        }
+
 
         static FieldDef[] _fieldDefs = null;
         /// <summary>

@@ -9,6 +9,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4282VSourceAlarmRegModel : RegisterModelByteBase
     {
+        public Obderen4282VSourceAlarmRegModel(string regName, FieldValuePair fvp)
+            : base(regName, fvp, calcFields())
+        {
+        }
+
         #region constructors
         static Obderen4282VSourceAlarmRegModel()
         {

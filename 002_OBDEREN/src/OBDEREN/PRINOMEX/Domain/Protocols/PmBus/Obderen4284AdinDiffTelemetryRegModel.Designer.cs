@@ -13,6 +13,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen4284AdinDiffTelemetryRegModel : RegisterModelBase
     {
+        public Obderen4284AdinDiffTelemetryRegModel(string regName, FieldValuePair fvp)
+            : base(regName, fvp, calcFields())
+        {
+        }
+
         private static FieldDef[] _fieldDefs;
 
         private static FieldDef _fieldAll = new FieldDef(15, 16);

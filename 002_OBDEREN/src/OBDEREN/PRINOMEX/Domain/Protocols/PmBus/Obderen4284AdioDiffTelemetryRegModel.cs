@@ -15,6 +15,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
   [System.ComponentModel.TypeConverter(typeof(HexFieldsRegConverter))]
   public class Obderen4284AdioDiffTelemetryRegModel : RegisterModelBase
   {
+    public Obderen4284AdioDiffTelemetryRegModel(string regName, FieldValuePair fvp)
+        : base(regName, fvp, calcFields())
+    {
+    }
+
     private static FieldDef[] _fieldDefs;
     private static FieldDef _fieldAll;
     private float _vref = 20.48f;

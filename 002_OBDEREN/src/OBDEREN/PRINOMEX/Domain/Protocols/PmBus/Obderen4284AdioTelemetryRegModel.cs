@@ -17,6 +17,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
   [System.ComponentModel.TypeConverter(typeof(HexFieldsRegConverter))]
   public class Obderen4284AdioTelemetryRegModel : RegisterModelBase
   {
+    public Obderen4284AdioTelemetryRegModel(string regName, FieldValuePair fvp)
+        : base(regName, fvp, calcFields())
+    {
+    }
+
 
     #region Static Part
 

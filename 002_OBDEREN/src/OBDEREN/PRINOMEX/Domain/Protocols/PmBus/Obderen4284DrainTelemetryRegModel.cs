@@ -16,6 +16,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
 	/// </summary>
 	[TypeConverter(typeof(HexFieldsRegConverter))]
 	public class Obderen4284DrainTelemetryRegModel : RegisterModelBase {
+		public Obderen4284DrainTelemetryRegModel(string regName, FieldValuePair fvp)
+		    : base(regName, fvp, calcFields())
+		{
+		}
+
 		private static FieldDef[] _fieldDefs;
 		private static FieldDef _fieldAll;
 

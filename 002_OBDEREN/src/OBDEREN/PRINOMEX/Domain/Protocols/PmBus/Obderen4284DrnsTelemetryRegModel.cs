@@ -17,6 +17,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
 	/// </summary>
 	[TypeConverter(typeof(HexFieldsRegConverter))]
 	public class Obderen4284DrnsTelemetryRegModel : RegisterModelBase {
+		public Obderen4284DrnsTelemetryRegModel(string regName, FieldValuePair fvp)
+		    : base(regName, fvp, calcFields())
+		{
+		}
+
 		private static FieldDef[] _fieldDefs;
 		private static FieldDef _fieldAll;
 

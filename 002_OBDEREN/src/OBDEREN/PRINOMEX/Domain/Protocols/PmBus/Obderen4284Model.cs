@@ -218,6 +218,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4284SenseAlarmRegModel : RegisterModelByteBase
     {
+        public Obderen4284SenseAlarmRegModel(string regName, FieldValuePair fvp)
+            : base(regName, fvp, calcFields())
+        {
+        }
+
 
         /// <summary>
         /// The threshold code is shared with AlarmThresholdVolts, so setting amps also changes the

@@ -18,6 +18,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4284PowerAlarmRegModel : RegisterModelByteBase
     {
+        public Obderen4284PowerAlarmRegModel(string regName, FieldValuePair fvp)
+            : base(regName, fvp, calcFields())
+        {
+        }
+
         private static FieldDef[] _fieldDefs;
         private static FieldDef _fieldThreshold;
 

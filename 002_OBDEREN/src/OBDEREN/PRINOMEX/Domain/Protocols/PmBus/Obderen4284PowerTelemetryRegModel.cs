@@ -18,6 +18,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen4284PowerTelemetryRegModel : RegisterModelBase
     {
+        public Obderen4284PowerTelemetryRegModel(string regName, FieldValuePair fvp)
+            : base(regName, fvp, calcFields())
+        {
+        }
+
         private static FieldDef[] _fieldDefs;
         private static FieldDef _fieldAll;
         private float _vref;

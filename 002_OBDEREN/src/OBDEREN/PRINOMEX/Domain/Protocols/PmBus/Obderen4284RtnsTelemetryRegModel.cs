@@ -13,6 +13,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
   [TypeConverter(typeof(HexFieldsRegConverter))]
 	public class Obderen4284RtnsTelemetryRegModel : RegisterModelBase
 	{
+		public Obderen4284RtnsTelemetryRegModel(string regName, FieldValuePair fvp)
+		    : base(regName, fvp, calcFields())
+		{
+		}
+
     static FieldDef[] _fieldDefs;
 
     /// <summary>

@@ -14,6 +14,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
   [TypeConverter(typeof(HexFieldsByteRegConverter))]
 	public class Obderen4284Sense1AlarmRegModel : RegisterModelByteBase
 	{
+		public Obderen4284Sense1AlarmRegModel(string regName, FieldValuePair fvp)
+		    : base(regName, fvp, calcFields())
+		{
+		}
+
     static FieldDef[] _fieldDefs;
 
     /// <summary>

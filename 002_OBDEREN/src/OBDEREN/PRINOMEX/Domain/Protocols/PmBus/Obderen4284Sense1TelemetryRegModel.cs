@@ -17,6 +17,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
     public class Obderen4284Sense1TelemetryRegModel:RegisterModelBase
     {
+        public Obderen4284Sense1TelemetryRegModel(string regName, FieldValuePair fvp)
+            : base(regName, fvp, calcFields())
+        {
+        }
+
         static FieldDef[] _fieldDefs;  
         static FieldDef _fieldAll;
 

@@ -17,6 +17,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
     public class Obderen4284Sense2AlarmRegModel:RegisterModelByteBase
     {
+        public Obderen4284Sense2AlarmRegModel(string regName, FieldValuePair fvp)
+            : base(regName, fvp, calcFields())
+        {
+        }
+
         static FieldDef[] _fieldDefs;  
         static FieldDef _fieldThreshold;
 

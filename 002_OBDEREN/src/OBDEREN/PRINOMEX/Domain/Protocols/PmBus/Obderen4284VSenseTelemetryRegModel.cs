@@ -15,6 +15,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen4284VSenseTelemetryRegModel : RegisterModelBase
     {
+        public Obderen4284VSenseTelemetryRegModel(string regName, FieldValuePair fvp)
+            : base(regName, fvp, calcFields())
+        {
+        }
+
         #region Internal members
         private static FieldDef _fieldAll;
         private static FieldDef[] _fieldDefs;

@@ -100,6 +100,14 @@ namespace Prodige.Drawing
         protected override void RemoveItem(int index) { base.RemoveItem(index); Owner?.Invalidate(); }
         protected override void ClearItems() { base.ClearItems(); Owner?.Invalidate(); }
         public Vector[] ToArray() { var a = new Vector[Count]; CopyTo(a, 0); return a; }
+
+        /// <summary>Makes <paramref name="target"/> hold the same points as this collection.</summary>
+        public void CopyTo(VectorCollection target)
+        {
+            Vector[] points = ToArray();
+            target.Items.Clear();
+            target.AddRange(points);
+        }
     }
 
     public class PathPointCollection : Collection<PathPoint>
@@ -336,6 +344,12 @@ namespace Prodige.Drawing
         /// <summary>Element to parent coordinates.</summary>
         public FMatrix GetLocalMatrix()
         {
+            if (_scaling == Scaling.Identity && _rotation == 0 && _shearing == 0)
+            {
+                // Only a translation: the reference point plays no part, so the bounds are not needed.
+                var t = new FMatrix(1, 0, 0, 1, _translation.X, _translation.Y);
+                return _extra == null ? t : t.Then(_extra);
+            }
             Vector r = _reference.Compute(SafeBounds());
             using (var m = new Matrix())
             {
@@ -476,7 +490,7 @@ namespace Prodige.Drawing
         {
             Element top = this;
             while (top.Parent != null) top = top.Parent;
-            return (top as Picture)?.Control;
+            return (top as Picture)?.HostCanvas;
         }
 
         public Picture GetTopPicture()
@@ -773,7 +787,12 @@ namespace Prodige.Drawing
 
         public Radii CornerRadii { get => _radii; set { _radii = value; Invalidate(); } }
         public float CornerRadius { get => _radii.X; set => CornerRadii = new Radii(value); }
-        public bool Rounded => !_radii.IsEmpty;
+        /// <summary>True when the corners are rounded; setting it rounds them with a small default radius.</summary>
+        public bool Rounded
+        {
+            get => !_radii.IsEmpty;
+            set => CornerRadii = value ? (_radii.IsEmpty ? new Radii(5f) : _radii) : new Radii(0f);
+        }
 
         protected override FRectangle GetBoundsCore() { return new FRectangle(_bounds); }
 
@@ -896,10 +915,18 @@ namespace Prodige.Drawing
         private bool _closed;
 
         public Polyline() { Points = new VectorCollection { Owner = this }; }
+
+        protected override Element CloneCore()
+        {
+            var c = (Polyline)base.CloneCore();
+            c.Points = new VectorCollection { Owner = c };
+            c.Points.AddRange(Points);
+            return c;
+        }
         public Polyline(IEnumerable<Vector> points, bool closed) : this() { Points.AddRange(points); _closed = closed; }
         public Polyline(IEnumerable<Vector> points) : this(points, false) { }
 
-        public VectorCollection Points { get; }
+        public VectorCollection Points { get; private set; }
         public bool Closed { get => _closed; set { _closed = value; Invalidate(); } }
 
         internal override int PointCount => Points.Count;
@@ -928,7 +955,15 @@ namespace Prodige.Drawing
 
         public Spline() { Points = new VectorCollection { Owner = this }; }
 
-        public VectorCollection Points { get; }
+        protected override Element CloneCore()
+        {
+            var c = (Spline)base.CloneCore();
+            c.Points = new VectorCollection { Owner = c };
+            c.Points.AddRange(Points);
+            return c;
+        }
+
+        public VectorCollection Points { get; private set; }
         public bool Closed { get => _closed; set { _closed = value; Invalidate(); } }
         public float Tension { get; set; } = 0.5f;
 
@@ -954,9 +989,17 @@ namespace Prodige.Drawing
     public class Path : PointShape
     {
         public Path() { PathPoints = new PathPointCollection { Owner = this }; }
+
+        protected override Element CloneCore()
+        {
+            var c = (Path)base.CloneCore();
+            c.PathPoints = new PathPointCollection { Owner = c };
+            c.PathPoints.AddRange(PathPoints);
+            return c;
+        }
         public Path(IEnumerable<PathPoint> points) : this() { PathPoints.AddRange(points); }
 
-        public PathPointCollection PathPoints { get; }
+        public PathPointCollection PathPoints { get; private set; }
 
         internal override int PointCount => PathPoints.Count;
         internal override Vector GetPoint(int i) { return PathPoints[i].Point; }
@@ -1004,17 +1047,22 @@ namespace Prodige.Drawing
         public PointText() { DrawAction = ShapeDrawAction.Fill; }
         public PointText(string text, Vector location) : this() { Text = text; _location = location; }
 
+        private static readonly object MeasureLock = new object();
+        private static Graphics _measure;
+
         internal SizeF MeasureText()
         {
             if (string.IsNullOrEmpty(Text)) return SizeF.Empty;
             TextAppearance ta = ResolveLook().Text ?? new TextAppearance();
-            using (var bmp = new Bitmap(1, 1))
-            using (Graphics g = Graphics.FromImage(bmp))
-            using (Font font = ta.ToFont())
-            using (StringFormat format = ta.ToStringFormat())
+            lock (MeasureLock)
             {
-                format.FormatFlags |= StringFormatFlags.NoWrap;
-                return g.MeasureString(Text, font, new PointF(0, 0), format);
+                if (_measure == null) _measure = Graphics.FromImage(new Bitmap(1, 1));
+                using (Font font = ta.ToFont())
+                using (StringFormat format = ta.ToStringFormat())
+                {
+                    format.FormatFlags |= StringFormatFlags.NoWrap;
+                    return _measure.MeasureString(Text, font, new PointF(0, 0), format);
+                }
             }
         }
 
@@ -1058,10 +1106,21 @@ namespace Prodige.Drawing
     /// <summary>A group of elements transformed together; its bounds are those of its children.</summary>
     public class Group : Element
     {
-        public Group() { Elements = new ChildCollection(this); }
+        private ChildCollection _elements;
+
+        public Group() { _elements = new ChildCollection(this); }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public ChildCollection Elements { get; }
+        public ChildCollection Elements => _elements;
+
+        /// <summary>A copy of the group with copies of its children.</summary>
+        protected override Element CloneCore()
+        {
+            var g = (Group)base.CloneCore();
+            g._elements = new ChildCollection(g);
+            foreach (Element e in _elements) if (e != null) g._elements.Add(e.Clone());
+            return g;
+        }
 
         protected override FRectangle GetBoundsCore()
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using BrightIdeasSoftware;
 
 namespace Linear.Common.GUI.VirtualList
 {

@@ -14,7 +14,19 @@ namespace OBDEREN.Tests.Linear
         [Test]
         public void Fenvanix0x0100ImageRoundTripsRegisterValues()
         {
-            var packer = new PackingCode_0x0100();
+            RoundTrip(() => new PackingCode_0x0100());
+        }
+
+        // The 0x0400 layout of the 3883 family, blocks included in its table.
+        [Test]
+        public void Obderen3883_0x0400ImageRoundTripsRegisterValues()
+        {
+            RoundTrip(() => new global::Linear.ixteno.obderen3883.common.Implementations.PackingCode_0x0400());
+        }
+
+        private static void RoundTrip(System.Func<Ltcg1NvmPackingBase> create)
+        {
+            var packer = create();
             packer.DataLoaded();
             int set = 0;
             foreach (int page in Pages(packer))
@@ -35,7 +47,7 @@ namespace OBDEREN.Tests.Linear
 
             NvmByteStream image = packer.GetUserByteStream();
 
-            var unpacker = new PackingCode_0x0100();
+            var unpacker = create();
             unpacker.DataLoaded();
             unpacker.SetUserByteStream(new NvmByteStream(image.DataBytes));
 

@@ -17,7 +17,7 @@ namespace OBDEREN.Tests.Linear
             RoundTrip(() => new PackingCode_0x0100());
         }
 
-        // The 0x0400 layout of the 3883 family, blocks included in its table.
+        // The 3883 family's 0x0400 layout, whose table also holds block commands.
         [Test]
         public void Obderen3883_0x0400ImageRoundTripsRegisterValues()
         {

@@ -7,6 +7,10 @@ namespace Linear.Common.Interfaces
     {
         SingleEnded = 0,
         DiffPHi,
-        DiffPLo
+        DiffPLo,
+        // No differential sensing: the same value as SingleEnded, under the names the device
+        // model and the project file use for it.
+        None = SingleEnded,
+        SenseUndefined = SingleEnded
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Xml;
-using Linear.Common.Helpers;
 using System.Collections.Generic;
 
 namespace Linear.Common.ProjectConfig.V3

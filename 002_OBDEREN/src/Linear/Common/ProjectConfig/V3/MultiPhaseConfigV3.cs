@@ -90,7 +90,7 @@ namespace Linear.Common.ProjectConfig.V3
     public void WriteToXml(XmlWriter writer)
     {
       // <MultiPhase>
-      writer.WriteStartElement(Tags.MultiPhase.Root);
+      writer.WriteStartElement(Tags.MultiPhase.MultiphaseConfig);
 
       // <RailGroups>
       writer.WriteStartElement(Tags.MultiPhase.RailGroups);

@@ -75,17 +75,17 @@ namespace Linear.Common.ProjectConfig.V3
       MultiphaseChipConfigV3 chipConfigV3 = new MultiphaseChipConfigV3();
 
       // Chip address, stored as hexadecimal
-      chipConfigV3._chipAddress = Convert.ToByte(navigator.SelectSingleNode(Tags.MultiPhase.ChipConfig.ChipAddress).Value, 16);
+      chipConfigV3._chipAddress = Convert.ToByte(navigator.SelectSingleNode(Tags.MultiPhase.Chip.ChipAddress).Value, 16);
 
       // ChipId, Frequency and PhaseConfig are required; a missing node throws here.
-      chipConfigV3._chipId = navigator.SelectSingleNode(Tags.MultiPhase.ChipConfig.ChipId).Value;
+      chipConfigV3._chipId = navigator.SelectSingleNode(Tags.MultiPhase.Chip.ChipId).Value;
 
-      chipConfigV3._frequencyInkHz = navigator.SelectSingleNode(Tags.MultiPhase.ChipConfig.Frequency).Value;
+      chipConfigV3._frequencyInkHz = navigator.SelectSingleNode(Tags.MultiPhase.Chip.FrequencyInkHz).Value;
 
-      chipConfigV3._phaseConfig = navigator.SelectSingleNode(Tags.MultiPhase.ChipConfig.PhaseConfig).Value;
+      chipConfigV3._phaseConfig = navigator.SelectSingleNode(Tags.MultiPhase.Chip.Phases).Value;
 
       // MaxDuty may be absent, in which case _maxDuty stays null.
-      XPathNavigator maxDutyNav = navigator.SelectSingleNode(Tags.MultiPhase.ChipConfig.MaxDuty);
+      XPathNavigator maxDutyNav = navigator.SelectSingleNode(Tags.MultiPhase.Chip.MaxDuty);
       if (maxDutyNav != null)
       {
           chipConfigV3._maxDuty = maxDutyNav.Value; 
@@ -96,20 +96,20 @@ namespace Linear.Common.ProjectConfig.V3
 
     public void WriteXml(XmlWriter writer)
     {
-      writer.WriteStartElement(Tags.MultiPhase.ChipConfig.Root);
+      writer.WriteStartElement(Tags.MultiPhase.ChipConfig);
 
-      writer.WriteElementString(Tags.MultiPhase.ChipConfig.ChipId, _chipId);
+      writer.WriteElementString(Tags.MultiPhase.Chip.ChipId, _chipId);
 
       // Written as two uppercase hex digits, e.g. 5 becomes "05", so CreateFromXml reads it back
       // as the same byte.
-      writer.WriteElementString(Tags.MultiPhase.ChipConfig.ChipAddress, string.Format("{0:X2}", _chipAddress));
+      writer.WriteElementString(Tags.MultiPhase.Chip.ChipAddress, string.Format("{0:X2}", _chipAddress));
 
-      writer.WriteElementString(Tags.MultiPhase.ChipConfig.Frequency, _frequencyInkHz);
+      writer.WriteElementString(Tags.MultiPhase.Chip.FrequencyInkHz, _frequencyInkHz);
 
-      writer.WriteElementString(Tags.MultiPhase.ChipConfig.PhaseConfig, _phaseConfig);
+      writer.WriteElementString(Tags.MultiPhase.Chip.Phases, _phaseConfig);
 
       // The MaxDuty element is always written, even when _maxDuty is null.
-      writer.WriteElementString(Tags.MultiPhase.ChipConfig.MaxDuty, _maxDuty);
+      writer.WriteElementString(Tags.MultiPhase.Chip.MaxDuty, _maxDuty);
 
       writer.WriteEndElement();
     }

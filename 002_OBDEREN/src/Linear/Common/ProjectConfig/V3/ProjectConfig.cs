@@ -82,11 +82,11 @@ namespace Linear.Common.ProjectConfig.V3 {
 			// Move the reader to the root document element.
 			reader.MoveToContent();
 
-			if ( reader.Name != Tags.ProjectConfig.Nav.XmlTagProjectConfig )
+			if ( reader.Name != Tags.ProjectConfig )
 				throw new Exception( "Unexpected top-level element in project configuration file." );
 
 			// Read out the format version.  
-			_formatVersion = new System.Version( reader.GetAttribute( Tags.ProjectConfig.Nav.XmlAttrFormatVersion ) );
+			_formatVersion = new System.Version( reader.GetAttribute( Tags.FormatVersion ) );
 
 			// Loading is refused only when both Major and MajorRevision differ from the expected
 			// version; a match on either lets the file through.
@@ -101,12 +101,12 @@ namespace Linear.Common.ProjectConfig.V3 {
 			var chipConfigs = new List<ChipConfig>();
 			// Chip elements are read in a forward pass over the XmlReader; zero matches leaves an
 			// empty array.
-			if ( reader.ReadToDescendant( Tags.ProjectConfig.Nav.XmlElementChipConfiguration ) ) {
+			if ( reader.ReadToDescendant( Tags.Chip ) ) {
 				do {
 					var cc = new ChipConfig();
 					cc.ReadXml( reader );
 					chipConfigs.Add( cc );
-				} while ( reader.ReadToNextSibling( Tags.ProjectConfig.Nav.XmlElementChipConfiguration ) );
+				} while ( reader.ReadToNextSibling( Tags.Chip ) );
 			}
 			_chipConfigs = chipConfigs.ToArray();
 
@@ -144,7 +144,7 @@ namespace Linear.Common.ProjectConfig.V3 {
 
 			// Add the root project config element.
 			var writer = nav.AppendChild();
-			writer.WriteStartElement( Tags.ProjectConfig.Nav.XmlTagProjectConfig );
+			writer.WriteStartElement( Tags.ProjectConfig );
 
 			// Add the project configuration file format version.  The format version
 			// follows the same form as the .Net System.Version structure, major.minor.
@@ -152,7 +152,7 @@ namespace Linear.Common.ProjectConfig.V3 {
 			// the revision as optional.  Thus, a version "2.0" will parse with the
 			// revision defaulting to zero.
 			writer.WriteAttributeString(
-				  Tags.ProjectConfig.Nav.XmlAttrFormatVersion,
+				  Tags.FormatVersion,
 				  _v3.ToString() );
 
 			// Write out all chip configurations

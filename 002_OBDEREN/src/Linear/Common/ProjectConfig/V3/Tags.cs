@@ -110,7 +110,7 @@ namespace Linear.Common.ProjectConfig.V3
             public const string MultiphaseConfig = @"multiPhaseConfig";
 
             public const string RailGroups = @"railGroups";
-            public const string RailGroup = @"railGroup";
+            public const string RailGroup = @"MultiphaseRailGroup"; // the element MultiphaseRailGroupV3Config writes
 
             public const string ChipConfigs = @"chipConfigs";
             public const string ChipConfig = @"chipConfig";
@@ -150,7 +150,7 @@ namespace Linear.Common.ProjectConfig.V3
             public class XPath
             {                
                 /// <summary>
-                /// Evaluates to "ProjectConfig/multiPhaseConfig/railGroups/railGroup", which
+                /// Evaluates to "ProjectConfig/multiPhaseConfig/railGroups/MultiphaseRailGroup", which
                 /// selects every rail group element under the root.
                 /// </summary>
                 public static readonly string SelectRailGroups = String.Format(@"{0}/{1}/{2}/{3}", Tags.ProjectConfig, MultiphaseConfig, RailGroups, RailGroup);

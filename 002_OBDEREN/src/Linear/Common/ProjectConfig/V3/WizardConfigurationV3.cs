@@ -47,10 +47,10 @@ namespace Linear.Common.ProjectConfig.V3 {
 			if ( nav != null ) {
 				result = new WizardConfigurationV3();
 				result._bInvertOffSequence = bool.Parse( nav.GetAttribute(
-					 Tags.Wizard.Nav.XmlAttrInvertOffSequence,
+					 Tags.Wizard.InvertOffSequence,
 					 string.Empty ) );
 				result._strSystemName = nav.GetAttribute(
-					 Tags.Wizard.Nav.XmlAttrSystemName,
+					 Tags.Wizard.SystemName,
 					 string.Empty );
 			}
 
@@ -61,13 +61,13 @@ namespace Linear.Common.ProjectConfig.V3 {
 
 		// Write this object to XML
 		public void WriteXml( XmlWriter writer ) {
-			writer.WriteStartElement( Tags.Wizard.Nav.XmlTagWizardConfiguration );
+			writer.WriteStartElement( Tags.Wizard.WizardConfiguration );
 			// Written lower-case ("true"/"false"); bool.Parse on load accepts this in any case.
-			writer.WriteAttributeString( Tags.Wizard.Nav.XmlAttrInvertOffSequence,
+			writer.WriteAttributeString( Tags.Wizard.InvertOffSequence,
 				 _bInvertOffSequence.ToString().ToLower() );
 
 			// A null system name is passed straight to the writer.
-			writer.WriteAttributeString( Tags.Wizard.Nav.XmlAttrSystemName,
+			writer.WriteAttributeString( Tags.Wizard.SystemName,
 				 _strSystemName );
 
 			writer.WriteEndElement();

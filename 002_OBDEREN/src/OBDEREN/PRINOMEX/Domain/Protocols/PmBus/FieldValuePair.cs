@@ -12,6 +12,7 @@ using Linear.Common.Interfaces;
 using Linear.Common.OBSOLETE;
 using Linear.Common.PmbusNumLib;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
+using OBDEREN.PRINOMEX.Management.Dataflash;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Utilities;
 using PRINOMEX;
@@ -3153,7 +3154,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCodeStyle.WaypointLegacy)
+                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCode.CCode)
                 {
                     return "Protocol.Write";
                 }
@@ -3168,7 +3169,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCodeStyle.WaypointLegacy)
+                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCode.CCode)
                 {
                     return "Protocol.Read";
                 }
@@ -3183,7 +3184,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCodeStyle.WaypointLegacy)
+                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCode.CCode)
                 {
                     return "Protocol.WriteReverse";
                 }
@@ -3198,7 +3199,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCodeStyle.WaypointLegacy)
+                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCode.CCode)
                 {
                     return "Protocol.ReadReverse";
                 }
@@ -3213,7 +3214,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCodeStyle.WaypointLegacy)
+                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCode.CCode)
                 {
                     return "Protocol.WriteByte";
                 }
@@ -3228,7 +3229,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCodeStyle.WaypointLegacy)
+                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCode.CCode)
                 {
                     return "Protocol.ReadByte";
                 }

@@ -199,6 +199,14 @@ namespace Linear.common.mh.PMBus.Config
 	public class ChipElementList : LabInterfaces.xml.EnumerableXmlNodeList<ChipElement>
 	{
 		/// <summary>
+		/// The <c>Chip</c> children of the given node.
+		/// </summary>
+		public ChipElementList(System.Xml.XmlNode parent)
+			: base(parent, "Chip")
+		{
+		}
+
+		/// <summary>
 		/// Search the list for a matching name.
 		/// </summary>
 		/// <param name="name">The name to search for.</param>
@@ -451,6 +459,14 @@ namespace Linear.common.mh.PMBus.Config
 	public class PageElementList : LabInterfaces.xml.EnumerableXmlNodeList<PageElement>
 	{
 		/// <summary>
+		/// The <c>Page</c> children of the given node.
+		/// </summary>
+		public PageElementList(System.Xml.XmlNode parent)
+			: base(parent, "Page")
+		{
+		}
+
+		/// <summary>
 		/// Search the list for a matching name.
 		/// </summary>
 		/// <param name="name">The name to search for.</param>
@@ -585,6 +601,14 @@ namespace Linear.common.mh.PMBus.Config
 	/// </summary>
 	public class ProjectConfigXmlBase : LabInterfaces.xml.BaseXmlDom
 	{
+		/// <summary>
+		/// Loads the project configuration file; its root element is <c>ProjectConfig</c>.
+		/// </summary>
+		public ProjectConfigXmlBase(string xmlFileName)
+			: base(xmlFileName, "ProjectConfig")
+		{
+		}
+
 		/// <summary>
 		/// <para>
 		/// An event that is fired when the objects inside the ProjectConfigXmlBase Dom structure have
@@ -781,6 +805,14 @@ namespace Linear.common.mh.PMBus.Config
 	/// </summary>
 	public class RegElementList : LabInterfaces.xml.EnumerableXmlNodeList<RegElement>
 	{
+		/// <summary>
+		/// The <c>Reg</c> children of the given node.
+		/// </summary>
+		public RegElementList(System.Xml.XmlNode parent)
+			: base(parent, "Reg")
+		{
+		}
+
 		/// <summary>
 		/// Search the list for a matching Command name.
 		/// </summary>

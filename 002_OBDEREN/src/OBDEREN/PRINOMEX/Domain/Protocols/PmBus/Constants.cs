@@ -28,6 +28,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         /// </summary>
         public const string NADA = "None";
 
+        // Labels of the page status text (FAULT_WARN_LIST), next to the fault names.
+        public const string OFF = "OFF";
+        public const string PowerUnGood = "POWER_NOT_GOOD";
+        public const string NoFault = "No Faults";
+
         /// <summary>
         /// The colour for a status line: fault when any fault bit is set, else warn when any warning bit is,
         /// else good.

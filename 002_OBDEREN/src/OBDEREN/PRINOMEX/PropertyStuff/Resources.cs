@@ -1,27 +1,22 @@
 namespace OBDEREN.PRINOMEX.PropertyStuff
 {
     /// <summary>
-    /// Warning texts of the page bags. The resource file that held them is not in the repository,
-    /// so each text is its resource name.
+    /// Warning texts of the page bags. The resource file that held them is not in the repository:
+    /// each text is its name, followed by the placeholders of the values its callers format into it.
     /// </summary>
     internal static class Resources
     {
-        internal static string WarningChipIoutMarginHighLow { get { return Get("WarningChipIoutMarginHighLow"); } }
-        internal static string WarningChipIoutMarginHighValue { get { return Get("WarningChipIoutMarginHighValue"); } }
-        internal static string WarningChipIoutMarginLowLow { get { return Get("WarningChipIoutMarginLowLow"); } }
-        internal static string WarningChipIoutMarginLowValue { get { return Get("WarningChipIoutMarginLowValue"); } }
-        internal static string WarningChipIoutMaxLow { get { return Get("WarningChipIoutMaxLow"); } }
-        internal static string WarningChipIoutMaxValue { get { return Get("WarningChipIoutMaxValue"); } }
-        internal static string WarningSstActionRequired { get { return Get("WarningSstActionRequired"); } }
-        internal static string WarningSstBusConfigCommandChanged { get { return Get("WarningSstBusConfigCommandChanged"); } }
-        internal static string WarningSstMultipleSequenceChangesDone { get { return Get("WarningSstMultipleSequenceChangesDone"); } }
-        internal static string WarningSstSequencingCommandChanged { get { return Get("WarningSstSequencingCommandChanged"); } }
-        internal static string pg3880Warn { get { return Get("pg3880Warn"); } }
-        internal static string pg3880Warn2 { get { return Get("pg3880Warn2"); } }
-
-        private static string Get(string name)
-        {
-            return name;
-        }
+        internal static string WarningChipIoutMarginHighLow { get { return "WarningChipIoutMarginHighLow {0}"; } }
+        internal static string WarningChipIoutMarginHighValue { get { return "WarningChipIoutMarginHighValue {0}"; } }
+        internal static string WarningChipIoutMarginLowLow { get { return "WarningChipIoutMarginLowLow {0}"; } }
+        internal static string WarningChipIoutMarginLowValue { get { return "WarningChipIoutMarginLowValue {0}"; } }
+        internal static string WarningChipIoutMaxLow { get { return "WarningChipIoutMaxLow {0}"; } }
+        internal static string WarningChipIoutMaxValue { get { return "WarningChipIoutMaxValue {0}"; } }
+        internal static string WarningSstActionRequired { get { return "WarningSstActionRequired"; } }
+        internal static string WarningSstBusConfigCommandChanged { get { return "WarningSstBusConfigCommandChanged {0} {1}"; } }
+        internal static string WarningSstMultipleSequenceChangesDone { get { return "WarningSstMultipleSequenceChangesDone {0}"; } }
+        internal static string WarningSstSequencingCommandChanged { get { return "WarningSstSequencingCommandChanged {0} {1} {2} {3}"; } }
+        internal static string pg3880Warn { get { return "pg3880Warn {0}"; } }
+        internal static string pg3880Warn2 { get { return "pg3880Warn2 {0}"; } }
     }
 }

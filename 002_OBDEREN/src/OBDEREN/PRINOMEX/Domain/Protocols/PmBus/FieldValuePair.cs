@@ -3154,7 +3154,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCodeStyle.WaypointLegacy)
+                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCode.CCode)
                 {
                     return "Protocol.Write";
                 }
@@ -3169,7 +3169,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCodeStyle.WaypointLegacy)
+                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCode.CCode)
                 {
                     return "Protocol.Read";
                 }
@@ -3184,7 +3184,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCodeStyle.WaypointLegacy)
+                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCode.CCode)
                 {
                     return "Protocol.WriteReverse";
                 }
@@ -3199,7 +3199,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCodeStyle.WaypointLegacy)
+                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCode.CCode)
                 {
                     return "Protocol.ReadReverse";
                 }
@@ -3214,7 +3214,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCodeStyle.WaypointLegacy)
+                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCode.CCode)
                 {
                     return "Protocol.WriteByte";
                 }
@@ -3229,7 +3229,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCodeStyle.WaypointLegacy)
+                if (AppPreferences.Instance.ExampleCodeStyle == AppPreferences.eExampleCode.CCode)
                 {
                     return "Protocol.ReadByte";
                 }

@@ -1,0 +1,47 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using NUnit.Framework;
+using OBDEREN.PRINOMEX.UserInterface.Controls;
+
+namespace OBDEREN.Tests.Html
+{
+    [Apartment(ApartmentState.STA)]
+    public class HelpBrowserTests
+    {
+        // Loading a demo ends with the help browser showing the demo's guide (index.html).
+        [Test]
+        public void HelpBrowserShowsTheDemoGuide()
+        {
+            string guide = Path.Combine(Path.GetTempPath(), "obderen-guide-" + Guid.NewGuid().ToString("N") + ".html");
+            File.WriteAllText(guide, "<html><head><title>Guide</title></head><body><h1>Demo guide</h1>"
+                + "<p>Plug in the board &amp; go online.</p></body></html>");
+            try
+            {
+                using (var browser = new HelpBrowser())
+                {
+                    browser.NavigateToHelpFile(guide);
+                    Assert.AreEqual("Demo guide\n\nPlug in the board & go online.", shownText(browser));
+                }
+            }
+            finally
+            {
+                File.Delete(guide);
+            }
+        }
+
+        private static string shownText(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                if (child is RichTextBox)
+                    return child.Text.Replace("\r\n", "\n");
+                string text = shownText(child);
+                if (text != null)
+                    return text;
+            }
+            return null;
+        }
+    }
+}

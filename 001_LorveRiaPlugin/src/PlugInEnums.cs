@@ -11,7 +11,9 @@ namespace LorveRia.Plugin
     public enum DialogType
     {
         SeparateDialog,
-        Dockable
+        Dockable,
+        ExternalSingleton,
+        ExternalOtherForm
     }
 
     public enum PluginExecuteAction

@@ -6,6 +6,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 	using System.IO;
 	using System.Runtime.CompilerServices;
 	using System.Windows.Forms;
+	using ICommandExecutor = OBDEREN.PRINOMEX.UserInterface.Commands.ICommandExecutor;
 
 	using Linear.Common;
 	using Linear.Common.Interfaces;

@@ -22,6 +22,7 @@ using OBDEREN.PRINOMEX.Plugin;
 using OBDEREN.PRINOMEX.Plugin.Scent;
 using Linear.Common;
 using UserControl = System.Windows.Forms.UserControl;
+using ICommandExecutor = OBDEREN.PRINOMEX.UserInterface.Commands.ICommandExecutor;
 using Linear.Common.Utilities;
 
 namespace OBDEREN.PRINOMEX.UserInterface

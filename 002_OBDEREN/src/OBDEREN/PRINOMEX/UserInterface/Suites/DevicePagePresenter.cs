@@ -10,6 +10,7 @@ using OBDEREN.PRINOMEX.Engine;
 using PRINOMEX.Engine;
 using Linear.Common;
 using Linear.Common.Interfaces;
+using ICommandExecutor = OBDEREN.PRINOMEX.UserInterface.Commands.ICommandExecutor;
 
 
 namespace OBDEREN.PRINOMEX.UserInterface.Suites

@@ -4,6 +4,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
+using ICommandExecutor = OBDEREN.PRINOMEX.UserInterface.Commands.ICommandExecutor;
 using Linear.Common;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;

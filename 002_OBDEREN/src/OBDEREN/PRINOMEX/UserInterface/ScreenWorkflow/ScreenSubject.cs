@@ -20,6 +20,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.ScreenWorkflow
             _subject = subject;
         }
 
+        public ScreenSubject(ILeaf leaf)
+            : this(leaf, EDIT)
+        {
+        }
+
         #region IScreenSubject Members
 
         public bool IsDevicePage

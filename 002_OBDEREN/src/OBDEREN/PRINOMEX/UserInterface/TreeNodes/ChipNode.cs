@@ -21,7 +21,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.TreeNodes
 	/// Tree node for one chip. It listens for chip events through IChipObserver and refreshes its
 	/// icon, its page children and the enclosing hierarchy node.
 	/// </summary>
-	public class ChipNode : LeafNode<IChip>, IPmbusChipNode, IChipObserver
+	public partial class ChipNode : LeafNode<IChip>, IPmbusChipNode, IChipObserver
 	{
 		private object _locker;
 		private IChip _chip;

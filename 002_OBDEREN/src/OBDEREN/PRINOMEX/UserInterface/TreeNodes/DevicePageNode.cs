@@ -12,7 +12,7 @@ using PRINOMEX;
 
 namespace OBDEREN.PRINOMEX.UserInterface.TreeNodes
 {
-	public class DevicePageNode : LeafNode<IDevicePage>
+	public partial class DevicePageNode : LeafNode<IDevicePage>
 	{
 		private IDevicePage _devicePage;
 

@@ -18,7 +18,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.TreeNodes
 	/// <summary>
 	/// Node for a multiphase rail. Its children are the member channels, one for each phase.
 	/// </summary>
-	public class RailNode : LeafNode<MultiphaseRailGroup>
+	public partial class RailNode : LeafNode<MultiphaseRailGroup>
 	{
 		private MultiphaseRailGroup _railGroup;
 		private bool _unregistered;

@@ -9,7 +9,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands.TreeNodes
     using Linear.Common.Interfaces;
     using OBDEREN.PRINOMEX.UserInterface.TreeNodes;
 
-    public class HierarchyNode : LeafNode<IProjectHierarchy>, IHierarchyNode
+    public partial class HierarchyNode : LeafNode<IProjectHierarchy>, IHierarchyNode
     {
         #region Fields
 
@@ -158,8 +158,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands.TreeNodes
         {
             ObjectFactory.GetInstance<IApplicationController>().PreRebuildNodes();
 
-            // _oldSelection is not created in the code shown, so it must be set up before this
-            // method runs.
             _oldSelection.Clear();
 
             if (TreeView.SelectedNode == null)

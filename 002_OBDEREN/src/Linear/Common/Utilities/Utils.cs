@@ -201,7 +201,7 @@ namespace Linear.Common.Utilities
                 {
                     continue;
                 }
-                if (pattern.IsMatch(ignoreCase ? name.ToLowerInvariant() : name) || pattern.IsMatch(name))
+                if (pattern.IsMatch(name) || (ignoreCase && pattern.IsMatch(name.ToLowerInvariant())))
                     return p;
             }
             return null;
@@ -249,7 +249,7 @@ namespace Linear.Common.Utilities
         public static void ShowInactiveTop(Form form)
         {
             ShowWindow(form.Handle, SW_SHOWNOACTIVATE);
-            SetWindowPos(form.Handle, HWND_TOPMOST, form.Left, form.Top, form.Width, form.Height, SWP_NOACTIVATE);
+            SetWindowPos(form.Handle, HWND_TOPMOST, 0, 0, 0, 0, SWP_NOMOVE | SWP_NOSIZE | SWP_NOACTIVATE);
         }
 
         private static readonly Regex _chipSuffix =

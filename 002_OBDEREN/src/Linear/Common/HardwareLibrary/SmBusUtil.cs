@@ -10,7 +10,7 @@ namespace Linear.Common.HardwareLibrary
     /// transfer runs inside an optional connect/disconnect scope and, when FailOnNack is set, a
     /// NACK becomes an exception.
     /// </summary>
-    public class SmBusUtil : ISmBusUtil, IConnectableTransport
+    public partial class SmBusUtil : ISmBusUtil, IConnectableTransport
     {
         readonly ISmBusTransport _transport;
         bool _olderDongleCompatibilityMode = false;

@@ -89,6 +89,11 @@ namespace VisualHint.SmartPropertyGrid
                 CommitChanges(true);
                 SelectAll();
                 e.Handled = true;
+                PropertyGrid grid = _owner?.Property?.ParentGrid;
+                if (grid != null && grid.ReturnKeyTabsToNext)
+                {
+                    grid.TabToNext(true);
+                }
             }
             else if (e.KeyCode == Keys.Escape && _owner != null)
             {

@@ -1712,6 +1712,46 @@ namespace VisualHint.SmartPropertyGrid
             }
         }
 
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if ((keyData & Keys.KeyCode) == Keys.Tab && (keyData & (Keys.Control | Keys.Alt)) == 0
+                && NavigationKeyMode == NavigationKeyModes.TabKey)
+            {
+                if (TabToNext((keyData & Keys.Shift) == 0))
+                {
+                    return true;
+                }
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
+        /// <summary>With the Tab key mode: selects the next (or previous) shown row that can be edited and focuses its editor.</summary>
+        internal bool TabToNext(bool forward)
+        {
+            List<Property> rows = VisibleRows();
+            int index = _selected == null ? (forward ? -1 : rows.Count) : rows.IndexOf(_selected);
+            for (int i = forward ? index + 1 : index - 1; i >= 0 && i < rows.Count; i += forward ? 1 : -1)
+            {
+                Property p = rows[i];
+                if (p.Value == null || !p.Enabled || FeelFor(p) == null)
+                {
+                    continue;
+                }
+                if ((TabKeyNavigationMode & TabKeyNavigationModes.TabKeySkipReadonlyProperties) != 0 && p.Value.ReadOnly)
+                {
+                    continue;
+                }
+                if ((TabKeyNavigationMode & TabKeyNavigationModes.TabKeyInChildProperties) == 0 && p.Parent != null && p.Parent.Value != null)
+                {
+                    continue;
+                }
+                EnsureVisible(EnumeratorFor(p));
+                SelectAndFocusProperty(EnumeratorFor(p), true);
+                return true;
+            }
+            return false;
+        }
+
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);

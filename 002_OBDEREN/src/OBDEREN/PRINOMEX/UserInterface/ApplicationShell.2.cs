@@ -51,7 +51,6 @@ using Skybound.VisualTips;
 using Microsoft.Win32;
 
 using WeifenLuo.WinFormsUI.Docking;
-using Itchin.Windows.Controls;
 using PluginManager;
 using InputSimulatorInternal;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Requestors;

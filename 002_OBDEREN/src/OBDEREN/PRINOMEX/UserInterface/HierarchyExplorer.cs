@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Linear.Common;
 using Linear.Common.Interfaces;
 
-using Itchin.Winforms.Controls;
 
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Graphics;

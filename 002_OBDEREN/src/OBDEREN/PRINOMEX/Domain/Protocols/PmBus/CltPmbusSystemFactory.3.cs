@@ -22,8 +22,6 @@ using mshtml;
 using NPlot;
 using Legend = NPlot.Legend;
 using SysPens = System.Drawing.Pens;
-using Peak = NPlot.Peak;
-using PointPlot = NPlot.PointPlot;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -11,7 +11,6 @@ using VisualHint.SmartPropertyGrid;
 using VisualHint.SmartPropertyGrid.Editors;
 using VisualHint.SmartPropertyGrid.RichEditControl;
 
-using Itchin.Winforms.Controls;
 
 using Linear.Common;
 using OBDEREN.PRINOMEX.Domain;

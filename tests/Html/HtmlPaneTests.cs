@@ -8,7 +8,7 @@ using OBDEREN.PRINOMEX.UserInterface.Controls;
 namespace OBDEREN.Tests.Html
 {
     [Apartment(ApartmentState.STA)]
-    public class HelpBrowserTests
+    public class HtmlPaneTests
     {
         // Loading a demo ends with the help browser showing the demo's guide (index.html).
         [Test]

@@ -37,6 +37,7 @@ using static Linear.Common.Interfaces.Interfaces;
 using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.BindingRuleManager;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using System.Collections.Concurrent;
+using DongleManager = Linear.Common.Hardware.DongleManager;
 
 namespace OBDEREN.PRINOMEX.UserInterface
 {

@@ -240,6 +240,11 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
         private static ApplicationShell _instance;
 
+        public static ApplicationShell Instance
+        {
+            get { return _instance; }
+        }
+
         private IApplicationController _controller;
         private Persistance.IProjectPersist mPersister;
         private IPmbusProject mPmbusProject;

@@ -27,7 +27,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
         {
             // The executor is resolved on every call, so whatever the object factory holds at
             // execution time is used.
-            ICommandExecutor exec = Common.ObjectFactory.GetInstance<ICommandExecutor>();
+            ICommandExecutor exec = Linear.Common.ObjectFactory.GetInstance<ICommandExecutor>();
             exec.ExecuteCommand(_innerCommand);
         }
 

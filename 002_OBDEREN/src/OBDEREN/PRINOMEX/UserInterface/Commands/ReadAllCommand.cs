@@ -65,7 +65,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
             // tolerating re-entry from the same caller.
             using (hierarchy.DisposableLockWithComms)
             {
-                var project = Common.ObjectFactory.GetInstance<IProjectConfigState>().PmbusProject;
+                var project = Linear.Common.ObjectFactory.GetInstance<IProjectConfigState>().PmbusProject;
 
                 // Binding rules stay suspended for the whole read so values arriving chip by chip
                 // do not fire rules against a half-read state.
@@ -142,14 +142,14 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
                 {
                     sb.AppendLine(ex);
                 }
-                Common.ObjectFactory.GetInstance<IMessageBoxCreator>().DisplayNotice(UserMessage.CreateError("Read All Exceptions Report", sb.ToString()));
+                Linear.Common.ObjectFactory.GetInstance<IMessageBoxCreator>().DisplayNotice(UserMessage.CreateError("Read All Exceptions Report", sb.ToString()));
             }
             else if (AppPreferences.Instance.MarkGUIRegistersCleanOnRead) 
             {
-                Common.ObjectFactory.GetInstance<IApplicationController>().MarkAllClean();
+                Linear.Common.ObjectFactory.GetInstance<IApplicationController>().MarkAllClean();
             }
             // Telemetry status is notified whether or not errors occurred.
-            Common.ObjectFactory.GetInstance<OBDEREN.PRINOMEX.Engine.IEventPublisher>().AsyncNotifyTelemetryStatusUpdated();
+            Linear.Common.ObjectFactory.GetInstance<OBDEREN.PRINOMEX.Engine.IEventPublisher>().AsyncNotifyTelemetryStatusUpdated();
         }
 
         public void ProcessChip(IChip chip)
@@ -185,9 +185,9 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
             {
                 // Errors outside the per-chip loop, such as from taking the lock, are shown here;
                 // the read-all event below is still published.
-                Common.ObjectFactory.GetInstance<IMessageBoxCreator>().DisplayNotice(UserMessage.CreateError("Error", "Read all error: " + ex.Message));
+                Linear.Common.ObjectFactory.GetInstance<IMessageBoxCreator>().DisplayNotice(UserMessage.CreateError("Error", "Read all error: " + ex.Message));
             }
-            Common.ObjectFactory.GetInstance<OBDEREN.PRINOMEX.Engine.IEventPublisher>().PublishReadAllInSystem();
+            Linear.Common.ObjectFactory.GetInstance<OBDEREN.PRINOMEX.Engine.IEventPublisher>().PublishReadAllInSystem();
         }
 
         public override string Text

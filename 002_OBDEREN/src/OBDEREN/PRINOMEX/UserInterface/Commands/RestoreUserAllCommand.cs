@@ -142,7 +142,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
                         {
                             var getLockOutconfirmInfo = UserMessage.CreateWarning("Override RestoreUserAll lockout?", "The OBDEREN2937-2 is not sequenced off. Overriding OBDEREN2937-2's RestoreUserAll lockout will allow the RestoreUserAll command to operate.");
                             // Anything but Yes, including No, cancels the whole restore.
-                            if (DialogResult.Yes != Common.ObjectFactory.GetInstance<IMessageBoxCreator>().PromptUserYesNoCancel(getLockOutconfirmInfo))
+                            if (DialogResult.Yes != Linear.Common.ObjectFactory.GetInstance<IMessageBoxCreator>().PromptUserYesNoCancel(getLockOutconfirmInfo))
                             {
                                 proceed = false;
                             }
@@ -152,7 +152,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
                             var getLockOutconfirmInfo = UserMessage.CreateWarning("Override RestoreUserAll lockout?", "The OBDEREN2937-2's sequence position is unknown. " +
                                 "If the device is sequenced off, you can override OBDEREN2937-2's RestoreUserAll lockout to allow the command to proceed. " +
                                 "This requires changing the OBDEREN2937-2's record pins polarity to always record. Click Yes to override the lockout. Click No attempt to allow lockout.");
-                            var overrideLockout = Common.ObjectFactory.GetInstance<IMessageBoxCreator>().PromptUserYesNoCancel(getLockOutconfirmInfo);
+                            var overrideLockout = Linear.Common.ObjectFactory.GetInstance<IMessageBoxCreator>().PromptUserYesNoCancel(getLockOutconfirmInfo);
                             // Here only Cancel stops; Yes proceeds with fault clearing and No
                             // proceeds without it.
                             if (DialogResult.Cancel == overrideLockout)
@@ -198,7 +198,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
                         // the restore.
                         if (ChipInfo.MfrIs388x(chip.DeviceType))
                         {
-                            var padsBag = Common.ObjectFactory.GetInstance<IPagePropertyRegistry>().GetChipBag(chip);
+                            var padsBag = Linear.Common.ObjectFactory.GetInstance<IPagePropertyRegistry>().GetChipBag(chip);
                             // Stays zero when the chip is in the family but not Is388x, which
                             // reads as no run pin set.
                             ushort padsValue = 0;
@@ -228,7 +228,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
                                 var getConfirmInfo = UserMessage.CreateWarning("RunPin(s) still high. Proceed?", String.Format("RUN pin(s) are still high for chip at 0x{0:X2}. If you proceed to do an RUA, the device might hang.", chip.Address.SevenBitAddress));
                                 // Cancelling here returns mid-loop, so chips earlier in the list
                                 // have already started their restore while the rest have not.
-                                if (!Common.ObjectFactory.GetInstance<IMessageBoxCreator>().PromptUser(getConfirmInfo))
+                                if (!Linear.Common.ObjectFactory.GetInstance<IMessageBoxCreator>().PromptUser(getConfirmInfo))
                                 {
                                     // User canceled
                                     return;
@@ -299,7 +299,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
             }
             catch (Exception ex)
             {
-                Common.ObjectFactory.GetInstance<IMessageBoxCreator>().DisplayNotice(UserMessage.CreateError("Error", "Restore all error: " + ex.Message));
+                Linear.Common.ObjectFactory.GetInstance<IMessageBoxCreator>().DisplayNotice(UserMessage.CreateError("Error", "Restore all error: " + ex.Message));
             }
         }
 

@@ -62,10 +62,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Menus
 
 		#endregion
 
-		protected Graphics G
+		protected System.Drawing.Graphics G
 		{
 			get {
-				return Graphics.FromImage(_bmpOffscreen);
+				return System.Drawing.Graphics.FromImage(_bmpOffscreen);
 			}
 		}
 
@@ -192,7 +192,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Menus
 			else
 			{
 				draw();
-				Graphics g = e.Graphics;
+				System.Drawing.Graphics g = e.Graphics;
 				g.DrawImageUnscaled(_bmpOffscreen, 0, 0);
 			}
             _inOnPaint = false;
@@ -228,7 +228,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Menus
 				return;
 			if (_bmpOffscreen==null)
 				UpdatePicture();
-			Graphics g=G;
+			System.Drawing.Graphics g=G;
 			float alpha=1.0f;
 			switch(EmphasisState)
 			{

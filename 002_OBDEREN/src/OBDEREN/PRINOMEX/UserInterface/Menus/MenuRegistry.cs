@@ -55,7 +55,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Menus
         /// A command with fixed text, picture, validity and emphasis, exposed through the validated
         /// and emphasis interfaces.
         /// </summary>
-        protected class PluginCommand : CommandBase, IValidatedCommand
+        protected abstract class PluginCommand : CommandBase, IValidatedCommand
             , IEmphasisCommand
         {
             private string _text1;

@@ -89,6 +89,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Suites
             unregister();
         }
 
+        public void ConfigureCommands(CommandSet commands)
+        {
+        }
+
 
 		public void CreateDisplay(IDevicePage devicePage)
         {

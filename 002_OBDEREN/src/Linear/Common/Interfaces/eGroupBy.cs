@@ -6,6 +6,8 @@ namespace Linear.Common.Interfaces
     public enum eGroupBy
     {
         Chips = 0,
-        Rails
+        Rails,
+        Modules,
+        SmbaddressAndAlias
     }
 }

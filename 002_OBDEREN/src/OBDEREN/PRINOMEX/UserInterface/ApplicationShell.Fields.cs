@@ -12,6 +12,7 @@ using OBDEREN.PRINOMEX.UserInterface.Dialogs;
 using OBDEREN.PRINOMEX.UserInterface.Graphics;
 using OBDEREN.PRINOMEX.Mru;
 using PRINOMEX.Engine;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
 using Skybound.VisualTips;
 using WeifenLuo.WinFormsUI.Docking;
 
@@ -371,6 +372,86 @@ namespace OBDEREN.PRINOMEX.UserInterface
         {
             get { return _presentLayoutMode; }
         }
+
+        // Dock panels that float start at this size.
+        private static readonly System.Drawing.Size DefaultFloatSize = new System.Drawing.Size(640, 480);
+
+        // Process name of the Acrobat viewer that help files open in.
+        internal static readonly string regexAcroView = "^(AcroRd32|Acrobat)$";
+
+        /// <summary>
+        /// The chip type the program works with, as chosen at start-up (AppPreferences).
+        /// </summary>
+        private global::PRINOMEX.ChipInfo chipInfo
+        {
+            get
+            {
+                var prefs = global::PRINOMEX.PropertyStuff.AppPreferences.Instance;
+                return new global::PRINOMEX.ChipInfo(prefs.SingleSupportedMfrType, prefs.SingleSupportedObderen2978Rev, prefs.SingleSupportedFenvanixRev, prefs.SingleSupportedObderen2974Rev);
+            }
+        }
+
+        #region IApplicationShell properties
+
+        public string CurrentActivity
+        {
+            get { return statusLabelGeneralStatus.Text; }
+            set { setStatusBarText(value); }
+        }
+
+        public bool IsFocused
+        {
+            get { return IsActive(); }
+        }
+
+        public bool IsPageConfigActive
+        {
+            get { return _devicePageRegisterView.IsActivated; }
+        }
+
+        public bool DemoMode
+        {
+            get { return _controller != null && _controller.DemoMode; }
+            set { _controller.DemoMode = value; }
+        }
+
+        private bool _useShortNamesInPlots;
+
+        public bool UseShortNamesInPlots
+        {
+            get { return _useShortNamesInPlots; }
+            set
+            {
+                _useShortNamesInPlots = value;
+                foreach (DataPlotter plotter in _dataPlotters)
+                {
+                    plotter.UseShortNamesInPlots(value);
+                }
+            }
+        }
+
+        public List<IControlActionWatcher> ControlActionWatchers
+        {
+            get { return controlActionWatchers; }
+        }
+
+        public Dialogs.Wizard.CltTargetConnection.DemoboardMapping DetectedDemoBoard
+        {
+            get { return _detectedDemoBoard; }
+        }
+
+        public List<FieldValuePair> PlottingFvps
+        {
+            get { return _dataPlotters.Count > 0 ? _dataPlotters[0].FvpsPlotting : new List<FieldValuePair>(); }
+        }
+
+        public double TelemetryUpdateRateInHz
+        {
+            get { return global::PRINOMEX.PropertyStuff.AppPreferences.Instance.MaximumTelemetryUpdateRate; }
+            set { global::PRINOMEX.PropertyStuff.AppPreferences.Instance.MaximumTelemetryUpdateRate = value; }
+        }
+
+        #endregion
 
         private delegate int Callback(int hWnd, int lParam);
 

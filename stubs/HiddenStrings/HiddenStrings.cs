@@ -27,6 +27,14 @@ namespace XlX8oth7TYixnGh5ra
     }
 }
 
+namespace Tools_F2.CRPT2T3
+{
+    public static class iEgTzPkOIwpzMs0CKDN
+    {
+        public static string dlkP4p61Nif(int id) { return Stubs.HiddenText.Placeholder(id); }
+    }
+}
+
 namespace Pqvc5Pd0xotQUJ4w2f.mtA0a3PkOVw2NnYt5P
 {
     public static class kQIDpGJZohJ3hwkQOM

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using OBDEREN.PRINOMEX.UserInterface.TreeNodes;
 using System;
 using PRINOMEX;
-using ApplicationController;
+using static OBDEREN.PRINOMEX.UserInterface.ApplicationController;
 using PMBusFormats;
 using PRINOMEX.PropertyStuff;
 using Linear.Common.Interfaces;

@@ -32,6 +32,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Menus
             /// </summary>
             Demo = 0
             , Normal = 1
+            , EngineerPlus = 2
         }
 
         // EVERY TIME A COMMAND IS APPLIED AS A MENU ITEM TO ITS GIVEN TreeNode,

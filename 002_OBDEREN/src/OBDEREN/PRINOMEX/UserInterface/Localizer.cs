@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+
+namespace OBDEREN.PRINOMEX.UserInterface
+{
+	/// <summary>
+	/// Looks up display texts by key. The translated texts are not part of the code base: every
+	/// key stands for itself.
+	/// </summary>
+	public class Localizer
+	{
+		private static readonly Localizer _instance = new Localizer();
+
+		public static Localizer Instance
+		{
+			get { return _instance; }
+		}
+
+		public StringTable Strings { get; } = new StringTable();
+
+		public class StringTable
+		{
+			private readonly Dictionary<string, string> _texts = new Dictionary<string, string>();
+
+			public string this[string key]
+			{
+				get
+				{
+					string text;
+					return _texts.TryGetValue(key, out text) ? text : key;
+				}
+			}
+		}
+	}
+}

@@ -32,6 +32,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Menus
             /// </summary>
             Demo = 0
             , Normal = 1
+            , EngineerPlus = 2
         }
 
         // EVERY TIME A COMMAND IS APPLIED AS A MENU ITEM TO ITS GIVEN TreeNode,
@@ -55,7 +56,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Menus
         /// A command with fixed text, picture, validity and emphasis, exposed through the validated
         /// and emphasis interfaces.
         /// </summary>
-        protected class PluginCommand : CommandBase, IValidatedCommand
+        protected abstract class PluginCommand : CommandBase, IValidatedCommand
             , IEmphasisCommand
         {
             private string _text1;

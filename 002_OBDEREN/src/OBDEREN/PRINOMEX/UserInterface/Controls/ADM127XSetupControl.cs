@@ -21,8 +21,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         private NumericUpDown numGPIO3ScaleFactor;
         private Label label5;
         private GroupBox groupBox1;
-        private RadioButton radDatasheet;
-        private RadioButton radLTPP;
+        private System.Windows.Forms.RadioButton radDatasheet;
+        private System.Windows.Forms.RadioButton radLTPP;
         private Label label1;
         private ToolTip toolTip1;
         public ADM127XSetupControl()

@@ -7,7 +7,7 @@ using OBDEREN.PRINOMEX;
 using HandyCollections;
 using WindowsFormsApplication1;
 using Prodige.Drawing;
-using ChipDashboard;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using global::PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.UserInterface.Controls.electricity_meter;
@@ -31,7 +31,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         /// Stores the chip before redrawing, because updateGUI reads _chip and would fail while it
         /// is still null.
         /// </summary>
-        public void UpdateChipStatus(ColorMap c, IChip chip)
+        public void UpdateChipStatus(ChipDashboard.ColorMap c, IChip chip)
         {
             _chip = chip;
             updateGUI();

@@ -7,7 +7,7 @@ using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.ScreenWorkflow;
 using Prodige.Drawing;
 using Prodige.Drawing.Styles;
-using TestBoardMap;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
 using Rectangle = Prodige.Drawing.Rectangle;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls

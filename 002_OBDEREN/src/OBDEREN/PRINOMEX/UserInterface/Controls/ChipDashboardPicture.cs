@@ -8,7 +8,7 @@ using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using System.Diagnostics;
 using Linear.Common;
-using ChipDashboard;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
 using System.Drawing;
 using System.ComponentModel;
 using ChipDashboard.SimpleDialog;
@@ -124,7 +124,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 		/// Each call rebuilds the fault list and every display array from scratch. Nothing from an
 		/// earlier call is kept.
 		/// </summary>
-		public void UpdateChipStatus(ColorMap colorMap, IChip chip)
+		public void UpdateChipStatus(ChipDashboard.ColorMap colorMap, IChip chip)
 		{
 			global::PRINOMEX.PropertyStuff.IPagePropertyRegistry pageRegistry = ObjectFactory.GetInstance<global::PRINOMEX.PropertyStuff.IPagePropertyRegistry>();
 

@@ -5,7 +5,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
     using Prodige.Drawing.Styles;
     using Linear.Common;
     using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-    using ChipDashboard;
+    using static ChipDashboard;
     using global::PRINOMEX.PropertyStuff;
     using OBDEREN.PRINOMEX.PropertyStuff;
     using System.Drawing;
@@ -37,49 +37,49 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         private global::Prodige.Drawing.Rectangle rectangle3;
         private global::Prodige.Drawing.PointText pointText11;
         private global::OBDEREN.PRINOMEX.UserInterface.Controls.Symbols.Linear_logo linear_logo2;
-        private global::LEDAndLabel ledFaultB00;
-        private global::FaultSummaryIndicator faultSummaryIndicator1;
+        private global::OBDEREN.PRINOMEX.UserInterface.Controls.LEDAndLabel ledFaultB00;
+        private global::OBDEREN.PRINOMEX.UserInterface.Controls.FaultSummaryIndicator faultSummaryIndicator1;
         private global::Prodige.Drawing.Group group3;
-        private global::ScaleOnHoverVI scaleOnHoverCh1;
-        private global::ScaleOnHoverVI scaleOnHoverCh2;
+        private global::OBDEREN.PRINOMEX.UserInterface.Controls.ScaleOnHoverVI scaleOnHoverCh1;
+        private global::OBDEREN.PRINOMEX.UserInterface.Controls.ScaleOnHoverVI scaleOnHoverCh2;
         private global::Prodige.Drawing.Rectangle rectVdd5Text;
         private global::Prodige.Drawing.Rectangle rectVdd5;
-        private global::VirtualLED ledVDD5OV;
+        private global::OBDEREN.PRINOMEX.UserInterface.Controls.VirtualLED ledVDD5OV;
         private global::Prodige.Drawing.PointText pointTextVdd5Ov;
-        private global::VirtualLED ledVDD5UV;
+        private global::OBDEREN.PRINOMEX.UserInterface.Controls.VirtualLED ledVDD5UV;
         private global::Prodige.Drawing.PointText pointTextVdd5Uv;
-        private global::ScaleOnHoverVI scaleOnHoverVDD5;
-        private global::VirtualLED ledGpio0;
+        private global::OBDEREN.PRINOMEX.UserInterface.Controls.ScaleOnHoverVI scaleOnHoverVDD5;
+        private global::OBDEREN.PRINOMEX.UserInterface.Controls.VirtualLED ledGpio0;
         private global::Prodige.Drawing.PointText pointTextGpio0;
         private global::Prodige.Drawing.Rectangle rectangle1;
         private global::Prodige.Drawing.Rectangle rectCh1;
-        private global::VirtualLED ledCh1Ov;
+        private global::OBDEREN.PRINOMEX.UserInterface.Controls.VirtualLED ledCh1Ov;
         private global::Prodige.Drawing.PointText pointTextCh1Ov;
-        private global::VirtualLED ledCh1Uv;
+        private global::OBDEREN.PRINOMEX.UserInterface.Controls.VirtualLED ledCh1Uv;
         private global::Prodige.Drawing.PointText pointTextCh1Uv;
         private global::Prodige.Drawing.PointText pointTextCh1Idac;
-        private global::VirtualLED ledCh1Idac;
-        private global::ScaleOnHoverVI scaleOnHoverVo1Sns;
+        private global::OBDEREN.PRINOMEX.UserInterface.Controls.VirtualLED ledCh1Idac;
+        private global::OBDEREN.PRINOMEX.UserInterface.Controls.ScaleOnHoverVI scaleOnHoverVo1Sns;
         private global::Prodige.Drawing.Rectangle rectVo1Sns;
-        private global::VirtualLED ledVo1SnsOv;
+        private global::OBDEREN.PRINOMEX.UserInterface.Controls.VirtualLED ledVo1SnsOv;
         private global::Prodige.Drawing.PointText pointTextVo1SnsOv;
-        private global::VirtualLED ledVo1SnsUv;
+        private global::OBDEREN.PRINOMEX.UserInterface.Controls.VirtualLED ledVo1SnsUv;
         private global::Prodige.Drawing.PointText pointTextVo1SnsUv;
-        private global::VirtualLED ledGpio1;
+        private global::OBDEREN.PRINOMEX.UserInterface.Controls.VirtualLED ledGpio1;
         private global::Prodige.Drawing.PointText pointTextGpio1;
         private global::Prodige.Drawing.Rectangle rectCh2;
-        private global::VirtualLED ledCh2Ov;
+        private global::OBDEREN.PRINOMEX.UserInterface.Controls.VirtualLED ledCh2Ov;
         private global::Prodige.Drawing.PointText pointTextCh2Ov;
-        private global::VirtualLED ledCh2Uv;
+        private global::OBDEREN.PRINOMEX.UserInterface.Controls.VirtualLED ledCh2Uv;
         private global::Prodige.Drawing.PointText pointTextCh2Uv;
-        private global::VirtualLED ledCh2Idac;
+        private global::OBDEREN.PRINOMEX.UserInterface.Controls.VirtualLED ledCh2Idac;
         private global::Prodige.Drawing.PointText pointTextCh2Idac;
         private global::Prodige.Drawing.Rectangle rectVo2Sns;
-        private global::VirtualLED ledVo2SnsOv;
+        private global::OBDEREN.PRINOMEX.UserInterface.Controls.VirtualLED ledVo2SnsOv;
         private global::Prodige.Drawing.PointText pointTextVo2SnsOv;
-        private global::VirtualLED ledVo2SnsUv;
+        private global::OBDEREN.PRINOMEX.UserInterface.Controls.VirtualLED ledVo2SnsUv;
         private global::Prodige.Drawing.PointText pointTextVo2SnsUv;
-        private global::ScaleOnHoverVI scaleOnHoverVo2Sns;
+        private global::OBDEREN.PRINOMEX.UserInterface.Controls.ScaleOnHoverVI scaleOnHoverVo2Sns;
         private global::Prodige.Drawing.Rectangle rectCh2Text;
         private global::Prodige.Drawing.Rectangle rectVo2SnsText;
         private global::Prodige.Drawing.Rectangle rectVo1SnsText;
@@ -165,7 +165,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         /// </summary>
         /// <param name="colorMap">A color map that tells what color to make the various displayed objects</param>
         /// <param name="chip">Chip object that is providing the data to show</param>
-        public void UpdateChipStatus(ColorMap colorMap, Domain.Protocols.PmBus.IChip chip)
+        public void UpdateChipStatus(ChipDashboard.ColorMap colorMap, Domain.Protocols.PmBus.IChip chip)
         {
             var devIox = Linear.Common.ObjectFactory.GetInstance<IPagePropertyRegistry>();
             PagePropertyBag chipBag = devIox.GetChipBag(chip);

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using ChipDashboard;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
 using IWin32Window = System.Windows.Forms.IWin32Window;
 using Linear.Common;
 using PRINOMEX.PropertyStuff;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
-using ChipDashboard;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Legacy;
 using OBDEREN.PRINOMEX.PropertyStuff;
@@ -198,7 +198,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         /// channel readings and faults to the tile. Channel and page-level faults are gathered into
         /// faultList while the pages are walked, and then set in one call at the end.
         /// </summary>
-        public void UpdateChipStatus(ColorMap colorMap, IChip chip)
+        public void UpdateChipStatus(ChipDashboard.ColorMap colorMap, IChip chip)
         {
             _chip = chip;
             var registry = ObjectFactory.GetInstance<global::PRINOMEX.PropertyStuff.IPagePropertyRegistry>();

@@ -10,7 +10,7 @@ using Prodige.Drawing;
 using Prodige.Drawing.Styles;
 using System.Collections.Generic;
 using System.Diagnostics;
-using ChipDashboard;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
 using Linear.Common;
 using OBDEREN.PRINOMEX.Engine;
 using OBDEREN.PRINOMEX.UserInterface.Controls.Symbols;
@@ -124,7 +124,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         /// </summary>
         /// <param name="c">The c.</param>
         /// <param name="chip">The chip.</param>
-        public void UpdateChipStatus(ColorMap c, IChip chip)
+        public void UpdateChipStatus(ChipDashboard.ColorMap c, IChip chip)
         {
             // The stopwatch is created lazily on the first update and restarted on every call.
             if (this.sw == null)

@@ -1,6 +1,6 @@
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {
-    using ChipDashboard;
+    using static ChipDashboard;
     using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
     using OBDEREN.PRINOMEX.Engine;
     using Prodige.Drawing;

@@ -5,7 +5,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
     using System.Drawing;
     using Prodige.Drawing;
     using Prodige.Drawing.Styles;
-    using ChipDashboard;
+    using static ChipDashboard;
     using OBDEREN.PRINOMEX.Shell;
 
     /**
@@ -17,7 +17,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
     {
         private IChipDashboardPicture _dashboardPicture;
         private bool _firstUpdate;
-        private ColorMap _colorMap;
+        private ChipDashboard.ColorMap _colorMap;
         private float _opacity;
         private Color _overlayColor;
 
@@ -44,7 +44,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         public ChipIndicatorNonPsm()
         {
             this._firstUpdate = true;
-            this._colorMap = new ColorMap();
+            this._colorMap = new ChipDashboard.ColorMap();
             this._opacity = 0.6f;
             this._overlayColor = Color.Green;
             this.InitializeComponent();

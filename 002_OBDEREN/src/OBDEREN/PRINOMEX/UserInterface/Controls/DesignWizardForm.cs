@@ -71,7 +71,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
       canvas1.PicturePadding = canvasFinishSummary.PicturePadding = new System.Drawing.Size(5, 5);
     }
 
-    protected IEnumerable<RadioButton> FSRadioButtons
+    protected IEnumerable<System.Windows.Forms.RadioButton> FSRadioButtons
     {
       get
       {
@@ -87,7 +87,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
     }
 
 
-    protected IEnumerable<RadioButton> FSRadioButtons7182
+    protected IEnumerable<System.Windows.Forms.RadioButton> FSRadioButtons7182
     {
       get
       {

@@ -27,11 +27,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         private ColumnHeader columnHeader2;
         private Label label1;
         private Panel panel1;
-        private Button btnAdd;
+        private System.Windows.Forms.Button btnAdd;
         private ToolTip toolTip1;
-        private Button btnRemove;
+        private System.Windows.Forms.Button btnRemove;
         private Panel panel4;
-        private Button btnOK;
+        private System.Windows.Forms.Button btnOK;
         private Panel panel5;
         private TextBox txtDeviceSetName;
         private Label label2;
@@ -266,10 +266,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             this.columnHeader2 = new ColumnHeader();
             this.label1 = new Label();
             this.panel1 = new Panel();
-            this.btnAdd = new Button();
-            this.btnRemove = new Button();
+            this.btnAdd = new System.Windows.Forms.Button();
+            this.btnRemove = new System.Windows.Forms.Button();
             this.panel4 = new Panel();
-            this.btnOK = new Button();
+            this.btnOK = new System.Windows.Forms.Button();
             this.toolTip1 = new ToolTip(this.components);
             this.panel5 = new Panel();
             this.txtDeviceSetName = new TextBox();

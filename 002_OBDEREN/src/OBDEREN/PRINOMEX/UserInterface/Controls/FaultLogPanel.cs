@@ -907,15 +907,15 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         #region Windows Form Designer generated code
 
         private IContainer components = null;
-        private Button btnStore;
-        private Button btnRestore;
-        private Button btnClearRearmEEPROM;
+        private System.Windows.Forms.Button btnStore;
+        private System.Windows.Forms.Button btnRestore;
+        private System.Windows.Forms.Button btnClearRearmEEPROM;
         private CheckBox chkEnableFaultLog;
         private Label lblEEPROMLogStatusHeader;
         private Label lblEepromLogStatus;
         private Panel panel1;
         private GroupBox groupBox1;
-        private Button btnReadLog;
+        private System.Windows.Forms.Button btnReadLog;
         private Panel panel2;
         private GroupBox groupBox2;
         private Panel panel3;
@@ -925,13 +925,13 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         private Label lblRamLogStatusHeader;
         private Label lblRamLogStatus;
         private Label lblMustWriteHW;
-        private Button button1;
+        private System.Windows.Forms.Button button1;
         private SaveFileDialog saveFileDialog1;
-        private Button btnReadClearAllSystem;
-        private Button btnExportAll;
-        private Button btnImportFaultlogHex;
-        private Button btnExportFaultLogHexFile;
-        private Button button2;
+        private System.Windows.Forms.Button btnReadClearAllSystem;
+        private System.Windows.Forms.Button btnExportAll;
+        private System.Windows.Forms.Button btnImportFaultlogHex;
+        private System.Windows.Forms.Button btnExportFaultLogHexFile;
+        private System.Windows.Forms.Button button2;
 
         protected override void Dispose(bool disposing)
         {
@@ -944,31 +944,31 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
         private void InitializeComponent()
         {
-            this.btnStore = new Button();
-            this.btnRestore = new Button();
-            this.btnClearRearmEEPROM = new Button();
+            this.btnStore = new System.Windows.Forms.Button();
+            this.btnRestore = new System.Windows.Forms.Button();
+            this.btnClearRearmEEPROM = new System.Windows.Forms.Button();
             this.chkEnableFaultLog = new CheckBox();
             this.lblEEPROMLogStatusHeader = new Label();
             this.lblEepromLogStatus = new Label();
             this.panel1 = new Panel();
             this.groupBox2 = new GroupBox();
-            this.btnReadClearAllSystem = new Button();
+            this.btnReadClearAllSystem = new System.Windows.Forms.Button();
             this.lblMustWriteHW = new Label();
             this.panel3 = new Panel();
             this.groupBox1 = new GroupBox();
-            this.btnExportFaultLogHexFile = new Button();
-            this.btnImportFaultlogHex = new Button();
-            this.btnExportAll = new Button();
-            this.button1 = new Button();
+            this.btnExportFaultLogHexFile = new System.Windows.Forms.Button();
+            this.btnImportFaultlogHex = new System.Windows.Forms.Button();
+            this.btnExportAll = new System.Windows.Forms.Button();
+            this.button1 = new System.Windows.Forms.Button();
             this.lblRamLogStatusHeader = new Label();
             this.lblRamLogStatus = new Label();
-            this.btnReadLog = new Button();
+            this.btnReadLog = new System.Windows.Forms.Button();
             this.panel2 = new Panel();
             this.richTextBox1 = new RichTextBox();
             this.lblSelectAChip = new Label();
             this.panelMain = new Panel();
             this.saveFileDialog1 = new SaveFileDialog();
-            this.button2 = new Button();
+            this.button2 = new System.Windows.Forms.Button();
             this.panel1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.panel3.SuspendLayout();

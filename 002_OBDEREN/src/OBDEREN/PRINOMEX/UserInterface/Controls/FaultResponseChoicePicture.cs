@@ -8,7 +8,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using Linear.Common;
-using TestBoardMap;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

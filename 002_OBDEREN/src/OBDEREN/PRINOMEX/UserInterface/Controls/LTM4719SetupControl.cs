@@ -44,7 +44,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
 		private Label lblPrescaler;
 
-		private Button btnStart;
+		private System.Windows.Forms.Button btnStart;
 
 		private Label lblIPeak;
 
@@ -200,7 +200,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			label5 = new Label();
 			lblAlarmLevel = new Label();
 			lblPrescaler = new Label();
-			btnStart = new Button();
+			btnStart = new System.Windows.Forms.Button();
 			lblIPeak = new Label();
 			numCapacity = new NumericUpDown();
 			numAverage = new NumericUpDown();

@@ -4,10 +4,10 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.IO;
 using System.Runtime.CompilerServices;
-using ChipDashboard;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusSystemFactory;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusSystemFactory;
 using Linear;
 using Linear.Common;
 using OBDEREN.PRINOMEX.PropertyStuff;
@@ -91,7 +91,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls {
 
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void UpdateChipStatus(ColorMap c, IChip chip) {
+		public void UpdateChipStatus(ChipDashboard.ColorMap c, IChip chip) {
 			_chip = (CObderen2933Chip) chip;
 			updateGUI();
 		}

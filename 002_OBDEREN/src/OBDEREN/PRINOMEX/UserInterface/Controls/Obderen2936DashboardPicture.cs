@@ -1,6 +1,6 @@
-using ChipDashboard;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusSystemFactory;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusSystemFactory;
 using System.Drawing;
 using System.ComponentModel;
 
@@ -88,7 +88,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         /// The colour map is not used; the chip must be a CObderen2936Chip with a
         /// Obderen2936ChipModel, or the casts throw.
         /// </summary>
-        public void UpdateChipStatus(ColorMap c,  IChip chip)
+        public void UpdateChipStatus(ChipDashboard.ColorMap c,  IChip chip)
         {
             _chip = (CObderen2936Chip) chip;
             updateGUI();

@@ -7,13 +7,13 @@ using Prodige.Drawing;
 using Prodige.Drawing.Graphics;
 using Prodige.Drawing.Styles;
 using OBDEREN.PRINOMEX;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusSystemFactory;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusSystemFactory;
 using DATACONVERSIONtools;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using Linear.Common;
 using GpibLib;
 using PRINOMEX.PropertyStuff;
-using ChipDashboard;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
 using Prodige.Drawing.Shapes;
 
@@ -154,7 +154,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         /// <summary>
         /// The color map is not used here. All state comes from the chip's register model.
         /// </summary>
-        public void UpdateChipStatus(ColorMap c, IChip chip)
+        public void UpdateChipStatus(ChipDashboard.ColorMap c, IChip chip)
         {
             // A chip of any other type makes this cast throw InvalidCastException. A null chip
             // passes the cast but fails inside updateGUI.

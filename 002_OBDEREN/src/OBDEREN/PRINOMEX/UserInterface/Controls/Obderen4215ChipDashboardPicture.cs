@@ -3,9 +3,9 @@ using Prodige.Drawing;
 using Prodige.Drawing.Styles;
 using System.Drawing.Design;
 using OBDEREN.PRINOMEX.UserInterface.Controls.Symbols;
-using ChipDashboard;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusSystemFactory;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusSystemFactory;
 using Linear.Common;
 using OBDEREN.PRINOMEX;
 using PRINOMEX.PropertyStuff;
@@ -30,7 +30,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         /// <summary>
         /// Called for each status refresh; the colour map is not used by this panel.
         /// </summary>
-        public void UpdateChipStatus(ColorMap c, IChip chip)
+        public void UpdateChipStatus(ChipDashboard.ColorMap c, IChip chip)
         {
             // Throws InvalidCastException unless the chip is a ChipModelDefinedChip; the chip is
             // kept so every later refresh reads from the latest one passed in.

@@ -1,5 +1,5 @@
 using System;
-using ChipDashboard;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
 using Linear.UnifiedGui.Commands;
 using Linear.Common;
 using Linear.Common.Utilities;
@@ -40,7 +40,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         /// The ColorMap argument is not used. The chip is stored and then the whole display is
         /// redrawn from it.
         /// </summary>
-        public void UpdateChipStatus(ColorMap c, IChip chip)
+        public void UpdateChipStatus(ChipDashboard.ColorMap c, IChip chip)
         {
             // The direct cast throws InvalidCastException for any chip that is not a
             // CObderen4282Chip, so this picture must only be given that chip type.
@@ -280,18 +280,18 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             this.pointText10 = new Prodige.Drawing.PointText();
             this.rectangle8 = new Prodige.Drawing.Rectangle();
             this.group1 = new Prodige.Drawing.Group();
-            this.ledGpio1In = new Linear.Controls.LED.LEDAndLabel();
-            this.ledGpio2In = new Linear.Controls.LED.LEDAndLabel();
-            this.ledGPI1 = new Linear.Controls.LED.LEDAndLabel();
-            this.ledGPI2 = new Linear.Controls.LED.LEDAndLabel();
-            this.ledCmp1 = new Linear.Controls.LED.LEDAndLabel();
-            this.ledCmp2 = new Linear.Controls.LED.LEDAndLabel();
-            this.ledCmp3 = new Linear.Controls.LED.LEDAndLabel();
-            this.ledCmp4 = new Linear.Controls.LED.LEDAndLabel();
-            this.ledCmp5 = new Linear.Controls.LED.LEDAndLabel();
-            this.ledCmp6 = new Linear.Controls.LED.LEDAndLabel();
-            this.ledWP = new Linear.Controls.LED.LEDAndLabel();
-            this.ledGpio3In = new Linear.Controls.LED.LEDAndLabel();
+            this.ledGpio1In = new LEDAndLabel();
+            this.ledGpio2In = new LEDAndLabel();
+            this.ledGPI1 = new LEDAndLabel();
+            this.ledGPI2 = new LEDAndLabel();
+            this.ledCmp1 = new LEDAndLabel();
+            this.ledCmp2 = new LEDAndLabel();
+            this.ledCmp3 = new LEDAndLabel();
+            this.ledCmp4 = new LEDAndLabel();
+            this.ledCmp5 = new LEDAndLabel();
+            this.ledCmp6 = new LEDAndLabel();
+            this.ledWP = new LEDAndLabel();
+            this.ledGpio3In = new LEDAndLabel();
             this.pointText16 = new Prodige.Drawing.PointText();
             this.pointText17 = new Prodige.Drawing.PointText();
             this.pointText18 = new Prodige.Drawing.PointText();
@@ -321,15 +321,15 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             this.indicatorPowerAlarmLo = new OBDEREN.PRINOMEX.UserInterface.Controls.FaultIndicatorRectangle();
             this.indicatorOV = new OBDEREN.PRINOMEX.UserInterface.Controls.FaultIndicatorRectangle();
             this.indicatorUV = new OBDEREN.PRINOMEX.UserInterface.Controls.FaultIndicatorRectangle();
-            this.ledAlertPin = new Linear.Controls.LED.VirtualLED();
-            this.ledGpio2 = new Linear.Controls.LED.VirtualLED();
-            this.ledGpio1 = new Linear.Controls.LED.VirtualLED();
+            this.ledAlertPin = new VirtualLED();
+            this.ledGpio2 = new VirtualLED();
+            this.ledGpio1 = new VirtualLED();
             this.indicatorFETBad = new OBDEREN.PRINOMEX.UserInterface.Controls.FaultIndicatorRectangle();
             this.indicatorFETShort = new OBDEREN.PRINOMEX.UserInterface.Controls.FaultIndicatorRectangle();
-            this.ledGpio3 = new Linear.Controls.LED.VirtualLED();
-            this.ledFetsOn = new Linear.Controls.LED.VirtualLED();
-            this.ledOnPin = new Linear.Controls.LED.VirtualLED();
-            this.ledPGood = new Linear.Controls.LED.VirtualLED();
+            this.ledGpio3 = new VirtualLED();
+            this.ledFetsOn = new VirtualLED();
+            this.ledOnPin = new VirtualLED();
+            this.ledPGood = new VirtualLED();
             this.indicatorOC = new OBDEREN.PRINOMEX.UserInterface.Controls.FaultIndicatorRectangle();
             this.energyMeter = new OBDEREN.PRINOMEX.UserInterface.Controls.electricity_meter.Picture1();
             this.inputDial = new OBDEREN.PRINOMEX.UserInterface.Controls.TelemetryStatusDial();
@@ -1201,25 +1201,25 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         private Prodige.Drawing.Rectangle rectangle7;
         private Prodige.Drawing.PointText pointText10;
         private Prodige.Drawing.Rectangle rectangle8;
-        private Linear.Controls.LED.LEDAndLabel ledGpio1In;
-        private Linear.Controls.LED.LEDAndLabel ledGpio2In;
-        private Linear.Controls.LED.LEDAndLabel ledGPI1;
-        private Linear.Controls.LED.LEDAndLabel ledGPI2;
-        private Linear.Controls.LED.LEDAndLabel ledCmp1;
-        private Linear.Controls.LED.LEDAndLabel ledCmp2;
-        private Linear.Controls.LED.LEDAndLabel ledCmp3;
-        private Linear.Controls.LED.LEDAndLabel ledCmp4;
-        private Linear.Controls.LED.LEDAndLabel ledCmp5;
-        private Linear.Controls.LED.LEDAndLabel ledCmp6;
-        private Linear.Controls.LED.LEDAndLabel ledWP;
-        private Linear.Controls.LED.LEDAndLabel ledGpio3In;
+        private LEDAndLabel ledGpio1In;
+        private LEDAndLabel ledGpio2In;
+        private LEDAndLabel ledGPI1;
+        private LEDAndLabel ledGPI2;
+        private LEDAndLabel ledCmp1;
+        private LEDAndLabel ledCmp2;
+        private LEDAndLabel ledCmp3;
+        private LEDAndLabel ledCmp4;
+        private LEDAndLabel ledCmp5;
+        private LEDAndLabel ledCmp6;
+        private LEDAndLabel ledWP;
+        private LEDAndLabel ledGpio3In;
         private Prodige.Drawing.Group group1;
         private Prodige.Drawing.PointText pointText16;
-        private Linear.Controls.LED.VirtualLED ledAlertPin;
+        private VirtualLED ledAlertPin;
         private Prodige.Drawing.PointText pointText17;
-        private Linear.Controls.LED.VirtualLED ledGpio2;
+        private VirtualLED ledGpio2;
         private Prodige.Drawing.PointText pointText18;
-        private Linear.Controls.LED.VirtualLED ledGpio1;
+        private VirtualLED ledGpio1;
         private FaultIndicatorRectangle indicatorFETBad;
         private Prodige.Drawing.PointText lblWriteProtectOverlay;
         private Prodige.Drawing.Rectangle rectangle15;
@@ -1240,13 +1240,13 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         private FaultIndicatorRectangle indicatorVSourceAlarmHi;
         private FaultIndicatorRectangle indicatorVSourceAlarmLo;
         private Prodige.Drawing.PointText pointText24;
-        private Linear.Controls.LED.VirtualLED ledGpio3;
+        private VirtualLED ledGpio3;
         private Prodige.Drawing.PointText pointText13;
-        private Linear.Controls.LED.VirtualLED ledFetsOn;
+        private VirtualLED ledFetsOn;
         private Prodige.Drawing.PointText pointText25;
-        private Linear.Controls.LED.VirtualLED ledOnPin;
+        private VirtualLED ledOnPin;
         private Prodige.Drawing.PointText pointText26;
-        private Linear.Controls.LED.VirtualLED ledPGood;
+        private VirtualLED ledPGood;
         private Prodige.Drawing.PointText pointText1;
         private Prodige.Drawing.Rectangle rectangle4;
         private FaultIndicatorRectangle indicatorOV;

@@ -1,8 +1,8 @@
-using ChipDashboard;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
 using Linear.Common;
 using OBDEREN.PRINOMEX.DataStructures;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusSystemFactory;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusSystemFactory;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Controls.electricity_meter;
@@ -103,7 +103,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         /// The chip is cast directly, so any IChip that is not a CObderen4283__SLASH__4Chip throws
         /// InvalidCastException here. The ColorMap argument is not used.
         /// </summary>
-        public void UpdateChipStatus(ColorMap c, OBDEREN.PRINOMEX.Domain.Protocols.PmBus.IChip chip)
+        public void UpdateChipStatus(ChipDashboard.ColorMap c, OBDEREN.PRINOMEX.Domain.Protocols.PmBus.IChip chip)
         {
             _chip = (CObderen4283__SLASH__4Chip)chip;
             updateGUI();

@@ -3,7 +3,7 @@ using System.Drawing;
 using Linear.Common;
 using PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using ChipDashboard;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
 using Prodige.Drawing;
 using Prodige.Drawing.Styles;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
@@ -61,7 +61,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
 		#region ChipDashboard.IChipDashboardPicture
 
-		public void UpdateChipStatus(ColorMap c, Domain.Protocols.PmBus.IChip chip)
+		public void UpdateChipStatus(ChipDashboard.ColorMap c, Domain.Protocols.PmBus.IChip chip)
 		{
 			// The cast throws InvalidCastException for any chip that is not a
 			// ChipModelDefinedChip, so this picture must only be registered for that chip type.

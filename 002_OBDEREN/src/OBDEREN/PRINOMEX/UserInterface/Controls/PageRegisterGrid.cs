@@ -35,9 +35,9 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
 		private List<TabPage> _tabPages;
 
-		private List<RadioButton> _allCategoryRadios;
+		private List<System.Windows.Forms.RadioButton> _allCategoryRadios;
 
-		private List<RadioButton> _allFilterRadios;
+		private List<System.Windows.Forms.RadioButton> _allFilterRadios;
 
 		private IChipInfo _lastChipInfoSelected;
 
@@ -181,14 +181,14 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			{
 				// New radios are created with Checked false. The updateRadios call below restores
 				// the check from _selectedFilter.
-				_allFilterRadios = new List<RadioButton>();
+				_allFilterRadios = new List<System.Windows.Forms.RadioButton>();
 				flowPanelFilters.SuspendLayout();
 				flowPanelFilters.Controls.Clear();
 				List<string> list = allFilterNames;
 				bool flag = list.Count > 1;
 				foreach (string item in list)
 				{
-					RadioButton radioButton = new RadioButton();
+					System.Windows.Forms.RadioButton radioButton = new System.Windows.Forms.RadioButton();
 					radioButton.Text = item;
 					radioButton.Appearance = Appearance.Normal;
 					radioButton.AutoSize = true;
@@ -209,7 +209,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 		/// </summary>
 		private void filter_Click(object sender, EventArgs e)
 		{
-			foreach (RadioButton allFilterRadio in _allFilterRadios)
+			foreach (System.Windows.Forms.RadioButton allFilterRadio in _allFilterRadios)
 			{
 				if (allFilterRadio.Checked)
 				{
@@ -233,14 +233,14 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			_updatingCategoryChoices = true;
 			if (newSelectedChip)
 			{
-				_allCategoryRadios = new List<RadioButton>();
+				_allCategoryRadios = new List<System.Windows.Forms.RadioButton>();
 				_tabPages.Clear();
 				tabControl1.TabPages.Clear();
 				categoryFlowPanel.SuspendLayout();
 				categoryFlowPanel.Controls.Clear();
 				foreach (string allConfigTabName in allConfigTabNames)
 				{
-					RadioButton radioButton = new RadioButton();
+					System.Windows.Forms.RadioButton radioButton = new System.Windows.Forms.RadioButton();
 					radioButton.Text = allConfigTabName;
 					radioButton.Appearance = Appearance.Button;
 					radioButton.AutoSize = true;
@@ -272,7 +272,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
 		private void b_Click(object sender, EventArgs e)
 		{
-			foreach (RadioButton allCategoryRadio in _allCategoryRadios)
+			foreach (System.Windows.Forms.RadioButton allCategoryRadio in _allCategoryRadios)
 			{
 				if (allCategoryRadio.Checked)
 				{
@@ -309,7 +309,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 					}
 					else
 					{
-						foreach (RadioButton allFilterRadio in _allFilterRadios)
+						foreach (System.Windows.Forms.RadioButton allFilterRadio in _allFilterRadios)
 						{
 							allFilterRadio.Checked = (_selectedFilter == allFilterRadio.Text);
 						}
@@ -317,7 +317,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				}
 				if (_allCategoryRadios != null)
 				{
-					foreach (RadioButton allCategoryRadio in _allCategoryRadios)
+					foreach (System.Windows.Forms.RadioButton allCategoryRadio in _allCategoryRadios)
 					{
 						allCategoryRadio.Checked = (_selectedCategory == allCategoryRadio.Text);
 					}
@@ -1056,7 +1056,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
 		private Panel panel2;
 
-		private Button btnSearchGo;
+		private System.Windows.Forms.Button btnSearchGo;
 
 		private Label label2;
 

@@ -34,21 +34,21 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         private Label label22;
         private Label label20;
         private Panel panel2;
-        private RadioButton radioRailAMethodSenseR;
-        private RadioButton radioRailAMethodDCR;
+        private System.Windows.Forms.RadioButton radioRailAMethodSenseR;
+        private System.Windows.Forms.RadioButton radioRailAMethodDCR;
         private Label lblPerPhaseCurrentLimit;
         private Label label19;
-        private RadioButton radioRailACurrentLimitHighRange;
+        private System.Windows.Forms.RadioButton radioRailACurrentLimitHighRange;
         private GroupBox groupBox5;
         private FlowLayoutPanel flowRailACurrentLimits;
-        private RadioButton radioRailACurrentLimitLowRange;
+        private System.Windows.Forms.RadioButton radioRailACurrentLimitLowRange;
         private Label label15;
         private LTNumSpinner numRailAIoutCalGain;
         private Label label17;
         private GroupBox groupBox7;
         private Label label18;
-        private RadioButton radioRailAVoltageHighRange;
-        private RadioButton radioRailALowVoltageRange;
+        private System.Windows.Forms.RadioButton radioRailAVoltageHighRange;
+        private System.Windows.Forms.RadioButton radioRailALowVoltageRange;
         private LTNumSpinner numRailAVoltage;
         private Label label7;
         private Label label8;
@@ -63,9 +63,9 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         private Label lblPhaseCurrentLimit;
         private Panel panelDrvcc;
         private Label lblDrvcc;
-        private RadioButton radio9;
-        private RadioButton radio7d4;
-        private RadioButton radio6d3;
+        private System.Windows.Forms.RadioButton radio9;
+        private System.Windows.Forms.RadioButton radio7d4;
+        private System.Windows.Forms.RadioButton radio6d3;
 
         /// <summary>
         /// _railConfig stays null until ShowTemplate or ShowGeneriTemplate runs, and the change
@@ -300,7 +300,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
             float ioutLimit = getILimitFromGUI(_railConfig);
             List<float> currentLimitValues = getILimits(_railConfig);
-            foreach (RadioButton rb in this.flowRailACurrentLimits.Controls)
+            foreach (System.Windows.Forms.RadioButton rb in this.flowRailACurrentLimits.Controls)
             {
                 // Handlers come off before the buttons are removed and go back on only after
                 // reselectILimit. That way neither the cleared buttons nor the programmatic check
@@ -311,14 +311,14 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             this.flowRailACurrentLimits.Controls.Clear();
             foreach (float ilimit in currentLimitValues)
             {
-                RadioButton rb = new RadioButton();
+                System.Windows.Forms.RadioButton rb = new System.Windows.Forms.RadioButton();
                 rb.Text = String.Format("{0:0.00}A", ilimit);
                 this.flowRailACurrentLimits.Controls.Add(rb);
             }
 
             reselectILimit(ioutLimit);
 
-            foreach (RadioButton rb in this.flowRailACurrentLimits.Controls)
+            foreach (System.Windows.Forms.RadioButton rb in this.flowRailACurrentLimits.Controls)
             {
                 rb.CheckedChanged += new EventHandler(this.rb_CheckedChanged);
             }
@@ -342,7 +342,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                 float perPhaseLimit = 0;
 
                 float plimit = 0;
-                foreach (RadioButton rb in this.flowRailACurrentLimits.Controls)
+                foreach (System.Windows.Forms.RadioButton rb in this.flowRailACurrentLimits.Controls)
                 {
                     if (rb.Checked)
                     {
@@ -413,11 +413,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
             float perPhaseLimitDistance = float.MaxValue;
             float perPhaseLimit = 0;
-            RadioButton rbClosest = null;
+            System.Windows.Forms.RadioButton rbClosest = null;
 
             // find the closest value ...
             float plimit = 0;
-            foreach (RadioButton rb in this.flowRailACurrentLimits.Controls)
+            foreach (System.Windows.Forms.RadioButton rb in this.flowRailACurrentLimits.Controls)
             {
                 plimit = float.Parse(rb.Text.Substring(0, rb.Text.Length - 1));
                 float distance = Math.Abs(ioutLimit - plimit);
@@ -503,7 +503,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             if (rb_checkChanging)
                 return;
 
-            RadioButton rb = sender as RadioButton;
+            System.Windows.Forms.RadioButton rb = sender as System.Windows.Forms.RadioButton;
             // A radio switch also raises CheckedChanged on the button that loses the check; only
             // the button that gains it rebuilds the list. A sender that is not a RadioButton still
             // rebuilds.

@@ -10,7 +10,7 @@ using Linear.Common;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using Prodige.Drawing;
 using Prodige.Drawing.Styles;
-using TestBoardMap;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
 using Rectangle = Prodige.Drawing.Rectangle;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls

@@ -65,7 +65,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
 		private Label label2;
 
-		private Button btnReanalyze;
+		private System.Windows.Forms.Button btnReanalyze;
 
 		private Label label4;
 
@@ -299,7 +299,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			label2 = new Label();
 			comboBox1 = new ComboBox();
 			checkBox2 = new CheckBox();
-			btnReanalyze = new Button();
+			btnReanalyze = new System.Windows.Forms.Button();
 			label4 = new Label();
 			webBrowser1 = new LTWebBrowser();
 			panelReAnalyze = new Panel();

@@ -11,7 +11,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Windows.Forms;
 using OBDEREN.PRINOMEX.UserInterface.Controls.Symbols;
-using TestBoardMap;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls.Gauge
 {

@@ -620,7 +620,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             if (Is388x)
             {
                 byte raw = _chip.Transport.SmBusTransport.ReadByte(_chip.Address, CltPmbusCommand.MFR_COMMON);
-                IMfrCommonCommand requestedCmd = MfrCommon.Create(raw);
+                MfrCommon requestedCmd = MfrCommon.Create(raw);
                 notDriving = !requestedCmd.chip_not_driving_alert;
             }
 

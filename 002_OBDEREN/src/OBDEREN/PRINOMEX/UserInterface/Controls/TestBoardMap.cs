@@ -22,7 +22,7 @@ using System.Windows.Forms;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
 using WindowsFormsApplication1;
 using Linear.Common.Interfaces;
-using MultitouchForm;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.MultitouchForm;
 using PRINOMEX.PropertyStuff;
 using System.ComponentModel;
 #pragma warning disable IDE1006 // Naming Styles, 

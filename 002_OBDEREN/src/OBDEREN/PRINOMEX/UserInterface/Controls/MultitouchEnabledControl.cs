@@ -31,21 +31,22 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == MultitouchForm.Native.WM_GESTURE)
+            if (m.Msg == MultitouchForm.WM_GESTURE)
             {
-                MultitouchForm.Native.GESTUREINFO gi;
-                if (MultitouchForm.Native.ReadGestureInfo(m, out gi))
+                MultitouchForm.GESTUREINFO gi = new MultitouchForm.GESTUREINFO();
+                gi.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(MultitouchForm.GESTUREINFO));
+                if (MultitouchForm.GetGestureInfo(m.LParam, ref gi))
                 {
-                    if (gi.dwID == MultitouchForm.Native.GID_PAN)
+                    if (gi.dwID == MultitouchForm.GID_PAN)
                     {
-                        Point p = PointToClient(new Point(gi.ptsLocation.x, gi.ptsLocation.y));
-                        if ((gi.dwFlags & MultitouchForm.Native.GF_BEGIN) == 0)
+                        Point p = PointToClient(new Point(gi.x, gi.y));
+                        if ((gi.dwFlags & MultitouchForm.GF_BEGIN) == 0)
                         {
-                            OnGesturePan(_gestureLast, p, (gi.dwFlags & MultitouchForm.Native.GF_INERTIA) != 0);
+                            OnGesturePan(_gestureLast, p, (gi.dwFlags & MultitouchForm.GF_INERTIA) != 0);
                         }
                         _gestureLast = p;
                     }
-                    MultitouchForm.Native.CloseGestureInfoHandle(m.LParam);
+                    MultitouchForm.CloseGestureInfoHandle(m.LParam);
                     return;
                 }
             }

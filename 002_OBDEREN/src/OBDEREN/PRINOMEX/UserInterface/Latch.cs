@@ -2,29 +2,36 @@ using System;
 
 namespace OBDEREN.PRINOMEX.UserInterface
 {
-	/// <summary>
-	/// Guards an action against re-entry: while the action runs, a second call made from inside
-	/// it (for example through an event it raises) is skipped.
-	/// </summary>
-	public class Latch
-	{
-		private bool _inside;
+    /// <summary>
+    /// Guards against re-entry: an action run inside the latch is skipped when another one is
+    /// already running inside the same latch, as when a change event fires during a rebuild that
+    /// itself raises change events.
+    /// </summary>
+    public class Latch
+    {
+        private bool _latched;
 
-		public void RunInsideLatch(Action action)
-		{
-			if (_inside)
-			{
-				return;
-			}
-			_inside = true;
-			try
-			{
-				action();
-			}
-			finally
-			{
-				_inside = false;
-			}
-		}
-	}
+        public bool IsLatched
+        {
+            get { return _latched; }
+        }
+
+        public void RunInsideLatch(Action action)
+        {
+            if (_latched)
+            {
+                return;
+            }
+
+            _latched = true;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                _latched = false;
+            }
+        }
+    }
 }

@@ -11,6 +11,15 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 	{
 		public bool WasClosed { get; private set; }
 
+		/// <summary>
+		/// The panel title, kept in Text as on ContentTab.
+		/// </summary>
+		public string TitleText
+		{
+			get { return Text; }
+			set { Text = value; }
+		}
+
 		protected override void OnClosed(EventArgs e)
 		{
 			WasClosed = true;

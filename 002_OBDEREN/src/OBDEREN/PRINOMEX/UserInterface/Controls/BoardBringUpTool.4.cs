@@ -13,7 +13,7 @@ using OBDEREN.PRINOMEX.Engine;
 using System.Runtime.CompilerServices;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PluginSupport.PMBus.Tool;
-using OBDEREN.PRINOMEX.PropertyStuff.PagePropertyBag;
+using static OBDEREN.PRINOMEX.PropertyStuff.PagePropertyBag;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

@@ -19,7 +19,7 @@ using System.IO;
 using System.Drawing.Imaging;
 using OBDEREN.PRINOMEX.MFR_SPECIFIC.LORVERIA_COMMANDS;
 using OBDEREN.PRINOMEX.Commands;
-using ApplicationController;
+using static OBDEREN.PRINOMEX.UserInterface.ApplicationController;
 using OBDEREN.PRINOMEX.Shared.Preferences;
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

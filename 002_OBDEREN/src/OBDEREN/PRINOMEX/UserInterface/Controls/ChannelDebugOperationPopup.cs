@@ -1,4 +1,4 @@
-using BoardBringUpTool;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.BoardBringUpTool;
 using Prodige.Drawing;
 using Prodige.Drawing.Styles;
 using System.Collections.Generic;

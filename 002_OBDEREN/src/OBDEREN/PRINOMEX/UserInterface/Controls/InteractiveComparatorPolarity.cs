@@ -1,3 +1,4 @@
+using OBDEREN.PRINOMEX.UserInterface.Adapter;
 using Prodige.Drawing;
 using Prodige.Drawing.Serialization;
 using System;

@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {
-    public class MyInteractiveButton : Button
+    public class MyInteractiveButton : Button, IOpaqueElement
     {
         private float _normalOpacity;
         private float _overOpacity;
@@ -40,6 +40,18 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                 _overOpacity = value;
             }
         }
+        /// <summary>
+        /// Fades every element of the button.
+        /// </summary>
+        public float Opacity
+        {
+            set
+            {
+                foreach (Prodige.Drawing.Element element in Elements)
+                    Adapter.OpacityUtil.SetOpacity(element, value);
+            }
+        }
+
         /// <summary>
         /// subclasser override to specify elements that we'll hide/show when the mouse is over this element.
         /// </summary>

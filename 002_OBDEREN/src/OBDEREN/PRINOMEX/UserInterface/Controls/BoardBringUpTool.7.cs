@@ -488,7 +488,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
 
 
-                setDebugState(success ? eDebugState.DoneOk : eDebugState.DoneProblem);
+                setDebugState(success ? eDebugState.DoneOK : eDebugState.DoneProblem);
                 return success;
             }
             private void setDebugState(eDebugState state)

@@ -124,7 +124,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
                 // base.OnPropertySelected can start a property change or a register refresh. When
                 // that happens the multi-select bookkeeping is skipped so that list is not changed
                 // in the middle of the refresh.
-                if (_insideRefreshRegisterDisplay || _inOnPropertyChanged || _insideRefreshProperties)
+                if (_insideRefreshRegisterDisplay || _inOnPropertyChanged || _inRefreshProps)
                 {
                     _inOnPropSelected = false;
                     return;
@@ -207,9 +207,9 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
                 updateSelectionContext();
                 DecorateAll();
                 this.Update();
-                if(regProp != null && atp != null)
+                if(regProp != null && SelectedPropsChanged != null)
                 {
-                    atp(this, new EventArgs());
+                    SelectedPropsChanged(this, new EventArgs());
                 }
                 // Remembered as the shift-range anchor for the next selection, in case the event's
                 // previous enumerator cannot be resolved to a register.

@@ -6,6 +6,7 @@ using System.Runtime.CompilerServices;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
+using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Engine;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using Prodige.Windows.Forms;

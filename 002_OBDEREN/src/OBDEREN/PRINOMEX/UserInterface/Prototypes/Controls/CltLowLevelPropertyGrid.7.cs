@@ -147,7 +147,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
 		[MethodImpl( MethodImplOptions.NoInlining)]
 		bool mHasDiscreteRetryCount(FieldValuePair fvp)
 		{
-			Interfaces.eMfrType MfrType = this.chipInfo(fvp).MfrType;
+			Linear.Common.Interfaces.eMfrType MfrType = this.chipInfo(fvp).MfrType;
 			return global::PRINOMEX.PropertyStuff.FaultResponseDefinitions.Defs.ContainsKey(MfrType) && global::PRINOMEX.PropertyStuff.FaultResponseDefinitions.Defs[MfrType].ContainsKey(fvp.PmbusCommand.Name) && global::PRINOMEX.PropertyStuff.FaultResponseDefinitions.Defs[MfrType][fvp.PmbusCommand.Name].RetryActions.Count == 8;
 		}
 
@@ -172,7 +172,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
 					CltPmbusCommand.POUT_OP_FAULT_RESPONSE.Name
 				});
 			}
-			Interfaces.eMfrType MfrType = this.chipInfo(fvp).MfrType;
+			Linear.Common.Interfaces.eMfrType MfrType = this.chipInfo(fvp).MfrType;
 			if (global::PRINOMEX.PropertyStuff.FaultResponseDefinitions.Defs.ContainsKey(MfrType) && global::PRINOMEX.PropertyStuff.FaultResponseDefinitions.Defs[MfrType].ContainsKey(fvp.PmbusCommand.Name))
 			{
 				ret = global::PRINOMEX.PropertyStuff.FaultResponseDefinitions.Defs[MfrType][fvp.PmbusCommand.Name].IsDeglitched;
@@ -192,7 +192,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
 			// Retry is assumed supported unless a definition for this chip and command says
 			// otherwise.
 			bool ret = true;
-			Interfaces.eMfrType MfrType = this.chipInfo(fvp).MfrType;
+			Linear.Common.Interfaces.eMfrType MfrType = this.chipInfo(fvp).MfrType;
 			if (global::PRINOMEX.PropertyStuff.FaultResponseDefinitions.Defs.ContainsKey(MfrType) && global::PRINOMEX.PropertyStuff.FaultResponseDefinitions.Defs[MfrType].ContainsKey(fvp.PmbusCommand.Name))
 			{
 				ret = global::PRINOMEX.PropertyStuff.FaultResponseDefinitions.Defs[MfrType][fvp.PmbusCommand.Name].HasRetry;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Prodige.Drawing;
-using Prodige.Drawing.Controls;
 using System.ComponentModel;
 using Prodige.Drawing.Styles;
 

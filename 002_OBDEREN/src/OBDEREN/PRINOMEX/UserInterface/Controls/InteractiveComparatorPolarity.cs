@@ -1,6 +1,5 @@
 using OBDEREN.PRINOMEX.UserInterface.Adapter;
 using Prodige.Drawing;
-using Prodige.Drawing.Serialization;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Design;
@@ -8,9 +7,6 @@ using OBDEREN.PRINOMEX.UserInterface.Controls;
 using OBDEREN.PRINOMEX.UserInterface.Controls.Symbols;
 using Prodige.Drawing.Styles;
 using System.Drawing.Drawing2D;
-using Prodige.Design;
-using OBDEREN.PRINOMEX.UserInterface.Tools;
-using OBDEREN.PRINOMEX.UserInterface.Elements;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

@@ -247,8 +247,11 @@ namespace Prodige.Drawing
 
     [DesignTimeVisible(false)]
     [ToolboxItem(false)]
-    public abstract class Element : Component, ISupportInitialize, ICloneable
+    public abstract class Element : Component, ISupportInitialize, ICloneable, IDisposable
     {
+        /// <summary>Overridable by elements that unhook handlers when they go; IDisposable calls land here too.</summary>
+        public new virtual void Dispose() { base.Dispose(); }
+
         private Group _parent;
         private string _name;
         private bool _visible = true;

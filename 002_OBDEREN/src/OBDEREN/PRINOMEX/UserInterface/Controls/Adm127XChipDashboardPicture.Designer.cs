@@ -63,7 +63,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         private Prodige.Drawing.Rectangle rectangle4;
         private FaultIndicatorRectangle indicatorOV;
         private FaultIndicatorRectangle indicatorUV;
-        private Picture1 energyMeter;
+        private electricity_meter.Picture1 energyMeter;
         private TelemetryStatusDial inputDial;
         private TelemetryStatusDial vgpioDIal;
         private TelemetryStatusDial vsenseDial;
@@ -164,7 +164,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             this.ledOnPin = new VirtualLED();
             this.ledPGood = new VirtualLED();
             this.indicatorOC = new FaultIndicatorRectangle();
-            this.energyMeter = new Picture1();
+            this.energyMeter = new electricity_meter.Picture1();
             this.inputDial = new TelemetryStatusDial();
             this.vgpioDIal = new TelemetryStatusDial();
             this.vsourceDial = new TelemetryStatusDial();

@@ -14,7 +14,8 @@ public class BoardToolbar : Picture
 {
 	public enum eDemoAction
 	{
-		SetOperation
+		SetOperation,
+		OnOff
 	}
 
 	public enum eActiveTool

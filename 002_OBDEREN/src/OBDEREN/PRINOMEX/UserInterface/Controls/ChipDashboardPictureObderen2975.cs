@@ -88,7 +88,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         private Polyline polyline3;
         private Polyline polyline7;
         private Polyline polyline8;
-        private Picture1 picture11;
+        private electricity_meter.Picture1 picture11;
 
         public ChipDashboardPictureObderen2975()
         {
@@ -398,7 +398,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             rectangle1 = new Rectangle();
             polyline1 = new Polyline();
             polyline2 = new Polyline();
-            picture11 = new Picture1();
+            picture11 = new electricity_meter.Picture1();
             ((System.ComponentModel.ISupportInitialize)(linear_logo2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(linear_logo1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(ledControl0)).BeginInit();

@@ -109,7 +109,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
 
             // Get the Status Byte value and update the LEDs indicating Off and Faults.
-            string strStatusByteValue = chipPropertyBag.GetFieldValue(CltPmbusCommand.STATUS_BYTE.Name).CurrentValue.ByteValue;
+            byte strStatusByteValue = chipPropertyBag.GetFieldValue(CltPmbusCommand.STATUS_BYTE.Name).CurrentValue.ByteValue;
             StatusByte StatusByte = StatusByte.Create(strStatusByteValue);
             SetStatusValues(StatusByte);
         }

@@ -78,7 +78,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         private FaultIndicatorRectangle indicatorOV;
         private FaultIndicatorRectangle indicatorUV;
 
-        private Picture1 energyMeter;
+        private electricity_meter.Picture1 energyMeter;
         private TelemetryStatusDial inputDial;
         private TelemetryStatusDial vgpioDIal;
         private TelemetryStatusDial vsenseDial;

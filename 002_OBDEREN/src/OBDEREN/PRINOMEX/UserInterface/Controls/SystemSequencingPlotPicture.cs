@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Prodige.Drawing;
 using Prodige.Drawing.Styles;
-using SequencingOverview;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.SequencingOverview;
 using Color = System.Drawing.Color;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls;

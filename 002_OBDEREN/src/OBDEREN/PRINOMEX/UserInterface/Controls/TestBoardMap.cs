@@ -4,7 +4,6 @@ using OBDEREN.PRINOMEX.Domain.ProjectCode;
 using OBDEREN.PRINOMEX.Engine;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
-using OBDEREN.PRINOMEX.UserInterface.Controls.Chip.Gauge;
 using OBDEREN.PRINOMEX.UserInterface.Controls.Gauge;
 using Linear.Common;
 using Prodige.Drawing;

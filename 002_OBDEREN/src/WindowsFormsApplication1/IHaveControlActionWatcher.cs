@@ -1,4 +1,4 @@
-using OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
 
 namespace WindowsFormsApplication1
 {

@@ -302,7 +302,7 @@ internal class BoardMapCanvas : Canvas
 			_cockpitOverlay.TransformationReference = TransformationReference.Origin;
 			_cockpitOverlay.ResetTransformation();
 			_cockpitOverlay.TransformBy(scalingTranslation2);
-			using Graphics graphics = Graphics.FromImage(_bitmap);
+			using System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(_bitmap);
 			graphics.Clear(Color.FromArgb(0, Color.White));
 			System.Drawing.Rectangle rectangle = CoordMath.RectangleToClipBounds(scalingTranslation.TransformRectangle(fRectangle));
 			// Keeps the clip rectangle at least one pixel wide and tall when the visible area

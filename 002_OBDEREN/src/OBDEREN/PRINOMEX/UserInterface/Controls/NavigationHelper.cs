@@ -280,7 +280,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                 // below.
                 if (watchers.Count > 0)
                 {
-                    PmBus.eOperation ope = operatoinChoicePicture1.Operation;
+                    Domain.Protocols.PmBus.eOperation ope = operatoinChoicePicture1.Operation;
 
                     string niceOperatoinName = NiceOperatoinName(ope);
                     ObjectFactory.GetInstance<IApplicationController>().SetDemoStatusOverlayText(string.Format("Commencing {0}", niceOperatoinName));
@@ -314,23 +314,23 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             }
         }
 
-        private string NiceOperatoinName(PmBus.eOperation operationSelected)
+        private string NiceOperatoinName(Domain.Protocols.PmBus.eOperation operationSelected)
         {
             switch (operationSelected)
             {
-                case PmBus.eOperation.ImmediateOff:
+                case Domain.Protocols.PmBus.eOperation.ImmediateOff:
                     return "Shutting Down Now";
-                case PmBus.eOperation.MarginHigh:
+                case Domain.Protocols.PmBus.eOperation.MarginHigh:
                     return "High Margin";
-                case PmBus.eOperation.MarginHighIgnoreFaults:
+                case Domain.Protocols.PmBus.eOperation.MarginHighIgnoreFaults:
                     return "Forced High Margin";
-                case PmBus.eOperation.MarginLow:
+                case Domain.Protocols.PmBus.eOperation.MarginLow:
                     return "Low Margin";
-                case PmBus.eOperation.MarginLowIgnoreFaults:
+                case Domain.Protocols.PmBus.eOperation.MarginLowIgnoreFaults:
                     return "Forced Low Margin";
-                case PmBus.eOperation.On:
+                case Domain.Protocols.PmBus.eOperation.On:
                     return "Turning On";
-                case PmBus.eOperation.SoftOff:
+                case Domain.Protocols.PmBus.eOperation.SoftOff:
                     return "Begin SoftOff";
                 // Unlisted operations map to an empty string rather than throwing.
                 default:
@@ -617,7 +617,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             // 
             // operatoinChoicePicture1
             // 
-            this.operatoinChoicePicture1.Operation = PmBus.eOperation.On;
+            this.operatoinChoicePicture1.Operation = Domain.Protocols.PmBus.eOperation.On;
             renderAppearance1.CompositingQuality = CompositingQuality.AssumeLinear;
             renderAppearance1.PixelOffsetMode = PixelOffsetMode.Half;
             renderAppearance1.SmoothingMode = SmoothingMode.AntiAlias;

@@ -34,7 +34,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			InitializeComponent();
 
 			_bmpOffscreen = new Bitmap(500, 500);
-			Graphics offscreenGraphics = Graphics.FromImage(_bmpOffscreen);
+			System.Drawing.Graphics offscreenGraphics = System.Drawing.Graphics.FromImage(_bmpOffscreen);
 		}
 
 		public void AddChip()

@@ -222,7 +222,7 @@ namespace ElveFen
         /// MSB-first CRC-32, polynomial 0x04C11DB7, start 0xFFFFFFFF, no final XOR and no
         /// reflection. Zero length returns 0xFFFFFFFF.
         /// </summary>
-        private static uint CRC32_MPEG_2(byte[] data, int lengthOfData)
+        internal static uint CRC32_MPEG_2(byte[] data, int lengthOfData)
         {
             uint crc = 0xFFFFFFFF;
             uint i = 0;

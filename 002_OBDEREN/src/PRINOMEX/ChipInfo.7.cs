@@ -10,6 +10,19 @@ namespace PRINOMEX
         public abstract partial class ChipDefStructDefined : ChipDefinitionBase
         {
             /// <summary>
+            /// As ChipInfo.MfrTelemetryIncludes: types without manufacturer telemetry never reach
+            /// the registry.
+            /// </summary>
+            public override bool MfrTelemetryIncludes(string pmbusCommand)
+            {
+                if (SupportsMfrTelemetry == false)
+                {
+                    return false;
+                }
+                return global::PRINOMEX.Domain.Protocols.PmBus.CustomCommandRegistry.Instance[MfrAndRev].MfrTelemetryIncludes(pmbusCommand);
+            }
+
+            /// <summary>
             /// Each capability below forwards to _definition, so a subclass changes the answer only
             /// by overriding the property itself.
             /// </summary>

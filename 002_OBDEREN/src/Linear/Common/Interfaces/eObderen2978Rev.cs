@@ -7,6 +7,8 @@ namespace Linear.Common.Interfaces
     {
         Obderen2978Rev1_0 = 0,
         Obderen2978Rev1_1,
-        Obderen2978Rev2_0
+        Obderen2978Rev2_0,
+        Rev_Dah,
+        Unknown
     }
 }

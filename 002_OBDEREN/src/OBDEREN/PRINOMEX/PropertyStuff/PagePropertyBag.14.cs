@@ -273,9 +273,9 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
       // The data length decides which MFR_CONFIG layout is edited. A two-byte command uses the
       // 2977 view, and any other length uses the 2978 view.
       if (fvp.PmbusCommand.NumDataBytes == 2)
-        fvp.CurrentValue.MfrConfigObderen2977Value.dac_mode = connect ? CltObderen2978MfrConfigDataValue.eDacMode.Connected : CltObderen2978MfrConfigDataValue.eDacMode.Isolated;
+        fvp.CurrentValue.MfrConfigObderen2977Value.dac_mode = connect ? CltObderen2978MfrConfigDataValue.eDacMode.DacSoftConnect : CltObderen2978MfrConfigDataValue.eDacMode.DacDisconnected;
       else
-        fvp.CurrentValue.MfrConfigObderen2978Value.dac_mode = connect ? CltObderen2978MfrConfigDataValue.eDacMode.Connected : CltObderen2978MfrConfigDataValue.eDacMode.Isolated;
+        fvp.CurrentValue.MfrConfigObderen2978Value.dac_mode = connect ? CltObderen2978MfrConfigDataValue.eDacMode.DacSoftConnect : CltObderen2978MfrConfigDataValue.eDacMode.DacDisconnected;
       // After the write, the last value is pointed at the current one so the page does not show
       // this edit as pending.
       WriteFvp(fvp, false);

@@ -73,7 +73,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 // After the type change and rebuild, the bag is fetched again so later edits reach
                 // the bag the configuration now holds.
                 config.ChangeChipType(bags[i].PageRef,obderen3887ChipInfo);
-                bags[i].Rebuild(preserveSettings:true);
+                bags[i].Rebuild(false);
                 bags[i] = config.GetBag(bags[i].PageRef);
             }
             // Page 0 is fetched again for the same reason, so the bit edits below land on the
@@ -227,7 +227,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             {
                 config.ChangeChipType(bags[i].PageRef, obderen38863_1ChipInfo);
                 bags[i]=config.GetBag(bags[i].PageRef);
-                bags[i].Rebuild(preserveSettings: true);
+                bags[i].Rebuild(false);
             }
             for (int i = 0; i < 2; i++)
             {
@@ -266,20 +266,20 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             switch (GetChipInfo.MfrType)
             {
                 case eMfrType.Obderen4306:
-                    // Each write is read back. For the two-register parts, REG1 is written before
+                    // Each write is sent whatever the cache holds. For the two-register parts, REG1 is written before
                     // REG2. Chip types not listed write nothing.
-                    _page.WriteFVP(GetFieldValue(CltPmbusCommand.REG1_CONFIG_OBDEREN4306.Name), withReadBack: true);
-                    _page.WriteFVP(GetFieldValue(CltPmbusCommand.REG2_OBDEREN4306.Name), withReadBack: true);
+                    _page.WriteFVP(GetFieldValue(CltPmbusCommand.REG1_CONFIG_OBDEREN4306.Name), false);
+                    _page.WriteFVP(GetFieldValue(CltPmbusCommand.REG2_OBDEREN4306.Name), false);
                     break;
                 case eMfrType.Obderen4305:
-                    _page.WriteFVP(GetFieldValue(CltPmbusCommand.REG1_OBDEREN4305.Name), withReadBack: true);
-                    _page.WriteFVP(GetFieldValue(CltPmbusCommand.REG2_OBDEREN4305.Name), withReadBack: true);
+                    _page.WriteFVP(GetFieldValue(CltPmbusCommand.REG1_OBDEREN4305.Name), false);
+                    _page.WriteFVP(GetFieldValue(CltPmbusCommand.REG2_OBDEREN4305.Name), false);
                     break;
                 case eMfrType.TCA9545:
-                    _page.WriteFVP(GetFieldValue(CltPmbusCommand.CONTROL_CONFIG_TCA9545A.Name), withReadBack: true);
+                    _page.WriteFVP(GetFieldValue(CltPmbusCommand.CONTROL_CONFIG_TCA9545A.Name), false);
                     break;
                 case eMfrType.TCA9548:
-                    _page.WriteFVP(GetFieldValue(CltPmbusCommand.CONTROL_CONFIG_TCA9548A.Name), withReadBack: true);
+                    _page.WriteFVP(GetFieldValue(CltPmbusCommand.CONTROL_CONFIG_TCA9548A.Name), false);
                     break;
             }
         }

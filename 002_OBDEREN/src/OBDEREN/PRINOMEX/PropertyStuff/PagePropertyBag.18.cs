@@ -350,7 +350,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         }
         /// <summary>
         /// A channel is off when its run pin is low. When the run pin is high, it is off only if
-        /// on_off_config includes use_pmbus and the operation is Off0Margin0 or SoftOff. With
+        /// on_off_config includes use_pmbus and the operation is ImmediateOff or SoftOff. With
         /// use_pmbus clear, a high run pin always means on.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -363,7 +363,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             }
             else if((onOffConfig0 & Domain.Protocols.PmBus.eOnOffConfig.use_pmbus) == Domain.Protocols.PmBus.eOnOffConfig.use_pmbus)
             {
-                if((operation0 == Domain.Protocols.PmBus.eOperation.Off0Margin0) || (operation0 == Domain.Protocols.PmBus.eOperation.SoftOff))
+                if((operation0 == Domain.Protocols.PmBus.eOperation.ImmediateOff) || (operation0 == Domain.Protocols.PmBus.eOperation.SoftOff))
                 {
                     chanOff0 = true;
                 }

@@ -148,7 +148,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 						{
 							if (!StatusMfrUnknownLtp8800.Create(mFieldValues[CltPmbusCommand.MFR_STATUS_UNKNOWN_LTP88XX.Name].CurrentValue.WordValue.EntireWord).AnyFaults)
 							{
-								workingStatusWordHigh &=  ~StatusWordHigh.eStatusWord.Unknown;
+								workingStatusWordHigh &=  ~StatusWordHigh.eStatusWord.UNKNOWN;
 							}
 						}
 
@@ -166,7 +166,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 							{
 								if (!StatusTemperature.Create(mFieldValues[command.Name].CurrentValue.ByteValue).AnyFaults)
 								{
-									workingStatusWordHigh &=  ~StatusWordHigh.eStatusWord.Temperature;
+									workingStatusWordHigh &=  ~StatusWordHigh.eStatusWord.TEMPERATURE;
 								}
 							}
 						}
@@ -201,7 +201,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 						{
 							if (!StatusIOut.Create(mFieldValues[CltPmbusCommand.STATUS_IOUT.Name].CurrentValue.ByteValue).AnyFaults)
 							{
-								workingStatusWordHigh &=  ~StatusWordHigh.eStatusWord.IOUTPOUT;
+								workingStatusWordHigh &=  ~StatusWordHigh.eStatusWord.IOUT_POUT;
 							}
 						}
 

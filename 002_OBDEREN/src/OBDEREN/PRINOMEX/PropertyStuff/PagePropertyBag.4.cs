@@ -598,15 +598,14 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                // First() throws InvalidOperationException if no page in Pages has this chip's
-                // name. Fault responses are taken from the first matching page, not necessarily
-                // from _page. That page can differ when a chip has several pages.
-                foreach (var fvp in Pages.Where(pg => pg.Chip.Name == ChipName).First().AllFieldValuePairs)
+                // Fault responses are taken from the chip's bag in the page registry, not
+                // necessarily from _page. That bag can differ when a chip has several pages.
+                foreach (var fvp in Linear.Common.ObjectFactory.GetInstance<global::PRINOMEX.PropertyStuff.IPagePropertyRegistry>().GetChipBag(_page.Chip).AllCurrentValues)
                 {
                     // A field is treated as a fault response only by a substring match on its
                     // name. Renaming a PMBus field so that it no longer contains "FAULT_RESPONSE"
                     // drops it from both retry checks.
-                    if (fvp.PmbusField.Name.Contains("FAULT_RESPONSE"))
+                    if (fvp.PmbusCommand.Name.Contains("FAULT_RESPONSE"))
                     {
                         yield return fvp;
                     }
@@ -634,10 +633,10 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                     // current register byte.
                     var faultResponse = new CltFaultResponseBase(fvp.PmbusCommand, _page, fvp.CurrentValue.ByteValue);
                     faultResponse.DataValue.ByteValue = fvp.CurrentValue.ByteValue;
-                    // A response whose action is "will not respond until reset" is never counted
+                    // A response whose action is Inhibit is never counted
                     // against the result, whatever its retry field says. Any other response must
                     // retry infinitely, or the property is false.
-                    if (faultResponse.action != eFaultResponseAction.ChipWillNotRespondToCommands_UntilPowerCyclePinResetPinOrOtherManualReset && faultResponse.retry != eFaultRetryAction.Infinite_Retry)
+                    if (faultResponse.action != eFaultShutdownAction.Inhibit && faultResponse.retry != eFaultRetryAction.Infinite_Retry)
                     {
                         return false;
                     }
@@ -663,9 +662,9 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                         continue;
                     var faultResponse = new CltFaultResponseBase(fvp.PmbusCommand, _page, fvp.CurrentValue.ByteValue);
                     faultResponse.DataValue.ByteValue = fvp.CurrentValue.ByteValue;
-                    // The "will not respond until reset" action is excluded here too. The first
-                    // other response with any retry setting except NoRetry makes the result true.
-                    if (faultResponse.action != eFaultResponseAction.ChipWillNotRespondToCommands_UntilPowerCyclePinResetPinOrOtherManualReset && faultResponse.retry != eFaultRetryAction.NoRetry)
+                    // The Inhibit action is excluded here too. The first
+                    // other response with any retry setting except No_Retry makes the result true.
+                    if (faultResponse.action != eFaultShutdownAction.Inhibit && faultResponse.retry != eFaultRetryAction.No_Retry)
                     {
                         return true;
                     }

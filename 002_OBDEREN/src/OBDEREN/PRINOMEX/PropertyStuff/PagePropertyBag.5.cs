@@ -107,6 +107,24 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             }
         }
 
+        /// <summary>
+        /// The output limits, margins and power-good levels this bag has, set in volts of VOUT.
+        /// </summary>
+        private IEnumerable<FieldValuePair> AllVoutValues
+        {
+            get
+            {
+                foreach (var cmd in new[] { CltPmbusCommand.VOUT_OV_FAULT_LIMIT, CltPmbusCommand.VOUT_OV_WARN_LIMIT,
+                                            CltPmbusCommand.VOUT_MARGIN_HIGH, CltPmbusCommand.VOUT_MARGIN_LOW,
+                                            CltPmbusCommand.VOUT_UV_WARN_LIMIT, CltPmbusCommand.VOUT_UV_FAULT_LIMIT,
+                                            CltPmbusCommand.POWER_GOOD_ON, CltPmbusCommand.POWER_GOOD_OFF })
+                {
+                    if (mFieldValues.ContainsKey(cmd.Name))
+                        yield return mFieldValues[cmd.Name];
+                }
+            }
+        }
+
         private IEnumerable<FieldValuePair> AllPercentOfVOutValues
         {
             get

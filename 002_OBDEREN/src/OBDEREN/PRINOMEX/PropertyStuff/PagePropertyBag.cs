@@ -28,7 +28,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         /// Folded into chipLevelMask, so these communication, memory and processor faults are
         /// always sorted as chip-level.
         /// </summary>
-        private static readonly PmBus.eChannelFaults allCmlFaults = PmBus.eChannelFaults.OTHER_COMM_FAULT | PmBus.eChannelFaults.OTHER_MEMORY_OR_LOGIC_FAULT | PmBus.eChannelFaults.PEC_FAULT | PmBus.eChannelFaults.PROCESSOR_FAULT | PmBus.eChannelFaults.NONE_OF_ABOVE;
+        private static readonly PmBus.eChannelFaults allCmlFaults = PmBus.eChannelFaults.CML_OTHER_COM_FAULT | PmBus.eChannelFaults.CML_OTHER_MEMORY_LOGIC_FAULT | PmBus.eChannelFaults.CML_PEC_FAILED | PmBus.eChannelFaults.CML_PROCESSOR_FAULT;
         private static PmBus.ChannelFaults _allCmlFaults;
         private static PmBus.ChannelFaults _chipLevelMask;
         #region Public Member Variables

@@ -353,7 +353,7 @@ namespace OBDEREN.PRINOMEX.Workspace
         private void writeChipProductionData(StreamWriter sw, IChipStructurePersistence chip, PersistedProject p, int chipId)
         {
             // Only the first system bag of the chip is used to choose which fields get exported.
-            System.Collections.Generic.IList<FieldValuePair> currentValues = p.ConfigState.GetSystemBags(chip.ChipId)[0].SortedCurrentWritableValues;
+            System.Collections.Generic.IList<FieldValuePair> currentValues = p.ConfigState.GetSystemBags(chip.ChipId)[0].SortedCurrentWritableValues.ToList();
 
             foreach (FieldValuePair fvp in currentValues)
             {
@@ -393,7 +393,7 @@ namespace OBDEREN.PRINOMEX.Workspace
         private void writePagedChipProductionData(StreamWriter sw, IPageStructurePersistence page, IChipStructurePersistence chip, PersistedProject p, int chipId)
         {
             // Writes only writable, non-global fields of a single page.
-            System.Collections.Generic.IList<FieldValuePair> currentValues = p.ConfigState.GetBag(page.PageRef).SortedCurrentWritableValues;
+            System.Collections.Generic.IList<FieldValuePair> currentValues = p.ConfigState.GetBag(page.PageRef).SortedCurrentWritableValues.ToList();
 
             foreach (FieldValuePair fvp in currentValues)
             {
@@ -408,7 +408,7 @@ namespace OBDEREN.PRINOMEX.Workspace
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void writeGlobalChipProductionData(StreamWriter sw, IChipStructurePersistence chip, PersistedProject p, int chipId)
         {
-            System.Collections.Generic.IList<FieldValuePair> currentValues = p.ConfigState.GetSystemBags(chip.ChipId)[0].SortedCurrentWritableValues;
+            System.Collections.Generic.IList<FieldValuePair> currentValues = p.ConfigState.GetSystemBags(chip.ChipId)[0].SortedCurrentWritableValues.ToList();
 
             foreach (FieldValuePair fvp in currentValues)
             {
@@ -433,7 +433,7 @@ namespace OBDEREN.PRINOMEX.Workspace
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void writePagedChipData(StreamWriter sw, IPageStructurePersistence page, IChipStructurePersistence chip, PersistedProject p)
         {
-            System.Collections.Generic.IList<FieldValuePair> currentValues = p.ConfigState.GetBag(page.PageRef).SortedCurrentWritableValues;
+            System.Collections.Generic.IList<FieldValuePair> currentValues = p.ConfigState.GetBag(page.PageRef).SortedCurrentWritableValues.ToList();
 
             foreach (FieldValuePair fvp in currentValues)
             {
@@ -452,7 +452,7 @@ namespace OBDEREN.PRINOMEX.Workspace
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void writeGlobalChipData(StreamWriter sw, IChipStructurePersistence chip, PersistedProject p)
         {
-            System.Collections.Generic.IList<FieldValuePair> currentValues = p.ConfigState.GetSystemBags(chip.ChipId)[0].SortedCurrentWritableValues;
+            System.Collections.Generic.IList<FieldValuePair> currentValues = p.ConfigState.GetSystemBags(chip.ChipId)[0].SortedCurrentWritableValues.ToList();
 
             foreach (FieldValuePair fvp in currentValues)
             {

@@ -161,7 +161,7 @@ namespace OBDEREN.PRINOMEX.Workspace
             {
                 // Only the first system bag of each chip is read. Indexing throws if a chip has
                 // none.
-                PersistedBag global = p.ConfigState.GetSystemBags(chip.ChipId)[0];
+                var global = p.ConfigState.GetSystemBags(chip.ChipId)[0];
 
                 foreach (FieldValuePair fvp in global.SortedCurrentWritableValues)
                 {

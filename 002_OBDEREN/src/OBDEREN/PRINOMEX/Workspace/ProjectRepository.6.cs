@@ -19,6 +19,7 @@ using ICSharpCode.SharpZipLib;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Text;
 using System.Collections.Generic;
+using System.Linq;
 using System.Security.Cryptography;
 using Microsoft.ApplicationBlocks.Updater;
 
@@ -375,21 +376,21 @@ namespace OBDEREN.PRINOMEX.Workspace
 			List<byte> bytesForPec = new List<byte>();
 			bytesForPec.Add((byte)PmBusCommandCode.MfrAlgoSelect6);
 			bytesForPec.Add((byte)(isICTFile ? 0x02 : 0x03));
-			if ((isICTFile) || (hierarchy.AllProjectItems.Count == 1))
+			if ((isICTFile) || (hierarchy.AllProjectItems.Count() == 1))
 			{
 				// only output one record.
-				yield return new RecordVariableMetaData((ushort)RecordUserVariable.BusArchitectureRecord, new byte[] { projectItem.Address.SevenBitAddress, 0x03 });
+				yield return new RecordVariableMetaData((ushort)RecordUserVariable.BusArchitectureRecord, new byte[] { projectItem.AllChips.First().Address.SevenBitAddress, 0x03 });
 			}
 			else
 			{
 				yield return new RecordVariableMetaData((ushort)RecordUserVariable.UnknownArchitectureRecord, new byte[] { 0xFF, 0xFF });
 				// output a chip location description per chip
-				foreach (IChip chip in hierarchy.AllChips)
+				foreach (IChipStructurePersistence chip in hierarchy.AllChips)
 				{
-					var subchip = (chip as IMultiPageChip);
+					var subchip = chip;
 					if (null != subchip)
 					{
-						if (subchip.PageCount > 1)
+						if (subchip.DevicePages.Length > 1)
 						{
 							yield return this.GetSystemBaseAddressMetaRecord(subchip.Address.SevenBitAddress);
 						}

@@ -352,6 +352,11 @@ namespace OBDEREN.PRINOMEX.Workspace
             }
         }
 
+        /// <summary>
+        /// Marks the start of the internal tracking lines in an exported file.
+        /// </summary>
+        private const string IFLAG = "#IFLAG";
+
         private void addInternalTrackingInformation(StreamWriter mapFile, PersistedProject persistedProject, int numUniqueCrcs, string projectStructure)
         {
             Linear.Common.Utilities.LicenseInfo info = Linear.Common.Utilities.LicenseInfo.Fetch();

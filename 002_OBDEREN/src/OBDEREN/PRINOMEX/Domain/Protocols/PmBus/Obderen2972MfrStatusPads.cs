@@ -121,6 +121,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
         //HELPER
         public bool PWRGDB_DG { get { return mBitsSet(eStatusPads.PWRGDB_DRIVE); } }
+        public bool pwrgd_drive { get { return PWRGDB_DG; } }
         /// <summary>
         /// Each helper property returns true when its bit is 1, meaning the pad is not low.
         /// </summary>

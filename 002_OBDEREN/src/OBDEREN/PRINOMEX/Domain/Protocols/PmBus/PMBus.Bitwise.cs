@@ -233,6 +233,15 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         }
 
         /// <summary>
+        /// Each fat member is mapped to its slim twin of the same name.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ChannelFaults(eChannelFaults[] arr)
+            : this(convertToSlim(arr))
+        {
+        }
+
+        /// <summary>
         /// Wraps the given array without copying it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

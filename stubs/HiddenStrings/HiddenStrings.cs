@@ -201,3 +201,8 @@ public static class Support
 {
     public static string GetString(ref int slot) { return Stubs.HiddenText.Placeholder(slot); }
 }
+
+public static class Converter
+{
+    public static string GetString(int id) { return Stubs.HiddenText.Placeholder(id); }
+}

@@ -9,7 +9,7 @@ namespace OBDEREN.PRINOMEX.Domain
     /// </summary>
     public enum Status
     {
-        Inherit, Acceptance, Regression
+        Inherit, Acceptance, Regression, NA
     }
 }
 

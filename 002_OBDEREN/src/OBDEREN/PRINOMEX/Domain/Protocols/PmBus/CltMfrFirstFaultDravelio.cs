@@ -113,7 +113,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // set up a value from dv, so data passed in is never overwritten.
                 if (setDefaults && _dataValue == null)
                 {
-                    _dataValue = mCommand.CreateValue();
+                    _dataValue = mCommand.CreateValue(null);
                 }
             }
         }

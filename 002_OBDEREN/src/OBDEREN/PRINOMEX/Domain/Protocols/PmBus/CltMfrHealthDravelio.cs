@@ -100,7 +100,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // for and when the base class has no value yet.
                 if (setDefaults && _dataValue == null)
                 {
-                    _dataValue = mCommand.CreateValue();
+                    _dataValue = mCommand.CreateValue(null);
                 }
             }
         } // DataValue

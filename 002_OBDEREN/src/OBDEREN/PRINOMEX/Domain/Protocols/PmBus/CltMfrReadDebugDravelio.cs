@@ -56,7 +56,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
                 mCommand = CltPmbusCommand.MFR_READ_DEBUG_DRAVELIO;
                 // A default is created only when asked for and only when the base class has no
                 // value yet. A supplied value is never replaced.
-                if (setDefaults && _dataValue == null) _dataValue = mCommand.CreateValue();
+                if (setDefaults && _dataValue == null) _dataValue = mCommand.CreateValue(null);
             }
 
             #endregion

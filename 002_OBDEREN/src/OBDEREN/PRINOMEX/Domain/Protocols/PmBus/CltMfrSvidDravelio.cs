@@ -46,7 +46,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                     if (_dataValue == null)
                     {
                         // start with default value when no dv is given
-                        _dataValue = mCommand.CreateValue();
+                        _dataValue = mCommand.CreateValue(null);
                     }
                     // add default setting code
                     setField(m2A_ch0, 2);

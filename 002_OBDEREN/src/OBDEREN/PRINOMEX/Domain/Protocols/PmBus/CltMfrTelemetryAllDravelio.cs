@@ -1159,7 +1159,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 				{
 					// The blank value comes from the command itself, so its size and layout match
 					// MFR_TELEMETRY_ALL_DRAVELIO and not some other command.
-					_dataValue = this.mCommand.CreateValue();
+					_dataValue = this.mCommand.CreateValue(null);
 				}
 			}
 		}

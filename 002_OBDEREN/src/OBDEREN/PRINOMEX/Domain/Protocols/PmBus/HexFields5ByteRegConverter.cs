@@ -7,7 +7,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     /// <summary>
     /// Allow the editing of RegisterModel data a hex field.
     /// </summary>
-    public partial class HexFields5ByteRegConverter: ExpandableObjectConverter
+    public partial class HexFields5ByteRegConverter: HexFieldsRegConverter
     {
         /// <summary>
         /// Determine if the conversion to a particular type is supported without requiring an instance.

@@ -30,6 +30,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 			return _fieldDefs;
 		}
 
+		protected RegisterModelDirectBase(FieldValuePair fvp)
+			: base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		#region DIRECT coefficents and methods
 		/// <summary>
 		/// Calc the m for the formula the PMBus spec defines, using values found in the datasheet

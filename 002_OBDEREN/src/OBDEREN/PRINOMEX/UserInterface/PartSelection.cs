@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using OBDEREN.PRINOMEX.UserInterface.Dialogs.Obderen297xResistorSelectionControl;
+using static OBDEREN.PRINOMEX.UserInterface.Dialogs.Obderen297xResistorSelectionControl;
 
 namespace OBDEREN.PRINOMEX.UserInterface
 {

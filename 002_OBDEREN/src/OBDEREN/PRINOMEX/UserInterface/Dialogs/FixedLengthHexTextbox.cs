@@ -2,7 +2,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
 {
     using System.Windows.Forms;
     using Linear.Common.UserInputValidators;
-    using OBDEREN.PRINOMEX.UserInterface.Validators;
 
 
 

@@ -4,6 +4,7 @@ using Linear.Common;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
+using Button = System.Windows.Forms.Button;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
     {

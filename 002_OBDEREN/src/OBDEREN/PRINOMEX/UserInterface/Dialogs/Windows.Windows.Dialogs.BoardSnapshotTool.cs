@@ -11,6 +11,7 @@ using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Workspace;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
+using Timer = System.Windows.Forms.Timer;
 using ICSharpCode.SharpZipLib.Zip;
 using Linear.Common;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Pmbus33;
@@ -182,7 +183,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
 				// Add fault logs
 				using( ObjectFactory.GetInstance<IProjectHierarchy>().DisposableLockWithComms )
 				{
-					using( hierarchyMenu.FirstChip.UsingTemporaryConnection() )
+					using( hierarchyMenu.FirstChip.UsingTemporaryConnection )
 					{
 						var faultDir = "FaultLogs";
 						foreach( IChip chip in hierarchyMenu.AllUserVisibleChips )

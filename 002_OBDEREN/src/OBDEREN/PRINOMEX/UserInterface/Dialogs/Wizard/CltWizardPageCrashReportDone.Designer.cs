@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using PRINOMEX.UserInterface.Dialogs.Wizard;
+using OBDEREN.PRINOMEX.UserInterface.Common;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard
 {

@@ -6,7 +6,7 @@ using System.Net.Mail;
 using System.Text;
 using System.Windows.Forms;
 using Linear.Common.SharedTypes.LicenseRequestProxy;
-using WindowsSmtpClient = Linear.Common.Utils.SmtpClient;
+using Linear.Common.SharedTypes;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard
 {
@@ -153,7 +153,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard
         {
             errMessage = String.Empty;
 
-            LicenseRequest request = new LicenseRequest();
+            Linear.Common.SharedTypes.LicenseRequestProxy.LicenseRequest request = new Linear.Common.SharedTypes.LicenseRequestProxy.LicenseRequest();
             SerialMailMessage m = new SerialMailMessage();
 
             m.Bcc = mailAddressCollectionToString(oMsg.Bcc);

@@ -1,5 +1,4 @@
 using Linear.Common.SharedTypes.LicenseRequestProxy;
-using Linear.Common.Utilities;
 using System;
 using System.Diagnostics;
 using System.Net;

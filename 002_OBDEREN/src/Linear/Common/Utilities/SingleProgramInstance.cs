@@ -6,7 +6,7 @@ namespace Linear.Common.Utilities
     /// Holds a session-wide named mutex for as long as the program runs, so a second copy of the
     /// program can tell it is not the first.
     /// </summary>
-    public class SingleProgramInstance
+    public class SingleProgramInstance : System.IDisposable
     {
         private const string MutexName = @"Local\LorveRia.SingleProgramInstance";
 
@@ -21,6 +21,18 @@ namespace Linear.Common.Utilities
         public bool IsSingleInstance
         {
             get { return _isSingleInstance; }
+        }
+
+        /// <summary>
+        /// Lets the mutex go, so the next start counts as the first instance.
+        /// </summary>
+        public void Dispose()
+        {
+            if (_isSingleInstance)
+            {
+                _mutex.ReleaseMutex();
+            }
+            _mutex.Close();
         }
     }
 }

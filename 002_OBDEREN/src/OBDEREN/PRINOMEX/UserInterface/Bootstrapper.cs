@@ -55,6 +55,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
     public class UserInterfaceRegistry
     {
+        public const string kAppLocalTemporaryFolder = "temp";
         private static List<Type> _startables;
         private static bool _registered;
 

@@ -48,6 +48,11 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
         static bool _guiTest = false;
 
+        // The one-word arguments that open the R&D windows and the GUI test mode.
+        const string kWizardFormCommandLine = "LIST";
+        const string kFormMakerCommandLine = "MAIN";
+        const string kGuiTestMode = "/GUI_TEST";
+
         static LorveRia.Shell.CommandLineOptions _commandLineOptions;
 
         /// <summary>
@@ -95,7 +100,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
 
         [STAThread]
-        static void Main(string [] args)
+        internal static void Main(string [] args)
         {
             // This will make the app fail the licensing check situated in there.
             System.ComponentModel.LicenseManager.Validate(typeof(Ribbon));
@@ -344,9 +349,9 @@ namespace OBDEREN.PRINOMEX.UserInterface
                                     // can open the USB device itself.
                                     dongleTransport.Disconnect();
 
-                                    USBDevice device = ((dongleTransport.DC590Lib as DC590Library).Device);
                                     Log("Bootload of hex file:", _commandLineOptions.BootloadHexFile);
-                                    DongleBootloader.BootloadHexFile(_commandLineOptions.BootloadHexFile, device, null);
+                                    // The bootloader opens the DC590 itself (DC590Library hands out the older USBDevice).
+                                    DongleBootloader.BootloadHexFile(_commandLineOptions.BootloadHexFile, new Dc590Device(), null);
                                 }
                                 catch (Exception e)
                                 {
@@ -1022,26 +1027,89 @@ namespace OBDEREN.PRINOMEX.UserInterface
         }
 
 
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        static extern IntPtr GetForegroundWindow();
+
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        static extern uint GetWindowThreadProcessId(IntPtr hWnd, out int lpdwProcessId);
+
+        [System.Runtime.InteropServices.DllImport("kernel32.dll")]
+        static extern bool AttachConsole(int dwProcessId);
+
+        [System.Runtime.InteropServices.DllImport("kernel32.dll")]
+        static extern bool AllocConsole();
+
+        [System.Runtime.InteropServices.DllImport("kernel32.dll")]
+        static extern IntPtr GetConsoleWindow();
+
+        /// <summary>
+        /// A command-line run started from a shell window: attach to that shell's console, so the
+        /// output shows where the command was typed.
+        /// </summary>
+        static void HandleForegroundWindow()
+        {
+            const int ATTACH_PARENT_PROCESS = -1;
+            AttachConsole(ATTACH_PARENT_PROCESS);
+        }
+
+        /// <summary>
+        /// Ends the IC programming work still under way (ICT conversion and ICT run) before the
+        /// process exits.
+        /// </summary>
+        static void DestroyIcProgramsShutdown()
+        {
+            CleanupConverToIctThread();
+            CleanupRunIctProcedure();
+        }
+
         private class ForegroundProcessHelper
         {
             private static bool IsValidHandle(IntPtr aHandle)
             {
-                return true;
+                return (aHandle != IntPtr.Zero) && (aHandle != new IntPtr(-1));
             }
 
+            /// <summary>
+            /// Started by the sweeper, which has no console: give the run a console of its own, in
+            /// front, for its output.
+            /// </summary>
             public static void BringToFront()
             {
+                if (!IsValidHandle(GetConsoleWindow()))
+                {
+                    AllocConsole();
+                }
             }
         }
 
 
+        /// <summary>
+        /// Closes the ICClosingSweeper processes still running, asking first and ending them when
+        /// they do not close.
+        /// </summary>
         static void ICClosingSweeper()
         {
+            foreach (Process sweeper in Process.GetProcessesByName("ICClosingSweeper"))
+            {
+                try
+                {
+                    if (!sweeper.CloseMainWindow() || !sweeper.WaitForExit(2000))
+                    {
+                        sweeper.Kill();
+                    }
+                }
+                catch (Exception e)
+                {
+                    Trace.WriteLine("ICClosingSweeper not closed: " + e.Message);
+                }
+            }
         }
 
         static DialogResult ShowAskLoggingPermissionDialog()
         {
-            return DialogResult.Cancel;
+            return MessageBox.Show(
+                string.Format("{0} writes a log of its work (program and dongle traces) to your application data folder. Do you allow {0} to keep these logs?", CommonResources.GuiName),
+                CommonResources.GuiName, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         }
 
 
@@ -1052,27 +1120,56 @@ namespace OBDEREN.PRINOMEX.UserInterface
         }
 
 
+        /// <summary>
+        /// Reports a line of a command-line run: on the console, in the trace, and in the -log
+        /// file when one was given.
+        /// </summary>
         static void Log(string t)
         {
+            Console.WriteLine(t);
+            Trace.WriteLine(t);
+            if ((_commandLineOptions != null) && !string.IsNullOrEmpty(_commandLineOptions.OutputLogFile))
+            {
+                File.AppendAllText(_commandLineOptions.OutputLogFile, t + Environment.NewLine);
+            }
         }
 
 
         static void Log(string t, object u)
         {
+            Log(string.Format("{0} {1}", t, u));
         }
 
 
 
 
+        /// <summary>
+        /// Each word as two bytes, high byte first.
+        /// </summary>
         static private byte[] ConvertUshortArrayTo8BitBytes(ushort[] words)
         {
-            return null;
+            byte[] bytes = new byte[words.Length * 2];
+            for (int i = 0; i < words.Length; i++)
+            {
+                bytes[2 * i] = (byte)(words[i] >> 8);
+                bytes[2 * i + 1] = (byte)words[i];
+            }
+            return bytes;
         }
 
 
+        /// <summary>
+        /// Each pair of bytes, high byte first, as one word; an odd last byte is the high byte of
+        /// a last word.
+        /// </summary>
         static private ushort[] Convert8BitBytesToUshortArray(byte[] hexbytes)
         {
-            return null;
+            ushort[] words = new ushort[(hexbytes.Length + 1) / 2];
+            for (int i = 0; i < hexbytes.Length; i++)
+            {
+                words[i / 2] |= (ushort)((i % 2 == 0) ? (hexbytes[i] << 8) : hexbytes[i]);
+            }
+            return words;
         }
        
 
@@ -1087,8 +1184,50 @@ namespace OBDEREN.PRINOMEX.UserInterface
         }
 
 
+        /// <summary>
+        /// Programs and verifies 1000 project files picked at random from the folder, one after the
+        /// other, through the same ICT hex path as -proj -p -v; stops at the first failure.
+        /// </summary>
         static private void AutovalidateTools(string folder)
         {
+            List<string> projects = Search(folder, "*.proj");
+            Random random = new Random();
+            UserInterfaceRegistry.BootstrapStructureMapConfiguration();
+            OBDEREN.PRINOMEX.Workspace.IProjectRepository mgr = StructureMap.ObjectFactory.GetInstance<OBDEREN.PRINOMEX.Workspace.IProjectRepository>();
+            for (int iteration = 0; iteration < 1000; iteration++)
+            {
+                string projectFile = projects[random.Next(projects.Count)];
+                Log(string.Format("Iteration {0}:", iteration), projectFile);
+
+                ProjectConfig newProjectConfig = null;
+                string errMsg = string.Empty;
+                if (!DecodeProjectFile(projectFile, ref errMsg, ref newProjectConfig)) { ExitWithMsg(errMsg); }
+
+                string filePath = Path.ChangeExtension(projectFile, ".HEX");
+                IProjectHierarchy projectHierarchy = StructureMap.ObjectFactory.GetInstance<IProjectHierarchy>();
+                mgr.ExportProjectToICTProgrammingHexFile(new global::PRINOMEX.Persistence.PersistedProject(filePath,
+                    projectHierarchy, StructureMap.ObjectFactory.GetInstance<IProjectConfigState>()));
+
+                OBDEREN.PRINOMEX.Domain.Protocols.SmBus.ISmBusTransport commLogger =
+                    new OBDEREN.PRINOMEX.Domain.Protocols.SmBus.SmBusLoggerTee(projectHierarchy.FirstChip.Transport.SmBusTransport);
+                // First program, then verify what was programmed.
+                foreach (bool program in new bool[] { true, false })
+                {
+                    OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard.ProgrammingWizard.ProgrammingVerificationControl.ProcessingLog doStatus =
+                        new OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard.ProgrammingWizard.ProgrammingVerificationControl.ProcessingLog();
+                    using (MemoryStream hexOutputStream = new MemoryStream(File.ReadAllBytes(filePath)))
+                    {
+                        OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard.ProgrammingWizard.ProgrammingVerificationControl.OemFileProcessor.RunLTICTProgrammingHexFile(commLogger,
+                            hexOutputStream, doStatus, program, UpdateICHexStatusTextAndMaybeCode, false);
+                    }
+                    if (doStatus.LogStatus != eLogStatus.Success)
+                    {
+                        Log(doStatus.LogText);
+                        ExitWithMsg(string.Format("Random validation failed at iteration {0} ({1}): {2}", iteration, program ? "PROG_FAIL" : "VERIFY_FAIL", projectFile));
+                    }
+                }
+                TestInfo(string.Format("Random validation iteration {0} - SUCCESS", iteration));
+            }
         }
 
 
@@ -1102,8 +1241,30 @@ namespace OBDEREN.PRINOMEX.UserInterface
         }
 
 
+        /// <summary>
+        /// Shows the licensing choice (the licensing wizard, whose pages offer the licence browser).
+        /// OK only when a dongle is then found or a valid licence then loads.
+        /// </summary>
         static DialogResult AskForDongleOrLicense(bool fallBackToCheckForDongleWithNoLicense)
         {
+            OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard.CltLicensingWizard.Instance.Show(null, false);
+
+            if (Linear.Common.Utilities.LicenseInfo.LoadValidLicense())
+            {
+                return DialogResult.OK;
+            }
+            Trace.WriteLine(string.Format("No valid license; checking for a dongle (integration contractor: {0})", fallBackToCheckForDongleWithNoLicense));
+            try
+            {
+                if (USBDevice.DonglesConnected.Count > 0)
+                {
+                    return DialogResult.OK;
+                }
+            }
+            catch (Exception e)
+            {
+                Trace.WriteLine("Dongle search failed: " + e.Message);
+            }
             return DialogResult.Cancel;
         }
 
@@ -1146,31 +1307,114 @@ namespace OBDEREN.PRINOMEX.UserInterface
         }
 
         #region HelperMethods
+        /// <summary>
+        /// Shows the splash, sets up the container and starts the shell, then runs the message loop
+        /// until the main window closes, and ends the process.
+        /// </summary>
         static void ShowMainUserInterfaceApplicationAndThenExitWhenDone(bool licensingDialogCanSkipActualLicensingCheckForIc, bool csfilesIntegration)
         {
+            Form splash = new Form();
+            splash.FormBorderStyle = FormBorderStyle.None;
+            splash.StartPosition = FormStartPosition.CenterScreen;
+            splash.ShowInTaskbar = false;
+            splash.ClientSize = new System.Drawing.Size(640, 400);
+            Prodige.Drawing.Canvas splashCanvas = new Prodige.Drawing.Canvas();
+            splashCanvas.Dock = DockStyle.Fill;
+            splashCanvas.Picture = new SplashScreenPicture();
+            splash.Controls.Add(splashCanvas);
+            splash.Show();
+            Application.DoEvents();
+
+            ApplicationShell shell = null;
+            try
+            {
+                UserInterfaceRegistry.BootstrapStructureMapConfiguration();
+                Trace.WriteLine(string.Format("Starting shell (licensing check skippable for IC: {0}, cs files integration: {1})",
+                    licensingDialogCanSkipActualLicensingCheckForIc, csfilesIntegration));
+                shell = UserInterfaceRegistry.StartShell(_guiTest, null, false, false);
+            }
+            finally
+            {
+                // The splash stays up until the main window shows, or goes when the shell did not start.
+                if (shell == null)
+                {
+                    splash.Close();
+                }
+            }
+            if (shell == null)
+            {
+                Trace.WriteLine("The shell did not start.");
+                return;
+            }
+            shell.Shown += delegate (object sender, EventArgs e) { splash.Close(); };
+            Application.ApplicationExit += Application_Exit;
+            Application.Run(shell);
         }
 
 
+        /// <summary>
+        /// The files matching the pattern in the folder and all its subfolders.
+        /// </summary>
         private static List<string> Search(string src, string pattern)
         {
-            return null;
+            return new List<string>(Directory.GetFiles(src, pattern, SearchOption.AllDirectories));
         }
 
 
+        /// <summary>
+        /// Serves an assembly that is embedded in the program (LorveRia.Shell.EmbeddedAssemblies.*)
+        /// when it is not found beside it; null for any other.
+        /// </summary>
         private static Assembly ResolveAssembly(object sender, ResolveEventArgs args)
         {
-            return null;
+            string resourceName = "LorveRia.Shell.EmbeddedAssemblies." + new AssemblyName(args.Name).Name + ".dll";
+            Assembly program = typeof(Program).Assembly;
+            using (Stream stream = program.GetManifestResourceStream(resourceName))
+            {
+                if (stream == null)
+                {
+                    return null;
+                }
+                byte[] block = new byte[stream.Length];
+                int read = 0;
+                while (read < block.Length)
+                {
+                    read += stream.Read(block, read, block.Length - read);
+                }
+                return Assembly.Load(block);
+            }
         }
         #endregion
 
 
         private static void CleanupConverToIctThread()
         {
+            if ((_converToICTThread != null) && _converToICTThread.IsAlive)
+            {
+                _converToICTThread.Abort();
+                _converToICTThread.Join(2000);
+            }
+            _converToICTThread = null;
         }
 
 
+        /// <summary>
+        /// Stops the ICT run and drops the project files and hex streams it was working on.
+        /// </summary>
         private static void CleanupRunIctProcedure()
         {
+            if ((_runICTFilesThread != null) && _runICTFilesThread.IsAlive)
+            {
+                _runICTFilesThread.Abort();
+                _runICTFilesThread.Join(2000);
+            }
+            _runICTFilesThread = null;
+            foreach (MemoryStream stream in _hexStreams.Values)
+            {
+                stream.Dispose();
+            }
+            _hexStreams.Clear();
+            _projectFiles.Clear();
         }
 
 
@@ -1184,9 +1428,34 @@ namespace OBDEREN.PRINOMEX.UserInterface
         }
 
 
+        /// <summary>
+        /// Reads the project file and puts its chips in the project hierarchy; on failure issues
+        /// says why.
+        /// </summary>
         private static bool DecodeProjectFile(string pathName, ref string issues, ref ProjectConfig newProjectConfig)
         {
-            return true;
+            try
+            {
+                OBDEREN.PRINOMEX.Workspace.IProjectRepository repository = StructureMap.ObjectFactory.GetInstance<OBDEREN.PRINOMEX.Workspace.IProjectRepository>();
+                if (!repository.TestProjectValidity(pathName, ref issues))
+                {
+                    return false;
+                }
+                newProjectConfig = repository.LoadProject(pathName);
+                if (newProjectConfig == null)
+                {
+                    issues = string.Format("Unable to read project file: {0}", pathName);
+                    return false;
+                }
+                StructureMap.ObjectFactory.GetInstance<IProjectHierarchy>().RebuildFrom(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.ConfigFileProjectHierarchyRegistry.Instance[newProjectConfig]);
+                return true;
+            }
+            catch (Exception e)
+            {
+                Trace.WriteLine(string.Format("Unable to decode project file {0}: {1}", pathName, e));
+                issues = e.Message;
+                return false;
+            }
         }
 
 
@@ -1208,28 +1477,95 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
         private static NvmBlockProgramming getTheNvmBlockProgrammingObject(byte address7bit, bool refresh)
         {
-            return null;
+            return getTheNvmBlockProgrammingObject(address7bit, refresh, null);
         }
 
 
+        /// <summary>
+        /// The NVM block of the device at the 7-bit address: from fieldData (packing code word, then
+        /// the data words, high byte first) when given and no refresh is asked, else read from the
+        /// device through the dongle.
+        /// </summary>
         private static NvmBlockProgramming getTheNvmBlockProgrammingObject(byte address7bit, bool refresh, byte[] fieldData)
         {
-            return null;
+            if (!refresh && (fieldData != null) && (fieldData.Length >= 2))
+            {
+                ushort[] words = Convert8BitBytesToUshortArray(fieldData);
+                ushort[] data = new ushort[words.Length - 1];
+                Array.Copy(words, 1, data, 0, data.Length);
+                return new NvmBlockProgramming(words[0], data);
+            }
+
+            OBDEREN.PRINOMEX.Domain.Protocols.SmBus.ISmBusTransport dongleTransport =
+                OBDEREN.PRINOMEX.Domain.Protocols.SmBus.CltSmbusTransportFactory.CreateReal();
+            try
+            {
+                dongleTransport.Connect();
+                ISmBusUtil smbus = new global::PRINOMEX.MySmBusUtil(dongleTransport);
+                return new NvmBlockProgramming(Linear.Common.Interfaces.ConvertInterface.ISmBusUtil_To_IPMBusMaster1p2.Create(smbus), address7bit, false, true);
+            }
+            finally
+            {
+                dongleTransport.Disconnect();
+            }
         }
 
         private static void TestInfo(string msg)
         {
+            Log(msg);
         }
 
 
         private static void UpdateICHexStatusTextAndMaybeCode(OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard.ProgrammingWizard.ProgrammingVerificationControl.ProgramingStatus updatedStatus)
         {
+            Log(updatedStatus.Message);
         }
 
 
+        /// <summary>
+        /// Opens the connected DC590 dongle and reads its firmware version (the I reply: fields 2
+        /// and 3 are major and minor). True when the message is needed: the firmware is older than
+        /// LATEST_FIRMWARE_VERSION or its reply cannot be read. No dongle: no message.
+        /// </summary>
         static private bool CheckDongleFirmware(ref bool dongleFound, ref bool dongleChecked)
         {
-            return true;
+            USBDevice dc590;
+            try
+            {
+                dc590 = USBDevice.CreateDC590();
+                if (!dc590.TryOpen(global::PRINOMEX.PropertyStuff.AppPreferences.Instance.DongleSerialNum))
+                {
+                    return false;
+                }
+            }
+            catch (Exception e)
+            {
+                Trace.WriteLine("No dongle to check: " + e.Message);
+                return false;
+            }
+            dongleFound = true;
+            try
+            {
+                dc590.WriteString("I");
+                string[] fields = dc590.ReadMaxString(49).Split(',');
+                if (fields.Length != 7)
+                {
+                    return true;
+                }
+                Version firmware = new Version(string.Format("{0}.{1}", int.Parse(fields[2]), int.Parse(fields[3])));
+                dongleChecked = true;
+                Trace.WriteLine(string.Format("Dongle firmware {0}, latest {1}", firmware, LATEST_FIRMWARE_VERSION));
+                return firmware < LATEST_FIRMWARE_VERSION;
+            }
+            catch (Exception e)
+            {
+                Trace.WriteLine("Dongle firmware not read: " + e.Message);
+                return true;
+            }
+            finally
+            {
+                dc590.Close();
+            }
         }
 
 

@@ -1024,6 +1024,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
         static public void Application_Exit(object sender, EventArgs e)
         {
+            DestroyIcProgramsShutdown();
         }
 
 

@@ -19,6 +19,7 @@ namespace OBDEREN.Tests.Shell
     public class ProgramStartTests
     {
         private string _folder;
+        private System.Windows.Forms.Timer _closer;
 
         private static object Call(string name, params object[] args)
         {
@@ -42,6 +43,11 @@ namespace OBDEREN.Tests.Shell
         [TearDown]
         public void RemoveFolder()
         {
+            if (_closer != null)
+            {
+                _closer.Dispose();
+                _closer = null;
+            }
             SetField("_commandLineOptions", null);
             SetField("_guiTest", false);
             Directory.Delete(_folder, true);
@@ -92,11 +98,11 @@ namespace OBDEREN.Tests.Shell
         /// <summary>
         /// Closes every form the tested call opens, once each is shown, and notes which were.
         /// </summary>
-        private static List<string> CloseFormsWhenShown(Func<Form, bool> done)
+        private List<string> CloseFormsWhenShown(Func<Form, bool> done)
         {
             var seen = new List<string>();
-            var timer = new System.Windows.Forms.Timer { Interval = 300 };
-            timer.Tick += delegate
+            _closer = new System.Windows.Forms.Timer { Interval = 300 };
+            _closer.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 {
@@ -107,7 +113,7 @@ namespace OBDEREN.Tests.Shell
                     }
                 }
             };
-            timer.Start();
+            _closer.Start();
             return seen;
         }
 

@@ -27,6 +27,14 @@ namespace XlX8oth7TYixnGh5ra
     }
 }
 
+namespace Tools_F2.CRPT2T3
+{
+    public static class iEgTzPkOIwpzMs0CKDN
+    {
+        public static string dlkP4p61Nif(int id) { return Stubs.HiddenText.Placeholder(id); }
+    }
+}
+
 namespace Pqvc5Pd0xotQUJ4w2f.mtA0a3PkOVw2NnYt5P
 {
     public static class kQIDpGJZohJ3hwkQOM
@@ -200,4 +208,9 @@ public static class Delegates
 public static class Support
 {
     public static string GetString(ref int slot) { return Stubs.HiddenText.Placeholder(slot); }
+}
+
+public static class Converter
+{
+    public static string GetString(int id) { return Stubs.HiddenText.Placeholder(id); }
 }

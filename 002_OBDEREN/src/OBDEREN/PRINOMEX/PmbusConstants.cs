@@ -123,6 +123,10 @@ namespace OBDEREN.PRINOMEX
         public static readonly string VIEW = "view";
         public static string THREE = "3";
         public static string LOST = "lost";
+        // The manufacturer identification categories, named as their PMBus commands.
+        public static readonly string MFRMODEL = "MFR_MODEL";
+        public static readonly string MFRREVISION = "MFR_REVISION";
+        public static readonly string MFRLOCATION = "MFR_LOCATION";
         public static readonly string NODE_OFFLINE = "offline";
         public static readonly string NODE_LOOKING = "looking";
         public static readonly string NODE_NOT_FOUND = "not_found";

@@ -379,7 +379,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
 
                         if (strippedLine.StartsWith("SleepMs") && strippedLine.StartsWith("SleepMs("))
                         {
-                            int sleepMs = int.Parse(strippedLine.Substring(8).Trim());
+                            int sleepMs = int.Parse(strippedLine.Substring(8, strippedLine.Length - 9).Trim());
                             Stopwatch sleeper = new Stopwatch();
 
                             sleeper.Reset();

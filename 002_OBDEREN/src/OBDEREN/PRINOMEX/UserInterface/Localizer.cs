@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace OBDEREN.PRINOMEX.UserInterface
 {
 	/// <summary>
@@ -19,15 +17,9 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
 		public class StringTable
 		{
-			private readonly Dictionary<string, string> _texts = new Dictionary<string, string>();
-
 			public string this[string key]
 			{
-				get
-				{
-					string text;
-					return _texts.TryGetValue(key, out text) ? text : key;
-				}
+				get { return key; }
 			}
 		}
 	}

@@ -285,7 +285,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
         private List<DockContent> _wantedViews = new List<DockContent>();
         private List<DockContent> _nonPmBusViews;
-        private Dictionary<IDockableDialogExtension, PluginAdjustableToolPanel> _dockablePluginPanels = new Dictionary<IDockableDialogExtension, PluginAdjustableToolPanel>();
+        private Dictionary<IDialogExtension, PluginAdjustableToolPanel> _dockablePluginPanels = new Dictionary<IDialogExtension, PluginAdjustableToolPanel>();
         private Dictionary<IDialogExtension, Form> _externalDialogPluginForms = new Dictionary<IDialogExtension, Form>();
         private Dictionary<IPresenter, IViewContainer> _viewContainers = new Dictionary<IPresenter, IViewContainer>();
         private Dictionary<string, GroupPropertyBag> mSelectedPropertyBags = new Dictionary<string, GroupPropertyBag>();

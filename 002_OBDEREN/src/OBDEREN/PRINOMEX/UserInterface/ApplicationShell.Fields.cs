@@ -391,6 +391,11 @@ namespace OBDEREN.PRINOMEX.UserInterface
             }
         }
 
+        public IApplicationController Controller
+        {
+            get { return _controller; }
+        }
+
         #region IApplicationShell properties
 
         public string CurrentActivity

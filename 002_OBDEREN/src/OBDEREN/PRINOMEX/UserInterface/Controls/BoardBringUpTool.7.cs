@@ -19,7 +19,7 @@ using System.IO;
 using System.Drawing.Imaging;
 using OBDEREN.PRINOMEX.MFR_SPECIFIC.LORVERIA_COMMANDS;
 using OBDEREN.PRINOMEX.Commands;
-using ApplicationController;
+using static OBDEREN.PRINOMEX.UserInterface.ApplicationController;
 using OBDEREN.PRINOMEX.Shared.Preferences;
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {
@@ -488,7 +488,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
 
 
-                setDebugState(success ? eDebugState.DoneOk : eDebugState.DoneProblem);
+                setDebugState(success ? eDebugState.DoneOK : eDebugState.DoneProblem);
                 return success;
             }
             private void setDebugState(eDebugState state)

@@ -4,7 +4,6 @@ using OBDEREN.PRINOMEX.Domain.ProjectCode;
 using OBDEREN.PRINOMEX.Engine;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
-using OBDEREN.PRINOMEX.UserInterface.Controls.Chip.Gauge;
 using OBDEREN.PRINOMEX.UserInterface.Controls.Gauge;
 using Linear.Common;
 using Prodige.Drawing;
@@ -22,7 +21,7 @@ using System.Windows.Forms;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
 using WindowsFormsApplication1;
 using Linear.Common.Interfaces;
-using MultitouchForm;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.MultitouchForm;
 using PRINOMEX.PropertyStuff;
 using System.ComponentModel;
 #pragma warning disable IDE1006 // Naming Styles, 

@@ -13,7 +13,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 		public bool WasClosed { get; private set; }
 
 		/// <summary>
-<<<<<<< HEAD
 		/// The title shows on the panel's tab and, when the panel floats, on its window.
 		/// </summary>
 		public string TitleText
@@ -35,14 +34,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			{
 				Activate();
 			}
-=======
-		/// The panel title, kept in Text as on ContentTab.
-		/// </summary>
-		public string TitleText
-		{
-			get { return Text; }
-			set { Text = value; }
->>>>>>> main
 		}
 
 		protected override void OnClosed(EventArgs e)

@@ -12,6 +12,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         internal static string WarningChipIoutMarginLowValue { get { return "WarningChipIoutMarginLowValue {0}"; } }
         internal static string WarningChipIoutMaxLow { get { return "WarningChipIoutMaxLow {0}"; } }
         internal static string WarningChipIoutMaxValue { get { return "WarningChipIoutMaxValue {0}"; } }
+        internal static string READ_EIN_DRAVELIO { get { return "READ_EIN_DRAVELIO"; } }
         internal static string WarningSstActionRequired { get { return "WarningSstActionRequired"; } }
         internal static string WarningSstBusConfigCommandChanged { get { return "WarningSstBusConfigCommandChanged {0} {1}"; } }
         internal static string WarningSstMultipleSequenceChangesDone { get { return "WarningSstMultipleSequenceChangesDone {0}"; } }

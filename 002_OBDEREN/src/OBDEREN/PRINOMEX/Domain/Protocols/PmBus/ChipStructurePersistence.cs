@@ -75,10 +75,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             _item2ScaleFactor = 1;
             _item3ScaleFactor = 1;
 
-            _item0UnitName = global::PowerEngineerTool.Constants.COMMON_SCALE_FACTOR_UNIT_NAME;
-            _item1UnitName = global::PowerEngineerTool.Constants.COMMON_SCALE_FACTOR_UNIT_NAME;
-            _item2UnitName = global::PowerEngineerTool.Constants.COMMON_SCALE_FACTOR_UNIT_NAME;
-            _item3UnitName = global::PowerEngineerTool.Constants.COMMON_SCALE_FACTOR_UNIT_NAME;
+            _item0UnitName = Constants.COMMON_SCALE_FACTOR_UNIT_NAME;
+            _item1UnitName = Constants.COMMON_SCALE_FACTOR_UNIT_NAME;
+            _item2UnitName = Constants.COMMON_SCALE_FACTOR_UNIT_NAME;
+            _item3UnitName = Constants.COMMON_SCALE_FACTOR_UNIT_NAME;
 
             _gpio3ScaleFactor = 1;
             _muxChan = string.Empty;
@@ -165,10 +165,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             _item2ScaleFactor = 1;
             _item3ScaleFactor = 1;
 
-            _item0UnitName = global::PowerEngineerTool.Constants.COMMON_SCALE_FACTOR_UNIT_NAME;
-            _item1UnitName = global::PowerEngineerTool.Constants.COMMON_SCALE_FACTOR_UNIT_NAME;
-            _item2UnitName = global::PowerEngineerTool.Constants.COMMON_SCALE_FACTOR_UNIT_NAME;
-            _item3UnitName = global::PowerEngineerTool.Constants.COMMON_SCALE_FACTOR_UNIT_NAME;
+            _item0UnitName = Constants.COMMON_SCALE_FACTOR_UNIT_NAME;
+            _item1UnitName = Constants.COMMON_SCALE_FACTOR_UNIT_NAME;
+            _item2UnitName = Constants.COMMON_SCALE_FACTOR_UNIT_NAME;
+            _item3UnitName = Constants.COMMON_SCALE_FACTOR_UNIT_NAME;
 
             _gpio3ScaleFactor = 1;
             _muxChan = string.Empty;

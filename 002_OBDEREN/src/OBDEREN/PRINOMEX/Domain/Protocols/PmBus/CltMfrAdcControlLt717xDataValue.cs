@@ -127,6 +127,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             return string.Join(", ", list.ToArray());
         }
 
+        public void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+        }
+
         protected override PmBusDataValue mGetPmbusDataValue()
         {
             return _dataValue;

@@ -197,8 +197,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             var values = new List<string>();
 
-            values.Add(getText(124202));
-            return string.Join(getText(43758), values.ToArray());
+            values.Add(Converter.GetString(124202));
+            return string.Join(Converter.GetString(43758), values.ToArray());
         }
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             {
                 // The hide attribute takes its argument from a text lookup. The whole register is
                 // hidden, not a single field.
-                attributes.Add(new PropertyHideAttribute(getText(124592)));
+                attributes.Add(new PropertyHideAttribute(Converter.GetString(124592)));
             }
 
             return attributes;

@@ -78,6 +78,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
 
         #region -- Protected Methods --
+        public void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+        }
+
         protected override PmBusDataValue mGetPmbusDataValue()
         {
             return mDataValue;

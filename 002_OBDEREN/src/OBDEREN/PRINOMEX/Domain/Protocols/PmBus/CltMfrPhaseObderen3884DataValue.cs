@@ -13,6 +13,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[Serializable]
 	public class CltMfrPhaseObderen3884DataValue : PropertyStuff.PmbusDataValueWrapperBase, ISerializable
 	{
+		private static readonly LibCrbView lib = new LibCrbView();
+
 		/// <summary>
 		/// Input-current range occupies bits 6-7; a byte of 0x80 reads as 2, IIN_Range_8X.
 		/// </summary>

@@ -84,10 +84,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {          
             List<String> mTarget = new List<string>();
             StringBuilder mResult = new StringBuilder();
-            // The localized format takes two arguments: the raw value and the [Flags] name list.
+            // The status format takes two arguments: the raw value and the [Flags] name list.
             // For example, 0xC0 renders as "INT_OT_FAULT, INT_OT_WARN". An unnamed bit turns the
             // whole text into a number.
-            return String.Format(Gold.context.localization.GetString("CltMfrStatusAllAckleylLineFormat"), (uint)mStatusAll, mStatusAll.ToString());
+            return String.Format(SR.StatusMfrSpecificFormat, (uint)mStatusAll, mStatusAll.ToString());
         }
 
 

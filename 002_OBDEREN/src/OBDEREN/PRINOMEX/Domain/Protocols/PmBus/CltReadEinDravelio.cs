@@ -61,7 +61,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             /// </summary>
             public override String ToString()
             {
-                return Resources.READ_EIN_DRAVELIO;
+                return PropertyStuff.Resources.READ_EIN_DRAVELIO;
             }
 
         }

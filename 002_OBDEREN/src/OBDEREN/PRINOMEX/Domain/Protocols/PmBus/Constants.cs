@@ -28,6 +28,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         /// </summary>
         public const string NADA = "None";
 
+        /// <summary>
+        /// Unit name a chip's scale-factor items start with: none until the user names one.
+        /// </summary>
+        public const string COMMON_SCALE_FACTOR_UNIT_NAME = "";
+
         // Labels of the page status text (FAULT_WARN_LIST), next to the fault names.
         public const string OFF = "OFF";
         public const string PowerUnGood = "POWER_NOT_GOOD";

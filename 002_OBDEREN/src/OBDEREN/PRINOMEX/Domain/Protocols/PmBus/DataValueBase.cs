@@ -43,6 +43,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         }
 
         [System.ComponentModel.Browsable(false)]
+        public PmBusDataValue DV
+        {
+            get { return _dataValue; }
+        }
+
+        [System.ComponentModel.Browsable(false)]
         public PmBusDataValue PmbusDataValue
         {
             get { return _dataValue; }

@@ -20,6 +20,19 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4284SystemStatusRegModel : RegisterModelBase
     {
+        public Obderen4284SystemStatusRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
+        /// <summary>
+        /// The raw register in hex digits, without a prefix.
+        /// </summary>
+        private string DataValueHexString
+        {
+            get { return dataValue.RawULongVal.ToString("X2"); }
+        }
+
         public override ulong VerificationMask
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

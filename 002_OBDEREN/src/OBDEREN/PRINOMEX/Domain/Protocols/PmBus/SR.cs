@@ -7,5 +7,6 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     internal static class SR
     {
         internal const string StatusMfrSpecificFormat = "0x{0:X2} ({1})";
+        internal const string Lt717XBitsNotUsed = "Lt717XBitsNotUsed";
     }
 }

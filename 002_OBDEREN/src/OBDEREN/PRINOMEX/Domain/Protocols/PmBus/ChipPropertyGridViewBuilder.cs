@@ -17,14 +17,14 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             this._model = model;
         }
 
-        public object[] Properties
+        public RegisterModelBase[] Properties
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 // Returns a new array on each call, so callers cannot change the model's own
                 // register array through it.
-                List<object> list = new List<object>();
+                List<RegisterModelBase> list = new List<RegisterModelBase>();
                 foreach (RegisterModelBase register in this._model.Registers)
                 {
                     list.Add(register);

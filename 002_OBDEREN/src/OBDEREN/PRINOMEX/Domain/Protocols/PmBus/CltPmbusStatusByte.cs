@@ -24,14 +24,14 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                return mStatusByte.BitSet(CltNumberTransforms.eBit.BIT7);
+                return CltNumberTransforms.BitSet(mStatusByte, CltNumberTransforms.eBit.BIT7);
             }
         }
         public bool UnitIsOff
         {
             get
             {
-                return mStatusByte.BitSet(CltNumberTransforms.eBit.BIT6);
+                return CltNumberTransforms.BitSet(mStatusByte, CltNumberTransforms.eBit.BIT6);
             }
         }
 
@@ -39,7 +39,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                return mStatusByte.BitSet(CltNumberTransforms.eBit.BIT5);
+                return CltNumberTransforms.BitSet(mStatusByte, CltNumberTransforms.eBit.BIT5);
             }
         }
 
@@ -47,7 +47,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                return mStatusByte.BitSet(CltNumberTransforms.eBit.BIT4);
+                return CltNumberTransforms.BitSet(mStatusByte, CltNumberTransforms.eBit.BIT4);
             }
         }
 
@@ -55,7 +55,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                return mStatusByte.BitSet(CltNumberTransforms.eBit.BIT3);
+                return CltNumberTransforms.BitSet(mStatusByte, CltNumberTransforms.eBit.BIT3);
             }
         }
         
@@ -63,7 +63,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                return mStatusByte.BitSet(CltNumberTransforms.eBit.BIT2);
+                return CltNumberTransforms.BitSet(mStatusByte, CltNumberTransforms.eBit.BIT2);
             }
         }
 
@@ -71,7 +71,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                return mStatusByte.BitSet(CltNumberTransforms.eBit.BIT1);
+                return CltNumberTransforms.BitSet(mStatusByte, CltNumberTransforms.eBit.BIT1);
             }
         }
 
@@ -79,7 +79,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                return mStatusByte.BitSet(CltNumberTransforms.eBit.BIT0);
+                return CltNumberTransforms.BitSet(mStatusByte, CltNumberTransforms.eBit.BIT0);
             }
         }
 

@@ -3,11 +3,7 @@ using VisualHint.SmartPropertyGrid;
 using System.ComponentModel.Design;
 using System.Xml.Serialization;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
-using Linear.Common.PmbusNumLib.SerializationHelpers;
-using Linear.Common.PmbusNumLib.LookupTables;
 using Newtonsoft.Json.Linq;
-using Linear.Common.UserActions;
-using Linear.Common.PmbusDeviceLib.Reports;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -680,9 +680,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public override void OnViewValueChanged()
 				{
-					// Grid-driven changes run viewValueChanged_locked. View events run
-					// guiValueChanged_locked. Both go through the same latch instance.
-					_myLatch.RunLatchedOperation(viewValueChanged_locked);
+					// Grid-driven changes redraw the view from the model. View events update the
+					// model from the view. Both go through the same latch instance.
+					_myLatch.RunLatchedOperation(templateUpdateViewFromModel);
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
@@ -696,7 +696,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public void OnViewValueChanged(object sender, EventArgs e)
 				{
-					_myLatch.RunLatchedOperation(guiValueChanged_locked);
+					_myLatch.RunLatchedOperation(handleViewValueChanged);
 				}
 			}
 		}

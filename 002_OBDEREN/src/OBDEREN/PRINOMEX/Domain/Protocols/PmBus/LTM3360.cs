@@ -75,7 +75,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         LTM3360AdcSelectRegModel rmTmp = fvpTmp.RegModel as LTM3360AdcSelectRegModel;
         if (rmTmp != null)
         {
-          if (rmTmp.ADC_SEL_IN == LTM3360AdcSelectRegModel.eADC_SELECT.IOUT)
+          if (rmTmp.ADC_SEL_IN == LTM3360AdcSelectRegModel.eAdcSelect.eAdcSelect_0)
             return true;
         }
 

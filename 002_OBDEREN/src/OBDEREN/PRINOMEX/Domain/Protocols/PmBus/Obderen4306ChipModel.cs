@@ -18,6 +18,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     /// </summary>
     public class Obderen4306ChipModel : ChipModel
     {
+        private const string CategoryStatus = "Status";
+        private const string CategoryConfig = "Configuration";
+
         /// <summary>
         /// Set once doCreateRegisters has run for the current bag. ConnectToPropBag clears it when
         /// a different bag is bound.

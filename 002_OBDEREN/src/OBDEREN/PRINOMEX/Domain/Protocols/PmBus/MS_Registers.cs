@@ -452,7 +452,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	    /// One 8-bit field starting at bit 7 covers the whole low byte, though only the 16 options
 	    /// 0x00 to 0x0F have names.
 	    /// </summary>
-	    private static readonly FieldDef _amsOpt = new FieldDef(bitStart: 7, bitLen: 8);
+	    private static readonly FieldDef _amsOpt = new FieldDef(7, 8);
 
         [SortedProperty(1)]
         [PropertyFeel("radiobutton")]
@@ -510,7 +510,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         }
 
         // This defines the field
-        private static readonly FieldDef _operation = new FieldDef(bitStart: 7, bitLen: 8);
+        private static readonly FieldDef _operation = new FieldDef(7, 8);
 
         [PropertyFeel("radiobutton")]
         [SortedProperty(1)]

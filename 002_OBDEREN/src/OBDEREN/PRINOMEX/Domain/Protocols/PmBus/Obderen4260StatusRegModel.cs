@@ -46,14 +46,14 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [MethodImpl(MethodImplOptions.NoInlining)]
     static Obderen4260StatusRegModel()
     {
-      fieldOnStatus               = new FieldDef(bitStart: 7, bitWidth: 1);
-      fieldGpioStatus             = new FieldDef(bitStart: 6, bitWidth: 1);
-      fieldFetShortPresent        = new FieldDef(bitStart: 5, bitWidth: 1);
-      fieldEnPinStatus            = new FieldDef(bitStart: 4, bitWidth: 1);
-      fieldPowerBad               = new FieldDef(bitStart: 3, bitWidth: 1);
-      fieldOCCooldownStatus       = new FieldDef(bitStart: 2, bitWidth: 1);
-      fieldUVStatus               = new FieldDef(bitStart: 1, bitWidth: 1);
-      fieldOVStatus               = new FieldDef(bitStart: 0, bitWidth: 1);
+      fieldOnStatus               = new FieldDef(7, 1);
+      fieldGpioStatus             = new FieldDef(6, 1);
+      fieldFetShortPresent        = new FieldDef(5, 1);
+      fieldEnPinStatus            = new FieldDef(4, 1);
+      fieldPowerBad               = new FieldDef(3, 1);
+      fieldOCCooldownStatus       = new FieldDef(2, 1);
+      fieldUVStatus               = new FieldDef(1, 1);
+      fieldOVStatus               = new FieldDef(0, 1);
     }
 
     public override ulong VerificationMask { get => 0xffff; }

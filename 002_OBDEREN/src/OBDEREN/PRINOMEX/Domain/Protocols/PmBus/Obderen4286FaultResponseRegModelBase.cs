@@ -10,6 +10,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     /// </summary>
     public class Obderen4286FaultResponseRegModelBase : RegisterModelLongFieldsBase
     {
+        public Obderen4286FaultResponseRegModelBase(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         // shutdown
         public enum eCurrentFaultShutdownAction
         {

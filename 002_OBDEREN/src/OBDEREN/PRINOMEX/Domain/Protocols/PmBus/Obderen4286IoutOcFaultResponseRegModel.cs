@@ -8,6 +8,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4286IoutOcFaultResponseRegModel : Obderen4286FaultResponseRegModelBase
     {
+        public Obderen4286IoutOcFaultResponseRegModel(FieldValuePair fvp)
+            : base(fvp)
+        {
+        }
+
         /// <summary>
         /// Only Ignore and ImmediateOff get display texts. Unsupported and DeglitchedOff are mapped
         /// to null, so they are not offered as radio choices for this register.

@@ -10,6 +10,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4286MfrFetFaultResponseRegModel : Obderen4286FaultResponseRegModelBase
     {
+        public Obderen4286MfrFetFaultResponseRegModel(FieldValuePair fvp)
+            : base(fvp)
+        {
+        }
+
         /// <summary>
         /// Only Ignore and Deglitched_Off are offered. Immediate_Off and Inhibit are mapped to null
         /// and hidden from the choices.

@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen4286MfrNyiRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286MfrNyiRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         static FieldDefLong[] _FieldDefLongs = null;
 
         [SortedProperty(0)]

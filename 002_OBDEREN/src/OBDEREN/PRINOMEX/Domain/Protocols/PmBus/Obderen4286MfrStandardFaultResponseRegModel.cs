@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
     public class Obderen4286MfrStandardFaultResponseRegModel : Obderen4286FaultResponseRegModelBase
     {
+        public Obderen4286MfrStandardFaultResponseRegModel(FieldValuePair fvp)
+            : base(fvp)
+        {
+        }
+
         /// <summary>
         /// Only Ignore and Immediate_Off get labels here; Deglitched_Off and Inhibit are given null
         /// instead of display text.

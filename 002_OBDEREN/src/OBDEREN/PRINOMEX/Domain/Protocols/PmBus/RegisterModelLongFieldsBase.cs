@@ -14,6 +14,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		private Dictionary<string, Color> _fieldColors;
 		private string _regName;
 
+		/// <summary>
+		/// Scratch buffer the subclasses build their value texts in.
+		/// </summary>
+		protected readonly System.Text.StringBuilder _sb = new System.Text.StringBuilder();
+
 		// --------------------
 		// --- CONSTRUCTORS
 		// --------------------

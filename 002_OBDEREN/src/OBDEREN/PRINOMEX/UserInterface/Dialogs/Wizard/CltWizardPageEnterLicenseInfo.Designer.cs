@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using OBDEREN.Base;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using OBDEREN.Base;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard
 {

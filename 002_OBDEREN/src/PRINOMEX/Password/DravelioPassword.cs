@@ -560,7 +560,7 @@ namespace PRINOMEX.Password
                     {
                         if (CheckForPassword(devicePage))
                         {
-                            devicePage.WriteFVP(fvp);
+                            devicePage.WriteFVP(fvp, false);
                         }
                     }
                 }

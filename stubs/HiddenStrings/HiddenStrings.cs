@@ -214,3 +214,11 @@ public static class Converter
 {
     public static string GetString(int id) { return Stubs.HiddenText.Placeholder(id); }
 }
+
+// Hidden-string accessor called by Linear/Common/Hardware/Ftd/USBDevice.cs; the id of its one named
+// string is not known, so the constant only keeps the call apart from the other placeholders.
+public static class OBDEREN2992
+{
+    public const int CWR_HTML_TITLE_STRING = 2992;
+    public static string GetCWRString(int id) { return Stubs.HiddenText.Placeholder(id); }
+}

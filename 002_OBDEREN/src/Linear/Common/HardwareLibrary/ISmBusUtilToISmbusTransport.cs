@@ -30,6 +30,7 @@ namespace Linear.Common.HardwareLibrary
         }
 
         public bool Logging { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        public bool UseLegacyBlockReads { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
 
         #endregion
 
@@ -58,7 +59,7 @@ namespace Linear.Common.HardwareLibrary
             get { throw new NotImplementedException(); }
         }
 
-        public IDC590Lib DC590Lib
+        public IDc590Device DC590Lib
         {
             get { throw new NotImplementedException(); }
         }
@@ -90,6 +91,7 @@ namespace Linear.Common.HardwareLibrary
         public void SetI2CTransport(II2CTransport transport) { throw new NotImplementedException(); }
         public void QuickCommand(SmBusAddress address, bool read) { throw new NotImplementedException(); }
         public void SendByte(SmBusAddress address, byte byteToSend) { throw new NotImplementedException(); }
+        public bool PingTCA9545(PmBusAddress addr) { throw new NotImplementedException(); }
         public byte ReceiveByte(SmBusAddress address) { throw new NotImplementedException(); }
         public SmBusWord ProcessCall(SmBusAddress address, SmBusCommand command, SmBusWord wordToWrite) { throw new NotImplementedException(); }
         public void BlockWrite(SmBusAddress address, SmBusCommand command, byte[] data) { throw new NotImplementedException(); }
@@ -153,6 +155,7 @@ namespace Linear.Common.HardwareLibrary
         public Boolean LockBus(PmBusAddress address, UInt16 priority) { return true; }
         public List<PmBusAddress> EnumerateBus() { throw new NotImplementedException(); }
         public List<PmBusAddress> EnumerateBus(List<byte> avoidPinging7BitAddresses) { throw new NotImplementedException(); }
+        public List<PmBusAddress> EnumerateBus(List<byte> avoidPinging7BitAddresses, List<byte> tca95457BitAddresses) { throw new NotImplementedException(); }
 
         public byte[] BlockWriteBlockReadProcessCall(PmBusAddress mAddress, CltPmbusCommand pagePlus, byte[] blockWrite)
         {
@@ -208,6 +211,11 @@ namespace Linear.Common.HardwareLibrary
         public void WriteByte(SmBusAddress address, SmBusCommand command, byte byteToWrite)
         {
             _smbusUtil.WriteByte(address.SevenBitAddress, command.Command, byteToWrite);
+        }
+
+        public void WriteByteNoCommand(SmBusAddress address, byte byteToWrite)
+        {
+            _smbusUtil.WriteByteNoCommand(address.SevenBitAddress, byteToWrite);
         }
 
         public void WriteWord(SmBusAddress address, SmBusCommand command, SmBusWord wordToWrite)

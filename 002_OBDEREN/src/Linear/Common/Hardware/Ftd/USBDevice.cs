@@ -631,7 +631,7 @@ namespace Linear.Common.Hardware.Ftd {
          }
          Trace.WriteLine("Returning exception: " + mStatus + " " + DateTime.Now + " with stack: " + Environment.StackTrace);
 
-         return new USBDriverException(mStatus);
+         return new USBDriverException((FtdiUsbDriver.eOpenStatus)mStatus);
       }
 
       // Helper method that maps a device description to a dongle type.

@@ -13,6 +13,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 			mPage = page;
 		}
 
+		public PmBusAddress(byte address) : this(address, 0) { }
+
 		public byte Page
 		{
 			get { return mPage; }

@@ -130,7 +130,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.SmBus
                 // line per request; this never gives up if the adapter stops answering.
                 do
                 {
-                    sbResult.Append(DC590Lib.ReceiveString(DC590Lib.NumBytesInRxQueue()));
+                    sbResult.Append(DC590Lib.ReceiveString((int)DC590Lib.NumBytesInRxQueue()));
                     numberOfResponses = sbResult.ToString().Split('\n').Length;
                 }
                 while (numberOfResponses < (numberOfRequests + 1));

@@ -36,6 +36,24 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		private bool _useCustomDecimal;
 		protected int _numDecimalPlaces = 1;
 
+		/// <summary>
+		/// Format strings "0.", "0.0", "0.00", ... by number of decimals, as CltDirectModeConverter builds them.
+		/// </summary>
+		protected static string[] _nDecimalLookup;
+
+		protected void mComputeNDecimalLookup()
+		{
+			if (_nDecimalLookup == null)
+			{
+				const int nLookup = 10;
+				_nDecimalLookup = new string[nLookup];
+				for (int i = 0; i < nLookup; i++)
+				{
+					_nDecimalLookup[i] = "0." + new string('0', i);
+				}
+			}
+		}
+
 		public MySingleConverter()
 		{
 		}

@@ -191,6 +191,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class RegModelIDACObderen2970 : RegisterModelBase
     {
+        public RegModelIDACObderen2970(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         public override string ValueString
         {
             get
@@ -311,6 +316,11 @@ There are two ways to enable VOUTn.
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class RegModelLimitObderen2970 : RegisterModelBase
     {
+        public RegModelLimitObderen2970(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         public override string ValueString
         {
             get

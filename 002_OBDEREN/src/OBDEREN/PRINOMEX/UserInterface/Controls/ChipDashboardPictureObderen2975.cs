@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
-using ChipDashboard;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Legacy;
 using OBDEREN.PRINOMEX.PropertyStuff;
@@ -88,7 +88,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         private Polyline polyline3;
         private Polyline polyline7;
         private Polyline polyline8;
-        private Picture1 picture11;
+        private electricity_meter.Picture1 picture11;
 
         public ChipDashboardPictureObderen2975()
         {
@@ -198,7 +198,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         /// channel readings and faults to the tile. Channel and page-level faults are gathered into
         /// faultList while the pages are walked, and then set in one call at the end.
         /// </summary>
-        public void UpdateChipStatus(ColorMap colorMap, IChip chip)
+        public void UpdateChipStatus(ChipDashboard.ColorMap colorMap, IChip chip)
         {
             _chip = chip;
             var registry = ObjectFactory.GetInstance<global::PRINOMEX.PropertyStuff.IPagePropertyRegistry>();
@@ -398,7 +398,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             rectangle1 = new Rectangle();
             polyline1 = new Polyline();
             polyline2 = new Polyline();
-            picture11 = new Picture1();
+            picture11 = new electricity_meter.Picture1();
             ((System.ComponentModel.ISupportInitialize)(linear_logo2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(linear_logo1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(ledControl0)).BeginInit();

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
@@ -25,6 +26,14 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 		private const int TOUCHEVENTF_MOVE = 0x0001;
 		private const int TOUCHEVENTF_DOWN = 0x0002;
 		private const int TOUCHEVENTF_UP = 0x0004;
+		internal const int WM_GESTURE = 0x0119;
+		internal const int GF_BEGIN = 0x0001;
+		internal const int GF_INERTIA = 0x0002;
+		internal const int GID_ZOOM = 3;
+		internal const int GID_PAN = 4;
+
+		private Point _gestureLast;
+		private int _gestureDistance;
 
 		[StructLayout(LayoutKind.Sequential)]
 		private struct TOUCHINPUT
@@ -40,6 +49,27 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			public int cxContact;
 			public int cyContact;
 		}
+
+		[StructLayout(LayoutKind.Sequential)]
+		internal struct GESTUREINFO
+		{
+			public int cbSize;
+			public int dwFlags;
+			public int dwID;
+			public IntPtr hwndTarget;
+			public short x;
+			public short y;
+			public int dwInstanceID;
+			public int dwSequenceID;
+			public ulong ullArguments;
+			public int cbExtraArgs;
+		}
+
+		[DllImport("user32")]
+		internal static extern bool GetGestureInfo(IntPtr hGestureInfo, ref GESTUREINFO pGestureInfo);
+
+		[DllImport("user32")]
+		internal static extern bool CloseGestureInfoHandle(IntPtr hGestureInfo);
 
 		[DllImport("user32")]
 		private static extern bool RegisterTouchWindow(IntPtr hWnd, uint ulFlags);
@@ -69,6 +99,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			{
 				return;
 			}
+			if (m.Msg == WM_GESTURE && decodeGesture(ref m))
+			{
+				return;
+			}
 			base.WndProc(ref m);
 		}
 
@@ -82,6 +116,49 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
 		protected virtual void OnTouchUp(object sender, WMTouchEventArgs args)
 		{
+		}
+
+		/// <summary>
+		/// scaleFactor is the finger distance now over the distance at the previous zoom message.
+		/// </summary>
+		public virtual void OnGestureZoom(Point ptCenter, float scaleFactor)
+		{
+		}
+
+		public virtual void OnGesturePan(Point ptStart, Point ptEnd)
+		{
+		}
+
+		private bool decodeGesture(ref Message m)
+		{
+			GESTUREINFO gi = new GESTUREINFO();
+			gi.cbSize = Marshal.SizeOf(typeof(GESTUREINFO));
+			if (!GetGestureInfo(m.LParam, ref gi))
+			{
+				return false;
+			}
+			Point p = PointToClient(new Point(gi.x, gi.y));
+			bool begin = (gi.dwFlags & GF_BEGIN) != 0;
+			if (gi.dwID == GID_ZOOM)
+			{
+				// The low four bytes of the arguments hold the distance between the two fingers.
+				int distance = (int)(gi.ullArguments & 0xffffffff);
+				if (!begin && _gestureDistance != 0)
+				{
+					OnGestureZoom(p, (float)distance / _gestureDistance);
+				}
+				_gestureDistance = distance;
+			}
+			else if (gi.dwID == GID_PAN)
+			{
+				if (!begin)
+				{
+					OnGesturePan(_gestureLast, p);
+				}
+				_gestureLast = p;
+			}
+			CloseGestureInfoHandle(m.LParam);
+			return true;
 		}
 
 		private bool decodeTouch(ref Message m)

@@ -391,6 +391,11 @@ namespace OBDEREN.PRINOMEX.UserInterface
             }
         }
 
+        public bool Started
+        {
+            get { return _started; }
+        }
+
         public IApplicationController Controller
         {
             get { return _controller; }

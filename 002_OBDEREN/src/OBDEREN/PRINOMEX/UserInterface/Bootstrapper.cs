@@ -78,11 +78,11 @@ namespace OBDEREN.PRINOMEX.UserInterface
                     var assembly = type.Assembly;
                     Linear.Common.ObjectFactory.Container.Register(Classes.FromAssembly(assembly).
                         InNamespace("OBDEREN.PRINOMEX.UserInterface.Commands", true).
-                        Where(t => t.IsPublic).
+                        If(t => t.IsPublic).
                         WithService.DefaultInterfaces());
                     Linear.Common.ObjectFactory.Container.Register(Classes.FromAssembly(assembly).
                         InNamespace("OBDEREN.PRINOMEX.UserInterface.Docking", true).
-                        Where(t => t.IsPublic).
+                        If(t => t.IsPublic).
                         WithService.DefaultInterfaces());
                 }
                 _registered = true;

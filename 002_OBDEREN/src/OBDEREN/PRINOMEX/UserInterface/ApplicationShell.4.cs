@@ -19,6 +19,7 @@ using OBDEREN.PRINOMEX.UserInterface.Suites;
 using WeifenLuo.WinFormsUI.Docking;
 using Skybound.VisualTips;
 using Skybound.VisualTips.Rendering;
+using OBDEREN.PRINOMEX.Mru;
 
 namespace OBDEREN.PRINOMEX.UserInterface
 {   

@@ -373,6 +373,33 @@ namespace OBDEREN.PRINOMEX.UserInterface
             get { return _presentLayoutMode; }
         }
 
+        /// <summary>
+        /// One telemetry provider per device page of each simple-mode chip, built like
+        /// controlActionWatchers: null when there are no user-visible chips.
+        /// </summary>
+        private List<IChannelTelemetryProvider> telemetryProviders
+        {
+            get
+            {
+                IProjectHierarchy hierarchy = Linear.Common.ObjectFactory.GetInstance<IProjectHierarchy>();
+                if (hierarchy.NumUserVisibleChips == 0)
+                {
+                    return null;
+                }
+
+                List<IChannelTelemetryProvider> list = new List<IChannelTelemetryProvider>();
+                foreach (IChip chip in hierarchy.AllUserVisibleSimpleModeChips)
+                {
+                    foreach (IDevicePage page in chip.DevicePages)
+                    {
+                        // 1 V is the provider's own default output voltage.
+                        list.Add(new TelemProvider(page, new ChannelCapability(chip), 1.0f));
+                    }
+                }
+                return list;
+            }
+        }
+
         // Dock panels that float start at this size.
         private static readonly System.Drawing.Size DefaultFloatSize = new System.Drawing.Size(640, 480);
 

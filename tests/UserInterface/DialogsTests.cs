@@ -72,6 +72,22 @@ namespace OBDEREN.Tests.UserInterface
         }
 
         [Test]
+        public void CrashWizard_UnhandledExceptionPage_BuildsTheReportAndAdvances()
+        {
+            var report = new CrashReport(new System.InvalidOperationException("boom"), "Test plug-in");
+            using (var page = new CltWizardPageUnhandledException(report))
+            {
+                page.Initialize(null);
+                page.DoStep();
+
+                Assert.AreEqual(CrashReport.eStatus.Ready, report.Status);
+                Assert.IsTrue(page._advance);
+                StringAssert.Contains("boom", report.ContextInfo);
+                StringAssert.Contains("Test plug-in", report.ContextInfo);
+            }
+        }
+
+        [Test]
         public void LicenseRequest_IsRefused()
         {
             var request = new LicenseRequest("user@example.invalid", "First", "Last", "Company");

@@ -6,7 +6,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard
     /// Base of the wizard pages: a UserControl that hands the wizard form its own controls and keeps
     /// the advance callback the form gives it.
     /// </summary>
-    public class CltWizardPaneBase : UserControl, IWizardPane
+    public partial class CltWizardPaneBase : UserControl, IWizardPane
     {
         protected IAdvance mAdvancer;
         private CltWizardForm mWizardForm;

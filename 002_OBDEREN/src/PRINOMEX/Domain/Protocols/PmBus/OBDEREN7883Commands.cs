@@ -1,5 +1,6 @@
 using System;
 using OBDEREN.PRINOMEX.Workspace;
+using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 
 namespace PRINOMEX.Domain.Protocols.PmBus
 {

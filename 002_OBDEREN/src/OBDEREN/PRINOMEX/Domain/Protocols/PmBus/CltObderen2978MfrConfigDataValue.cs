@@ -36,6 +36,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
          DacManualHardConnect = 2,
          [PropertyValueDisplayedAs( "0x3 (DAC Manual w/ Soft Connect)" )]
          DacManualSoftConnect = 3,
+         SsDac = DacSoftConnect,
       }
 
       /// <summary>

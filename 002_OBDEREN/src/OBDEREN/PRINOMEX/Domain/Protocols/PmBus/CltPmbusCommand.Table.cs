@@ -993,6 +993,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public static readonly CltPmbusCommand READ_IIN_PAGED = Define(0x89, 2, "READ_IIN_PAGED", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.Amperes, false);
         public static readonly CltPmbusCommand READ_IIN_REGMODEL = Define(0x89, 2, "READ_IIN_REGMODEL", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.Amperes, true);
         public static readonly CltPmbusCommand READ_IOUT = Define(0x8C, 2, "READ_IOUT", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.Amperes, false);
+        public static CltPmbusCommand ReadIOutCommand => READ_IOUT;
+        public static CltPmbusCommand ReadIOutViaVOutCommand => READ_IOUT;
+        public static CltPmbusCommand ReadDutyCycleCommand => READ_DUTY_CYCLE;
+        public static CltPmbusCommand ReadFrequencyCommand => READ_FREQUENCY;
         public static readonly CltPmbusCommand READ_IOUT_ADM127X = Define(0x8C, 2, "READ_IOUT_ADM127X", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.Amperes, false);
         public static readonly CltPmbusCommand READ_IOUT_DIRECT_OBDEREN3815 = CreateDirect(0x8C, "READ_IOUT_DIRECT_OBDEREN3815", eUnitType.Amperes, Coefficients.Obderen3815.Current, false);
         public static readonly CltPmbusCommand READ_IOUT_DIRECT_OBDEREN7841 = CreateDirect(0x8C, "READ_IOUT_DIRECT_OBDEREN7841", eUnitType.Amperes, Coefficients.Obderen7841.Current, false);

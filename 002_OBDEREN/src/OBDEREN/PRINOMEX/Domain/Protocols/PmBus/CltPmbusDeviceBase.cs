@@ -2044,7 +2044,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             mHaveReadExponent = true;
             // The exponent is the signed field taken from the VOUT_MODE byte through the shared
             // number library. mHaveReadExponent is set here, so each caller reads it at most once.
-            return Linear.Common.PmbusNumLib.CltNumberTransforms.BitsToSignedInt((int)vmode.ByteValue, 4, 5);
+            return Linear.Common.PmbusNumLib.CltNumberTransforms.BitsToSignedInt((ushort)vmode.ByteValue, 4, 5);
         }
 
         private bool writeObderen2637DacData()

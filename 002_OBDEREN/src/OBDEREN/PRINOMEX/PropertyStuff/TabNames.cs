@@ -45,6 +45,15 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         public const string Identification = "Identification";
         public const string DigitalFilter = "Digital Filter";
 
+        /// <summary>
+        /// Markers, not tabs: a selected tab or filter starting with TAB_throwawayPre shows the
+        /// commands by scope (global ones, or all), and TAB_ALL_COMMANDS shows all commands.
+        /// </summary>
+        public const string TAB_throwawayPre = "throwaway_";
+        public const string TAB_throwawayGlobal = TAB_throwawayPre + "Global";
+        public const string TAB_throwawayAll = TAB_throwawayPre + "All";
+        public const string TAB_ALL_COMMANDS = "ALL_COMMANDS";
+
 
         /// <summary>
         /// Builds a new list on every read, so a caller that reorders or edits the returned list

@@ -23,8 +23,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
    {
 
       /// <summary>
-      /// Member values equal the raw two-bit field value, and each label starts with that value in
-      /// hex.
+      /// Member values up to 3 equal the raw two-bit field value, and each label starts with that
+      /// value in hex.
       /// </summary>
       public enum eDacMode : int
       {
@@ -36,6 +36,16 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
          DacManualHardConnect = 2,
          [PropertyValueDisplayedAs( "0x3 (DAC Manual w/ Soft Connect)" )]
          DacManualSoftConnect = 3,
+         /// <summary>
+         /// Not a field code: the working modes of a page without a DAC.
+         /// </summary>
+         [PropertyValueDisplayedAs( "Not Supported" )]
+         NotSupported = 4,
+         /// <summary>
+         /// Not a field code: DAC used only for soft start, so MFR_DAC is not written.
+         /// </summary>
+         [PropertyValueDisplayedAs( "Soft-Start DAC" )]
+         SsDac = 5,
       }
 
       /// <summary>

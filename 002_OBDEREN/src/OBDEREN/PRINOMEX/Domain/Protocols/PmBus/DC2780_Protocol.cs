@@ -144,10 +144,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         : int { No_Retry = 0, Retry_1_Time, Retry_2_Times, Retry_3_Times, Retry_4_Times, Retry_5_Times, Retry_6_Times, Infinite_Retry };
 
     /// <summary>
-    /// The values run 0 to 3 and fit in two bits, with Ignore as the zero value.
+    /// The values run 0 to 3 and fit in two bits, with Ignore as the zero value. None is another name
+    /// for Ignore: no action is taken, so there is nothing to retry.
     /// </summary>
     public enum eFaultShutdownAction
-        : int { Ignore = 0, Deglitched_Off, Immediate_Off, Inhibit };
+        : int { Ignore = 0, Deglitched_Off, Immediate_Off, Inhibit, None = Ignore };
 
     public enum eFloatingPointRepresentation
         : int { LinearFormats = 0, IEEEHalfFloatFormat };

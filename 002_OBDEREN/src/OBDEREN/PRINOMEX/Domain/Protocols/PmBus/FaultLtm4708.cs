@@ -144,6 +144,24 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PropertyValueDisplayedAs("(0x1) fault", "(0x0) no fault")]
         public bool ch0_a_ov { get { return (mBitsSet(eLtm4708Fault.ch0_a_ov)); } }
 
+        /// <summary>
+        /// The module's pin names, as the dashboard reads them: VDD5 is vdd, CH1/CH2 are the A
+        /// inputs of channels 0/1 and VO1SNS/VO2SNS their B inputs, as the dashboard pairs the
+        /// telemetry (CH1_ADC with Ch0A, VO1SNS_ADC with Ch0B, ...).
+        /// </summary>
+        public bool vdd5_ov { get { return vdd_ov; } }
+        public bool vdd5_uv { get { return vdd_uv; } }
+        public bool ch1_idac { get { return ch0_a_idac; } }
+        public bool ch2_idac { get { return ch1_a_idac; } }
+        public bool ch1_ov { get { return ch0_a_ov; } }
+        public bool ch1_uv { get { return ch0_a_uv; } }
+        public bool ch2_ov { get { return ch1_a_ov; } }
+        public bool ch2_uv { get { return ch1_a_uv; } }
+        public bool vo1sns_ov { get { return ch0_b_ov; } }
+        public bool vo1sns_uv { get { return ch0_b_uv; } }
+        public bool vo2sns_ov { get { return ch1_b_ov; } }
+        public bool vo2sns_uv { get { return ch1_b_uv; } }
+
         public static FaultLtm4708 Create(ushort b)
         {
             FaultLtm4708 result = new FaultLtm4708();

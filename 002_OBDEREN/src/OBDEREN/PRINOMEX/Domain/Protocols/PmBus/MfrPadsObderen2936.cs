@@ -1,5 +1,5 @@
     using System;
-    using System.Text;
+    using System.Collections.Generic;
 
     using OBDEREN.PRINOMEX.PropertyStuff;
 
@@ -7,277 +7,107 @@
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
     /// <summary>
-    /// PADS of the OBDEREN2936, laid out as the sibling MfrPadsObderen3882.
+    /// PADS of the OBDEREN2936 supervisor: the levels of its six comparator outputs, its two
+    /// general-purpose inputs and its three GPIO outputs, one bit each.
     /// </summary>
     public class MfrPadsObderen2936
     {
+        /// <summary>
+        /// CMP1 to CMP6 in bits 0 to 5, GPI1 and GPI2 in bits 6 and 7, GPIO1 to GPIO3 outputs in
+        /// bits 8 to 10; a set bit is a high pad.
+        /// </summary>
         [Flags]
         public enum eMfrPadsObderen2936 : int
         {
-            [BooleanDescriptions("This channel is a SLAVE", "This channel is NOT a SLAVE")]
-            [BooleanColorsInertBit]
-            CH1_SLAVE = 0x8000,
+            [BooleanDescriptions("GPIO3 output is hi", "GPIO3 output is lo")]
+            [BooleanColorsSignalPadBit]
+            GPIO3_out = 1 << 10,
 
-            [BooleanDescriptions("This channel is a SLAVE", "This channel is NOT a SLAVE")]
-            [BooleanColorsInertBit]
-            CH0_SLAVE = 0x4000,
+            [BooleanDescriptions("GPIO2 output is hi", "GPIO2 output is lo")]
+            [BooleanColorsSignalPadBit]
+            GPIO2_out = 1 << 9,
 
-            [BooleanColorsInertBit]
-            RESERVED13 = 0x2000,
+            [BooleanDescriptions("GPIO1 output is hi", "GPIO1 output is lo")]
+            [BooleanColorsSignalPadBit]
+            GPIO1_out = 1 << 8,
 
-            [BooleanColorsInertBit]
-            RESERVED12 = 0x1000,
+            [BooleanDescriptions("GPI2 is hi", "GPI2 is lo")]
+            [BooleanColorsSignalPadBit]
+            GPI2 = 1 << 7,
 
-            [BooleanDescriptions("SYNC output is disabled externally.", "SYNC output is not disabled externally.")]
-            [BooleanColorsInertBit]
-            SyncOutputDisabled = 0x0400,
+            [BooleanDescriptions("GPI1 is hi", "GPI1 is lo")]
+            [BooleanColorsSignalPadBit]
+            GPI1 = 1 << 6,
 
-            [BooleanDescriptions("POWER_GOOD1 is true", "POWER_GOOD1 is false")]
-            [BooleanColorsBadWhenLo]
-            PowerGood1 = 0x0200,
+            [BooleanDescriptions("CMP6 is hi", "CMP6 is lo")]
+            [BooleanColorsSignalPadBit]
+            CMP6 = 1 << 5,
 
-            [BooleanDescriptions("POWER_GOOD0 is true", "POWER_GOOD0 is false")]
-            [BooleanColorsBadWhenLo]
-            PowerGood0 = 0x0100,
+            [BooleanDescriptions("CMP5 is hi", "CMP5 is lo")]
+            [BooleanColorsSignalPadBit]
+            CMP5 = 1 << 4,
 
-            [BooleanDescriptions("Chip is driving RUN1 lo", "Chip is NOT driving RUN1 lo")]
-            [BooleanColorsWarnWhenHi]
-            SET_RUN1_NG = 0x0080,
+            [BooleanDescriptions("CMP4 is hi", "CMP4 is lo")]
+            [BooleanColorsSignalPadBit]
+            CMP4 = 1 << 3,
 
-            [BooleanDescriptions("Chip is driving RUN0 lo", "Chip is NOT driving RUN0 lo")]
-            [BooleanColorsWarnWhenHi]
-            SET_RUN0_NG = 0x0040,
+            [BooleanDescriptions("CMP3 is hi", "CMP3 is lo")]
+            [BooleanColorsSignalPadBit]
+            CMP3 = 1 << 2,
 
-            [BooleanDescriptions("RUN1 is currently hi", "RUN1 is currently lo")]
-            [BooleanColorsWarnWhenLo]
-            RUN1 = 0x0020,
+            [BooleanDescriptions("CMP2 is hi", "CMP2 is lo")]
+            [BooleanColorsSignalPadBit]
+            CMP2 = 1 << 1,
 
-            [BooleanDescriptions("RUN0 is currently hi", "RUN0 is currently lo")]
-            [BooleanColorsWarnWhenLo]
-            RUN0 = 0x0010,
-
-            [BooleanDescriptions("Chip is driving GPIO1B lo", "Chip is NOT driving GIPIO1B lo")]
-            [BooleanColorsBadWhenHi]
-            SET_GPIO1B_NG = 0x0008,
-
-            [BooleanDescriptions("Chip is driving GPIO0B lo", "Chip is NOT driving GIPIO0B lo")]
-            [BooleanColorsBadWhenHi]
-            SET_GPIO0B_NG = 0x0004,
-
-            [BooleanDescriptions("GPIO1B is currently hi", "GPIO1B is currently lo")]
-            [BooleanColorsBadWhenLo]
-            GPIOP1B = 0x0002,
-
-            [BooleanDescriptions("GPIO0B is currently hi", "GPIO0B is currently lo")]
-            [BooleanColorsBadWhenLo]
-            GPIOP0B = 0x0001,
+            [BooleanDescriptions("CMP1 is hi", "CMP1 is lo")]
+            [BooleanColorsSignalPadBit]
+            CMP1 = 1 << 0,
         };
-
-        private ushort _faultWhenOneBits;
-        private ushort _faultWhenZeroBits;
-        private ushort _warnWhenOneBits;
-        private ushort _warnWhenZeroBits;
-        private ushort _warnBits;
 
         private eMfrPadsObderen2936 mDataValue;
 
         // a constructor disallowing creation via constructor
         private MfrPadsObderen2936()
         {
-            // These masks must agree with the Boolean colour attributes on the enum. BadWhenHi
-            // members go in _faultWhenOneBits, BadWhenLo in _faultWhenZeroBits, WarnWhenHi in
-            // _warnWhenOneBits and WarnWhenLo in _warnWhenZeroBits. Adding a flag to the enum
-            // without adding it here leaves it out of AnyFaults and AnyWarns.
-            this._faultWhenOneBits = (ushort) (0x0000 | (ushort) (eMfrPadsObderen2936.SET_GPIO1B_NG | eMfrPadsObderen2936.SET_GPIO0B_NG)); // 0b0000_0000_0000_1100
-            this._faultWhenZeroBits = (ushort) (0x0000 | (ushort) (eMfrPadsObderen2936.PowerGood1 | eMfrPadsObderen2936.PowerGood0 | eMfrPadsObderen2936.GPIOP1B | eMfrPadsObderen2936.GPIOP0B)); // 0b0000_0011_0000_0011
-            this._warnWhenOneBits = (ushort) (0x0000 | (ushort) (eMfrPadsObderen2936.SET_RUN1_NG | eMfrPadsObderen2936.SET_RUN0_NG)); // 0b0000_0000_1100_0000
-            this._warnWhenZeroBits = (ushort) (0x0000 | (ushort) (eMfrPadsObderen2936.RUN0 | eMfrPadsObderen2936.RUN1)); // 0b0000_0000_0011_0000
-            this._warnBits = (ushort) (this._warnWhenOneBits | this._warnWhenZeroBits);
         }
 
-        public bool AllClear
-        {
-            get
-            {
-                // True only when neither the fault masks nor the warn masks match. Inert bits such
-                // as the SLAVE, reserved and SYNC bits never affect the result. Example: 0x0333
-                // plus any of 0xF400 is still all clear.
-                return !this.AnyFaults && !this.AnyWarns;
-            }
-        }
+        public bool CMP1 { get { return this.mBitsSet(eMfrPadsObderen2936.CMP1); } }
+        public bool CMP2 { get { return this.mBitsSet(eMfrPadsObderen2936.CMP2); } }
+        public bool CMP3 { get { return this.mBitsSet(eMfrPadsObderen2936.CMP3); } }
+        public bool CMP4 { get { return this.mBitsSet(eMfrPadsObderen2936.CMP4); } }
+        public bool CMP5 { get { return this.mBitsSet(eMfrPadsObderen2936.CMP5); } }
+        public bool CMP6 { get { return this.mBitsSet(eMfrPadsObderen2936.CMP6); } }
+        public bool GPI1 { get { return this.mBitsSet(eMfrPadsObderen2936.GPI1); } }
+        public bool GPI2 { get { return this.mBitsSet(eMfrPadsObderen2936.GPI2); } }
+        public bool GPIO1_out { get { return this.mBitsSet(eMfrPadsObderen2936.GPIO1_out); } }
+        public bool GPIO2_out { get { return this.mBitsSet(eMfrPadsObderen2936.GPIO2_out); } }
+        public bool GPIO3_out { get { return this.mBitsSet(eMfrPadsObderen2936.GPIO3_out); } }
 
-        public bool Ch1IsSlave
-        {
-            get
-            {
-                return this.mBitsSet(eMfrPadsObderen2936.CH1_SLAVE);
-            }
-        }
-
-        public bool Ch0IsSlave
-        {
-            get
-            {
-                return this.mBitsSet(eMfrPadsObderen2936.CH0_SLAVE);
-            }
-        }
-
-        public bool Reserved13
-        {
-            get
-            {
-                return this.mBitsSet(eMfrPadsObderen2936.RESERVED13);
-            }
-        }
-
-        public bool Reserved12
-        {
-            get
-            {
-                return this.mBitsSet(eMfrPadsObderen2936.RESERVED12);
-            }
-        }
-
-        public bool SyncOutputDisabled
-        {
-            get
-            {
-                return this.mBitsSet(eMfrPadsObderen2936.SyncOutputDisabled);
-            }
-        }
-
-        public bool PowerGood1
-        {
-            get
-            {
-                return this.mBitsSet(eMfrPadsObderen2936.PowerGood1);
-            }
-        }
-
-        public bool PowerGood0
-        {
-            get
-            {
-                return this.mBitsSet(eMfrPadsObderen2936.PowerGood0);
-            }
-        }
-
-        public bool SET_RUN1_NG
-        {
-            get
-            {
-                return this.mBitsSet(eMfrPadsObderen2936.SET_RUN1_NG);
-            }
-        }
-
-        public bool SET_RUN0_NG
-        {
-            get
-            {
-                return this.mBitsSet(eMfrPadsObderen2936.SET_RUN0_NG);
-            }
-        }
-
-        public bool RUN1
-        {
-            get
-            {
-                return this.mBitsSet(eMfrPadsObderen2936.RUN1);
-            }
-        }
-
-        public bool RUN0
-        {
-            get
-            {
-                return this.mBitsSet(eMfrPadsObderen2936.RUN0);
-            }
-        }
-
-        public bool SET_GPIO1B_NG
-        {
-            get
-            {
-                return this.mBitsSet(eMfrPadsObderen2936.SET_GPIO1B_NG);
-            }
-        }
-
-        public bool SET_GPIO0B_NG
-        {
-            get
-            {
-                return this.mBitsSet(eMfrPadsObderen2936.SET_GPIO0B_NG);
-            }
-        }
-
-        public bool GPIOP1B
-        {
-            get
-            {
-                return this.mBitsSet(eMfrPadsObderen2936.GPIOP1B);
-            }
-        }
-
-        public bool GPIOP0B
-        {
-            get
-            {
-                return this.mBitsSet(eMfrPadsObderen2936.GPIOP0B);
-            }
-        }
-
-        public bool AnyFaults
-        {
-            get
-            {
-                // A fault is reported when any drive-low bit (SET_GPIO1B_NG, SET_GPIO0B_NG) is 1,
-                // or when any of PowerGood1, PowerGood0, GPIOP1B or GPIOP0B is 0. The second test
-                // compares against the full mask, so one missing bit is enough. Example: 0x0333
-                // has no fault, 0x0331 faults because GPIOP1B is 0, and 0x0000 always faults.
-                return (((int) this.mDataValue & this._faultWhenOneBits) != 0 || (((int) this.mDataValue & this._faultWhenZeroBits) != this._faultWhenZeroBits));
-            }
-        }
-
-        public bool AnyWarns
-        {
-            get
-            {
-                // A warning is reported when the chip is driving RUN0 or RUN1 low, or when either
-                // RUN pin reads low. Example: 0x0333 gives no warning, 0x0373 warns because
-                // SET_RUN0_NG is set, and 0x0323 warns because RUN0 is 0.
-                return (((int) this.mDataValue & this._warnWhenOneBits) != 0 || (((int) this.mDataValue & this._warnWhenZeroBits) != this._warnWhenZeroBits));
-            }
-        }
-
-        /// <summary>
-        /// This is the only way to build an instance, because the masks are filled in by the
-        /// private constructor before the data value is set.
-        /// </summary>
         public static MfrPadsObderen2936 Create(ushort b)
         {
             var s = new MfrPadsObderen2936();
-            // The raw register value is cast straight to the enum without validation. Bits with no
-            // named member are kept but never reach any mask or property.
             s.mDataValue = (eMfrPadsObderen2936)(b);
             return s;
         }
 
+        /// <summary>
+        /// The pads that read low, e.g. "Lo: CMP2, GPI1"; "All Hi" when none does.
+        /// </summary>
         public override string ToString()
         {
-            // This text depends only on AllClear, so warnings alone also stop the "No Faults"
-            // result.
-            if (this.AllClear)
-                return "No Faults";
-
-            StringBuilder sb = new StringBuilder();
-
-            return sb.ToString();
+            var low = new List<string>();
+            foreach (eMfrPadsObderen2936 bit in Enum.GetValues(typeof(eMfrPadsObderen2936)))
+            {
+                if (!this.mBitsSet(bit))
+                {
+                    low.Add(bit.ToString());
+                }
+            }
+            return low.Count == 0 ? "All Hi" : "Lo: " + string.Join(", ", low.ToArray());
         }
 
         private bool mBitsSet(eMfrPadsObderen2936 mask)
         {
-            // True only when every bit in the mask is set, so a combined mask needs all of its
-            // bits set. Each property passes a single bit.
             return ((this.mDataValue & mask) == mask);
         }
     }

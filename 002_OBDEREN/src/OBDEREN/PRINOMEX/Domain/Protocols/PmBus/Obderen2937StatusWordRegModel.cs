@@ -387,8 +387,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		}
 
 		/// <summary>
-		/// Member order sets the numeric values 0 to 3, which must match the two-bit codes in the
-		/// display strings. Reordering the members would misdecode both sequencing fields.
+		/// Member order sets the numeric values 0 to 3 (ready repeats 0), which must match the
+		/// two-bit codes in the display strings. Reordering the members would misdecode both sequencing fields.
 		/// </summary>
 		public enum eSequencingtStatus
 		{
@@ -399,7 +399,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 			[PropertyValueDisplayedAs("(2'b 10) Sequence Down in Progress")]
 			SequencingDownInProgress,
 			[PropertyValueDisplayedAs("(2'b 11) Sequence Up Complete")]
-			DoneSequencingUp
+			DoneSequencingUp,
+			/// <summary>
+			/// Another name for DoneSequencingDown: sequenced down, ready to sequence up.
+			/// </summary>
+			ready = DoneSequencingDown
 		}
 	}
 }

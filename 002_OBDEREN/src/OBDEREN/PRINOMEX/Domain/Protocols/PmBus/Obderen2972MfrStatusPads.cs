@@ -8,7 +8,8 @@ using System.Text;
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
     /// <summary>
-    /// MFR_PADS of the OBDEREN2972, laid out as its sibling Obderen2974MfrStatusPads.
+    /// MFR_PADS of the OBDEREN2972, laid out as its sibling Obderen2974MfrStatusPads, with the
+    /// power-good pads of its two channels in place of the CONTROL2/3 pads.
     /// </summary>
     public class Obderen2972MfrStatusPads 
     {
@@ -105,17 +106,18 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             FAULTB1 = 1 << 2,
 
             /// <summary>
-            /// The CONTROL2 bit sits above CONTROL3: bit 1 is CONTROL2 and bit 0 is CONTROL3.
+            /// The two-channel chip has no CONTROL2/3 pads; bits 1 and 0 read its two power-good
+            /// pads, PG1 above PG0.
             /// </summary>
             [BooleanColorsSignalPadBit]
-            [BooleanDescriptions("0x1 (Logic 1 detected on CONTROL2 pad)",
-                                 "0x0 (Logic 0 detected on CONTROL2 pad)")]
-            CONTROL2 = 1 << 1,
+            [BooleanDescriptions("0x1 (Logic 1 detected on PG1 pad)",
+                                 "0x0 (Logic 0 detected on PG1 pad)")]
+            PG1 = 1 << 1,
 
             [BooleanColorsSignalPadBit]
-            [BooleanDescriptions("0x1 (Logic 1 detected on CONTROL3 pad)",
-                                 "0x0 (Logic 0 detected on CONTROL3 pad)")]
-            CONTROL3 = 1 << 0,
+            [BooleanDescriptions("0x1 (Logic 1 detected on PG0 pad)",
+                                 "0x0 (Logic 0 detected on PG0 pad)")]
+            PG0 = 1 << 0,
         }
 
 
@@ -142,8 +144,20 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public bool CONTROL0_PR { get { return mBitsSet(eStatusPads.CONTROL0); } }
         public bool FAULTB0_PR { get { return mBitsSet(eStatusPads.FAULTB0); } }
         public bool FAULTB1_PR { get { return mBitsSet(eStatusPads.FAULTB1); } }
-        public bool CONTROL2_PR { get { return mBitsSet(eStatusPads.CONTROL2); } }
-        public bool CONTROL3_PR { get { return mBitsSet(eStatusPads.CONTROL3); } }
+
+        /// <summary>
+        /// The names the dashboard and the off-cause analysis read: the drive bits are true when
+        /// the pad is not driven low, the pad bits when the pad reads high.
+        /// </summary>
+        public bool alert_drive { get { return ALERT_DG; } }
+        public bool faultb0_drive { get { return SET_FAULTB0_DG; } }
+        public bool faultb1_drive { get { return SET_FAULTB1_DG; } }
+        public bool faultb0 { get { return FAULTB0_PR; } }
+        public bool faultb1 { get { return FAULTB1_PR; } }
+        public bool control0 { get { return CONTROL0_PR; } }
+        public bool control1 { get { return CONTROL1_PR; } }
+        public bool pg0 { get { return mBitsSet(eStatusPads.PG0); } }
+        public bool pg1 { get { return mBitsSet(eStatusPads.PG1); } }
 
         /// <summary>
         /// True if this chip drives ALERTB or a FAULTB pad low. Example: 0xDFFF clears bit 13, so

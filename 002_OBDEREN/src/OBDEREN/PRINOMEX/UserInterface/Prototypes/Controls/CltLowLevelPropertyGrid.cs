@@ -514,6 +514,13 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
 
 		protected List<string> _deglitchableFaultResponseNames = new List<string>();
 
+		/// <summary>
+		/// The names of the deglitch-time and retry rows under a fault response: the properties of
+		/// CltFaultResponseBase (and FaultResponseRegModel) that hold them.
+		/// </summary>
+		protected const string FaultResponseDeglitchTimeName = "delay_count";
+		protected const string FaultResponseRetryCountName = "retry";
+
 		private System.Windows.Forms.Timer _refreshTimer = new System.Windows.Forms.Timer();
 		private bool _decoratingAll = false;
 

@@ -23,8 +23,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
    {
 
       /// <summary>
-      /// Member values up to 3 equal the raw two-bit field value, and each label starts with that
-      /// value in hex.
+      /// Member values up to 3 equal the raw two-bit field value (SsDac repeats 0), and each label
+      /// starts with that value in hex.
       /// </summary>
       public enum eDacMode : int
       {
@@ -37,15 +37,18 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
          [PropertyValueDisplayedAs( "0x3 (DAC Manual w/ Soft Connect)" )]
          DacManualSoftConnect = 3,
          /// <summary>
-         /// Not a field code: the working modes of a page without a DAC.
+         /// Not a field code: the working modes of a page without a DAC. Hidden from the choices.
          /// </summary>
          [PropertyValueDisplayedAs( "Not Supported" )]
+         [PropertyHide]
          NotSupported = 4,
          /// <summary>
-         /// Not a field code: DAC used only for soft start, so MFR_DAC is not written.
+         /// Another name for DacSoftConnect, the mode in which MFR_DAC is not written (as the
+         /// project write tests mode 0). Hidden from the choices.
          /// </summary>
-         [PropertyValueDisplayedAs( "Soft-Start DAC" )]
-         SsDac = 5,
+         [PropertyValueDisplayedAs( "0x0 (DAC Soft Connect)" )]
+         [PropertyHide]
+         SsDac = DacSoftConnect,
       }
 
       /// <summary>

@@ -148,7 +148,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     /// for Ignore: no action is taken, so there is nothing to retry.
     /// </summary>
     public enum eFaultShutdownAction
-        : int { Ignore = 0, Deglitched_Off, Immediate_Off, Inhibit, None = Ignore };
+        : int { Ignore = 0, Deglitched_Off, Immediate_Off, Inhibit, [PropertyHide] None = Ignore };
 
     public enum eFloatingPointRepresentation
         : int { LinearFormats = 0, IEEEHalfFloatFormat };

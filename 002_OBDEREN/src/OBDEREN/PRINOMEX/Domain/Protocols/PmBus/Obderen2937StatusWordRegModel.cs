@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Language.Descriptors.Reg;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.PmbusConstants;
+using static OBDEREN.PRINOMEX.PmbusConstants;
 using VisualHint.SmartPropertyGrid;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
@@ -403,6 +403,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 			/// <summary>
 			/// Another name for DoneSequencingDown: sequenced down, ready to sequence up.
 			/// </summary>
+			[PropertyValueDisplayedAs("(2'b 00) Sequence Down Complete")]
+			[PropertyHide]
 			ready = DoneSequencingDown
 		}
 	}

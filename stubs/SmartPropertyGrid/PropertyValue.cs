@@ -275,6 +275,8 @@ namespace VisualHint.SmartPropertyGrid
                     _displayedValues = new List<KeyValuePair<object, string>>();
                     foreach (object v in DisplayedValuesParser.SortedEnumValues(t))
                     {
+                        // Another name for a listed value, or a value whose every field has PropertyHide, is no choice.
+                        if (_displayedValues.Exists(p => Equals(p.Key, v)) || Array.TrueForAll(t.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static), f => !Equals(f.GetValue(null), v) || Attribute.IsDefined(f, typeof(PropertyHideAttribute)))) continue;
                         PropertyValueDisplayedAsAttribute fieldAttr = GetFieldAttribute(t, v);
                         string text = fieldAttr != null && fieldAttr.DisplayedValues.Length > 0 && fieldAttr.DisplayedValues[0] is string
                             ? (string)fieldAttr.DisplayedValues[0]

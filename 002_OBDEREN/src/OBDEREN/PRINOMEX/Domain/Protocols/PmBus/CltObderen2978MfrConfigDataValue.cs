@@ -23,8 +23,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
    {
 
       /// <summary>
-      /// Member values equal the raw two-bit field value, and each label starts with that value in
-      /// hex.
+      /// Member values up to 3 equal the raw two-bit field value (SsDac repeats 0), and each label
+      /// starts with that value in hex.
       /// </summary>
       public enum eDacMode : int
       {
@@ -36,6 +36,21 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
          DacManualHardConnect = 2,
          [PropertyValueDisplayedAs( "0x3 (DAC Manual w/ Soft Connect)" )]
          DacManualSoftConnect = 3,
+<<<<<<< HEAD
+=======
+         /// <summary>
+         /// Not a field code: the working modes of a page without a DAC. Hidden from the choices.
+         /// </summary>
+         [PropertyValueDisplayedAs( "Not Supported" )]
+         [PropertyHide]
+         NotSupported = 4,
+         /// <summary>
+         /// Another name for DacSoftConnect, the mode in which MFR_DAC is not written (as the
+         /// project write tests mode 0). Hidden from the choices.
+         /// </summary>
+         [PropertyValueDisplayedAs( "0x0 (DAC Soft Connect)" )]
+         [PropertyHide]
+>>>>>>> leftovers
          SsDac = DacSoftConnect,
       }
 

@@ -36,8 +36,6 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
          DacManualHardConnect = 2,
          [PropertyValueDisplayedAs( "0x3 (DAC Manual w/ Soft Connect)" )]
          DacManualSoftConnect = 3,
-<<<<<<< HEAD
-=======
          /// <summary>
          /// Not a field code: the working modes of a page without a DAC. Hidden from the choices.
          /// </summary>
@@ -50,7 +48,6 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
          /// </summary>
          [PropertyValueDisplayedAs( "0x0 (DAC Soft Connect)" )]
          [PropertyHide]
->>>>>>> leftovers
          SsDac = DacSoftConnect,
       }
 

@@ -24,6 +24,7 @@ namespace Linear.Common.Protocols
 		R32,
 		WSM,
 		WF24,
-		WX
+		WX,
+		None
     }
 }

@@ -15,10 +15,11 @@ using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 using Linear.Common;
 using Linear.Common.HardwareLibrary;
-using OBDEREN.PRINOMEX.Domain.ProjectHierarchy;
+using static OBDEREN.PRINOMEX.Domain.ProjectHierarchy;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
 using OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard.ProgrammingWizard.ProgrammingVerificationControl;
 using PRINOMEX.Engine;
+using Button = System.Windows.Forms.Button;
 
 #endregion
 
@@ -1481,7 +1482,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
         private void mRunRecipeFile(ISmBusTransport transport, string filename)
         {
             transport.Disconnect();
-            SmBusUtil util = new SmBusUtil();
+            SmBusUtil util = new SmBusUtil(transport);
             try
             {
                 util.Connect();

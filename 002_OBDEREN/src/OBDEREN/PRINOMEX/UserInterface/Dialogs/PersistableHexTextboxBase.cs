@@ -28,6 +28,14 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
         protected override void OnValidating(CancelEventArgs e)
         {
             base.OnValidating(e);
+            DoValidate();
+        }
+
+        /// <summary>
+        /// Corrects the text now, as leaving the box does.
+        /// </summary>
+        public void DoValidate()
+        {
             string coerced = doValidate(Text, NumBytes);
             if (ErrorProvider != null)
             {

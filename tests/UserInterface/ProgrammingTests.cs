@@ -1,0 +1,78 @@
+using System.Collections.Generic;
+using System.IO;
+using Linear.common.mh.LabInterfaces;
+using Linear.common.mh.LabInterfaces.Records;
+using NUnit.Framework;
+using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
+using OBDEREN.PRINOMEX.UserInterface.Dialogs;
+using OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard.ProgrammingWizard.ProgrammingVerificationControl;
+
+namespace OBDEREN.Tests.UserInterface
+{
+    /// <summary>
+    /// The programming path of the I2C tool and the command-line modes: an ICT hex image played on
+    /// the bus, and a programming recipe run.
+    /// </summary>
+    [TestFixture]
+    public class ProgrammingTests
+    {
+        private static MemoryStream ictImage()
+        {
+            RecordManager manager = new RecordManager();
+            manager.AddRecord(new RecordPMBusWriteByte(0x5c, 0x10, true, 0x00));
+            byte[] raw = manager.Bytes;
+            IntelHex386Format format = new IntelHex386Format(raw.Length) { Data = raw, StartingAddress = 0L, OuputLineLength = 0x20 };
+            MemoryStream stream = new MemoryStream();
+            StreamWriter sw = new StreamWriter(stream);
+            format.WriteFile(sw);
+            sw.Flush();
+            stream.Seek(0, SeekOrigin.Begin);
+            return stream;
+        }
+
+        [Test]
+        public void IctHexFile_WithoutDongle_FailsAndReportsTheFailure()
+        {
+            ProcessingLog log = new ProcessingLog();
+            List<ProgramingStatus> updates = new List<ProgramingStatus>();
+            using (MemoryStream stream = ictImage())
+            {
+                OemFileProcessor.RunLTICTProgrammingHexFile(CltPmbusTransportFactory.CreateRealTransport().SmBusTransport, stream, log, true,
+                    delegate(ProgramingStatus s) { updates.Add(s); }, false);
+            }
+            Assert.AreEqual(eLogStatus.Fail, log.LogStatus);
+            Assert.AreEqual(ProgramingStatus.eStatus.Fail, updates[updates.Count - 1].Status);
+            StringAssert.Contains("Programming failed", log.LogText);
+        }
+
+        [Test]
+        public void IctHexFile_NotHex_FailsBeforeTheBus()
+        {
+            ProcessingLog log = new ProcessingLog();
+            using (MemoryStream stream = new MemoryStream(System.Text.Encoding.ASCII.GetBytes("not a hex file\r\n")))
+            {
+                OemFileProcessor.RunLTICTProgrammingHexFile(null, stream, log, false, null, false);
+            }
+            Assert.AreEqual(eLogStatus.Fail, log.LogStatus);
+            StringAssert.Contains("Unable to read the programming file", log.LogText);
+        }
+
+        [Test]
+        public void Recipe_UnknownCommand_StopsThereWithItsLine()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(file, "# recipe\r\niDelay(1);    # I2cSendByte(0x5C, 0x10, 0x00);\r\nNoSuchCommand(1);\r\nI2cSendByte(0x5C, 0x10, 0x00);\r\n");
+                CommandScriptInterpreter script = CommandScriptInterpreter.Create(null, file);
+                Assert.IsFalse(script.RunScript());
+                Assert.AreEqual(1, script.Errors.Count);
+                StringAssert.StartsWith("Line 3:", script.Errors[0]);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}

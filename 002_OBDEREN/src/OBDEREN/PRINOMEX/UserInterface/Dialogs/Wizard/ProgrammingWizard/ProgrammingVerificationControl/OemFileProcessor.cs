@@ -60,7 +60,9 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard.ProgrammingWizard.Progra
                 for (int i = 0; i < manager.NRecords; i++)
                 {
                     RecordHeader record = manager.GetNthRecord(i);
-                    if (skipping && record.RecordType != RecordHeader.RECORD_TYPE_EVENT)
+                    // Only bus traffic is skipped; the records that set the player's state
+                    // (events, device address, packing code, NVM data, meta data) always run.
+                    if (skipping && !setsState(record.RecordType))
                     {
                         continue;
                     }
@@ -91,6 +93,13 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard.ProgrammingWizard.Progra
             {
                 statusUpdate(new ProgramingStatus(ProgramingStatus.eStatus.Success, done, 100));
             }
+        }
+
+        private static bool setsState(ushort recordType)
+        {
+            return recordType == RecordHeader.RECORD_TYPE_EVENT || recordType == RecordHeader.RECORD_TYPE_DEVICE_ADDRESS
+                || recordType == RecordHeader.RECORD_TYPE_PACKING_CODE || recordType == RecordHeader.RECORD_TYPE_NVM_DATA
+                || recordType == RecordHeader.RECORD_TYPE_VARIABLE_META_DATA;
         }
 
         internal static void fail(ProcessingLog log, ProgrammingStatusUpdateDelegate statusUpdate, string message)

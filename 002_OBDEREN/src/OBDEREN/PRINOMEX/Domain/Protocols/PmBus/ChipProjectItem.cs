@@ -14,6 +14,16 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
         #endregion
 
+        #region Constructors
+
+        public ChipProjectItem(IChip chip)
+            : base(chip.GetChipInfo, chip.NameWithoutAddress)
+        {
+            _chip = chip;
+        }
+
+        #endregion
+
         #region Propertys
 
         /// <summary>

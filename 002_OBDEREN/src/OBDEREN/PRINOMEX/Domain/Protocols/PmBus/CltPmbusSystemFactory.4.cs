@@ -432,7 +432,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 return dp;
             }
 
-            public void AddDevice(IDevicePage page)
+            public void AddDevicePage(IDevicePage page)
             {
                 // Dictionary.Add throws if a page with this address is already present.
                 mDevicePages.Add(page.Address, page);
@@ -457,6 +457,19 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             public void ClearDevicePages()
             {
                 mDevicePages.Clear();
+            }
+
+            public IDevicePage[] GetAllPages()
+            {
+                return DevicePages;
+            }
+
+            /// <summary>
+            /// Stores the chip's settings to its non-volatile memory.
+            /// </summary>
+            public void SaveAll()
+            {
+                STORE_USER_ALL(true);
             }
 
             public virtual void SimulateTime(double time)

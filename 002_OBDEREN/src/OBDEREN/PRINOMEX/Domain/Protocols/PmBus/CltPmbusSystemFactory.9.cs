@@ -197,7 +197,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                     }
                     else
                     {
-                        string[] cats = _chipModel.GetRegCategories(item);
+                        var cats = _chipModel.GetRegCategories(item);
 
                         // A register can be listed under several categories. It is added once for
                         // each of its categories whose tab name equals the selected category, so
@@ -397,7 +397,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                     }
                     else
                     {
-                        string[] cats = _chipModel.GetRegCategories(item);
+                        var cats = _chipModel.GetRegCategories(item);
 
                         // A register is added under every one of its categories whose tab name
                         // equals the selected category, so it may appear in more than one group.
@@ -583,7 +583,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                     }
                     else
                     {
-                        string[] cats = _chipModel.GetRegCategories(item);
+                        var cats = _chipModel.GetRegCategories(item);
 
                         // A register is added under every one of its categories whose tab name
                         // equals the selected category, so it may appear in more than one group.

@@ -145,6 +145,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 				_categoryPropertyEnum = categoryPropertyEnum;
 			}
 
+			public CategoryList(string category)
+				: this(category, null)
+			{
+			}
+
 			public List<RegisterModelBase> RegisterList
 			{
 				get { return _registerList; }

@@ -15,6 +15,16 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
         #endregion
 
+        #region Constructors
+
+        public ModuleGroupProjectItem(IGroup group)
+            : base(group.FirstChip?.GetChipInfo, group.FirstChip?.NameWithoutAddress)
+        {
+            _group = group;
+        }
+
+        #endregion
+
 
         #region Propertys
 

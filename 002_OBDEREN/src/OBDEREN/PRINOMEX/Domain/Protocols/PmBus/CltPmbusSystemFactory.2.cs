@@ -320,7 +320,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 Dictionary<string, CltPmbusSystemFactory.CategoryList> regListByCat = new Dictionary<string, CltPmbusSystemFactory.CategoryList>();
 
                 {
-                    foreach (global::Linear.Common.RegisterModel.RegisterModelBase regModel in _viewBuilder.Properties)
+                    foreach (RegisterModelBase regModel in _viewBuilder.Properties)
                     {
                         // note: currently, the Chip Knows the Category.  May refactor further on this...
                         //          not sure if I want that to be the case

@@ -15,7 +15,7 @@ namespace PRINOMEX.Domain
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected CommandFloatComparison(eDesignRuleType ruleType, CltPmbusCommand cmd1, CltPmbusCommand cmd2, FloatComparisonBase comparison, string summary, string message)
-            : base(ruleType, summary, message)
+            : base(ruleType, (PagePropertyBag x) => { return summary; }, (PagePropertyBag x) => { return message; })
         {
             _cmd1 = cmd1;
             _cmd2 = cmd2;

@@ -8,7 +8,7 @@ using System.Collections.Generic;
 
 namespace PRINOMEX.Domain
 {
-    public class FenvanixChan0RangeDependentCheck : WrapperRuleBase
+    public partial class FenvanixChan0RangeDependentCheck : WrapperRuleBase
     {
         private readonly bool _loRangeRule; 
         private readonly DesignRuleCheckBase _baseRule;

@@ -6,7 +6,7 @@ using PRINOMEX.PropertyStuff;
 
 namespace PRINOMEX.Domain
 {
-    public class FenvanixChan1RangeDependentCheck : WrapperRuleBase
+    public partial class FenvanixChan1RangeDependentCheck : WrapperRuleBase
     {
         private readonly bool _loRangeRule; 
         private readonly DesignRuleCheckBase _baseRule;

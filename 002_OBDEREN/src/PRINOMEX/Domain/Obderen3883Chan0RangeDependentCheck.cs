@@ -9,7 +9,7 @@ using System.Runtime.CompilerServices;
 
 namespace PRINOMEX.Domain
 {
-    public class Obderen3883Chan0RangeDependentCheck : WrapperRuleBase
+    public partial class Obderen3883Chan0RangeDependentCheck : WrapperRuleBase
     {
         private readonly bool _loRangeRule; 
         private readonly DesignRuleCheckBase _baseRule;

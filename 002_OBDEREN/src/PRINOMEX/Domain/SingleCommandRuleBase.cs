@@ -1,5 +1,6 @@
 using System.Runtime.CompilerServices;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
+using OBDEREN.PRINOMEX.PropertyStuff;
 
 namespace PRINOMEX.Domain
 {
@@ -12,7 +13,7 @@ namespace PRINOMEX.Domain
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected SingleCommandRuleBase(eDesignRuleType ruleType, CltPmbusCommand cmd, string summary, string message)
-            : base(ruleType, summary, message)
+            : base(ruleType, (PagePropertyBag x) => { return summary; }, (PagePropertyBag x) => { return message; })
         {
             _cmd = cmd;
         }

@@ -94,7 +94,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
 				CltPmbusCommand.VOUT_OV_FAULT_LIMIT,
 				FloatComparisonBase.LessThanOrEqual,
 				3.8f,
-				AbsRelTypes.Absolute,
+				"VOUT_OV_FAULT_LIMIT should be 3.8V or less to take advantage of full supervisor resolution.",
 				"VOUT_OV_FAULT_LIMIT should be 3.8V or less to take advantage of full supervisor resolution."
 				)
 			) );
@@ -176,7 +176,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
 				// Makes sure createCommandInfo has run, because that is what fills the dictionary
 				// returned here.
 				setupCommandInfoIfNecessary();
-				return ajl;
+				return _commandAttributes;
 			}
         }
 
@@ -423,7 +423,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
 			{
 				// Commands without custom attributes get no entry at all, so readers must handle a
 				// missing key.
-				ajl.Add( cmd, currentAttrs );
+				_commandAttributes.Add( cmd, currentAttrs );
 			}
 		}
 

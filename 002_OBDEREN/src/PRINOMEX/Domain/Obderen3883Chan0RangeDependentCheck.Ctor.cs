@@ -1,0 +1,19 @@
+using System.Runtime.CompilerServices;
+
+namespace PRINOMEX.Domain
+{
+    public partial class Obderen3883Chan0RangeDependentCheck
+    {
+        /// <summary>
+        /// The constructor CreateLoRange and CreateHiRange call: the wrapper takes the wrapped
+        /// rule's type, and loRangeRule picks the range in which the wrapped rule runs.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private Obderen3883Chan0RangeDependentCheck(DesignRuleCheckBase baseRule, bool loRangeRule)
+            : base(baseRule.Type, baseRule)
+        {
+            _baseRule = baseRule;
+            _loRangeRule = loRangeRule;
+        }
+    }
+}

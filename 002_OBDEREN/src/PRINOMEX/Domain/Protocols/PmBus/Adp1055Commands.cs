@@ -217,7 +217,7 @@ of the slew rate of the part.
         /// <summary>
         /// Returns null, so no command has a default value from this class.
         /// </summary>
-        public override OBDEREN.PRINOMEX.Domain.Protocols.PmBus.PmBusDataValue GetDefaultValue(OBDEREN.PRINOMEX.PropertyStuff.PagePropertyBag bag, CltPmbusCommand cmd)
+        protected override OBDEREN.PRINOMEX.Domain.Protocols.PmBus.PmBusDataValue getDefaultValue(OBDEREN.PRINOMEX.PropertyStuff.PagePropertyBag bag, CltPmbusCommand cmd)
         {
             return null;
         }

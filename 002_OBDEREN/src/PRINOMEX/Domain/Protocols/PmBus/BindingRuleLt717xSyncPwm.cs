@@ -2,7 +2,7 @@ using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using FieldValuePair = OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
+using FieldValuePair = OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 
 namespace PRINOMEX.Domain.Protocols.PmBus
 {

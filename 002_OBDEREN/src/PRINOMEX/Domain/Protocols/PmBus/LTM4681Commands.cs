@@ -1,5 +1,6 @@
 using System;
 using OBDEREN.PRINOMEX.Domain;
+using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Splash;
 using OBDEREN.PRINOMEX.Workspace;

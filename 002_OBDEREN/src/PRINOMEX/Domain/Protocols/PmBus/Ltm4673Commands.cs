@@ -202,14 +202,14 @@ namespace PRINOMEX.Domain.Protocols.PmBus
 
 
         /// <summary>
-        /// Commands with no attributes are skipped. ajl.Add is a dictionary add, so it throws if
+        /// Commands with no attributes are skipped. _commandAttributes.Add is a dictionary add, so it throws if
         /// the command already has an entry.
         /// </summary>
         private void copyCustomAttrs4673(CltPmbusCommand cmd)
         {
             Attribute[] attribs = getCustomAttrs4673(cmd);
             if (attribs != null) {
-                ajl.Add(cmd, attribs);
+                _commandAttributes.Add(cmd, attribs);
             }
         }
 
@@ -264,7 +264,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
 
         public override Dictionary<CltPmbusCommand, Attribute[]> CustomCommandAttributes
         {
-            get { return ajl; }
+            get { return _commandAttributes; }
         }
 
         #endregion Class Methods

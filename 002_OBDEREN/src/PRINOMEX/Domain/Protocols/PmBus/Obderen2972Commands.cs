@@ -133,13 +133,13 @@ namespace PRINOMEX.Domain.Protocols.PmBus
             if (attrs != null)
             {
                 // Remove custom attrs in existing CltPmbusCommand class
-                if (this._customAttributeLookup.ContainsKey(cmd))
+                if (this._commandAttributes.ContainsKey(cmd))
                 {
-                    this._customAttributeLookup.Remove(cmd);
+                    this._commandAttributes.Remove(cmd);
                 }
 
                 // Add our overriden custom attrs
-                this._customAttributeLookup.Add(cmd, attrs);
+                this._commandAttributes.Add(cmd, attrs);
             }
         }
 

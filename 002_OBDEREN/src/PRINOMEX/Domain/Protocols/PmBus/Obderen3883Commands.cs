@@ -24,7 +24,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
 
         /// <summary>
         /// This is private so the static constructor is the only creator. base() runs before this
-        /// body, and the body relies on the inherited _commands and _customCommandAttributes
+        /// body, and the body relies on the inherited _commands and _commandAttributes
         /// already existing.
         /// </summary>
         private Obderen3883Commands()
@@ -159,7 +159,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
             _commands.Add(CltPmbusCommand.MFR_CONFIG_ALL_LIVE_OBDEREN388X);
 
             // This must run after the command list is filled and only once per instance, because
-            // each matched command is added to _customCommandAttributes with Dictionary.Add, which
+            // each matched command is added to _commandAttributes with Dictionary.Add, which
             // rejects repeated keys.
             addCustomCommandAttributes();
         }
@@ -176,7 +176,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                return _customCommandAttributes;
+                return _commandAttributes;
             }
         }
 
@@ -393,7 +393,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
             Attribute[] custom_attrs = getCustomAttrs(cmd);
             if (custom_attrs != null)
             {
-                _customCommandAttributes.Add(cmd, custom_attrs);
+                _commandAttributes.Add(cmd, custom_attrs);
             }
         }
 
@@ -432,7 +432,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
             public static object TOFF_MAX_WARN_LIMIT = null;
             /// <summary>
             /// This field has no attributes, so the command gets an empty attribute array in
-            /// _customCommandAttributes, not a missing entry.
+            /// _commandAttributes, not a missing entry.
             /// </summary>
             public static object IOUT_OC_FAULT_LIMIT = null;
             /// <summary>

@@ -35,7 +35,7 @@ namespace PRINOMEX.Domain
                 }
 
                 //If we're here we aren't a polyphase rail, so if we are polyphase follower enabled throw error
-                CltMfrChanConfigLt718XDataValue chanConfig;
+                CltMfrChanConfigLt718xDataValue chanConfig;
                 // If the channel config field is absent, isGood stays true and nothing is
                 // reported.
                 if (bag.HasFieldValue(CltPmbusCommand.MFR_CHAN_CONFIG_LT718X.Command))

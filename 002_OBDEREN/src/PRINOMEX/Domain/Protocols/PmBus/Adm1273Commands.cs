@@ -136,38 +136,38 @@ namespace PRINOMEX.Domain.Protocols.PmBus
             {
                 // 0x0FFF is 4095, the highest value that fits in 12 bits, so these limits start at
                 // the top of that range.
-                return PmBusDataValue.CreateWord((uint)0x0FFF);
+                return PmBusDataValue.CreateWord((ushort)0x0FFF);
             }
             else if (cmd.Equals(CltPmbusCommand.PIN_OP_WARN_LIMIT_ADM127X))
             {
                 // 0x7FFF is 32767, the largest positive 16-bit two's-complement value.
-                return PmBusDataValue.CreateWord((uint)0x7FFF);
+                return PmBusDataValue.CreateWord((ushort)0x7FFF);
             }
             else if (cmd.Equals(CltPmbusCommand.OPERATION_ADM127X))
             {
-                return PmBusDataValue.CreateByte((uint)0x80);
+                return PmBusDataValue.CreateByte((byte)0x80);
             }
             else if (cmd.Equals(CltPmbusCommand.CAPABILITY))
             {
-                return PmBusDataValue.CreateByte((uint)0b10110000);
+                return PmBusDataValue.CreateByte((byte)0b10110000);
             }
             else if (cmd.Equals(CltPmbusCommand.PMBUS_REVISION))
             {
-                return PmBusDataValue.CreateByte((uint)0b00100010);
+                return PmBusDataValue.CreateByte((byte)0b00100010);
             }
             else if (cmd.Equals(CltPmbusCommand.PMON_CONTROL) |
                 cmd.Equals(CltPmbusCommand.PMON_CONTROL_LIVE_STATUS))
             {
-                return PmBusDataValue.CreateByte((uint)0b00000001);
+                return PmBusDataValue.CreateByte((byte)0b00000001);
             }
             else if (cmd.Equals(CltPmbusCommand.PMON_CONFIG_WORD))
             {
                 // 0b0000011100010100 is 0x0714.
-                return PmBusDataValue.CreateWord((uint)0b0000011100010100);
+                return PmBusDataValue.CreateWord((ushort)0b0000011100010100);
             }
             else if (cmd.Equals(CltPmbusCommand.ALERT1_CONFIG) || cmd.Equals(CltPmbusCommand.ALERT2_CONFIG))
             {
-                return PmBusDataValue.CreateWord((uint)0x0000);
+                return PmBusDataValue.CreateWord((ushort)0x0000);
             }
             else if (cmd.Equals(CltPmbusCommand.DEVICE_CONFIG_WORD))
             {
@@ -177,26 +177,26 @@ namespace PRINOMEX.Domain.Protocols.PmBus
                 if (bag.MfrType == eMfrType.Adm1272 || bag.MfrType == eMfrType.Adm1273)
                 {
                     // 0b0000000000001000 is 0x0008.
-                    return PmBusDataValue.CreateWord((uint)0b0000000000001000);
+                    return PmBusDataValue.CreateWord((ushort)0b0000000000001000);
                 }
                 else
                 {
                     // 0b0000000000001101 is 0x000D.
-                    return PmBusDataValue.CreateWord((uint)0b0000000000001101);
+                    return PmBusDataValue.CreateWord((ushort)0b0000000000001101);
                 }
             }
             else if (cmd.Equals(CltPmbusCommand.HYSTERESIS_HIGH))
             {
                 // 0xFFFF sets all 16 bits.
-                return PmBusDataValue.CreateWord((uint)0xFFFF);
+                return PmBusDataValue.CreateWord((ushort)0xFFFF);
             }
             else if (cmd.Equals(CltPmbusCommand.STRT_UP_IOUT_LIM))
             {
-                return PmBusDataValue.CreateWord((uint)0b0000000000001111);
+                return PmBusDataValue.CreateWord((ushort)0b0000000000001111);
             }
             else if (cmd.Equals(CltPmbusCommand.RESTART_TIME))
             {
-                return PmBusDataValue.CreateByte((uint)0b01100100);
+                return PmBusDataValue.CreateByte((byte)0b01100100);
             }
             else
                 return null;

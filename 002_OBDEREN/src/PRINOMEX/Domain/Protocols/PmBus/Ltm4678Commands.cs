@@ -3,6 +3,7 @@ using static LorveRia.ChipObjects.ChipObjectTypes.ChipCapability;
 
 namespace PRINOMEX.Domain.Protocols.PmBus
 {
+    using PMBus = Linear.Common.Protocols.Pmbus.ePmbusCommand;
     /// <summary>
     /// Datasheet defaults for this model: the parent table is built first, then the MFR_POUT_MAX
     /// entry is added on top.

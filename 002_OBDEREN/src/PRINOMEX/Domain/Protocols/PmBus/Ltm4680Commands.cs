@@ -3,6 +3,7 @@ using static LorveRia.ChipObjects.ChipObjectTypes.ChipCapability;
 
 namespace PRINOMEX.Domain.Protocols.PmBus
 {
+    using PMBus = Linear.Common.Protocols.Pmbus.ePmbusCommand;
     /// <summary>
     /// Starts from the Obderen3884_G44Commands table, overrides one current warning limit and adds
     /// an MFR_POUT_MAX default.

@@ -3,6 +3,7 @@ using static LorveRia.ChipObjects.ChipObjectTypes.ChipCapability;
 
 namespace PRINOMEX.Domain.Protocols.PmBus
 {
+    using PMBus = Linear.Common.Protocols.Pmbus.ePmbusCommand;
     /// <summary>
     /// Starts from the Obderen3884_G44Commands table and overrides current limits, on/off timing
     /// and retry and restart delays.

@@ -4,6 +4,7 @@ using static LorveRia.ChipObjects.ChipObjectTypes.ChipCapability;
 
 namespace PRINOMEX.Domain.Protocols.PmBus
 {
+    using PMBus = Linear.Common.Protocols.Pmbus.ePmbusCommand;
     /// <summary>
     /// Builds on Ltp8800Commands. Ltp8800_2Commands inherits this whole table, so any change here
     /// also changes that model unless it overrides the entry.

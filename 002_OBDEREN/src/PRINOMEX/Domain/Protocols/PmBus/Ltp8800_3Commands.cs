@@ -4,6 +4,7 @@ using static LorveRia.ChipObjects.ChipObjectTypes.ChipCapability;
 
 namespace PRINOMEX.Domain.Protocols.PmBus
 {
+    using PMBus = Linear.Common.Protocols.Pmbus.ePmbusCommand;
     /// <summary>
     /// Derives from Ltp8800Commands directly, not from Ltp8800_1Commands, so it repeats the
     /// sibling's PMBus overrides line for line. A fix made in one class is not picked up by the

@@ -3,6 +3,7 @@ using static LorveRia.ChipObjects.ChipObjectTypes.ChipCapability;
 
 namespace PRINOMEX.Domain.Protocols.PmBus
 {
+    using PMBus = Linear.Common.Protocols.Pmbus.ePmbusCommand;
     /// <summary>
     /// Builds on Ltp8802Commands and changes the output voltage command, the two scale values and
     /// selected temperature and derating EEPROM entries.

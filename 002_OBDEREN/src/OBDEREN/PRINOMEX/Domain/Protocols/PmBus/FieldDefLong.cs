@@ -8,12 +8,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     public class FieldDefLong
     {
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public FieldDefLong(int startBit, int numBits) 
+		public FieldDefLong(int bitOffset, int bitWidth) 
 		{ 
-			// startBit is the field's most significant bit, so a field spans startBit down to
-			// startBit - numBits + 1.
-			_startBit = startBit; 
-			_numBits = numBits; 
+			// bitOffset is the field's most significant bit, so a field spans bitOffset down to
+			// bitOffset - bitWidth + 1.
+			_startBit = bitOffset; 
+			_numBits = bitWidth; 
 		}
 
 		public int NumBits

@@ -186,6 +186,11 @@ and 1:0.
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen2970IoRegModel : RegisterModelBase
     {
+        public Obderen2970IoRegModel(string regName, FieldValuePair fvp)
+            : base(regName, fvp, calcFields())
+        {
+        }
+
         static FieldDef[] _fieldDefs;
         static FieldDef _fieldReserved15_11, _fieldIOTrackStart, _fieldIOGpioCfg,
             _fieldIOI2CAdcWden, _fieldIOAlertbEnb, _fieldIOAlertb,

@@ -12,6 +12,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	/// </summary>
 	public class Obderen4286ChipModel : ChipModelExt
 	{
+		// Grid categories createRegisters hands to addRegister: limits, fault responses, status
+		// information, and the two power comparator limits.
+		private const string rBUTTON = "Limits";
+		private const string cCMD = "Fault Responses";
+		private const string rINFO = "Information";
+		private const string rCOMP = "Comparator Limits";
 		/// <summary>
 		/// Fields are assigned only inside createRegisters. Until it runs, and for 4287-only
 		/// registers on other chips, they are null.

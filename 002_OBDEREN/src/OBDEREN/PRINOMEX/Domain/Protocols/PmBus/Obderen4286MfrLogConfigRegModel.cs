@@ -15,6 +15,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     {
 
 		private static FieldDefLong[] _FieldDefLongs;
+		public Obderen4286MfrLogConfigRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
  
         /// <summary>
         /// The member order matches the order LogChans adds channels, from the lowest enable bit

@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4286StatusMfrSpecificRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4286StatusMfrSpecificRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Filled only by calcFields; the static constructor sets the individual field definitions
         /// but leaves this array null.

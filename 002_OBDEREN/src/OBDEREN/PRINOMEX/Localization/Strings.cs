@@ -11,5 +11,6 @@ namespace OBDEREN.PRINOMEX.Localization
         public static string FENVANIX_GpioPropFaultResponse_bind { get { return "FENVANIX_GpioPropFaultResponse_bind"; } }
         public static string FENVANIX_VfbCombined_bind { get { return "FENVANIX_VfbCombined_bind"; } }
         public static string FENVANIX_mphRailVoutMismatch { get { return "FENVANIX_mphRailVoutMismatch: {0} {1}"; } }
+        public static string OUT_OF_RANGE_USE_SELECT_PROPERTY { get { return "OUT_OF_RANGE_USE_SELECT_PROPERTY"; } }
     }
 }

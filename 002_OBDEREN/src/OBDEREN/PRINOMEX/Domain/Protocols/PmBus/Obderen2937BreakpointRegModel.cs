@@ -39,7 +39,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 			}
 			set
 			{
-				fieldBreakpointEnable.SetValueAsBool(ref dataValue, value);
+				fieldBreakpointEnable.SetValueAsBool(dataValue, value);
 			}
 		}
 
@@ -53,7 +53,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 			}
 			set
 			{
-				fieldTimePositionCount.SetValue(ref dataValue, value);
+				fieldTimePositionCount.SetValue(dataValue, value);
 			}
 		}
 

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using VisualHint.SmartPropertyGrid;
 using System.Windows.Forms;
 using System.Drawing.Design;
+using OBDEREN.PRINOMEX.Localization;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
@@ -47,7 +48,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             // The four-bit field holds codes 0 to 15. Codes 10 and 11 have no member in eAdcCh.
             get { return fieldSnapshotSel.GetValueAsEnum<eAdcCh>(dataValue); }
-            set { fieldSnapshotSel.SetValueAsEnum<eAdcCh>(ref dataValue, value); }
+            set { fieldSnapshotSel.SetValueAsEnum<eAdcCh>(dataValue, value); }
         }
 
         [SortedProperty(6)]
@@ -57,7 +58,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public bool ADC_HALT
         {
             get { return fieldAdcHalt.GetValueAsBool(dataValue); }
-            set { fieldAdcHalt.SetValueAsBool(ref dataValue, value); }
+            set { fieldAdcHalt.SetValueAsBool(dataValue, value); }
         }
         #endregion
 
@@ -144,6 +145,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen4284AdcSelectRegModel : RegisterModelBase
     {
+        public Obderen4284AdcSelectRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region Static and Embedded Definitions
 
         private static FieldDef[] _fieldDefs;
@@ -167,7 +173,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public bool ADIO4_SELECT
         {
             get { return fieldAdio4Select.GetValueAsBool(dataValue); }
-            set { fieldAdio4Select.SetValueAsBool(ref dataValue, value); }
+            set { fieldAdio4Select.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(1)]
@@ -177,7 +183,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public bool ADIO3_SELECT
         {
             get { return fieldAdio3Select.GetValueAsBool(dataValue); }
-            set { fieldAdio3Select.SetValueAsBool(ref dataValue, value); }
+            set { fieldAdio3Select.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(2)]
@@ -187,7 +193,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public bool ADIO2_SELECT
         {
             get { return fieldAdio2Select.GetValueAsBool(dataValue); }
-            set { fieldAdio2Select.SetValueAsBool(ref dataValue, value); }
+            set { fieldAdio2Select.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(3)]
@@ -197,7 +203,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public bool ADIO1_SELECT
         {
             get { return fieldAdio1Select.GetValueAsBool(dataValue); }
-            set { fieldAdio1Select.SetValueAsBool(ref dataValue, value); }
+            set { fieldAdio1Select.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(4)]
@@ -207,7 +213,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public bool ADIN4_SELECT
         {
             get { return fieldAdin4Select.GetValueAsBool(dataValue); }
-            set { fieldAdin4Select.SetValueAsBool(ref dataValue, value); }
+            set { fieldAdin4Select.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(5)]
@@ -217,7 +223,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public bool ADIN3_SELECT
         {
             get { return fieldAdin3Select.GetValueAsBool(dataValue); }
-            set { fieldAdin3Select.SetValueAsBool(ref dataValue, value); }
+            set { fieldAdin3Select.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(6)]
@@ -227,7 +233,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public bool ADIN2_SELECT
         {
             get { return fieldAdin2Select.GetValueAsBool(dataValue); }
-            set { fieldAdin2Select.SetValueAsBool(ref dataValue, value); }
+            set { fieldAdin2Select.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(7)]
@@ -237,7 +243,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public bool ADIN1_SELECT
         {
             get { return fieldAdin1Select.GetValueAsBool(dataValue); }
-            set { fieldAdin1Select.SetValueAsBool(ref dataValue, value); }
+            set { fieldAdin1Select.SetValueAsBool(dataValue, value); }
         }
 
         /// <summary>
@@ -251,7 +257,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public bool ADIO34_SELECT
         {
             get { return fieldAdio34Select.GetValueAsBool(dataValue); }
-            set { fieldAdio34Select.SetValueAsBool(ref dataValue, value); }
+            set { fieldAdio34Select.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(9)]
@@ -261,7 +267,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public bool ADIO12_SELECT
         {
             get { return fieldAdio12Select.GetValueAsBool(dataValue); }
-            set { fieldAdio12Select.SetValueAsBool(ref dataValue, value); }
+            set { fieldAdio12Select.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(10)]
@@ -271,7 +277,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public bool ADIN34_SELECT
         {
             get { return fieldAdin34Select.GetValueAsBool(dataValue); }
-            set { fieldAdin34Select.SetValueAsBool(ref dataValue, value); }
+            set { fieldAdin34Select.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(11)]
@@ -281,7 +287,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public bool ADIN12_SELECT
         {
             get { return fieldAdin12Select.GetValueAsBool(dataValue); }
-            set { fieldAdin12Select.SetValueAsBool(ref dataValue, value); }
+            set { fieldAdin12Select.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(12)]
@@ -291,7 +297,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public bool SENSE2_SELECT
         {
             get { return fieldSense2Select.GetValueAsBool(dataValue); }
-            set { fieldSense2Select.SetValueAsBool(ref dataValue, value); }
+            set { fieldSense2Select.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(13)]
@@ -301,7 +307,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public bool SENSE1_SELECT
         {
             get { return fieldSense1Select.GetValueAsBool(dataValue); }
-            set { fieldSense1Select.SetValueAsBool(ref dataValue, value); }
+            set { fieldSense1Select.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(14)]
@@ -311,7 +317,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public bool DRAIN_SELECT
         {
             get { return fieldDrainSelect.GetValueAsBool(dataValue); }
-            set { fieldDrainSelect.SetValueAsBool(ref dataValue, value); }
+            set { fieldDrainSelect.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(15)]
@@ -321,7 +327,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public bool DRNS_SELECT
         {
             get { return fieldDrnsSelect.GetValueAsBool(dataValue); }
-            set { fieldDrnsSelect.SetValueAsBool(ref dataValue, value); }
+            set { fieldDrnsSelect.SetValueAsBool(dataValue, value); }
         }
         #endregion
 
@@ -435,7 +441,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             // Reuses the bit 3 definition, so values read from the chip are kept and written back
             // unchanged.
             get { return fieldSense2Select.GetValueAsBool(dataValue); }
-            set { fieldSense2Select.SetValueAsBool(ref dataValue, value); }
+            set { fieldSense2Select.SetValueAsBool(dataValue, value); }
         }
 
         /// <summary>
@@ -460,7 +466,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             // Reuses the bit 2 definition, so reading and writing the data value keeps this
             // reserved bit's stored state.
             get { return fieldSense1Select.GetValueAsBool(dataValue); }
-            set { fieldSense1Select.SetValueAsBool(ref dataValue, value); }
+            set { fieldSense1Select.SetValueAsBool(dataValue, value); }
         }
         #endregion
     }

@@ -1070,7 +1070,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         /// empty secondary text is skipped, so the array has length 1 or 2 and the primary is
         /// always at index 0.
         /// </summary>
-        protected void setupRegCategory(RegisterModelBase reg, string primaryCategory, string secondaryCategory)
+        protected void setupRegCategory(RegisterModelBase reg, string primaryCategory, string secondaryCategory = null)
         {
             var cats = new List<string>();
             cats.Add(primaryCategory);

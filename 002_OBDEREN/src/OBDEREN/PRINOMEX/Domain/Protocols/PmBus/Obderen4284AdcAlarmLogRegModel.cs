@@ -20,6 +20,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFields5ByteRegConverter))]
     public class Obderen4284AdcAlarmLogRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4284AdcAlarmLogRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDefLong[] _FieldDefLongs;
         /// <summary>
         /// The static constructor runs before any instance or static member is used, so every field

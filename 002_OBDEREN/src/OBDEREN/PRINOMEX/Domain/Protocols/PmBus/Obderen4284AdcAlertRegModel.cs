@@ -13,6 +13,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFields5ByteRegConverter))]
     public class Obderen4284AdcAlertRegModel : RegisterModelLongFieldsBase
     {
+        public Obderen4284AdcAlertRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
 
         /// <summary>
         /// This holds whatever array calcFields last built. It is null until that method has been

@@ -73,7 +73,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get { return fieldReboot.GetValueAsBool(dataValue); }
 
-            set { fieldReboot.SetValueAsBool(ref dataValue, value); }
+            set { fieldReboot.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(2)]
@@ -85,7 +85,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             // named member, so no raw code decodes to an undefined value.
             get { return fieldRebootDelay.GetValueAsEnum<eRebootDelay>(dataValue); }
 
-            set { fieldRebootDelay.SetValueAsEnum<eRebootDelay>(ref dataValue, value); }
+            set { fieldRebootDelay.SetValueAsEnum<eRebootDelay>(dataValue, value); }
         }
 
         #endregion
@@ -199,7 +199,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get { return fieldPGIO1_INPUT.GetValueAsBool(dataValue); }
 
-            set { fieldPGIO1_INPUT.SetValueAsBool(ref dataValue, value); }
+            set { fieldPGIO1_INPUT.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(3)]
@@ -212,7 +212,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get { return fieldPGIO2_INPUT.GetValueAsBool(dataValue); }
 
-            set { fieldPGIO2_INPUT.SetValueAsBool(ref dataValue, value); }
+            set { fieldPGIO2_INPUT.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(4)]
@@ -225,7 +225,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get { return fieldPGIO3_INPUT.GetValueAsBool(dataValue); }
 
-            set { fieldPGIO3_INPUT.SetValueAsBool(ref dataValue, value); }
+            set { fieldPGIO3_INPUT.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(4)]
@@ -238,7 +238,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get { return fieldPGIO4_INPUT.GetValueAsBool(dataValue); }
 
-            set { fieldPGIO4_INPUT.SetValueAsBool(ref dataValue, value); }
+            set { fieldPGIO4_INPUT.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(5)]
@@ -251,7 +251,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get { return fieldADIO1_INPUT.GetValueAsBool(dataValue); }
 
-            set { fieldADIO1_INPUT.SetValueAsBool(ref dataValue, value); }
+            set { fieldADIO1_INPUT.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(6)]
@@ -264,7 +264,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get { return fieldADIO2_INPUT.GetValueAsBool(dataValue); }
 
-            set { fieldADIO2_INPUT.SetValueAsBool(ref dataValue, value); }
+            set { fieldADIO2_INPUT.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(7)]
@@ -277,7 +277,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get { return fieldADIO3_INPUT.GetValueAsBool(dataValue); }
 
-            set { fieldADIO3_INPUT.SetValueAsBool(ref dataValue, value); }
+            set { fieldADIO3_INPUT.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(8)]
@@ -290,7 +290,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get { return fieldADIO4_INPUT.GetValueAsBool(dataValue); }
 
-            set { fieldADIO4_INPUT.SetValueAsBool(ref dataValue, value); }
+            set { fieldADIO4_INPUT.SetValueAsBool(dataValue, value); }
         }
 
         #endregion
@@ -368,7 +368,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get { return fieldMeterReset.GetValueAsBool(dataValue); }
 
-            set { fieldMeterReset.SetValueAsBool(ref dataValue, value); }
+            set { fieldMeterReset.SetValueAsBool(dataValue, value); }
         }
 
         /// <summary>
@@ -384,7 +384,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get { return fieldMeterHalt.GetValueAsBool(dataValue); }
 
-            set { fieldMeterHalt.SetValueAsBool(ref dataValue, value); }
+            set { fieldMeterHalt.SetValueAsBool(dataValue, value); }
         }
 
         #endregion
@@ -460,7 +460,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get { return fieldMeterReset.GetValueAsBool(dataValue); }
 
-            set { fieldMeterReset.SetValueAsBool(ref dataValue, value); }
+            set { fieldMeterReset.SetValueAsBool(dataValue, value); }
         }
 
         [SortedProperty(2)]
@@ -473,7 +473,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get { return fieldMeterHalt.GetValueAsBool(dataValue); }
 
-            set { fieldMeterHalt.SetValueAsBool(ref dataValue, value); }
+            set { fieldMeterHalt.SetValueAsBool(dataValue, value); }
         }
 
         /// <summary>
@@ -489,7 +489,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get { return fieldTickOverflow.GetValueAsBool(dataValue); }
 
-            set { fieldTickOverflow.SetValueAsBool(ref dataValue, value); }
+            set { fieldTickOverflow.SetValueAsBool(dataValue, value); }
         }
 
         /// <summary>
@@ -505,7 +505,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get { return fieldAlertGenerated.GetValueAsBool(dataValue); }
 
-            set { fieldAlertGenerated.SetValueAsBool(ref dataValue, value); }
+            set { fieldAlertGenerated.SetValueAsBool(dataValue, value); }
         }
 
         #endregion

@@ -148,6 +148,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		}
 		#endregion Utilities
 
+		public FaultResponseRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, buildFieldDefinitions())
+		{
+		}
+
 		#region static constructors
 		static FaultResponseRegModel()
 		{

@@ -122,5 +122,27 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 			return (propertyName.Equals(Domain.Protocols.PmBus.StatusIOut.eStatusIOut.IOutOverCurrentFault.ToString()));
 		}
 	}
+	/// <summary>
+	/// The status word, VOUT and temperature registers of this regulator show every bit of the
+	/// generic register; the manufacturer-specific one decodes its bits through
+	/// StatusMfrSpecificLt3074.
+	/// </summary>
+	public class Lt3074StatusWordRegModel : Domain.Protocols.PmBus.StatusWordRegModel
+	{
+		public Lt3074StatusWordRegModel(FieldValuePair fvp) : base(fvp) { }
+	}
+	public class Lt3074StatusVoutRegModel : Domain.Protocols.PmBus.StatusVoutRegModel
+	{
+		public Lt3074StatusVoutRegModel(FieldValuePair fvp) : base(fvp) { }
+	}
+	public class Lt3074StatusTemperatureRegModel : Domain.Protocols.PmBus.StatusTemperatureRegModel
+	{
+		public Lt3074StatusTemperatureRegModel(FieldValuePair fvp) : base(fvp) { }
+	}
+	[TypeConverter(typeof(RegModelEnumFlagsConverter<StatusMfrSpecificLt3074.eStatusMfrSpecific>))]
+	public class Lt3074StatusMfrSpecificRegModel : EnumFlagsRegModelBase
+	{
+		public Lt3074StatusMfrSpecificRegModel(FieldValuePair fvp) : base(fvp) { }
+	}
 	#endregion -- LT3074 STATUS describtions subsets --
 }

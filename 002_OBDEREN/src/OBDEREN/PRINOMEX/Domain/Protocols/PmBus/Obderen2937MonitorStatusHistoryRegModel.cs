@@ -1,11 +1,9 @@
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using lJ0JeNlhA6HyY5T4sa = global::XlX8oth7TYixnGh5ra;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using VisualHint.SmartPropertyGrid;
-using zfR33ABPehaUECTATZ = global::fXpp3x1EOjhSVwuGF6g;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Language.Descriptors.Reg;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.PmbusConstants;
+using static OBDEREN.PRINOMEX.PmbusConstants;
 using VisualHint.SmartPropertyGrid;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

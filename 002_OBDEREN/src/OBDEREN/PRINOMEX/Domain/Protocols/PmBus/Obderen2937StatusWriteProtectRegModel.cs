@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Language.Descriptors.Reg;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.PmbusConstants;
+using static OBDEREN.PRINOMEX.PmbusConstants;
 using VisualHint.SmartPropertyGrid;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsRegConverter))]
 	public partial class Obderen2937StatusWriteProtectRegModel : RegisterModelBase
 	{
+		public Obderen2937StatusWriteProtectRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		private static FieldDef[] _fieldDefs=null;
 		/// <summary>
 		/// Covers b[15:2], fourteen bits counted from b[15] down. The two lock bits sit in b[1] and

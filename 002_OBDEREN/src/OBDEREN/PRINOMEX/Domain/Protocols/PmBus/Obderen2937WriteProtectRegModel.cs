@@ -6,6 +6,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public partial class Obderen2937WriteProtectRegModel : RegisterModelBase
     {
+        public Obderen2937WriteProtectRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         private static FieldDef[] _fieldDefs = null;
 
         /// <summary>

@@ -259,6 +259,13 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             fieldHighThreshold = new FieldDef(15,8);
             fieldLowThreshold = new FieldDef(7,8);
         }
+
+        public VThrRegModel(string regName, FieldValuePair fvp, ThresholdCoefs coefs, I293xRange vConfigReg)
+            : base(regName, fvp, calcFields())
+        {
+            _coefs = coefs;
+            _vConfigReg = vConfigReg;
+        }
         #endregion
 
         #region methods

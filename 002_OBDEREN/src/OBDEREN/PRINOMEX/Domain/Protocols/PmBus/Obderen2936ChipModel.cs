@@ -8,19 +8,19 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         private static ThresholdCoefs[] ChanToCoef = null;
         private static ThresholdCoefs vCoefs = new ThresholdCoefs(50, 900f / 1000, 100, 450f / 1000, 250, 180f / 1000);
 
-        private VConfig36RegModel _v1Config;
-        public VConfig36RegModel V2_CONFIG { get { return _v2Config; } set { _v2Config.UShortVal = value.UShortVal; } }
-        private VConfig36RegModel _v2Config;
-        public VConfig36RegModel V1_CONFIG { get { return _v1Config; } set { _v1Config.UShortVal = value.UShortVal; } }
-        private VConfig36RegModel _v3Config;
-        public VConfig36RegModel V3_CONFIG { get { return _v3Config; } set { _v3Config.UShortVal = value.UShortVal; } }
-        private VConfig36RegModel _v4Config;
-        public VConfig36RegModel V4_CONFIG { get { return _v4Config; } set { _v4Config.UShortVal = value.UShortVal; } }
-        private VConfig36RegModel _v5Config;
-        public VConfig36RegModel V5_CONFIG { get { return _v5Config; } set { _v5Config.UShortVal = value.UShortVal; } }
-        private VConfig36RegModel _v6Config;
-        public VConfig36RegModel V6_CONFIG { get { return _v6Config; } set { _v6Config.UShortVal = value.UShortVal; } }
-        private VConfig36RegModel _v7Config;
+        private VConfigObderen2936RegModel _v1Config;
+        public VConfigObderen2936RegModel V2_CONFIG { get { return _v2Config; } set { _v2Config.UShortVal = value.UShortVal; } }
+        private VConfigObderen2936RegModel _v2Config;
+        public VConfigObderen2936RegModel V1_CONFIG { get { return _v1Config; } set { _v1Config.UShortVal = value.UShortVal; } }
+        private VConfigObderen2936RegModel _v3Config;
+        public VConfigObderen2936RegModel V3_CONFIG { get { return _v3Config; } set { _v3Config.UShortVal = value.UShortVal; } }
+        private VConfigObderen2936RegModel _v4Config;
+        public VConfigObderen2936RegModel V4_CONFIG { get { return _v4Config; } set { _v4Config.UShortVal = value.UShortVal; } }
+        private VConfigObderen2936RegModel _v5Config;
+        public VConfigObderen2936RegModel V5_CONFIG { get { return _v5Config; } set { _v5Config.UShortVal = value.UShortVal; } }
+        private VConfigObderen2936RegModel _v6Config;
+        public VConfigObderen2936RegModel V6_CONFIG { get { return _v6Config; } set { _v6Config.UShortVal = value.UShortVal; } }
+        private VConfigObderen2936RegModel _v7Config;
         private Obderen2936GpiConfigRegModel _regGpiConfig;
         public Obderen2936GpiConfigRegModel GPI_CONFIG
         {
@@ -89,12 +89,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
             // Config registers are built before the threshold registers because each VThrRegModel
             // takes its channel's config register as an argument.
-            _v1Config = new VConfig36RegModel(e2933Chan.V1, getPmbusFieldValuePair(CltPmbusCommand.V1_CONFIG_OBDEREN2933));
-            _v2Config = new VConfig36RegModel(e2933Chan.V2, getPmbusFieldValuePair(CltPmbusCommand.V2_CONFIG_OBDEREN2933));
-            _v3Config = new VConfig36RegModel(e2933Chan.V3, getPmbusFieldValuePair(CltPmbusCommand.V3_CONFIG_OBDEREN2933));
-            _v4Config = new VConfig36RegModel(e2933Chan.V4, getPmbusFieldValuePair(CltPmbusCommand.V4_CONFIG_OBDEREN2933));
-            _v5Config = new VConfig36RegModel(e2933Chan.V5, getPmbusFieldValuePair(CltPmbusCommand.V5_CONFIG_OBDEREN2933));
-            _v6Config = new VConfig36RegModel(e2933Chan.V6, getPmbusFieldValuePair(CltPmbusCommand.V6_CONFIG_OBDEREN2933));
+            _v1Config = new VConfigObderen2936RegModel(e2933Chan.V1, getPmbusFieldValuePair(CltPmbusCommand.V1_CONFIG_OBDEREN2933));
+            _v2Config = new VConfigObderen2936RegModel(e2933Chan.V2, getPmbusFieldValuePair(CltPmbusCommand.V2_CONFIG_OBDEREN2933));
+            _v3Config = new VConfigObderen2936RegModel(e2933Chan.V3, getPmbusFieldValuePair(CltPmbusCommand.V3_CONFIG_OBDEREN2933));
+            _v4Config = new VConfigObderen2936RegModel(e2933Chan.V4, getPmbusFieldValuePair(CltPmbusCommand.V4_CONFIG_OBDEREN2933));
+            _v5Config = new VConfigObderen2936RegModel(e2933Chan.V5, getPmbusFieldValuePair(CltPmbusCommand.V5_CONFIG_OBDEREN2933));
+            _v6Config = new VConfigObderen2936RegModel(e2933Chan.V6, getPmbusFieldValuePair(CltPmbusCommand.V6_CONFIG_OBDEREN2933));
             // Each threshold register is tied to the config register of the same channel, V1 with
             // V1 and so on up to V6.
             _v1Thr = new VThrRegModel("V1_THR", getPmbusFieldValuePair(CltPmbusCommand.V1_THR_OBDEREN2933),

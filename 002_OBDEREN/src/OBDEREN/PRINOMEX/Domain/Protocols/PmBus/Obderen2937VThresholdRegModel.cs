@@ -172,6 +172,14 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         private I2937Range _vrange;
         private int _chan;
 
+        public Obderen2937VThresholdRegModel(FieldValuePair fvp, int chan, ThresholdCoefs coefs, I2937Range vrange)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+            _chan = chan;
+            _coefs = coefs;
+            _vrange = vrange;
+        }
+
         /// <summary>
         /// Gain for the channel's current range, looked up on every call so a range change takes
         /// effect at once. Both precision polarities share one gain. Any other range throws, which
@@ -262,7 +270,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             // Volts per code step, equal to scale / gain. With gain 20 and scale 1 this is 0.05 V,
             // shown as 50.000 mV.
-            float voutScaleFactorInverse = (1.0f / configGain) * _fvp.WorkingModes.TotalVoutScaleFactor;
+            float voutScaleFactorInverse = (float)((1.0f / configGain) * _fvp.WorkingModes.TotalVoutScaleFactor);
             return voutScaleFactorInverse;
         }
 

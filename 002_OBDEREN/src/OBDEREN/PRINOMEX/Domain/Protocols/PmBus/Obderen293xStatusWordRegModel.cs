@@ -7,6 +7,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
 	public class Obderen293xStatusWordRegModel : RegisterModelBase
     {
+		public Obderen293xStatusWordRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+		{
+		}
+
 		#region protected fields
 		static FieldDef[] _fieldDefs;
 		static FieldDef fieldV6Status;

@@ -15,8 +15,13 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen4286VoutTelemetryRegModel : RegisterModelBase
     {
-        private static Domain.Protocols.PmBus.RegisterModelBase.FieldDef[] _fieldDefs;
-        private static Domain.Protocols.PmBus.RegisterModelBase.FieldDef _fieldAll;
+        public Obderen4286VoutTelemetryRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
+        private static FieldDef[] _fieldDefs;
+        private static FieldDef _fieldAll;
         /// <summary>
         /// Nothing in this class assigns _vref, so VREF and LSB_SIZE depend on it being set
         /// elsewhere.
@@ -65,8 +70,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             Math.Round((double) ((((float) wordVal) * this.LSB_SIZE) * base._fvp.WorkingModes.HS_K1RtnsScaleFactor), 9);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static Domain.Protocols.PmBus.RegisterModelBase.FieldDef[] calcFields() => 
-            (_fieldDefs = new Domain.Protocols.PmBus.RegisterModelBase.FieldDef[] { _fieldAll });
+        private static FieldDef[] calcFields() => 
+            (_fieldDefs = new FieldDef[] { _fieldAll });
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override ushort? ParseFrom(string strVal)
@@ -101,7 +106,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         static Obderen4286VoutTelemetryRegModel()
         {
             // A 16-bit field whose top bit is bit 15, covering the whole register.
-            _fieldAll = new Domain.Protocols.PmBus.RegisterModelBase.FieldDef(15, 0x10);
+            _fieldAll = new FieldDef(15, 0x10);
         }
     }
 }

@@ -33,11 +33,13 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [Flags]
         public enum eLoMap
         {
+            NotMapped = 0,
             Gpio3 = 1 << 2, Gpio2 = 1 << 1, Gpio1 = 1 << 0
         }
         [Flags]
         public enum eHIMap
         {
+            NotMapped = 0,
             Gpio3 = 1 <<2 , Gpio2 = 1 << 1 , Gpio1 = 1 << 0
         }
 
@@ -52,6 +54,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         private static FieldDef fieldMappingLoComp;      // The "mapping low comp" portion of the Config Register   [2:0] COMPn_LO_MAP,3bits
         // ReSharper restore InconsistentNaming
         private e2933Chan _chan;
+
+        protected VConfigRegModelBase(e2933Chan chan, FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+            _chan = chan;
+        }
 
         #region I293xRangeImplementation
 

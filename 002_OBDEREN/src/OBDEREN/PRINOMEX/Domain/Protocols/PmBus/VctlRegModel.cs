@@ -39,6 +39,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         private e2933Chan _chan;
         #endregion private fields
 
+        public VConfigObderen2936RegModel(e2933Chan chan, FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+            _chan = chan;
+        }
+
 
         #region RegisterModelBase members
         /// <summary>

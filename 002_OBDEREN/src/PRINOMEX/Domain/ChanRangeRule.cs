@@ -10,6 +10,15 @@ namespace PRINOMEX.Domain
         private int _maxChan;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        private ChanRangeRule(int minChan, int maxChan, DesignRuleCheckBase baseRule)
+            : base(baseRule.Type)
+        {
+            _minChan = minChan;
+            _maxChan = maxChan;
+            _baseRule = baseRule;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static ChanRangeRule Create(int minChan, int maxChan, DesignRuleCheckBase baseRule) 
         {
             return new ChanRangeRule(minChan, maxChan, baseRule);

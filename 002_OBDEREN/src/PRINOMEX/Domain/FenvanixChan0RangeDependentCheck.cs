@@ -13,6 +13,13 @@ namespace PRINOMEX.Domain
         private readonly bool _loRangeRule; 
         private readonly DesignRuleCheckBase _baseRule;
 
+        private FenvanixChan0RangeDependentCheck(DesignRuleCheckBase baseRule, bool loRangeRule)
+            : base(baseRule.Type, baseRule)
+        {
+            _baseRule = baseRule;
+            _loRangeRule = loRangeRule;
+        }
+
         public static List<DesignRuleCheckBase> CreateLoRange(List<DesignRuleCheckBase> baseRules)
         {
             return ContainerHelper.CreateRules(baseRules, CreateLoRange);
@@ -52,7 +59,7 @@ namespace PRINOMEX.Domain
             switch(bag.ChipInfo.MfrType)
             {
                 case (eMfrType.Fenvanix):
-                case (eMfrType.Cyrito4676):
+                case (eMfrType.Ltm4676):
                     {
                         loRange = bag0.GetFieldValue(CltPmbusCommand.MFR_PWM_CONFIG_FENVANIX.Name).CurrentValue.MfrPhaseFenvanixValue.USE_CH0_VOUT_LOW_RANGE;
                         break;
@@ -65,25 +72,25 @@ namespace PRINOMEX.Domain
                         loRange = true;
                         break;
                     }
-                case (eMfrType.Cyrito4675):
-                case (eMfrType.Cyrito4686):
-                case (eMfrType.Cyrito4686B):
-                case (eMfrType.Cyrito4685):
-                case (eMfrType.Cyrito4676A):
-                case (eMfrType.Cyrito4677):
-                case (eMfrType.Cyrito4678):
-                case (eMfrType.Cyrito4681):
-                case (eMfrType.Cyrito4682):
-                case (eMfrType.Cyrito4683):
-                case (eMfrType.Cyrito4680):
-                case (eMfrType.Cyrito4700):
-                case (eMfrType.Cyrito4706):
-                case (eMfrType.Cyrito4664):
+                case (eMfrType.Ltm4675):
+                case (eMfrType.Ltm4686):
+                case (eMfrType.Ltm4686B):
+                case (eMfrType.Ltm4685):
+                case (eMfrType.Ltm4676A):
+                case (eMfrType.Ltm4677):
+                case (eMfrType.Ltm4678):
+                case (eMfrType.Ltm4681):
+                case (eMfrType.Ltm4682):
+                case (eMfrType.Ltm4683):
+                case (eMfrType.Ltm4680):
+                case (eMfrType.Ltm4700):
+                case (eMfrType.Ltm4706):
+                case (eMfrType.Ltm4664):
                 case (eMfrType.Obderen3886):
                 case (eMfrType.Obderen3886_1):
-                case (eMfrType.Cyrito4766):
+                case (eMfrType.Ltm4766):
                 case (eMfrType.Obderen3884):
-                case (eMfrType.Cyrito4699):
+                case (eMfrType.Ltm4699):
                 case (eMfrType.Obderen7132):
                 case (eMfrType.Obderen3887):
                 case (eMfrType.Obderen3889):

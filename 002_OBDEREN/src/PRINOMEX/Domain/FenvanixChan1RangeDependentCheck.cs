@@ -11,6 +11,13 @@ namespace PRINOMEX.Domain
         private readonly bool _loRangeRule; 
         private readonly DesignRuleCheckBase _baseRule;
 
+        private FenvanixChan1RangeDependentCheck(DesignRuleCheckBase baseRule, bool loRangeRule)
+            : base(baseRule.Type, baseRule)
+        {
+            _baseRule = baseRule;
+            _loRangeRule = loRangeRule;
+        }
+
         public static FenvanixChan1RangeDependentCheck CreateLoRange(DesignRuleCheckBase baseRule)
         {
             return new FenvanixChan1RangeDependentCheck(baseRule, true);

@@ -52,6 +52,14 @@ namespace PRINOMEX.Domain
         }
 
         /// <summary>
+        /// constructor for rules whose summary and message are constant strings
+        /// </summary>
+        public MessageRuleBase(eDesignRuleType ruleType, string summary, string message)
+            : this(ruleType, bag => summary, bag => message)
+        {
+        }
+
+        /// <summary>
         /// format message with values from the delegate for a summary or message
         /// </summary>
         /// <param name="format"></param>

@@ -17,6 +17,13 @@ namespace PRINOMEX.Domain
         bool _isLoResRule;
         DesignRuleCheckBase _baseRule;
 
+        private Obderen2878SupervisorResolutionDependentCheck(DesignRuleCheckBase baseRule, bool isLoResRule)
+            : base(baseRule.Type, baseRule)
+        {
+            _baseRule = baseRule;
+            _isLoResRule = isLoResRule;
+        }
+
         /// <summary>
         /// Returns null, so callers must check the result before using it.
         /// </summary>
@@ -46,6 +53,13 @@ namespace PRINOMEX.Domain
     {
         bool _isLoResRule;
         DesignRuleCheckBase _baseRule;
+
+        private Obderen2874SupervisorResolutionDependentCheck(DesignRuleCheckBase baseRule, bool isLoResRule)
+            : base(baseRule.Type, baseRule)
+        {
+            _baseRule = baseRule;
+            _isLoResRule = isLoResRule;
+        }
 
         static public Obderen2874SupervisorResolutionDependentCheck CreateLoResRule(DesignRuleCheckBase baseRule)
         {

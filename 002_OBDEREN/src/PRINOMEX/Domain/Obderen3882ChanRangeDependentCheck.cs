@@ -16,6 +16,13 @@ namespace PRINOMEX.Domain
         /// </summary>
         private readonly bool _loRangeRule;
         private readonly DesignRuleCheckBase _baseRule;
+
+        private Obderen3882ChanRangeDependentCheck(DesignRuleCheckBase baseRule, bool loRangeRule)
+            : base(baseRule.Type, baseRule)
+        {
+            _baseRule = baseRule;
+            _loRangeRule = loRangeRule;
+        }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<DesignRuleCheckBase> CreateLoRange(List<DesignRuleCheckBase> baseRules)

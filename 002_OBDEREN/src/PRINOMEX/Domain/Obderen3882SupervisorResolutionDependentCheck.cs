@@ -13,6 +13,13 @@ namespace PRINOMEX.Domain
         private bool _isLoResRule;
         private DesignRuleCheckBase _baseRule;
 
+        private Obderen2978SupervisorResolutionDependentCheck(DesignRuleCheckBase baseRule, bool isLoResRule)
+            : base(baseRule.Type, baseRule)
+        {
+            _baseRule = baseRule;
+            _isLoResRule = isLoResRule;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Obderen2978SupervisorResolutionDependentCheck CreateLoResRule(DesignRuleCheckBase baseRule)
         {
@@ -50,6 +57,13 @@ namespace PRINOMEX.Domain
         /// </summary>
         private bool _isLoResRule;
         private DesignRuleCheckBase _baseRule;
+
+        private Obderen2974SupervisorResolutionDependentCheck(DesignRuleCheckBase baseRule, bool isLoResRule)
+            : base(baseRule.Type, baseRule)
+        {
+            _baseRule = baseRule;
+            _isLoResRule = isLoResRule;
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Obderen2974SupervisorResolutionDependentCheck CreateLoResRule(DesignRuleCheckBase baseRule)

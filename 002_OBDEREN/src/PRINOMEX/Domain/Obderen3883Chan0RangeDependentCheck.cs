@@ -14,6 +14,13 @@ namespace PRINOMEX.Domain
         private readonly bool _loRangeRule; 
         private readonly DesignRuleCheckBase _baseRule;
 
+        private Obderen3883Chan0RangeDependentCheck(DesignRuleCheckBase baseRule, bool loRangeRule)
+            : base(baseRule.Type, baseRule)
+        {
+            _baseRule = baseRule;
+            _loRangeRule = loRangeRule;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<DesignRuleCheckBase> CreateLoRange(List<DesignRuleCheckBase> baseRules)
         {

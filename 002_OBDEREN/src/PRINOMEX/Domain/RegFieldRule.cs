@@ -102,9 +102,9 @@ namespace PRINOMEX.Domain
             bool bitsAreGood = (true);
             switch (_expectedComparison)
             {
-                // Every comparison other than EqualTo is treated as "must differ from the
+                // Every comparison other than Equal is treated as "must differ from the
                 // reference".
-                case eEquality.EqualTo:
+                case eEquality.Equal:
                     bitsAreGood = (value == _referenceValue);
                     break;
                 default:

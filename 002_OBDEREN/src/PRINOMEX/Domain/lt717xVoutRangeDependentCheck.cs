@@ -15,6 +15,13 @@ namespace PRINOMEX.Domain
         private readonly DesignRuleCheckBase _baseRule;
         private readonly CltMfrChanConfigLt717xDataValue.eVoutRange _voutRange;
 
+        private Lt717xVoutRangeDependentCheck(DesignRuleCheckBase baseRule, CltMfrChanConfigLt717xDataValue.eVoutRange voutRange)
+            : base(baseRule.Type, baseRule)
+        {
+            _baseRule = baseRule;
+            _voutRange = voutRange;
+        }
+
         /// <summary>
         /// Each factory binds one VOUT_RANGE value, so a given channel triggers at most one of the
         /// three wrappers.
@@ -60,6 +67,13 @@ namespace PRINOMEX.Domain
         /// false.
         /// </summary>
         private readonly bool _loRangeRule;
+
+        private Lt718xChanRangeDependentCheck(DesignRuleCheckBase baseRule, bool loRangeRule)
+            : base(baseRule.Type, baseRule)
+        {
+            _baseRule = baseRule;
+            _loRangeRule = loRangeRule;
+        }
 
         public static Lt718xChanRangeDependentCheck CreateHiRange(DesignRuleCheckBase baseRule)
         {
@@ -109,6 +123,13 @@ namespace PRINOMEX.Domain
     {
         private readonly bool _loRangeRule;
         private readonly DesignRuleCheckBase _baseRule;
+
+        private Obderen3886ChanRangeDependentCheck(DesignRuleCheckBase baseRule, bool loRangeRule)
+            : base(baseRule.Type, baseRule)
+        {
+            _baseRule = baseRule;
+            _loRangeRule = loRangeRule;
+        }
 
         /// <summary>
         /// Wraps each base rule in the list with the same range filter.
@@ -199,6 +220,13 @@ namespace PRINOMEX.Domain
         /// </summary>
         private readonly bool _lowDCRModeRule;
         private readonly DesignRuleCheckBase _baseRule;
+
+        private Obderen3886LowDCRModeDependentCheck(DesignRuleCheckBase baseRule, bool lowDCRModeRule)
+            : base(baseRule.Type, baseRule)
+        {
+            _baseRule = baseRule;
+            _lowDCRModeRule = lowDCRModeRule;
+        }
 
         public static List<DesignRuleCheckBase> CreateLowDCRMode(List<DesignRuleCheckBase> baseRules)
         {

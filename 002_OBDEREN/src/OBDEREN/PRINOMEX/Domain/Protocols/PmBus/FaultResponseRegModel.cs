@@ -165,7 +165,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		}
 
 		public FaultResponseRegModel()
-			: base()
+			: this(null)
 		{
 		}
 		#endregion static constructors

@@ -45,11 +45,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         /// which passes in the field definition array.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)] // prevent inlining to stop jitter before cctor exits
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public Lt718xMfrPwmModeRegModel(FieldValuePair fvp) : this(fvp, buildFieldDefinitions()) {}
+        protected Lt718xMfrPwmModeRegModel(FieldValuePair fvp, FieldDefLong[] fieldDefinitions) : base(fvp,  fieldDefinitions) {}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected Lt718xMfrPwmModeRegModel(FieldValuePair fvp, FieldDefLong[] fieldDefinitions) : base(fvp,  fieldDefinitions) {}
+        protected Lt718xMfrPwmModeRegModel(FieldValuePair fvp) : this(fvp, buildFieldDefinitions()) {}
 
     
         /*

@@ -16,12 +16,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
         }
 
-        private static RegisterModelBase.FieldDef[] _fieldDefs;
-        private static RegisterModelBase.FieldDef fieldWriteProtect;
+        private static FieldDef[] _fieldDefs;
+        private static FieldDef fieldWriteProtect;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static RegisterModelBase.FieldDef[] calcFields() => 
-            (_fieldDefs = new RegisterModelBase.FieldDef[] { fieldWriteProtect });
+        private static FieldDef[] calcFields() => 
+            (_fieldDefs = new FieldDef[] { fieldWriteProtect });
 
         /// <summary>
         /// Gives the grid the mode's display text instead of the type name.
@@ -84,7 +84,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             // Bits 7 to 0; only 0x00, 0x40 and 0x80 are valid values, and the setter above
             // enforces this.
-            fieldWriteProtect = new RegisterModelBase.FieldDef(7, 8);
+            fieldWriteProtect = new FieldDef(7, 8);
         }
 
         public enum eWriteProtect

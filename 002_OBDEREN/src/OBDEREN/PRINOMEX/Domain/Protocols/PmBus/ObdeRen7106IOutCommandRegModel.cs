@@ -22,6 +22,14 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
         }
 
+        public ObdeRen7106IOutCommandRegModel(string regName, FieldValuePair fvp, I7106IOutRange ioutRange, sbyte minCode, sbyte maxCode)
+            : base(regName, fvp, calcFields())
+        {
+            _ioutRange = ioutRange;
+            _minCode = minCode;
+            _maxCode = maxCode;
+        }
+
         public override ulong VerificationMask
         {
             get

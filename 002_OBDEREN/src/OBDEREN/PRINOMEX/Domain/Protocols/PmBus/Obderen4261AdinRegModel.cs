@@ -1,6 +1,6 @@
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
-  using global::CltPmbusCommand;
+  using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand;
   using global::System.ComponentModel;
   using global::System.Runtime.CompilerServices;
   using Linear.Common.Utilities;

@@ -29,7 +29,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             {
                 // Joules mode shows accumulated energy; any other mode falls through to charge in
                 // coulombs.
-                if (_fvp.WorkingModes.HsMeterModeIntegrates == CltObderen4286EnergyMeterConverter.MeterMode.Joules)
+                if (_fvp.WorkingModes.HsMeterModeIntegrates == eHSMeterModeIntegrates.Power)
                 {
                     return string.Format(Converter.GetString(8802), totalEnergy.FormatNum(4, Converter.GetString(97136), false));
                 }
@@ -48,7 +48,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             {
                 // The mode label uses the same Joules test as the value properties, so label and
                 // shown quantity always agree.
-                return string.Format(Converter.GetString(202062), _fvp.WorkingModes.HsMeterModeIntegrates == CltObderen4286EnergyMeterConverter.MeterMode.Joules ? Converter.GetString(202234) : Converter.GetString(202148));
+                return string.Format(Converter.GetString(202062), _fvp.WorkingModes.HsMeterModeIntegrates == eHSMeterModeIntegrates.Power ? Converter.GetString(202234) : Converter.GetString(202148));
             }
         }
 
@@ -60,7 +60,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             {
                 // Average power only has meaning when energy is integrated; in charge mode a fixed
                 // text is shown instead.
-                if (_fvp.WorkingModes.HsMeterModeIntegrates == CltObderen4286EnergyMeterConverter.MeterMode.Joules)
+                if (_fvp.WorkingModes.HsMeterModeIntegrates == eHSMeterModeIntegrates.Power)
                 {
                     return string.Format(Converter.GetString(8802), avgPower.FormatNum(4, Converter.GetString(97418), false));
                 }
@@ -77,7 +77,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             get
             {
                 // Mirror of AVG_POWER: average current is shown only in charge mode.
-                if (_fvp.WorkingModes.HsMeterModeIntegrates == CltObderen4286EnergyMeterConverter.MeterMode.Joules)
+                if (_fvp.WorkingModes.HsMeterModeIntegrates == eHSMeterModeIntegrates.Power)
                 {
                     return Converter.GetString(202372);
                 }

@@ -9,6 +9,14 @@ namespace PRINOMEX.Domain
         private int[] _applyRuleToChans;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        private ChanSetRule(int[] applyRuleToChans, DesignRuleCheckBase baseRule)
+            : base(baseRule.Type)
+        {
+            _applyRuleToChans = applyRuleToChans;
+            _baseRule = baseRule;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static ChanSetRule Create(int[] applyRuleToChans, DesignRuleCheckBase baseRule)
         {
             return new ChanSetRule(applyRuleToChans, baseRule);

@@ -53,7 +53,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return Adm127Xhelpers.HystIsPower(_fvp.WorkingModes) ? eUnitType.Watt : eUnitType.Amp;
+                return Adm127Xhelpers.HystIsPower(_fvp.WorkingModes) ? eUnitType.Watt : eUnitType.Amperes;
             }
         }
 

@@ -54,7 +54,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		}
 
 
-		public override string ValueString => $"0x{dataValue.ToString("X8")}";
+		public override string ValueString => $"0x{ULongVal.ToString("X8")}";
 
 		#endregion
 

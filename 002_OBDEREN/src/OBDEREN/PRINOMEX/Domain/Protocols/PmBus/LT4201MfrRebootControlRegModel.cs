@@ -61,7 +61,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		/// <summary>
 		/// Always eight hex digits with leading zeros, e.g. 10 shows as 0x0000000A.
 		/// </summary>
-		public override string ValueString => $"0x{dataValue.ToString("X8")}";
+		public override string ValueString => $"0x{ULongVal.ToString("X8")}";
 
 		/// <summary>
 		/// The values 0 to 7 each double the Off-&gt;On interval, from 0.6 s up to 76.8 s. Eight

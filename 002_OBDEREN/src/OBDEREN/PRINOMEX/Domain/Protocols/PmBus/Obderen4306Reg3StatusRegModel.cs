@@ -181,7 +181,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         /// Always two uppercase hex digits. For example, bus 1's switch closed (bit 7) and its
         /// lines high (bit 3) gives "0x88".
         /// </summary>
-        public override string ValueString { get { return String.Format($"0x{RawByteVal:X2}"); } }
+        public override string ValueString { get { return String.Format($"0x{dataValue.ByteValue:X2}"); } }
 
 
 

@@ -16,6 +16,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class ObdeRen7106IOutCommandLiveRegModel : RegisterModelByteBase
     {
+        public ObdeRen7106IOutCommandLiveRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         #region Static Vars
 
         private static FieldDef[] _fieldDefs;

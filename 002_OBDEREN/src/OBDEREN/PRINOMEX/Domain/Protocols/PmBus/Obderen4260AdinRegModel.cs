@@ -19,6 +19,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	[TypeConverter(typeof(HexFieldsByteRegConverter))]
 	public class Obderen4260AdinRegModel:RegisterModelBase
 	{
+		public Obderen4260AdinRegModel(FieldValuePair fvp)
+		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDef[])null)
+		{
+		}
+
 		/// <summary>
 		/// Uses the same ADIN_G coefficients as Obderen4260AdinGRegModel, so equal raw words give
 		/// equal readings in both views.

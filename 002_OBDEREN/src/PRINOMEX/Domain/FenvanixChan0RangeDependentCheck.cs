@@ -13,6 +13,13 @@ namespace PRINOMEX.Domain
         private readonly bool _loRangeRule; 
         private readonly DesignRuleCheckBase _baseRule;
 
+        private FenvanixChan0RangeDependentCheck(DesignRuleCheckBase baseRule, bool loRangeRule)
+            : base(baseRule.Type, baseRule)
+        {
+            _baseRule = baseRule;
+            _loRangeRule = loRangeRule;
+        }
+
         public static List<DesignRuleCheckBase> CreateLoRange(List<DesignRuleCheckBase> baseRules)
         {
             return ContainerHelper.CreateRules(baseRules, CreateLoRange);

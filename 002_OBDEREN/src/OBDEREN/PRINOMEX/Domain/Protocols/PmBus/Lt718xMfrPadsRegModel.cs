@@ -47,6 +47,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [MethodImpl(MethodImplOptions.NoInlining)] // prevent inlining to stop jitter before cctor exits
         protected Lt718xMfrPwmModeRegModel(FieldValuePair fvp, FieldDefLong[] fieldDefinitions) : base(fvp,  fieldDefinitions) {}
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected Lt718xMfrPwmModeRegModel(FieldValuePair fvp) : this(fvp, buildFieldDefinitions()) {}
+
     
         /*
          *  This override adds bitfield and synthesized property EA_GM, EnableLowVoutMode.

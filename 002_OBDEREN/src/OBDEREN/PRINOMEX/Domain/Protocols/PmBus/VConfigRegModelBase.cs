@@ -33,11 +33,13 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [Flags]
         public enum eLoMap
         {
+            NotMapped = 0,
             Gpio3 = 1 << 2, Gpio2 = 1 << 1, Gpio1 = 1 << 0
         }
         [Flags]
         public enum eHIMap
         {
+            NotMapped = 0,
             Gpio3 = 1 <<2 , Gpio2 = 1 << 1 , Gpio1 = 1 << 0
         }
 
@@ -52,6 +54,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         private static FieldDef fieldMappingLoComp;      // The "mapping low comp" portion of the Config Register   [2:0] COMPn_LO_MAP,3bits
         // ReSharper restore InconsistentNaming
         private e2933Chan _chan;
+
+        protected VConfigRegModelBase(e2933Chan chan, FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+            _chan = chan;
+        }
 
         #region I293xRangeImplementation
 
@@ -106,7 +114,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             get { return fieldPolarityHighComp.GetValueAsEnum<eComparatorPolarity>(dataValue); }
             set
             {
-                fieldPolarityHighComp.SetValueAsEnum<eComparatorPolarity>(ref dataValue, value);
+                fieldPolarityHighComp.SetValueAsEnum<eComparatorPolarity>(dataValue, value);
             }
         }
 
@@ -119,7 +127,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public eHIMap MapHiComp
         {
             get { return fieldMappingHiComp.GetValueAsEnum<eHIMap>(dataValue); }
-            set { fieldMappingHiComp.SetValueAsEnum<eHIMap>(ref dataValue, value); }
+            set { fieldMappingHiComp.SetValueAsEnum<eHIMap>(dataValue, value); }
         }
 
         [VisualHint.SmartPropertyGrid.PropertyHeightMultiplier(1)]
@@ -138,7 +146,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             get { return fieldPolarityLowComp.GetValueAsEnum<eComparatorPolarity>(dataValue); }
             set
             {
-                fieldPolarityLowComp.SetValueAsEnum<eComparatorPolarity>(ref dataValue, value);
+                fieldPolarityLowComp.SetValueAsEnum<eComparatorPolarity>(dataValue, value);
             }
         }
 
@@ -151,7 +159,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public eLoMap MapLoComp
         {
             get { return fieldMappingLoComp.GetValueAsEnum<eLoMap>(dataValue); }
-            set { fieldMappingLoComp.SetValueAsEnum<eLoMap>(ref dataValue, value); }
+            set { fieldMappingLoComp.SetValueAsEnum<eLoMap>(dataValue, value); }
         }
         public override string ValueString
         {

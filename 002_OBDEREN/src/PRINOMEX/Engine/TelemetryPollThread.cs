@@ -207,7 +207,7 @@ namespace PRINOMEX.Engine
                 }
                 AppPreferences.Instance.TelemetryPollStrategy = AppPreferences.ePollStrategy.Exhaustive;
                 TelemetryPollStrategy.Instance.SetChipsToPoll(this._chipsToMonitor);
-                TelemetryPollStrategy.Instance.SetFocusItem(this._chipsToMonitor[0]);
+                TelemetryPollStrategy.Instance.SetFocusItem(this._chipsToMonitor[0], null);
             }
 
 
@@ -437,7 +437,7 @@ namespace PRINOMEX.Engine
                     {
                         foreach (IDevicePage device in chip.DevicePages)
                         {
-                            device.UpdateSystemLevelPseudoCommands(paramData, true);
+                            device.UpdateSystemLevelPseudoCommands(paramData, true, null);
                         }
                     }
                 }
@@ -454,7 +454,7 @@ namespace PRINOMEX.Engine
 
             foreach (IGroup group in this._projectHierarchy.AllModuleGroups)
             {
-                group.UpdateGroupLevelPseudoCommands(paramData, true);
+                group.UpdateGroupLevelPseudoCommands(paramData, true, null);
             }
 
             if (transport != null)

@@ -19,5 +19,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         internal static string WarningSstSequencingCommandChanged { get { return "WarningSstSequencingCommandChanged {0} {1} {2} {3}"; } }
         internal static string pg3880Warn { get { return "pg3880Warn {0}"; } }
         internal static string pg3880Warn2 { get { return "pg3880Warn2 {0}"; } }
+        internal static string TelemetryPollThread_kmlHeader { get { return "TelemetryPollThread_kmlHeader {0} {1} {2}"; } }
+        internal static string TelemetryPollThread_startPointTemplate { get { return "TelemetryPollThread_startPointTemplate {0} {1} {2} {3} {4} {5}"; } }
     }
 }

@@ -884,5 +884,42 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get { return workingBag.Obderen7841_IoutOffsetValue; }
         }
+
+        // A working config only holds values; it has no device behind it, so the device
+        // operations of IPmbusDevicePage refuse.
+        private bool _SuspendPageWrites;
+        public bool SuspendPageWrites { get { return _SuspendPageWrites; } set { _SuspendPageWrites = value; } }
+        public CltObderen2978MfrConfigDataValue.eDacMode DacMode
+        {
+            get { return _OBDEREN2978_MFR_CONFIG == null ? default(CltObderen2978MfrConfigDataValue.eDacMode) : _OBDEREN2978_MFR_CONFIG.dac_mode; }
+        }
+        public bool IsChannelFaulted(eChannelFaults faultMask)
+        {
+            return (_ChannelFaults & faultMask) != 0;
+        }
+        private static System.NotSupportedException noDevice()
+        {
+            return new System.NotSupportedException("DevicePageWorkingConfig holds values only and has no device.");
+        }
+        public PmBusDataValue CommandPlusRead(CltPmbusCommand pmbusCommand) { throw noDevice(); }
+        public void SimulateTime(double simTime) { throw noDevice(); }
+        public PmBusDataValue ReadCommandValue(CltPmbusCommand cmd) { throw noDevice(); }
+        public void WriteCommandValue(CltPmbusCommand cmd, PmBusDataValue value) { throw noDevice(); }
+        public void WriteCommandValueRaw(CltPmbusCommand cmd, PmBusDataValue value) { throw noDevice(); }
+        public PagePropertyBag.CommandOperation GetReadCommandValueOperation(IDevicePage page, CltPmbusCommand cmd, object tag, FieldValuePair fvp, PagePropertyBag.CommandProcessedHandler doneHandler) { throw noDevice(); }
+        public void EnableRegisterWrites() { throw noDevice(); }
+        public void SetFaultResponse(IPmbusFaultResponse response, IPmbusFaultResponse faultResponse) { throw noDevice(); }
+        public Linear.Common.IDc590Device GetDc590() { throw noDevice(); }
+        public void SendPage() { throw noDevice(); }
+        public PmBusDataValue ReadCommandValueRaw(CltPmbusCommand cmd) { throw noDevice(); }
+        public StatusWord ReadStatusWord() { throw noDevice(); }
+        public void RESTORE_USER_ALL(bool waitUntilComplete) { throw noDevice(); }
+        public void STORE_USER_ALL(bool waitUntilComplete) { throw noDevice(); }
+        public void ClearFaults() { throw noDevice(); }
+        public void RebootChip() { throw noDevice(); }
+        public void MFR_FAULT_LOG_STORE_OBDEREN2978() { throw noDevice(); }
+        public void MFR_FAULT_LOG_RESTORE_OBDEREN2978() { throw noDevice(); }
+        public void MFR_FAULT_LOG_CLEAR_OBDEREN2978() { throw noDevice(); }
+        public IMfrFaultLogReadResult MFR_FAULT_LOG_READ(byte[] data) { throw noDevice(); }
     }
 }

@@ -895,7 +895,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         }
         public bool IsChannelFaulted(eChannelFaults faultMask)
         {
-            return (_ChannelFaults & faultMask) != 0;
+            return (_ChannelFaults & faultMask) != eChannelFaults.None;
         }
         private static System.NotSupportedException noDevice()
         {

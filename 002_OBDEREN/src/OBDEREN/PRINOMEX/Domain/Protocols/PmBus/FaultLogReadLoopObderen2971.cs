@@ -1,0 +1,174 @@
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using System.Text;
+
+namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
+{
+    /// <summary>
+    /// One loop record of the Obderen2971 fault log: two channels as in the 2972 record,
+    /// each decoded with its own exponent type (guessed; the sign types are not used by the
+    /// channel items).
+    /// Sequential layout with Pack = 1: field order is the byte order of the streamed record.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct FaultLogReadLoopObderen2971<CH0EXP, CH0NEG, CH1EXP, CH1NEG>
+        where CH0EXP : VOUTExponenetDefBase, new()
+        where CH0NEG : BoolBase, new()
+        where CH1EXP : VOUTExponenetDefBase, new()
+        where CH1NEG : BoolBase, new()
+    {
+        public class StatusNames
+        {
+            public const string Chan1 = "Chan1";
+            public const string Chan0 = "Chan0";
+            public const string Vin = "Vin";
+            public const string Temp = "Chip Temp";
+
+            public static string[] All
+            { get => new string[] { StatusNames.Chan1, StatusNames.Vin, StatusNames.Chan0, StatusNames.Temp }; }
+        }
+
+        Obderen2974ChanStatus<CH1EXP> _chanStatus1;
+        public Obderen2974ChanStatus<CH1EXP> ChanStatus1 => _chanStatus1;
+
+        VinStatus _vinStatus;
+        public VinStatus VinStatus => _vinStatus;
+
+        Obderen2974ChanStatus<CH0EXP> _chanStatus0;
+        public Obderen2974ChanStatus<CH0EXP> ChanStatus0 => _chanStatus0;
+
+        Obderen2974ReadChipTemp _readTemp;
+        public Obderen2974ReadChipTemp ReadChipTemp => _readTemp;
+
+        /// <summary>
+        /// A new list is built on every access from copies of the current field values, in byte
+        /// order; offsets are summed from it.
+        /// </summary>
+        public List<IPrintableStatusObject> allStatusObjects => new List<IPrintableStatusObject> { new PrintableStatusObject(StatusNames.Chan1, _chanStatus1), new PrintableStatusObject(StatusNames.Vin, _vinStatus), new PrintableStatusObject(StatusNames.Chan0, _chanStatus0), new PrintableStatusObject(StatusNames.Temp, _readTemp) };
+
+        public List<IPrintableStatusObject> getValidStatusObjects(int startValidIndex, int lastValidIndex)
+        {
+            List<IPrintableStatusObject> objs = new List<IPrintableStatusObject>();
+            int offset = 0;
+            foreach (IPrintableStatusObject o in allStatusObjects)
+            {
+                if (isValidIndex(offset, startValidIndex, lastValidIndex))
+                {
+                    objs.Add(o);
+                }
+                offset += o.NumBytes;
+            }
+            return objs;
+        }
+
+        bool isValidIndex(int actualIndex, int startValidIndex, int lastValidIndex)
+        {
+            // Same window rule as the 2975 loop: -1 means no upper bound, both bounds inclusive,
+            // equal bounds mean nothing is valid.
+            if (lastValidIndex == -1)
+            {
+                lastValidIndex = 500;
+            }
+            bool valid = (lastValidIndex >= actualIndex && startValidIndex <= actualIndex);
+            if ((valid) && (lastValidIndex == startValidIndex))
+            {
+                return false;
+            }
+            return valid;
+        }
+
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (IPrintableStatusObject o in allStatusObjects)
+            {
+                sb.Append(o.ToString(false));
+            }
+            return sb.ToString();
+        }
+
+        public string ToStringValid(int i1, int i2)
+        {
+            if (i1 == -1 && i2 == -1)
+                return ToString();
+
+            StringBuilder sb = new StringBuilder();
+            foreach (IPrintableStatusObject o in getValidStatusObjects(i1, i2))
+            {
+                int start;
+                int end;
+                FaultLogReadLoopObderen2972.IndexMogrifier.LoopToItem(allStatusObjects, o, i1, i2, out start, out end);
+                sb.Append(o.ToStringValid(false, start, end));
+            }
+            return sb.ToString();
+        }
+
+        public bool AnyFaults(int startValidIndex, int lastValidIndex)
+        {
+            foreach (IPrintableStatusObject obj in getValidStatusObjects(startValidIndex, lastValidIndex))
+            {
+                int startIndex;
+                int lastIndex;
+                FaultLogReadLoopObderen2972.IndexMogrifier.LoopToItem(allStatusObjects, obj, startValidIndex, lastValidIndex, out startIndex, out lastIndex);
+                if (obj.AnyFaults(startIndex, lastIndex))
+                    return true;
+            }
+            return false;
+        }
+
+        public bool AnyWarns(int startValidIndex, int lastValidIndex)
+        {
+            foreach (IPrintableStatusObject obj in getValidStatusObjects(startValidIndex, lastValidIndex))
+            {
+                int startIndex;
+                int lastIndex;
+                FaultLogReadLoopObderen2972.IndexMogrifier.LoopToItem(allStatusObjects, obj, startValidIndex, lastValidIndex, out startIndex, out lastIndex);
+                if (obj.AnyWarns(startIndex, lastIndex))
+                    return true;
+            }
+            return false;
+        }
+
+        public string HeaderFormat(int startValidIndex, int lastValidIndex)
+        {
+            return Constants.GetStatusFaultsWarns(AnyFaults(startValidIndex, lastValidIndex), AnyWarns(startValidIndex, lastValidIndex));
+        }
+
+        public string ToTimetableStringValid(ref float currentTime, int i1, int i2)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (var o in getValidStatusObjects(i1, i2))
+            {
+                TimeTableRow ttr = new TimeTableRow(currentTime);
+                o.PrintToTimeTable(o, ttr, false);
+                sb.Append(ttr.RowString);
+                // Rows step back 10 each, as in the 2975 loop.
+                currentTime -= 10f;
+            }
+            return sb.ToString();
+        }
+
+        public IPrintableStatusObject GetValidStatusObject(string name, int startValidIndex, int lastValidIndex)
+        {
+            foreach (var o in getValidStatusObjects(startValidIndex, lastValidIndex))
+            {
+                if (o.Name.Equals(name))
+                {
+                    return o;
+                }
+            }
+            return null;
+        }
+
+        public string PositionLastName(int startValid, int lastValid)
+        {
+            var objects = getValidStatusObjects(startValid, lastValid);
+            if (objects.Count > 0)
+            {
+                var o = objects[0];
+                return o.PositionLastName(o);
+            }
+            return string.Empty;
+        }
+    }
+}

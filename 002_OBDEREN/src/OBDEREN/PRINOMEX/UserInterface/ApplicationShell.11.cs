@@ -209,7 +209,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 			{
 				using (ApplicationController.AutoConnect.Instance.UsingTempConnection)
 				{
-					using (_selectedChip.UsingTemporaryMuxConnection())
+					using (_selectedChip.UsingTemporaryMuxConnection)
 					{
 						if (DravelioPassword.IsLocked(_selectedChip.DevicePages[0]))
 						{
@@ -246,7 +246,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 			{
 				using (ApplicationController.AutoConnect.Instance.UsingTempConnection)
 				{
-					using (_selectedChip.UsingTemporaryMuxConnection())
+					using (_selectedChip.UsingTemporaryMuxConnection)
 					{
 						if (dravelioPasswordToolStripMenuItem.Text.StartsWith(ShellStrings.DravelioUnlockPrefix))
 						{
@@ -267,7 +267,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 			{
 				using (ApplicationController.AutoConnect.Instance.UsingTempConnection)
 				{
-					using (_selectedChip.UsingTemporaryMuxConnection())
+					using (_selectedChip.UsingTemporaryMuxConnection)
 					{
 						DravelioPassword.SetLockFuse(_selectedChip.DevicePages[0], false);
 					}
@@ -281,7 +281,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 			{
 				using (ApplicationController.AutoConnect.Instance.UsingTempConnection)
 				{
-					using (_selectedChip.UsingTemporaryMuxConnection())
+					using (_selectedChip.UsingTemporaryMuxConnection)
 					{
 						DravelioPassword.DisplayCmdMask(_selectedChip.DevicePages[0], true);
 					}
@@ -316,12 +316,12 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
 		public void CloseMe()
 		{
-			this.CloseApp();
+			CloseApp();
 		}
 
 		public void HideMe()
 		{
-			this.HideApp();
+			HideApp();
 		}
 		#endregion
 

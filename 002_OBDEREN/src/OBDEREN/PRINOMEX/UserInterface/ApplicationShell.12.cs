@@ -24,7 +24,7 @@ using OBDEREN.PRINOMEX.UserInterface.Controls.DemoRegistryStuff;
 using OBDEREN.PRINOMEX.UserInterface.Controls.RegisterLists;
 using OBDEREN.PRINOMEX.UserInterface.Controls.RegisterLists.UserOptions;
 using OBDEREN.PRINOMEX.UserInterface.Controls.SmartProperyGrid;
-using OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
 using OBDEREN.PRINOMEX.UserInterface.Docking_Tabs;
 using OBDEREN.PRINOMEX.UserInterface.LoggingMemoryStatusUI;
 using OBDEREN.PRINOMEX.UserInterface.ProjectControl;
@@ -777,7 +777,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
             {
                 // Uses the soft on and off operations rather than an immediate change. Use
                 // SetOperationNow when the immediate form is needed.
-                eOperation set = isOn ? eOperation.SoftOn : eOperation.SoftOff;
+                eOperation set = isOn ? eOperation.On : eOperation.SoftOff;
                 SetOperation(set);
             }
 

@@ -19,7 +19,7 @@ using OBDEREN.PRINOMEX.Utils;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
 using OBDEREN.PRINOMEX.UserInterface.Controls.FaultLogViewer;
-using OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
 using OBDEREN.PRINOMEX.UserInterface.Forms;
 using OBDEREN.PRINOMEX.UserInterface.Menus;
 using OBDEREN.PRINOMEX.UserInterface.Utils;
@@ -149,7 +149,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                     // while the hierarchy lock is still held. This keeps cache and command from
                     // seeing a half-updated system.
                     MenuRegistry.ExecuteCommandForHierarchy<SystemOperationCommand>(
-                        true, operation);
+                        true, new object[] { (eGroupOperation)operation });
                 }
             }
 

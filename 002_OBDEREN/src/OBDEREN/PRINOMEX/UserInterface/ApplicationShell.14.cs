@@ -26,7 +26,7 @@ using PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Domain.LinearTechObjects;
 using OBDEREN.PRINOMEX.UserInterface.Controls.StandardSheet;
-using OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
 
 using System.Linq;
 using OBDEREN.PRINOMEX.UserInterface.Controls.Progress;
@@ -341,7 +341,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                     {
                         faultList.Add(item.ToString());
                     }
-                    foreach (eChannelFaults item in _pageBag.AllPageLevelFaults.splitFaults())
+                    foreach (eChannelFaults item in FaultUtils.splitFaults(_pageBag.AllPageLevelFaults))
                     {
                         faultList.Add(item.ToString());
                     }
@@ -354,7 +354,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                 get
                 {
                     List<string> warnList = new List<string>();
-                    foreach (eChannelFaults item in _pageBag.AllChipLevelWarnings.splitFaults())
+                    foreach (eChannelFaults item in FaultUtils.splitFaults(_pageBag.AllChipLevelWarnings))
                     {
                         // Fault-log presence is kept out of the warnings and reported through
                         // HasFaultLog.
@@ -363,7 +363,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                             warnList.Add(item.ToString());
                         }
                     }
-                    foreach (eChannelFaults item in _pageBag.AllPageLevelWarnings.splitFaults())
+                    foreach (eChannelFaults item in FaultUtils.splitFaults(_pageBag.AllPageLevelWarnings))
                     {
                         warnList.Add(item.ToString());
                     }
@@ -412,7 +412,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                     }
 
                     // The first fault-log entry found in the chip warnings ends the search.
-                    foreach (eChannelFaults item in _pageBag.AllChipLevelWarnings.splitFaults())
+                    foreach (eChannelFaults item in FaultUtils.splitFaults(_pageBag.AllChipLevelWarnings))
                     {
                         if (item == eChannelFaults.FAULT_LOG_PRESENT)
                         {

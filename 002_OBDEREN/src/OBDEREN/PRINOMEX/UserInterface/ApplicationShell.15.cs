@@ -20,7 +20,7 @@ using OBDEREN.PRINOMEX.Engine;
 using OBDEREN.PRINOMEX.Litelink.Protocol;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
-using OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
 using OBDEREN.PRINOMEX.UserInterface.Properties;
 using OBDEREN.PRINOMEX.UserInterface.UberStyles;
 using Linear.Common.WinForms;

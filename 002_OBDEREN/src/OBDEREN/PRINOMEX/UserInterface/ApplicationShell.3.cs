@@ -73,7 +73,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
             // Record the list of chips in this hierarchy - we'll use this later to determine if we want to prompt
             // to automatically load prior settings
-            AppObservability.Instance.AddLogEntry(AppObservability.LogEventType.load, subject.Hierarchy.AllChips.Select(chip => chip.PartNumber));
+            AppObservability.Instance.AddLogEntry(AppObservability.LogEventType.load, subject.Hierarchy.AllChips.Select(chip => chip.GetChipInfo.ModelName));
 
             // During a project load the grids are not rebuilt here; the LoadedNewProject handler
             // refreshes the display once loading has finished.

@@ -60,7 +60,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
     IListener<SelectedRegisterChanged>,
     IListener<SystemOnlineChanged>,
 
-    IListener<OBDEREN.PRINOMEX.Engine.AnyChipLostEvent>,
+    IListener<OBDEREN.PRINOMEX.AnyChipLostEvent>,
     Linear.Common.Updater.IMainAppControl
     {
         /// <summary>

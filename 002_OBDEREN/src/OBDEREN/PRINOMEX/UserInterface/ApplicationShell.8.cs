@@ -17,7 +17,7 @@ using OBDEREN.PRINOMEX.Engine.Services.Logging.CrashReporting;
 using OBDEREN.PRINOMEX.Mru;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
-using OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
 using OBDEREN.PRINOMEX.UserInterface.Dialogs;
 using OBDEREN.PRINOMEX.UserInterface.Printer;
 using OBDEREN.PRINOMEX.UserInterface.Suites;
@@ -48,7 +48,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 			var list = new List<IDevicePage>();
 			// When onlyContext is false, channel-altitude pages are used whatever the current
 			// viewing altitude is.
-			list.AddRange(ViewingAltitudeManager.Instance.GetAltitudeAppropriatePages(onlyContext ? ViewingAltitudeManager.Instance.ViewingAltitude : eViewingAltitude.Channel));
+			list.AddRange(ViewingAltitudeManager.Instance.GetAltitudeAppropriatePages(onlyContext ? ViewingAltitudeManager.Instance.ViewingAltitude : eViewingAltitude.PageLevel));
 			var list2 = new List<IControlActionWatcher>();
 			foreach (IChip current in instance.AllUserVisibleSimpleModeChips)
 			{

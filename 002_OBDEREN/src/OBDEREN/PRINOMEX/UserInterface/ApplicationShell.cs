@@ -22,7 +22,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
    using OBDEREN.PRINOMEX.UserInterface.Commands;
    using OBDEREN.PRINOMEX.UserInterface.Controls;
    using OBDEREN.PRINOMEX.UserInterface.Controls.Explorer;
-   using OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
+   using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
    using OBDEREN.PRINOMEX.UserInterface.Controls.Wizard;
    using OBDEREN.PRINOMEX.UserInterface.Interfaces;
    using OBDEREN.PRINOMEX.Utils;
@@ -50,7 +50,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
    using PluginManager;
    using ExcelManager;
    using UserInterface.Controls.WTFTool;
-   using OBDEREN.PRINOMEX.UserInterface.Controls.FaultLogPanel;
+   using static OBDEREN.PRINOMEX.UserInterface.Controls.FaultLogPanel;
 
    public partial class ApplicationShell : PRINOMEX.UserInterface.Controls.AdjustableToolPanel, OBDEREN.PRINOMEX.UserInterface.Commands.IApplicationShell, OBDEREN.PRINOMEX.Engine.IListener<HierarchyChanged>, OBDEREN.PRINOMEX.Engine.IListener<HierarchyNameChanged>, OBDEREN.PRINOMEX.Engine.IListener<FocusedSubjectChanged>, OBDEREN.PRINOMEX.Engine.ISystemObserver, OBDEREN.PRINOMEX.Engine.IListener<LoadingNewProject>, OBDEREN.PRINOMEX.Engine.IListener<LoadedNewProject>, OBDEREN.PRINOMEX.Engine.IListener<FirstTimeChipSelect>, OBDEREN.PRINOMEX.Engine.IListener<AnyStatusChanged>, OBDEREN.PRINOMEX.Engine.IListener<SelectedRegisterChanged>, OBDEREN.PRINOMEX.Engine.IListener<SystemOnlineChanged>, OBDEREN.PRINOMEX.Engine.IListener<AnyChipLostEvent>, Linear.Common.Updater.IMainAppControl
    {

@@ -241,16 +241,16 @@ namespace OBDEREN.PRINOMEX.UserInterface
                 // The response byte is built once and reused for every page. A deglitch count of 0
                 // applies to all of them. InfiniteRetry maps to infinite retry and every other
                 // choice maps to no retry. Only the enum member with underlying value 0 gives
-                // IgnoreFaultNoElse; every other choice gives IgnoreFaultAndContinue.
+                // Ignore; every other choice gives Deglitched_Off.
                 CltFaultResponseBase fr = CltFaultResponseBase.CreateFromUI(new UIFaultResponseData()
                 {
                     DeglitchCount = 0,
                     FaultRetryAction = faultResponse == FaultResponseChoicePicture.eFaultResponse.InfiniteRetry ?
-                     eFaultRetryAction.FaultRetryInfinite :
-                     eFaultRetryAction.NoFaultRetry,
+                     eFaultRetryAction.Infinite_Retry :
+                     eFaultRetryAction.No_Retry,
                     FaultShutdownAction = (int) faultResponse == 0
-                        ? eFaultShutdownAction.IgnoreFaultNoElse
-                        : eFaultShutdownAction.IgnoreFaultAndContinue
+                        ? eFaultShutdownAction.Ignore
+                        : eFaultShutdownAction.Deglitched_Off
                 });
 
                 byte fr_byte = fr.DataValue.ByteValue;

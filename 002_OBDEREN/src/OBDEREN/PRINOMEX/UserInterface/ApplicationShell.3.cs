@@ -133,7 +133,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Rectangle GetViewRectangle(eGuiView view)
         {
-            if (view == eGuiView.DataPlot)
+            if (view == eGuiView.TelemetryPlot)
             {
                 // The value is in screen coordinates, taken from the first plotter's bounds in its
                 // parent. Every other view throws.

@@ -345,7 +345,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
         private bool _inFirstUpdate;
         private bool _inAllPagesSelectedPropsChanged;
         private bool _guiTestBusy;
-        private bool _plotAllLast;
+        private global::PRINOMEX.PropertyStuff.AppPreferences.eAllPagesPlotType _plotAllLast;
         private bool _lastAnyChips;
         private bool mResettingText;
         private bool showHiddenFeatures;

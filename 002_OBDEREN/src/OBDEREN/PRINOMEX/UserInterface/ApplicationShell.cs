@@ -398,7 +398,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
             if ( ( form == null )
                || !dialogExtension.ReuseInstance )
             {
-               form = PluginManager.PluginManager.Instance.ConstructExternalDialog( extensionInstance );
+               form = global::PluginManager.PluginManager.Instance.ConstructExternalDialog( extensionInstance );
                _externalDialogPluginForms[dialogExtension] = form;
             }
             (dialogExtension as IExternalDialogExtension).ShowThisForm(form, this);

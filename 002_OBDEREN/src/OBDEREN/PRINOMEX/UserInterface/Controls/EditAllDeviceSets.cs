@@ -12,10 +12,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
     public class EditAllDeviceSets : Form
     {
         private readonly ListBox lstSets;
-        private readonly Button btnAdd;
-        private readonly Button btnEdit;
-        private readonly Button btnRemove;
-        private readonly Button btnClose;
+        private readonly System.Windows.Forms.Button btnAdd;
+        private readonly System.Windows.Forms.Button btnEdit;
+        private readonly System.Windows.Forms.Button btnRemove;
+        private readonly System.Windows.Forms.Button btnClose;
         private EditDeviceSets _editor;
 
         public EditAllDeviceSets()
@@ -29,10 +29,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             lstSets.DoubleClick += (s, e) => editSelected();
 
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Right, Width = 100, FlowDirection = FlowDirection.TopDown };
-            btnAdd = new Button { Text = "Add..." };
-            btnEdit = new Button { Text = "Edit..." };
-            btnRemove = new Button { Text = "Remove" };
-            btnClose = new Button { Text = "Close" };
+            btnAdd = new System.Windows.Forms.Button { Text = "Add..." };
+            btnEdit = new System.Windows.Forms.Button { Text = "Edit..." };
+            btnRemove = new System.Windows.Forms.Button { Text = "Remove" };
+            btnClose = new System.Windows.Forms.Button { Text = "Close" };
             btnAdd.Click += (s, e) => addNew();
             btnEdit.Click += (s, e) => editSelected();
             btnRemove.Click += (s, e) => removeSelected();

@@ -19,5 +19,9 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         internal static string WarningSstSequencingCommandChanged { get { return "WarningSstSequencingCommandChanged {0} {1} {2} {3}"; } }
         internal static string pg3880Warn { get { return "pg3880Warn {0}"; } }
         internal static string pg3880Warn2 { get { return "pg3880Warn2 {0}"; } }
+        internal static string Url_MfrDatasheet { get { return "Url_MfrDatasheet {0}"; } }
+        internal static string Url_MfrPartSearch { get { return "Url_MfrPartSearch {0}"; } }
+        internal static string Url_DCDatasheet { get { return "Url_DCDatasheet {0}"; } }
+        internal static string Url_AllDCsContainingChip { get { return "Url_AllDCsContainingChip {0}"; } }
     }
 }

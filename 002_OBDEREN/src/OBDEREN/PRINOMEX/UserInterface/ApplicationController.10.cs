@@ -481,7 +481,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                     }
                     // Warn of an issue also if this board has no chip at this address and is just seeing another board
                     else if( legitAddrs.Contains(addr) &&
-                        thisBoard.ChipTypes[addr] != eMfrType.NotSupported &&
+                        thisBoard.ChipTypes[addr] != eMfrType.None &&
                         false == ChipInfo.MfrIs388x(thisBoard.ChipTypes[addr] ) )
                     {
                         anyConflicts = true;
@@ -541,7 +541,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                 // Events stay suspended and the hierarchy stays locked for the whole construction.
                 // HierarchyChanged is published only after both are released.
                 using ( ObjectFactory.GetInstance<IEventPublisher>().SuspendAllEvents() )
-                using ( _hierarchy.DisposableLock() )
+                using ( _hierarchy.DisposableLock )
                 {
                     if( ChipInfo.IsMultichipModule( AppPreferences.Instance.SingleSupportedMfrType ) )
                     {

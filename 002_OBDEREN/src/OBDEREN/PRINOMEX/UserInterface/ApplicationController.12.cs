@@ -528,7 +528,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                     if (exponentWarnings.Count > 0)
                     {
                         StringBuilder verboseExponentInfo = new StringBuilder();
-                        IList<IChip> allChips = ObjectFactory.GetInstance<IProjectHierarchy>().AllUserVisibleChips;
+                        IList<IChip> allChips = ObjectFactory.GetInstance<IProjectHierarchy>().AllUserVisibleChips.ToList();
                         foreach (IChip chip in allChips)
                         {
                             foreach (IDevicePage devPage in chip.DevicePages)

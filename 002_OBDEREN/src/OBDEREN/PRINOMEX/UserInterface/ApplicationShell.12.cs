@@ -25,6 +25,7 @@ using OBDEREN.PRINOMEX.UserInterface.Controls.RegisterLists;
 using OBDEREN.PRINOMEX.UserInterface.Controls.RegisterLists.UserOptions;
 using OBDEREN.PRINOMEX.UserInterface.Controls.SmartProperyGrid;
 using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
+using static OBDEREN.PRINOMEX.Domain.ProjectConfigState;
 using OBDEREN.PRINOMEX.UserInterface.Docking_Tabs;
 using OBDEREN.PRINOMEX.UserInterface.LoggingMemoryStatusUI;
 using OBDEREN.PRINOMEX.UserInterface.ProjectControl;

@@ -874,7 +874,7 @@ RegexOptions.Compiled);
                 return;
 
             _firstUpdate.Stop();
-            var s = new VoidDelegate(apm);
+            var s = new VoidDelegate(firstUpdate);
 
             Invoke(s);
         }

@@ -651,7 +651,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 			// once, whether it is reached from OnLoad or from the HierarchyNode getter.
 			if ( this._loaded == false && this.DesignMode == false )
 			{
-				this._hierarchyNode = new HierarchyNode();
+				this._hierarchyNode = new HierarchyNode( ObjectFactory.GetInstance<OBDEREN.PRINOMEX.Domain.IProjectHierarchy>() );
 				this.treeView.Nodes.Add( this._hierarchyNode );
 
 				IEventPublisher eventPublisher = ObjectFactory.GetInstance<IEventPublisher>();

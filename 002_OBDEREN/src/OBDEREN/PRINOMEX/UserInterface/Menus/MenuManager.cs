@@ -26,6 +26,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Menus
 
 		#region Constructors
 
+		public MenuManager(ToolStrip mainStrip, ContextMenuStrip contextMenu)
+			: this(new NodeCommandBuilder(), mainStrip, contextMenu)
+		{
+		}
+
 		public MenuManager(INodeCommandBuilder builder, ToolStrip mainStrip, ContextMenuStrip contextMenu)
 		{
 			m_builder=builder;

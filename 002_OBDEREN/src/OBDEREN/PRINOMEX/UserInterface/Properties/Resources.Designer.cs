@@ -326,5 +326,68 @@ namespace OBDEREN.PRINOMEX.UserInterface.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to RailChannel {0}.
+        /// </summary>
+        internal static string RailChannel {
+            get {
+                return ResourceManager.GetString("RailChannel", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Supergroup {0}.
+        /// </summary>
+        internal static string Supergroup {
+            get {
+                return ResourceManager.GetString("Supergroup", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Register {0}.
+        /// </summary>
+        internal static string Register {
+            get {
+                return ResourceManager.GetString("Register", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to DeviceRegisterCount {0}.
+        /// </summary>
+        internal static string DeviceRegisterCount {
+            get {
+                return ResourceManager.GetString("DeviceRegisterCount", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to ExponentWarningHeader.
+        /// </summary>
+        internal static string ExponentWarningHeader {
+            get {
+                return ResourceManager.GetString("ExponentWarningHeader", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to ExponentWarningItem {0} {1} {2}.
+        /// </summary>
+        internal static string ExponentWarningItem {
+            get {
+                return ResourceManager.GetString("ExponentWarningItem", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to PasteExponentWarning.
+        /// </summary>
+        internal static string PasteExponentWarning {
+            get {
+                return ResourceManager.GetString("PasteExponentWarning", resourceCulture);
+            }
+        }
     }
 }

@@ -586,7 +586,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                             var bag = ppr.GetPageBag(page.PageRef);
 
                             bag.SetAllFaultResponseTypes(enableRetry ?
-                                eFaultRetryAction.FaultRetryInfinite : eFaultRetryAction.NoFaultRetry);
+                                eFaultRetryAction.Infinite_Retry : eFaultRetryAction.No_Retry);
                         }
                     }
                 }

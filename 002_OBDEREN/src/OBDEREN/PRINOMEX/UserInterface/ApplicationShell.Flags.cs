@@ -1,5 +1,6 @@
 using System.Collections;
 using Linear.Common.Utilities;
+using Linear.Common.Interfaces;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 

@@ -21,5 +21,9 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         internal static string pg3880Warn2 { get { return "pg3880Warn2 {0}"; } }
         internal static string TelemetryPollThread_kmlHeader { get { return "TelemetryPollThread_kmlHeader {0} {1} {2}"; } }
         internal static string TelemetryPollThread_startPointTemplate { get { return "TelemetryPollThread_startPointTemplate {0} {1} {2} {3} {4} {5}"; } }
+        internal static string Url_MfrDatasheet { get { return "Url_MfrDatasheet {0}"; } }
+        internal static string Url_MfrPartSearch { get { return "Url_MfrPartSearch {0}"; } }
+        internal static string Url_DCDatasheet { get { return "Url_DCDatasheet {0}"; } }
+        internal static string Url_AllDCsContainingChip { get { return "Url_AllDCsContainingChip {0}"; } }
     }
 }

@@ -19,7 +19,7 @@ using OBDEREN.PRINOMEX.Utils;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
 using OBDEREN.PRINOMEX.UserInterface.Controls.FaultLogViewer;
-using OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
 using OBDEREN.PRINOMEX.UserInterface.Forms;
 using OBDEREN.PRINOMEX.UserInterface.Menus;
 using OBDEREN.PRINOMEX.UserInterface.Utils;
@@ -149,7 +149,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                     // while the hierarchy lock is still held. This keeps cache and command from
                     // seeing a half-updated system.
                     MenuRegistry.ExecuteCommandForHierarchy<SystemOperationCommand>(
-                        true, operation);
+                        true, new object[] { (eGroupOperation)operation });
                 }
             }
 
@@ -241,16 +241,16 @@ namespace OBDEREN.PRINOMEX.UserInterface
                 // The response byte is built once and reused for every page. A deglitch count of 0
                 // applies to all of them. InfiniteRetry maps to infinite retry and every other
                 // choice maps to no retry. Only the enum member with underlying value 0 gives
-                // IgnoreFaultNoElse; every other choice gives IgnoreFaultAndContinue.
+                // Ignore; every other choice gives Deglitched_Off.
                 CltFaultResponseBase fr = CltFaultResponseBase.CreateFromUI(new UIFaultResponseData()
                 {
                     DeglitchCount = 0,
                     FaultRetryAction = faultResponse == FaultResponseChoicePicture.eFaultResponse.InfiniteRetry ?
-                     eFaultRetryAction.FaultRetryInfinite :
-                     eFaultRetryAction.NoFaultRetry,
+                     eFaultRetryAction.Infinite_Retry :
+                     eFaultRetryAction.No_Retry,
                     FaultShutdownAction = (int) faultResponse == 0
-                        ? eFaultShutdownAction.IgnoreFaultNoElse
-                        : eFaultShutdownAction.IgnoreFaultAndContinue
+                        ? eFaultShutdownAction.Ignore
+                        : eFaultShutdownAction.Deglitched_Off
                 });
 
                 byte fr_byte = fr.DataValue.ByteValue;
@@ -586,7 +586,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                             var bag = ppr.GetPageBag(page.PageRef);
 
                             bag.SetAllFaultResponseTypes(enableRetry ?
-                                eFaultRetryAction.FaultRetryInfinite : eFaultRetryAction.NoFaultRetry);
+                                eFaultRetryAction.Infinite_Retry : eFaultRetryAction.No_Retry);
                         }
                     }
                 }

@@ -73,7 +73,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
             // Record the list of chips in this hierarchy - we'll use this later to determine if we want to prompt
             // to automatically load prior settings
-            AppObservability.Instance.AddLogEntry(AppObservability.LogEventType.load, subject.Hierarchy.AllChips.Select(chip => chip.PartNumber));
+            AppObservability.Instance.AddLogEntry(AppObservability.LogEventType.load, subject.Hierarchy.AllChips.Select(chip => chip.GetChipInfo.ModelName));
 
             // During a project load the grids are not rebuilt here; the LoadedNewProject handler
             // refreshes the display once loading has finished.
@@ -133,7 +133,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Rectangle GetViewRectangle(eGuiView view)
         {
-            if (view == eGuiView.DataPlot)
+            if (view == eGuiView.TelemetryPlot)
             {
                 // The value is in screen coordinates, taken from the first plotter's bounds in its
                 // parent. Every other view throws.

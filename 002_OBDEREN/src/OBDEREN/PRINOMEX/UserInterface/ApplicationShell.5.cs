@@ -60,7 +60,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
     IListener<SelectedRegisterChanged>,
     IListener<SystemOnlineChanged>,
 
-    IListener<OBDEREN.PRINOMEX.Engine.AnyChipLostEvent>,
+    IListener<OBDEREN.PRINOMEX.AnyChipLostEvent>,
     Linear.Common.Updater.IMainAppControl
     {
         /// <summary>
@@ -874,7 +874,7 @@ RegexOptions.Compiled);
                 return;
 
             _firstUpdate.Stop();
-            var s = new VoidDelegate(apm);
+            var s = new VoidDelegate(firstUpdate);
 
             Invoke(s);
         }

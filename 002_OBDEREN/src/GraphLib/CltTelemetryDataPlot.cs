@@ -14,15 +14,12 @@ using Skybound.VisualTips;
 using Skybound.VisualTips.Rendering;
 using Skybound;
 
-using Linear.Applications.Common.GUILib;
 using Linear.Common;
 using Linear.Common.Utilities;
 using Linear.Common.GUILib;
-using Linear.Common.Drawing2D;
 
 using PRINOMEX.Engine;
 using PRINOMEX.PropertyStuff;
-using PRINOMEX.Control.TraceDebug;
 
 namespace GraphLib
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Security.Permissions;
 
-using OBDEREN.PRINOMEX.Domain.SystemConfig;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 

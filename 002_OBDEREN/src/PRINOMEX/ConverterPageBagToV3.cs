@@ -6,7 +6,6 @@ using System.Runtime.Serialization.Formatters;
 using System.Runtime.CompilerServices;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Domain;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.MFR.EEProm;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using Linear.Common.Interfaces;
 using Linear.Common.ProjectConfig.V3;

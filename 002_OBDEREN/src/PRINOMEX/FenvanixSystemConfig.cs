@@ -2,7 +2,6 @@ using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 using System.Collections.Generic;
 using System.Security.Permissions;
 
-using OBDEREN.PMBUS.Fenvanix;
 
 namespace PRINOMEX
 {

@@ -14,7 +14,6 @@ using OBDEREN.PRINOMEX.Engine;
 using OBDEREN.PRINOMEX;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Workspace;
-using OBDEREN.PRINOMEX.BaseControls;
 using PRINOMEX.Persistence;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;

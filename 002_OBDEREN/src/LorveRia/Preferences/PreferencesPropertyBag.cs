@@ -1,6 +1,4 @@
 using OBDEREN.Common;
-using OBDEREN.PMBusHandler.Device;
-using OBDEREN.PRINOMEX.Resources;
 using OBDEREN.PRINOMEX.PropertyStuff;
 
 namespace LorveRia.Preferences

@@ -1,6 +1,5 @@
 namespace PRINOMEX.Domain
 {
-    using Selvazo.OBDEREN.PRINOMEX.Generic;
     using OBDEREN.PRINOMEX.PropertyStuff;
     using global::PRINOMEX.PropertyStuff;
     using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;

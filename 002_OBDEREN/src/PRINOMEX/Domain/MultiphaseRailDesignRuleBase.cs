@@ -4,9 +4,6 @@ namespace PRINOMEX.Domain
     using OBDEREN.PRINOMEX.Domain;
     using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
     using OBDEREN.PRINOMEX.PropertyStuff;
-    using Selvazo.OBDEREN.PRINOMEX.Framework;
-    using Selvazo.OBDEREN.PRINOMEX.Framework.Syntax;
-    using Selvazo.OBDEREN.PRINOMEX.Framework.SyntaxHelpers;
 
     /// <summary>
     /// Base for paged multiphase rules. It resolves the page's rail and hands it to IsRailGood,

@@ -2,7 +2,6 @@ namespace PRINOMEX.Domain
 {
     using System;
     using Linear.Common;
-    using Selvazo.OBDEREN.PRINOMEX.Generic;
     using OBDEREN.PRINOMEX.Domain;
     using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
     using OBDEREN.PRINOMEX.PropertyStuff;

@@ -6,9 +6,6 @@ namespace PRINOMEX.Domain
     using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
     using Linear.Common.Interfaces;
     using Linear.Common;
-    using Selvazo.OBDEREN.PRINOMEX.Framework;
-    using Selvazo.OBDEREN.PRINOMEX.Framework.Syntax;
-    using Selvazo.OBDEREN.PRINOMEX.Framework.SyntaxHelpers;
     using PRINOMEX.PropertyStuff;
 
     /// <summary>

@@ -1,9 +1,5 @@
-using OBDEREN.AnalyzerServices;
-using OBDEREN.PRINOMEX.Design;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Messaging.Analyzer;
 using PRINOMEX;
-using PRINOMEX.Design;
 using PRINOMEX.PropertyStuff;
 
 namespace PRINOMEX.Domain

@@ -1,4 +1,3 @@
-using OBDEREN.PRINOMEX.Domain.Electricals.ChipPropertiesStuff;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 

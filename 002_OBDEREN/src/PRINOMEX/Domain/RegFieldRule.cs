@@ -2,7 +2,6 @@ using System;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Plugin;
 
 namespace PRINOMEX.Domain
 {

@@ -1,12 +1,10 @@
 namespace PRINOMEX.Domain
 {
-    using Selvazo.OBDEREN.PRINOMEX.Generic;
     using OBDEREN.PRINOMEX.PropertyStuff;
     using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
     using Linear.Common;
     using OBDEREN.PRINOMEX.Domain;
     using PRINOMEX.PropertyStuff;
-    using Selvazo.OBDEREN.PRINOMEX.Framework.SyntaxHelpers;
 
     /// <summary>
     /// Global rule that every chip carrying MFR_I2C_BASE_ADDRESS holds the same byte value.

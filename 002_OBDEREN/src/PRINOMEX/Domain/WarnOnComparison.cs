@@ -1,6 +1,5 @@
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PMBus.Controls;
 
 namespace PRINOMEX.Domain
 {

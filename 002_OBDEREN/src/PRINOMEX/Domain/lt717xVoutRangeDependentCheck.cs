@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PMBus;
 
 namespace PRINOMEX.Domain
 {

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PMBus;
 
 namespace PRINOMEX.Domain
 {

@@ -6,7 +6,6 @@ using System.Drawing.Design; //for UITypeEditor
 using System.Xml.Serialization;
 using System.IO; // for file I/O
 using System.Runtime.CompilerServices;
-using OBDEREN.PRINOMEX.Common;
 using System.Drawing.Drawing2D;
 using VisualHint.SmartPropertyGrid;
 using Linear.Common;
@@ -14,7 +13,6 @@ using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Domain.Protocols;
 using Linear.Common.Interfaces;
-using OBDEREN.PRINOMEX.View;
 
 namespace PRINOMEX.PropertyStuff
 {

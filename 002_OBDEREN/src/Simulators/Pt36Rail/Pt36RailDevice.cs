@@ -7,7 +7,7 @@ using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using System.ComponentModel;
 using Linear.Common.Attributes;
 using System.Runtime.CompilerServices;
-using OBDEREN.PRINOMEX.Domain.MathTools;
+using static OBDEREN.PRINOMEX.Domain.MathTools;
 
 namespace Simulators.Pt36Rail
 {

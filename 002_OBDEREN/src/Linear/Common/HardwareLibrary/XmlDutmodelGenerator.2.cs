@@ -1,9 +1,6 @@
 using System;
 
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.SMBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.Raldaren.Cltc.Parts.ADP2164;
-using OBDEREN.PRINOMEX.Domain.Protocols.Raldaren.Cltc.Common;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Linear.Common.HardwareLibrary

@@ -4,7 +4,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Linear.common.mh.AppCore;
 using Linear.common.mh.LabInterfaces;
 
 namespace Linear.Common.ObderenPackingLibrary

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Linear.Common.Pmbus;
 using Linear.common.mh.LabInterfaces;
-using Linear.common.mh.General;
 
 namespace Linear.Common.ObderenPackingLibrary
 {

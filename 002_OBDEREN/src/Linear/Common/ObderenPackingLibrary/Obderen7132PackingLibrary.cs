@@ -1,5 +1,4 @@
 using Linear.common.mh.LabInterfaces;
-using Linear.common.mh.LabInterfaces.PacksRegs;
 using System;
 using System.Collections.Generic;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Linear.Common.ProjectConfig.V3;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.Tasks.Domain;
 
 namespace OBDEREN.PRINOMEX.Domain
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using Linear.Common.Interfaces;
-using OBDEREN.PRINOMEX.Helpers;
 
 namespace OBDEREN.PRINOMEX.Domain
 {

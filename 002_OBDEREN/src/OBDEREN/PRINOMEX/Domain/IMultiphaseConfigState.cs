@@ -2,15 +2,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using Linear.Common.Interfaces;
 using Linear.Common.ProjectConfig.V3;
-using OBDEREN.PRINOMEX.ChipDefinitions.Obderen2990;
-using OBDEREN.PRINOMEX.ChipDefinitions.Obderen2990.SystemPages;
-using OBDEREN.PRINOMEX.ChipDefinitions.Obderen2977;
-using OBDEREN.PRINOMEX.ChipDefinitions.Obderen2977.SystemPages;
-using OBDEREN.PRINOMEX.ChipDefinitions.Fenvanix;
-using OBDEREN.PRINOMEX.ChipDefinitions.Fenvanix.SystemPages;
-using OBDEREN.PRINOMEX.Domain.Multiphase;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Helpers;
 
 namespace OBDEREN.PRINOMEX.Domain
 {

@@ -1,5 +1,4 @@
 using System;
-using OBDEREN.PRINOMEX.Helpers;
 using Linear.Common.Interfaces;
 
 namespace OBDEREN.PRINOMEX.Domain

@@ -6,23 +6,9 @@ using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Linear.Common.Interfaces;
-using Linear.Common.ProjectConfig.V1;
 using Linear.Common.ProjectConfig.V3;
-using OBDEREN.PRINOMEX.ChipDefinitions.ArgennonBase;
-using OBDEREN.PRINOMEX.ChipDefinitions.CustomDevice;
-using OBDEREN.PRINOMEX.ChipDefinitions.CustomDevice.SystemPages;
-using OBDEREN.PRINOMEX.ChipDefinitions.Obderen2977;
-using OBDEREN.PRINOMEX.ChipDefinitions.Fenvanix;
-using OBDEREN.PRINOMEX.ChipDefinitions.Obderen3886;
-using OBDEREN.PRINOMEX.ChipDefinitions.Obderen3886.SystemPages;
-using OBDEREN.PRINOMEX.ChipDefinitions.Obderen7872;
-using OBDEREN.PRINOMEX.ChipDefinitions.Obderen7872.SystemPages;
-using OBDEREN.PRINOMEX.Domain.Multiphase;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Helpers;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using FenvanixUIPmBusTemplate;
-using FenvanixUIPmBusTemplate.SystemPages;
 
 namespace OBDEREN.PRINOMEX.Domain
 {

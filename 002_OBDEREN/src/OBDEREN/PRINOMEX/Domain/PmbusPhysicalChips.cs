@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Configurations.Pmbus;
 using System.Timers;
-using OBDEREN.PRINOMEX.Domain.Exceptions;
 
 namespace OBDEREN.PRINOMEX.Domain
 {

@@ -12,7 +12,7 @@ using Linear.Common;
 using Linear.Common.Interfaces;
 using Linear.Common.ProjectConfig.V3;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusSystemFactory;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusSystemFactory;
 using OBDEREN.PRINOMEX.Engine;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Workspace;

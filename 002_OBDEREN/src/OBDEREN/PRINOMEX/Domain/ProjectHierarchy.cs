@@ -4,11 +4,9 @@ namespace OBDEREN.PRINOMEX.Domain
   using Linear.Common.Interfaces;
 
   using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-  using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Utility;
   using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
   using OBDEREN.PRINOMEX.Engine;
   using PRINOMEX;
-  using PRINOMEX.Events;
   using PRINOMEX.PropertyStuff;
   using global::PRINOMEX;
   using global::PRINOMEX.Domain;

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using OBDEREN.PRINOMEX.Domain.Exceptions;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
-using OBDEREN.PRINOMEX.Domain.Utilities;
 using OBDEREN.PRINOMEX.Domain;
 using Linear.Common.Interfaces;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;

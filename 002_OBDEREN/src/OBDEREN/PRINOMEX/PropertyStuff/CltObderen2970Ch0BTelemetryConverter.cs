@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand;
 using System.ComponentModel;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.Coefficients;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.Coefficients;
 using Linear.Common.Utilities;
 
 namespace OBDEREN.PRINOMEX.PropertyStuff

@@ -1,6 +1,5 @@
 using OBDEREN.PRINOMEX.Domain.Protocols;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using SmartPropertyGrid;
 using System;
 using ComponentModel = System.ComponentModel;
 using System.Dynamic;

@@ -1,7 +1,6 @@
 using OBDEREN.PRINOMEX.Domain.Protocols;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using Linear.Common.Utilities;
-using SmartPropertyGrid;
 using System;
 using System.Dynamic;
 using System.ComponentModel;

@@ -1,4 +1,3 @@
-using OBDEREN.PRINOMEX.Controls.PmBus;
 namespace OBDEREN.PRINOMEX.PropertyStuff
 {
     partial class CltPmbusOperationForm

@@ -6,9 +6,6 @@ using System.Text.RegularExpressions;
 using VisualHint.SmartPropertyGrid;
 using System.ComponentModel;
 using System.Reflection;
-using LT.LorveRia.Plugin;
-using LorveRia.Shell.Main;
-using LT.LorveRia.Shell.Main;
 
 namespace OBDEREN.PRINOMEX.PropertyStuff
 {

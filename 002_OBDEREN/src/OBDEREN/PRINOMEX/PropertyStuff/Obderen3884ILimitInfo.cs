@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Linear.Common.PmbusNumLib;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
 
 namespace OBDEREN.PRINOMEX.PropertyStuff {
     public class Obderen3884ILimitInfo {

@@ -8,7 +8,7 @@ using Linear.Common;
 using Linear.Common.Interfaces;
 using Linear.Common.Utilities;
 using global::PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
 
 namespace OBDEREN.PRINOMEX.PropertyStuff
 {

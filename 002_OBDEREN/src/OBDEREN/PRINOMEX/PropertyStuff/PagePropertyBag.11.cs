@@ -7,13 +7,10 @@ using System.Diagnostics.CodeAnalysis;
 
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Management.Dataflash;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Chips;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
 using Linear.Common;
 using Linear.Common.Interfaces;
 using Linear.Common.PmbusNumLib;
-using Linear.Common.Constants;
-using Linear.DataRail;
 using PRINOMEX.PropertyStuff;
 
 namespace OBDEREN.PRINOMEX.PropertyStuff

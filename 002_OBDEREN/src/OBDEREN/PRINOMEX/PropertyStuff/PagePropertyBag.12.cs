@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Common.UI.Forms;
 using Linear.Common;
 using Linear.Common.Interfaces;
 using OBDEREN.PRINOMEX;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using UnitConversion;
 
 namespace OBDEREN.PRINOMEX.PropertyStuff
 {

@@ -7,10 +7,9 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
   using System.Windows.Forms;
   using OBDEREN.PRINOMEX.Domain;
   using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-  using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
+  using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
   using global::PRINOMEX;
   using global::PRINOMEX.PropertyStuff;
-  using Plugin;
   using Linear.Common;
   using Linear.Common.Interfaces;
 

@@ -4,18 +4,14 @@ using Linear.Common;
 using Linear.Common.Interfaces;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Linear.Common.Misc;
 using OBDEREN.PRINOMEX.Domain;
-using OBDEREN.PRINOMEX.Domain.Protocols.Devices;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 
 using System.Windows.Forms;
 using PRINOMEX;
 using OBDEREN.PRINOMEX;
 using OBDEREN.PRINOMEX.Domain.Protocols;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
-using Linear.Common.EventArgsExtended;
-using PRINOMEX.PRINOMEX;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
 using PRINOMEX.PropertyStuff;
 
 namespace OBDEREN.PRINOMEX.PropertyStuff

@@ -4,15 +4,13 @@ using System.ComponentModel;
 
 using VisualHint.SmartPropertyGrid;
 
-using ExpressionSerialization;
-using ExpressionEvaluation;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Domain.Protocols;
 using Linear.Common;
 using Linear.Common.Interfaces;
 
-using OBDEREN.PRINOMEX.Domain.ProjectConfigState;
+using static OBDEREN.PRINOMEX.Domain.ProjectConfigState;
 using Linear.Common.ProjectConfig.V3;
 using PRINOMEX.PropertyStuff;
 

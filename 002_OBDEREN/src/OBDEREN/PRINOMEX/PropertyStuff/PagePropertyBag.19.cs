@@ -1,17 +1,8 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
-using OBDEREN.PRINOMEX.ChipModelLib;
-using OBDEREN.PRINOMEX.DeviceUIControls;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.DomainDlls.Protocols;
-using OBDEREN.PRINOMEX.MfrSpecificCode.OBDEREN_SPECIFIC.ComplexDaughterCards;
-using OBDEREN.PRINOMEX.MfrSpecificCode.OBDEREN_SPECIFIC.DaughterCards.Base;
-using OBDEREN.PRINOMEX.MfrSpecificCode.OBDEREN_SPECIFIC.DaughterCards.Clt;
-using OBDEREN.PRINOMEX.MfrSpecificCode.OBDEREN_SPECIFIC.DaughterCards.Currents;
-using OBDEREN.PRINOMEX.MfrSpecificCode.OBDEREN_SPECIFIC.DaughterCards.G2X;
 using OBDEREN;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Obderen4282IlimAdjustRegModel;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.HexFileRecord;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Obderen4282IlimAdjustRegModel;
 using Linear.Common.Interfaces;
 
 #pragma warning disable IDE0130

@@ -7,11 +7,9 @@ using System.Windows.Forms.Design;
 using System.Windows.Forms.VisualStyles;
 using System.IO;
 
-using OBDEREN.PRINOMEX.GUIUtils;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
 
-using SmartPropertyGrid;
 
 using Linear.Common.Interfaces;
 

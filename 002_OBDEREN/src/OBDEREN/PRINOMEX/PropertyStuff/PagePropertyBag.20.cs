@@ -2,12 +2,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Common;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Netbios;
-using LorveRia.PMBusInterface.GUISupport;
-using LorveRia.PMBusInterface.Interfaces;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
 using Linear;
 using Linear.Common.Interfaces;    
 #endregion

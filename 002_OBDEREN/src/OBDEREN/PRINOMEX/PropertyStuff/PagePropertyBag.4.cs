@@ -4,13 +4,9 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Linear.Common.Interfaces;
-using OBDEREN.PRINOMEX.Controller;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Obderen4282IlimAdjustRegModel;
-using OBDEREN.PRINOMEX.PageStuff.ChipSupervisors;
-using OBDEREN.PRINOMEX.Utility;
-using LorveRia.Utility;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Obderen4282IlimAdjustRegModel;
 
 namespace OBDEREN.PRINOMEX.PropertyStuff
 {

@@ -1,22 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Linear.PropertyGridStuff;
-using Linear.Utility;
-using SmartPropertyGrid;
-using MathLibrary;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusSystemFactory;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusSystemFactory;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Data;
-using Linear.ErrorHandling;
 using Linear;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CommandHandlers;
 using Linear.Common.Interfaces;
-using LinearWiFi.ConfigForm;
-using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.ModelDataFormatting;
 
 namespace OBDEREN.PRINOMEX.PropertyStuff
 {

@@ -4,15 +4,12 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Text;
 using Linear.Common;
-using Linear.Common.CommonTypes;
 using Linear.Common.Interfaces;
 using Linear.Common.ProjectConfig.V3;
 using OBDEREN.PRINOMEX.Domain.Protocols;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Reporting;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
-using PRINOMEX.dc1613;
 using PRINOMEX.PropertyStuff;
 
 

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.PmBusIChannel;
 
-using PRINOMEX.DeviceAccess;
 using PRINOMEX.Domain.Protocols.PmBus;
 using PRINOMEX.PropertyStuff;
 

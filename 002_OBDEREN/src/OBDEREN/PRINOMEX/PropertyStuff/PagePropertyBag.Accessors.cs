@@ -1,16 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
-using OBDEREN.PRINOMEX.ChipModelLib;
-using OBDEREN.PRINOMEX.DeviceUIControls;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.MfrSpecificCode.OBDEREN_SPECIFIC.ComplexDaughterCards;
-using OBDEREN.PRINOMEX.MfrSpecificCode.OBDEREN_SPECIFIC.DaughterCards.Base;
-using OBDEREN.PRINOMEX.MfrSpecificCode.OBDEREN_SPECIFIC.DaughterCards.Clt;
-using OBDEREN.PRINOMEX.MfrSpecificCode.OBDEREN_SPECIFIC.DaughterCards.Currents;
-using OBDEREN.PRINOMEX.MfrSpecificCode.OBDEREN_SPECIFIC.DaughterCards.G2X;
 using OBDEREN;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.HexFileRecord;
-using Linear.TableStructure.Interfaces;
 
 #pragma warning disable IDE0130
 namespace OBDEREN.PRINOMEX.PropertyStuff {

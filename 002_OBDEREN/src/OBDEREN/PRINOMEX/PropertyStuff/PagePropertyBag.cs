@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Linear.PmBusUtility;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using System.Runtime.CompilerServices;
 using Linear.Common.Interfaces;
 using PmBus = OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using Linear.Common.Wires;
-using Linear.Common.Log;
 
 namespace OBDEREN.PRINOMEX.PropertyStuff
 {

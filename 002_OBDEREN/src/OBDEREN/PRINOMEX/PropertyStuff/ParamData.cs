@@ -1,6 +1,6 @@
 namespace OBDEREN.PRINOMEX.PropertyStuff
 {
-    using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.GroupPropertyBag;
+    using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.GroupPropertyBag;
     using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 
     /// <summary>

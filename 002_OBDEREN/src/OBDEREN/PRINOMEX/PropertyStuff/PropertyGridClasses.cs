@@ -6,14 +6,9 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Drawing.Design;
 using System.Web.UI.Design;
-using OBDEREN.PRINOMEX.PSDControls;
-using OBDEREN.PRINOMEX.PSDControls.Utils;
-using OBDEREN.PRINOMEX.Common;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using PmBusControllerPage = OBDEREN.PRINOMEX.PSDControls.PmBusControllerPage;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX;
-using OBDEREN.PMBus;
 using Linear.Common.Utilities;
 using System.Globalization;
 

@@ -9,11 +9,8 @@ using System.Xml.Serialization;
 using Linear.Common;
 using Linear.Common.Interfaces;
 using Linear.Common.Utilities;
-using Linear.Common.Linear8.Lt8635;
 
 using LorveRia.Plugin;
-using LorveRia.Plugin.Utils;
-using global::LorveRia.Plugin.SMBus;
 
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
@@ -21,29 +18,21 @@ using OBDEREN.PRINOMEX.Engine;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
 using OBDEREN.PRINOMEX.UserInterface.Dialogs;
-using OBDEREN.PRINOMEX.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Protocols.PmBus.ColdFire;
-using OBDEREN.PRINOMEX.Infrastructure;
 
 using WeifenLuo.WinFormsUI.Docking;
 using ICSharpCode.SharpZipLib.Zip;
 using Castle.Core;
 using System.Diagnostics.CodeAnalysis;
 using Castle.Windsor;
-using OBDEREN.PRINOMEX.UserInterface.Dialogs.ValueMonitor;
-using LorveRia.Applications.Products.ApplicationBrowser;
 
 using PRINOMEX.PropertyStuff;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using Linear.Common.Interfaces.si2c;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices.ComTypes;
-using global::LorveRia.Plugin.Essentials;
 using Linear.Common.Utilities;
 using NDde.Client;
 using System.Numerics;
-using OBDEREN.PRINOMEX.LDC_PMBUS;
 using System.Reflection.Emit;
 
 namespace OBDEREN.PRINOMEX.UserInterface

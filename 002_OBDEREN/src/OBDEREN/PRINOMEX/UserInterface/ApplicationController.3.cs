@@ -13,15 +13,12 @@ using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Dialogs;
 using OBDEREN.PRINOMEX.UserInterface.ScreenWorkflow;
 using OBDEREN.PRINOMEX.UserInterface.TreeNodes;
-using OBDEREN.PRINOMEX.UserInterface.Widgets.ExportTree;
 using PRINOMEX;
 using PRINOMEX.PropertyStuff;
 using Linear.Common;
-using Linear.Common.ErrorHandling;
 using Linear.Common.Hardware;
 using Linear.Common.Interfaces;
 using Linear.Common.Utilities;
-using Linear.Infrastructure.Widgets.Overlays;
 using System.Diagnostics;
 
 namespace OBDEREN.PRINOMEX.UserInterface

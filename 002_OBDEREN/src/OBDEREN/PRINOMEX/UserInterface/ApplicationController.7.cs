@@ -11,35 +11,24 @@ using System.Windows.Forms;
 using Castle.Core.Logging;
 using Castle.Windsor;
 using Linear.Common;
-using Linear.WinForms.UI;
-using PRINOMEX.DragDrop;
 using PRINOMEX.PropertyStuff;
 using PRINOMEX;
 using PRINOMEX.Engine;
-using PRINOMEX.Utility;
-using OBDEREN.PRINOMEX.UserInterface.DragDrop;
-using OBDEREN.PRINOMEX.UserInterface.Nodes;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Dialogs;
-using OBDEREN.PRINOMEX.UserInterface.FieldDisplay;
 using OBDEREN.PRINOMEX.UserInterface.Menus;
 using OBDEREN.PRINOMEX.UserInterface.TreeNodes;
-using Linear.WinForms;
 
-using OBDEREN.PRINOMEX.UserInterface.CommandMsgs;
 
 using OBDEREN.PRINOMEX.Engine;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.UserInterface.ScreenWorkflow;
-using PRINOMEX.Engine.GlobalEvents;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 
 using LorveRia.Plugin;
 
-using OBDEREN.PRINOMEX.UserInterface.Panels;
-using OBDEREN.PMBus.UserInterface.trim;
 
 #endregion
 

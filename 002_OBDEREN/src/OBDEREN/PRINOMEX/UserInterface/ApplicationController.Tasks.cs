@@ -7,7 +7,7 @@ using Linear.Common.Interfaces;
 using Linear.Common.Utilities;
 
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
-using OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard.CltTargetConnection;
+using static OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard.CltTargetConnection;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Engine;

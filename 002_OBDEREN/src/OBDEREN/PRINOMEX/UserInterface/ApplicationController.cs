@@ -19,9 +19,8 @@ namespace OBDEREN.PRINOMEX.UserInterface
 	using OBDEREN.PRINOMEX.UserInterface.Commands;
 	using OBDEREN.PRINOMEX.UserInterface.Dialogs;
 	using OBDEREN.PRINOMEX.UserInterface.TreeNodes;
-	using OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
+	using static OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
 	using OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls;
-	using UserMessage = OBDEREN.PRINOMEX.UserInterface.Commands.UserMessageData;
 
 	public partial class ApplicationController : IApplicationController, IStartable, ISystemObserver, IProjectOpener, IProjectSaver, IProjectExporter, IListener<HierarchyChanged>
 	{

@@ -7,14 +7,11 @@ using OBDEREN.PRINOMEX.UserInterface.Controls;
 using OBDEREN.PRINOMEX.Engine;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Subjects;
 using PRINOMEX;
 using PRINOMEX.Password;
-using OBDERENDevicesModel.userinterface.ArtemisStudio;
 using Linear.Common;
 using Linear.Common.Updater;
 using Linear.Common.Utilities;
-using OBDEREN.PRINOMEX.Plugins;
 
 namespace OBDEREN.PRINOMEX.UserInterface
 {

@@ -8,43 +8,28 @@ using Castle.Windsor;
 using Castle.Windsor.Installer;
 using System.Threading;
 using System.Runtime.CompilerServices;
-using OBDEREN.PRINOMEX.Services;
 using OBDEREN.PRINOMEX.UserInterface.Properties;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using Linear.Common.Utilities;
-using OBDEREN.PRINOMEX.Constants;
-using OBDEREN.PRINOMEX.Crash;
-using OBDEREN.PRINOMEX.Domain.Constants;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Engine;
-using OBDEREN.PRINOMEX.Litelink.Protocol;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
-using OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
 using OBDEREN.PRINOMEX.UserInterface.Properties;
-using OBDEREN.PRINOMEX.UserInterface.UberStyles;
-using Linear.Common.WinForms;
 using Linear.Common.Interfaces;
 using System.Collections.Generic;
-using OBDEREN.PRINOMEX.Objects;
-using OBDEREN.PRINOMEX.Domain.Constants;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Engine;
 using System.Drawing.Drawing2D;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Constants;
 
-using Linear.Common.InstrumentsAndDevices;
-using OBDEREN.PRINOMEX.UserInterface.Controls.MenuControls.Lp5912;
 using System.Reflection.Emit;
 using System.Collections;
 using Prodige.Drawing;
 using Linear.Common.Updater;
 using Microsoft.ApplicationBlocks.Updater;
-using OBDEREN.PRINOMEX.Domain.Constants;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
-using OBDEREN.PRINOMEX.UserInterface.Helpers;
-using Linear.Common.Logging;
 
 
 namespace OBDEREN.PRINOMEX.UserInterface

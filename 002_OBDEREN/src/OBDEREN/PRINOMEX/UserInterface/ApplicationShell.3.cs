@@ -16,7 +16,6 @@ using LorveRia.Plugin;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Engine;
-using OBDEREN.PRINOMEX.Engine.Device;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
@@ -32,8 +31,6 @@ using Linear.Common.Interfaces;
 using Linear.Common.Utilities;
 using Linear.Common.Updater;
 
-using PRINOMEX.Engine.Device.PmBus;
-using PRINOMEX.Domain.Sequencing;
 
 
 using PluginManager;
@@ -41,8 +38,6 @@ using PluginManager;
 using Microsoft.ApplicationBlocks.Updater;
 
 using WeifenLuo.WinFormsUI.Docking;
-using Linear.Common.Interfaces.Communication;
-using PRINOMEX.UserInterface.Dialogs;
 namespace OBDEREN.PRINOMEX.UserInterface
 {
     /// <summary>

@@ -6,7 +6,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using SmartPropertyGrid;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Security.Cryptography;
 using Linear.Common.Utilities;
@@ -17,28 +16,11 @@ using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Engine;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
-using OBDEREN.PRINOMEX.UserInterface.Controls.ToolPanels;
-using OBDEREN.PRINOMEX.UserInterface.DataViews;
-using OBDEREN.PRINOMEX.UserInterface.Dialogs.ChartingDialogs;
-using OBDEREN.PRINOMEX.UserInterface.Dialogs.DeviceProgrammerDlgs;
-using OBDEREN.PRINOMEX.UserInterface.Dialogs.LogutilityDialogs;
-using OBDEREN.PRINOMEX.UserInterface.Dialogs.ProjectDlgs;
 using OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard;
-using OBDEREN.PRINOMEX.UserInterface.DockedGuis;
-using OBDEREN.PRINOMEX.UserInterface.DockedGuis.EmulatorDockedGUI;
-using OBDEREN.PRINOMEX.UserInterface.DockedGuis.TrainingDockedGUI;
-using OBDEREN.PRINOMEX.UserInterface.MessageParserComponents;
 using OBDEREN.PRINOMEX.UserInterface.Menus;
-using OBDEREN.PRINOMEX.Support;
-using OBDEREN.PRINOMEX.UserInterface.DynamicTesting;
 using Microsoft.ApplicationBlocks.Updater;
 using LorveRia.Plugin;
 using PRINOMEX.PropertyStuff;
-using PRINOMEX.UserInterface.ChangeDialogs;
-using PRINOMEX.UserInterface.Dialogs;
-using PRINOMEX.UserInterface.Dialogs.Wizard.Utils;
-using PRINOMEX.UserInterface.DockedGuis.DeviceListDockedGUI;
-using PMBus.Devices;
 
 namespace OBDEREN.PRINOMEX.UserInterface
 {

@@ -7,17 +7,13 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 using OBDEREN.PRINOMEX.Engine;
-using OBDEREN.PRINOMEX.DataAccessObject;
 using OBDEREN.PRINOMEX.Domain;
-using OBDEREN.PRINOMEX.LegacyCommunications;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Dialogs;
-using ProgressBarAccess = Linear.OperatorStatus.ProgressBarAccess;
 using Linear.Common;
 using Microsoft.Win32;
 
-using Prodige.Winforms.Controls;
 using WeifenLuo.WinFormsUI.Docking;
 using LorveRia.Plugin;
 

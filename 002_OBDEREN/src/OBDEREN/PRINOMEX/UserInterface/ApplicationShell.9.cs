@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using WeifenLuo.WinFormsUI.Docking;
 using OBDEREN.PRINOMEX.UserInterface.ScreenWorkflow;
-using obderen.Help;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Commands.Projects;
 using OBDEREN.PRINOMEX.UserInterface.Menus;
@@ -16,10 +15,8 @@ using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Engine;
 using global::PRINOMEX.PropertyStuff;
 using Linear.Common;
-using Prodige.Forms;
 using Linear.Common.Interfaces;
 using Linear.Common.Updater;
-using LtManagoLib.Project.V1;
 using System.Security.Cryptography;
 using System.Diagnostics;
 

@@ -12,45 +12,26 @@ namespace OBDEREN.PRINOMEX.UserInterface
    using System.Web;
    using OBDEREN.PRINOMEX;
    using OBDEREN.PRINOMEX.Domain;
-   using OBDEREN.PRINOMEX.Domain.Protocols.DC1613;
    using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
    using OBDEREN.PRINOMEX.Engine;
-   using OBDEREN.PRINOMEX.Plugins;
    using OBDEREN.PRINOMEX.PropertyStuff;
-   using OBDEREN.PRINOMEX.Services;
    using OBDEREN.PRINOMEX.UserInterface;
    using OBDEREN.PRINOMEX.UserInterface.Commands;
    using OBDEREN.PRINOMEX.UserInterface.Controls;
-   using OBDEREN.PRINOMEX.UserInterface.Controls.Explorer;
-   using OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
-   using OBDEREN.PRINOMEX.UserInterface.Controls.Wizard;
-   using OBDEREN.PRINOMEX.UserInterface.Interfaces;
-   using OBDEREN.PRINOMEX.Utils;
+   using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
    using Linear.Common;
-   using Linear.Common.DataSource;
    using Linear.Common.GUILib;
    using Linear.Common.Interfaces;
-   using Linear.Common.Protocols.PmBus.ChipModel;
    using Linear.Common.Updater;
    using Linear.Common.Utilities;
    using PRINOMEX;
    using PRINOMEX.PropertyStuff;
    using PRINOMEX.UserInterface.Controls;
-   using PRINOMEX.UserInterface.Controls.Models;
-   using PRINOMEX.UserInterface.Utilities;
    using LorveRia.Plugin;
-   using LorveRia.PluginManager;
-   using LorveRia.Shared;
    using Skybound.VisualTips;
-   using DC2509Test;
-   using ucChipOverview = PRINOMEX.UserInterface.Controls.ucChipOverview;
-   using ucDCRCalUI = PRINOMEX.UserInterface.Controls.ucDCRCalUI;
-   using Linear.Common.WaveLib;
    using OBDEREN.PRINOMEX.UserInterface.Controls;
    using PluginManager;
-   using ExcelManager;
-   using UserInterface.Controls.WTFTool;
-   using OBDEREN.PRINOMEX.UserInterface.Controls.FaultLogPanel;
+   using static OBDEREN.PRINOMEX.UserInterface.Controls.FaultLogPanel;
 
    public partial class ApplicationShell : PRINOMEX.UserInterface.Controls.AdjustableToolPanel, OBDEREN.PRINOMEX.UserInterface.Commands.IApplicationShell, OBDEREN.PRINOMEX.Engine.IListener<HierarchyChanged>, OBDEREN.PRINOMEX.Engine.IListener<HierarchyNameChanged>, OBDEREN.PRINOMEX.Engine.IListener<FocusedSubjectChanged>, OBDEREN.PRINOMEX.Engine.ISystemObserver, OBDEREN.PRINOMEX.Engine.IListener<LoadingNewProject>, OBDEREN.PRINOMEX.Engine.IListener<LoadedNewProject>, OBDEREN.PRINOMEX.Engine.IListener<FirstTimeChipSelect>, OBDEREN.PRINOMEX.Engine.IListener<AnyStatusChanged>, OBDEREN.PRINOMEX.Engine.IListener<SelectedRegisterChanged>, OBDEREN.PRINOMEX.Engine.IListener<SystemOnlineChanged>, OBDEREN.PRINOMEX.Engine.IListener<AnyChipLostEvent>, Linear.Common.Updater.IMainAppControl
    {

@@ -9,7 +9,6 @@ using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.ScreenWorkflow;
 using OBDEREN.PRINOMEX.UserInterface.Suites;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
-using OBDEREN.PRINOMEX.Execution;
 
 namespace OBDEREN.PRINOMEX.UserInterface
 {

@@ -1,15 +1,11 @@
 using System.Collections.Generic;
 using System.IO;
-using OBDEREN.PRINOMEX.Domain.ProjectConfigState;
+using static OBDEREN.PRINOMEX.Domain.ProjectConfigState;
 using OBDEREN.PRINOMEX.Domain.Protocols;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.Roles;
-using OBDEREN.PRINOMEX.Domain.Protocols.Structures;
 using PRINOMEX.Persistence;
 using PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.UserInterface.TreeNodes;
-using OBDEREN.PRINOMEX.Workspace.Localization;
-using OBDEREN.PRINOMEX.Workspace.Properties;
 using Linear.common.mh.LabInterfaces;
 using Linear.Common.Interfaces;
 using Linear.Common.ProjectConfig.V3;

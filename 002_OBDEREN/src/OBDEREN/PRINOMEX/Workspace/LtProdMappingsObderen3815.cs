@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LorveRia.MCP.Mapping;
-using LorveRia.Language.Commond;
-using LorveRia.DisplayPanel;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 
 namespace OBDEREN.PRINOMEX.Workspace

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using PRINOMEX.Plugin;
 
 namespace OBDEREN.PRINOMEX.Workspace
 {

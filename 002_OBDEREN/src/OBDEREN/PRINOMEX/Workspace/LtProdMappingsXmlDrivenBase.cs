@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using PRINOMEX.Plugin;
 
 namespace OBDEREN.PRINOMEX.Workspace
 {

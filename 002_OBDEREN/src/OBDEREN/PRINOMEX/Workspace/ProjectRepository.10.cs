@@ -1,7 +1,5 @@
 using System;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Exceptions;
-using OBDEREN.PRINOMEX.Properties;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using Linear.common.mh.LabInterfaces;
 using Linear.common.mh.LabInterfaces.Records;
@@ -10,24 +8,15 @@ using Linear.ixteno.obderen3883.common;
 using Linear.ixteno.ltm4676.common;
 using Linear.Common.Interfaces;
 using Linear.Common;
-using Linear.Common.MultichipLogging;
-using OBDEREN.PRINOMEX.AppState;
-using OBDEREN.PRINOMEX.Components.Progress;
 using ElveFen;
-using OBDEREN.PRINOMEX.Components;
-using OBDEREN.PRINOMEX.Communications;
-using Linear.Common.Protocols.Analog;
 using Linear.Common.Protocols.Pmbus;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using OBDEREN.PRINOMEX.Domain.Applications.PowerModule;
 using System.IO.Ports;
 using Linear.Common.ObderenPackingLibrary;
-using OBDEREN.PRINOMEX.Domain.Applications.PmBusBoard;
 using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand;
 using UPSC = Linear.Common.Protocols.Pmbus.CommandUtil;
 
-using Obderen4286Lib;
 
 namespace OBDEREN.PRINOMEX.Workspace
 {

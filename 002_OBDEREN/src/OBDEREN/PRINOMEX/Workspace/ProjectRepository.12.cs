@@ -5,7 +5,6 @@ using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using Linear.common.mh.LabInterfaces.Records;
 using Linear.Common.PmbusNumLib;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Hardware;
 using PRINOMEX.Persistence;
 using PRINOMEX.PropertyStuff;
 

@@ -12,23 +12,18 @@ using global::PRINOMEX.Persistence;
 using global::PRINOMEX.PropertyStuff;
 
 using Linear.common.mh;
-using Linear.common.mh.Digin;
 using Linear.common.mh.LabInterfaces.Records;
 using Linear.common.mh.LabInterfaces.Records.ExtendedCommand;
 using Linear.Common.ProjectConfig.V3;
-using Linear.Common.ProjectConfig.V4;
 
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Workspace.Interfaces;
 
 using ICSharpCode.SharpZipLib.Zip;
 
 using Version = System.Version;
 using System.Text.RegularExpressions;
-using Linear.Common.DeviceDescriptionRepository;
 using Linear.Common.Interfaces;
-using Linear.Common.DeviceDescriptionRepository.Implementation;
 
 namespace OBDEREN.PRINOMEX.Workspace
 {

@@ -10,24 +10,18 @@ using Linear.Common.Protocols;
 using Linear.Common.ProjectConfig.V3;
 using Microsoft.VisualBasic.FileIO;
 using System.Reflection;
-using OBDEREN.PRINOMEX.Annotations;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.PmBus.DataFileDialog;
 using System.Windows.Forms;
-using PRINOMEX.Shell;
 using System.Diagnostics;
 using System.Data.SqlClient;
 using OBDEREN.PRINOMEX.Workspace;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
-using OBDEREN.PRINOMEX.ExternalData;
 using System.Runtime.Serialization;
 using System.Data.SqlServerCe;
-using Linear.Advapt.Winforms.Logging;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using Linear.Common.PmBusDevices;
 using System.Net.Http;
 
 namespace OBDEREN.PRINOMEX.Workspace

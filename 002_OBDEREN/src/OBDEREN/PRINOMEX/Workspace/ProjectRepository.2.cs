@@ -1,12 +1,8 @@
 namespace OBDEREN.PRINOMEX.Workspace
 {
-    using Extensions;
     using global::PRINOMEX.Persistence;
     using global::PRINOMEX.PropertyStuff;
-    using OBDEREN.PRINOMEX.Domain.Enums;
     using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-    using OBDEREN.PRINOMEX.Domain.Services.IO;
-    using NetlistInfo;
     using NPOI.HPSF;
     using NPOI.HSSF.UserModel;
     using NPOI.HSSF.Util;

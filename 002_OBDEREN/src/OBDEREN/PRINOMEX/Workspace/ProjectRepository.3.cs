@@ -8,16 +8,9 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Diagnostics;
-using Linear.common.Debug;
-using Linear.common.Events;
-using Linear.Common.Exceptions;
 using Linear.Common.Interfaces;
-using Linear.Common.Interfaces.Transports.Ethernet;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Domain;
-using OBDEREN.PRINOMEX.Interfaces;
-using Linear.Common.Transports;
-using Linear.Common.Transports.I2C;
 using Linear.Common;
 using global::PRINOMEX.PropertyStuff;
 using Linear.common.mh.LabInterfaces;
@@ -25,7 +18,6 @@ using NPOI.SS.UserModel;
 using global::PRINOMEX.Persistence;
 using NPOI.HSSF.UserModel;
 using System.Runtime.CompilerServices;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.NVM_Programming_Obderen2974;
 using Linear.Common.ProjectConfig.V3;
 
 namespace OBDEREN.PRINOMEX.Workspace

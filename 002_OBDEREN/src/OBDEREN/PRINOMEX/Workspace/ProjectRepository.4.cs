@@ -7,7 +7,6 @@ using System.Linq;
 using System.Numerics;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
-using LorveRia.BackCompatSupport;
 using Linear.Common;
 using Linear.Common.ProjectConfig.V3;
 using OBDEREN.PRINOMEX.Domain;

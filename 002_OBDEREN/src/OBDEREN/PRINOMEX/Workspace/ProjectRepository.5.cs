@@ -1,10 +1,7 @@
 using Linear.Common.Utilities;
-using Linear.common.mh.Logging;
 using Linear.common.mh.LabInterfaces;
 using Linear.common.mh.LabInterfaces.Records;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Persistence.json;
-using OBDEREN.PowerPlay.Plugins.Patterns;
 using PRINOMEX.Persistence;
 using Microsoft.ApplicationBlocks.Updater;
 using System;

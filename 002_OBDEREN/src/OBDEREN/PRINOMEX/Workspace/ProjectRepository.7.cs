@@ -6,13 +6,7 @@ using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using PRINOMEX.PropertyStuff;
 using Linear.Common.Interfaces;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.ExportedRecipes;
 using OBDEREN.PRINOMEX.Domain;
-using OBDEREN.PRINOMEX.ExportedRecipes;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Conditions;
-using OBDEREN.PRINOMEX.Domain.Management;
-using OBDEREN.PRINOMEX.Domain.Specifications;
-using OBDEREN.PRINOMEX.Domain.Velno;
 using Linear.common.mh.LabInterfaces;
 
 namespace OBDEREN.PRINOMEX.Workspace

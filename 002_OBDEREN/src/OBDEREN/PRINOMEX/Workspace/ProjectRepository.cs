@@ -1,14 +1,8 @@
 using OBDEREN.PRINOMEX.Persistance;
-using OBDEREN.PRINOMEX.Workspace.FileSystem;
-using PRINOMEX.OBDEREN_RALDAREN_Gal;
 using PRINOMEX.Persistence;
 using PRINOMEX.PropertyStuff;
-using PRINOMEX.Workspace;
 using Linear.Common;
 using Linear.Common.ProjectConfig.V3;
-using Linear.Common.Projects;
-using Linear.ProjectConfig.PMBus;
-using Linear.ProjectConfig.PmBus;
 using NPOI.SS.Formula;
 using NPOI.SS.Formula.Eval;
 using NPOI.SS.Formula.Functions;
@@ -33,26 +27,11 @@ using System.Xml.Serialization;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using ICSharpCode.SharpZipLib.Zip;
-using OBDEREN.PMBus;
-using PRINOMEX.Domain.Protocols.PMBus.CrcEngine;
 using Linear.Common.Interfaces;
-using PRINOMEX.Domain.Protocols.PMBus;
-using PRINOMEX.Models.PMBus;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Devices;
 using OBDEREN.PRINOMEX.Domain.Protocols;
 using OBDEREN.PRINOMEX.Domain;
 using Linear.Common.Utilities;
-using PRINOMEX.Test.Interfaces;
-using OBDEREN_RALDAREN_Gal.Log;
-using OBDEREN_RALDAREN_Gal;
-using OBDEREN_RALDAREN_Gal.Gal;
-using PRINOMEX.Exceptions;
-using PRINOMEX.Misc;
-using PRINOMEX.SmartPropertyGridControl;
-using OBDEREN_RALDAREN_Gal.Units.LT_Units.Misc;
-using PRINOMEX.Enumerations;
-using PRINOMEX.Models;
 
 namespace OBDEREN.PRINOMEX.Workspace
 {

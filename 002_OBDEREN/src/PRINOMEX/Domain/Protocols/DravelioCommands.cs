@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Xml.Schema;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Products;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Workspace;
 using PRINOMEX.Domain.Protocols.PmBus;

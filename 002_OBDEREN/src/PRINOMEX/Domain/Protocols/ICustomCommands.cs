@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using OBDEREN.PRINOMEX.Domain.ProjectConfigState;
+using static OBDEREN.PRINOMEX.Domain.ProjectConfigState;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Workspace;

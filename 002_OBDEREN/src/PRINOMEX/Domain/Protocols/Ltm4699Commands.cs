@@ -1,5 +1,4 @@
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.Linduino;
 using PRINOMEX.Domain.Protocols.PmBus;
 
 namespace PRINOMEX.Domain.Protocols

@@ -19,12 +19,9 @@ using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 
 using OBDEREN.PRINOMEX.UserInterface.Controls;
-using OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
 
-using OBDEREN.PRINOMEX.UserInterface.DualHierarchies;
 
-using OBDEREN.PRINOMEX.UserInterface.ErrorReporting;
-using OBDEREN.PRINOMEX.UserInterface.Events;
 using OBDEREN.PRINOMEX.UserInterface.Graphics;
 using OBDEREN.PRINOMEX.UserInterface.Menus;
 using OBDEREN.PRINOMEX.UserInterface.ScreenWorkflow;
@@ -37,13 +34,10 @@ using OBDEREN.PRINOMEX.UserInterface.Dialogs;
 
 using Linear.Common;
 
-using Linear.Common.Collections;
 using Linear.Common.Interfaces;
-using Linear.Common.Plotting;
 
 using Linear.Common.Utilities;
 
-using OBDEREN.PRINOMEX.Engine.Interfaces;
 using LorveRia.Shell;
 using LorveRia.Plugin;
 

@@ -7,27 +7,21 @@ using System.Windows.Forms;
 using OBDEREN.PRINOMEX.UserInterface.Menus;
 using OBDEREN.PRINOMEX.UserInterface.Dialogs;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
-using OBDEREN.PRINOMEX.UserInterface.Controls.BoardToolbar;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.BoardToolbar;
 
 
 using OBDEREN.PRINOMEX.UserInterface.Graphics;
-using OBDEREN.PRINOMEX.UserInterface.Dialogs.TransientResponse;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.UserInterface.UserAssistance;
-using OBDEREN.PRINOMEX.UserInterface.Faults;
-using OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
+using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
 using OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls;
 
 
 using PRINOMEX.Engine;
 
-using OBDEREN.PRINOMEX.UserInterface.Controls.DistributionTree;
 
 using LorveRia.Shell;
-using Linear.Common.Plotting;
 using Linear.Common.Interfaces;
 
-using OBDEREN.PRINOMEX.UserInterface.ErrorReporting;
 
 using OpenPlotWindow = Linear.Common.VoidHandler;
 using System.Diagnostics.CodeAnalysis;

@@ -1,5 +1,4 @@
 using System;
-using OBDEREN.PRINOMEX.Common.PropertyStuff;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;

@@ -1,14 +1,10 @@
 using System;
-using OBDEREN.PRINOMEX.Common.PropertyStuff;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Plugin;
-using OBDEREN.PRINOMEX.Plugin.Legacy;
 using OBDEREN.PRINOMEX.UserInterface.Commands.Projects;
 using OBDEREN.PRINOMEX.UserInterface.Graphics;
 using OBDEREN.PRINOMEX.UserInterface.TreeNodes;
-using OBDEREN.PRINOMEX.UserInterface.WindowViews.ApplicationErrors;
 using PRINOMEX.PropertyStuff;
 using Linear.Common;
 

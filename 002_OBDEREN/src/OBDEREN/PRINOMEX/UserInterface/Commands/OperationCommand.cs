@@ -3,7 +3,6 @@ using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.UserInterface.Graphics;
 using OBDEREN.PRINOMEX.UserInterface.TreeNodes;
-using OBDEREN.PRINOMEX.Applications;
 using OBDEREN.PRINOMEX.UserInterface.Commands.Projects;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Commands

@@ -8,8 +8,6 @@ using OBDEREN.PRINOMEX.UserInterface.Commands.Projects;
 using OBDEREN.PRINOMEX.UserInterface.TreeNodes;
 using System;
 using PRINOMEX;
-using ApplicationController;
-using OBDEREN.PRINOMEX.Diagnostics;
 using PRINOMEX.PropertyStuff;
 using Common = Linear.Common;
 

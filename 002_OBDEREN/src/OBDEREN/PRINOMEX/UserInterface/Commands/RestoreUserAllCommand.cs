@@ -8,7 +8,6 @@ using OBDEREN.PRINOMEX.UserInterface.TreeNodes;
 using System;
 using PRINOMEX;
 using static OBDEREN.PRINOMEX.UserInterface.ApplicationController;
-using PMBusFormats;
 using PRINOMEX.PropertyStuff;
 using Linear.Common.Interfaces;
 using Common = Linear.Common;

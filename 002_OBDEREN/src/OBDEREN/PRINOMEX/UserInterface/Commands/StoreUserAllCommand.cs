@@ -7,9 +7,7 @@ using Linear.Common;
 using Linear.Common.Interfaces;
 
 using OBDEREN.PRINOMEX.Domain;
-using OBDEREN.PRINOMEX.Domain.Hierarchies;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Validational;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.UserInterface.Commands.Projects;

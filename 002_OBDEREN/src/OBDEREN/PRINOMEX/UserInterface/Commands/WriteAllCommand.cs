@@ -3,11 +3,9 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
     using System;
     using System.Diagnostics;
     using Domain;
-    using Domain.Commands;
     using Domain.Protocols.PmBus;
     using Linear.Common;
     using OBDEREN.PRINOMEX.UserInterface.TreeNodes;
-    using Manufacturing;
     using Properties;
     using UserInterface.Menus;
     using global::PRINOMEX.PropertyStuff;

@@ -5,12 +5,10 @@ using Linear.Common;
 using Linear.Common.Interfaces;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
-using OBDEREN.PRINOMEX.Interfaces.Devices;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using System.Windows.Forms;
-using PRINOMEX.ExceptionClass;
 using PRINOMEX.PropertyStuff;
 using PRINOMEX;
 

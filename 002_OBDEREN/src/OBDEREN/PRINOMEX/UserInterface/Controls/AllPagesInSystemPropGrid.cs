@@ -7,20 +7,16 @@ using PropertyGrid=VisualHint.SmartPropertyGrid.PropertyGrid;
 
 using Linear.Common;
 
-using Linear.NovusCommon;
 
 using OBDEREN.PRINOMEX;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.UserInterface.Commands.OperatingModel;
 using OBDEREN.PRINOMEX.Engine;
 using OBDEREN.PRINOMEX.UserInterface.Suites;
 using OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls;
 using OBDEREN.PRINOMEX.UserInterface.ScreenWorkflow;
-using OBDEREN.PRINOMEX.UserInterface.Theming;
 using PRINOMEX.PropertyStuff;
 using Prodige.Drawing;
-using Primitives = Prodige.Drawing.Primitives;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls

@@ -9,7 +9,6 @@ using System.Threading;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using OBDEREN.PRINOMEX.Domain;
-using OBDEREN.PRINOMEX.Domain.Commands;
 using OBDEREN.PRINOMEX.Domain.Protocols;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Engine;
-using OBDEREN.PRINOMEX.UserInterface.Controls.General;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

@@ -11,11 +11,8 @@ using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.UserInterface.Dialogs;
-using LorveRia.Resource;
-using OBDEREN.PRINOMEX.UserInterface.Panels;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Menus;
-using OBDEREN.PRINOMEX.Domain.Dacs;
 using Linear.Common.Utilities;
 using Linear.Common;
 

@@ -7,17 +7,10 @@ using System.Windows.Forms;
 
 using Linear.Common;
 using OBDEREN.PRINOMEX.Domain;
-using OBDEREN.PRINOMEX.Domain.Hardware.Linduino;
-using OBDEREN.PRINOMEX.Domain.Headers;
-using OBDEREN.PRINOMEX.Domain.Headers.ModelXml;
-using OBDEREN.PRINOMEX.Domain.Hardware.Linduino.Firmware;
-using OBDEREN.PRINOMEX.Domain.Hardware.Channels;
-using OBDEREN.PRINOMEX.Domain.Hardware.HardwareFaults;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Engine;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Specs;
 using PRINOMEX.PropertyStuff;
 
 #pragma warning disable 169

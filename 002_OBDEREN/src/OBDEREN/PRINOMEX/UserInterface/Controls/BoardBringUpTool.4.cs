@@ -12,7 +12,6 @@ using OBDEREN.PRINOMEX.Workspace;
 using OBDEREN.PRINOMEX.Engine;
 using System.Runtime.CompilerServices;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PluginSupport.PMBus.Tool;
 using static OBDEREN.PRINOMEX.PropertyStuff.PagePropertyBag;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls

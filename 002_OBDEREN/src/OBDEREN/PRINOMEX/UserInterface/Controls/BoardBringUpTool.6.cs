@@ -7,18 +7,14 @@ using System.Threading;
 using System.Windows.Forms;
 using global::BrightIdeasSoftware;
 using global::OBDEREN.PRINOMEX.Domain;
-using global::OBDEREN.PRINOMEX.Domain.Allocators;
 using global::OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using global::OBDEREN.PRINOMEX.Engine;
-using global::OBDEREN.PRINOMEX.Integration.Adapters;
-using global::OBDEREN.PRINOMEX.Integration.Reports;
 using global::OBDEREN.PRINOMEX.PropertyStuff;
 using global::OBDEREN.PRINOMEX.UserInterface.Commands;
 using global::OBDEREN.PRINOMEX.UserInterface.Dialogs;
 using global::PRINOMEX;
 using global::PRINOMEX.PropertyStuff;
 using Linear.Common;
-using Linear.Common.NVPointer;
 using Linear.Common.PmbusNumLib;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls

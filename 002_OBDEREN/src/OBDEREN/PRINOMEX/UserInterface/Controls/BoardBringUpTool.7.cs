@@ -6,21 +6,16 @@ using System.Text;
 using System.Windows.Forms;
 using OBDEREN.PRINOMEX.Utilities;
 using Linear.Common;
-using OBDEREN.PRINOMEX.Utils;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Engine;
-using OBDEREN.PRINOMEX.Logic;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using System.IO;
 using System.Drawing.Imaging;
-using OBDEREN.PRINOMEX.MFR_SPECIFIC.LORVERIA_COMMANDS;
-using OBDEREN.PRINOMEX.Commands;
 using static OBDEREN.PRINOMEX.UserInterface.ApplicationController;
-using OBDEREN.PRINOMEX.Shared.Preferences;
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {
     public partial class BoardBringUpTool : AdjustableToolPanel, IListener<HierarchyChanged>, ISystemObserver

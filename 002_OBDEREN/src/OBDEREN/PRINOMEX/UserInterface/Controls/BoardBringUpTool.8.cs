@@ -4,19 +4,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using Linear.Common;
 using Linear.Common.Interfaces;
-using OBDEREN.PRINOMEX.Communications;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Engine;
-using OBDEREN.PRINOMEX.Misc;
-using OBDEREN.PRINOMEX.Misc.MultiThreading;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.UserInterface.Controls.PropertyGridSupport;
 using OBDEREN.PRINOMEX.Utilities;
-using OBDEREN.PRINOMEX.UtilitiesAndHelpers;
 using PRINOMEX.PropertyStuff;
 using Prodige.Drawing;
-using Prodige.MenuFramework;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls

@@ -3,14 +3,10 @@ using System.Threading;
 using System.Diagnostics;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using OBDEREN.OBDEREN_I2C.DeviceInfo;
 using OBDEREN.PRINOMEX.Domain.Protocols;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Properties;
 using OBDEREN.PRINOMEX.UserInterface.Dialogs;
 using OBDEREN.PRINOMEX.Engine;
-using OBDEREN.PRINOMEX.UserInterface.Core;
-using Linear.LorveRia.Plugin;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
 using OBDEREN.PRINOMEX.PropertyStuff;
@@ -18,18 +14,9 @@ using PRINOMEX.PropertyStuff;
 using Prodige.Drawing;
 using Linear;
 using System.Runtime.InteropServices;
-using Linear.LorveRia.Support;
-using Linear.LorveRia.Support.Report;
 using NPOI.SS.Formula.Functions;
-using Linear.LorveRia.UserInterface.Dialogs;
 using System.Data.SqlServerCe;
 using System.Net.Http;
-using OBDEREN.ArrowGraph.Core;
-using OBDEREN.ArrowGraph;
-using ScottForsythColor;
-using OBDEREN.PRINOMEX.Domain.Protocols.Class1;
-using OBDEREN.PRINOMEX.Domain.Protocols.Solreva;
-using OBDEREN.PRINOMEX.Domain.Protocols.Intersil;
 using System.Runtime.CompilerServices;
 
 using Linear.Common.PmbusNumLib;
@@ -37,12 +24,7 @@ using Linear.Common.PmbusNumLib;
 using System.Diagnostics.Eventing.Reader;
 using System.Runtime.InteropServices.ComTypes;
 
-using ComboviewPopout;
-using static LorveRia.LorveRiaPanelHolderForm;
 
-using static ArrowGraphPopoutExample.ArrowGraphPopoutExampleForm;
-using OBDEREN.PRINOMEX.UserInterface.Controls.TimingUI;
-using Linear.LorveRia.UserInterface.Controls;
 using System.Linq.Expressions;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls

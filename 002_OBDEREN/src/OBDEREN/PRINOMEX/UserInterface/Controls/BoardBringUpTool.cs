@@ -18,13 +18,10 @@ using System.Diagnostics;
 using PRINOMEX.PropertyStuff;
 using System.Threading;
 using Prodige.Drawing;
-using PRINOMEX.UserInterface.Controls;
 using Linear.Common.PmbusNumLib;
 using BrightIdeasSoftware;
-using OBDEREN.PRINOMEX.Engine.Stream;
 using NPOI.HPSF;
 using NPOI.SS.Formula.Functions;
-using OBDEREN.PRINOMEX.Engine.Telemetry;
 
 #endregion Namespaces
 

@@ -4,7 +4,6 @@ using Linear.Common;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Domain;
 using Linear.Common.Interfaces;
-using OBDEREN.PRINOMEX.Interfaces.Devices;
 using OBDEREN.PRINOMEX.PropertyStuff;
 
 

@@ -12,7 +12,6 @@ using OBDEREN.PRINOMEX.UserInterface.Commands;
 using Linear.Common;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using Linear.Common.Interfaces;
-using PRINOMEX.Settings;
 using static OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
 using Interfaces = Linear.Common.Interfaces;
 

@@ -11,7 +11,6 @@ using Linear.Common;
 using static OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
 using System.Drawing;
 using System.ComponentModel;
-using ChipDashboard.SimpleDialog;
 
 #endregion
 

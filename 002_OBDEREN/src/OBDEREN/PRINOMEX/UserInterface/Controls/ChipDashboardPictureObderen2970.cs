@@ -9,9 +9,7 @@ using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.UserInterface.Controls.Symbols;
 using Prodige.Drawing;
-using Prodige.Drawing.Mappings;
 using Prodige.Drawing.Styles;
-using Prodige.Drawing.Styles.Text;
 using Rectangle = Prodige.Drawing.Rectangle;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls {

@@ -6,14 +6,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
   using System.ComponentModel;
   using Prodige.Drawing;
   using Prodige.Drawing.Styles;
-  using Prodige.Drawing.Serialization;
   using Domain.Protocols;
-  using Domain.Protocols.Obderen.TypeDescriptors;
   using Domain.Protocols.PmBus;
   using PropertyStuff;
   using NPlot;
-  using SmartPropertyGrid;
-  using Core.Math;
   
   public class ChipDashboardPictureObderen2972 : Picture, ChipDashboard.IChipDashboardPicture
   {

@@ -1,8 +1,6 @@
 using System.Drawing;
-using OBDEREN.LorveRia.UserInterface;
 using Prodige.Drawing;
 using Prodige.Drawing.Styles;
-using Prodige.Drawing.Transforms;
 using OBDEREN.PRINOMEX.UserInterface.Controls.Symbols;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;

@@ -1,24 +1,12 @@
 using System;
 using System.Collections.Generic;
 using PRINOMEX.PropertyStuff;
-using LTChart.Classes.DataProviders;
-using LTChart.Interfaces.ChartProvider;
-using LTChart.Interfaces.DataProvider;
 using Linear.Common;
-using Linear.Common.ConcreteClasses;
 using Linear.Common.Interfaces;
-using OBDEREN.AccessOop.Classes;
-using OBDEREN.PRINOMEX.Domain.ConcreteClasses;
-using OBDEREN.PRINOMEX.Domain.Interfaces;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.LorveRia;
-using OBDEREN.LorveRia.PropertyStuff;
-using OBDEREN.LorveRia.UserInterface;
-using LorveRia.PropertyStuff;
 using Prodige.Drawing;
 using Prodige.Drawing.Styles;
-using Prodige.Drawing.Transforms;
 using OBDEREN.PRINOMEX.UserInterface.Controls.Symbols;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using OBDEREN.PRINOMEX.UserInterface.Interface;
 using PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.PropertyStuff;
 

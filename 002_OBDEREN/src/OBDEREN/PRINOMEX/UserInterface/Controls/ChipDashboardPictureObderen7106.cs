@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using Prodige.Drawing.Styles;
-using OBDEREN.PRINOMEX.Utility;
 using OBDEREN.PRINOMEX.Engine;
 using Prodige.Drawing;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;

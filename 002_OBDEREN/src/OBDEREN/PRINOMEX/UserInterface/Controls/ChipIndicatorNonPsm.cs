@@ -6,7 +6,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
     using Prodige.Drawing;
     using Prodige.Drawing.Styles;
     using static ChipDashboard;
-    using OBDEREN.PRINOMEX.Shell;
 
     /**
     <summary>

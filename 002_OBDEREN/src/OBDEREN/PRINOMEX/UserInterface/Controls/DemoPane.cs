@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 
 
-using Linear.Common.Sound;
 
 
 using OBDEREN.PRINOMEX.Utilities;

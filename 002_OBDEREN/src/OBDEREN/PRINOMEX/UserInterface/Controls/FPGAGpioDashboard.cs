@@ -3,12 +3,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using Linear.Common.Interfaces;
-using OBDEREN.AppServices.UICommands;
-using OBDEREN.PRINOMEX.Design;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.DongleCom;
 using OBDEREN.PRINOMEX.Engine;
-using OBDEREN.PRINOMEX.Messaging.Workspace;
 using PRINOMEX;
 using PRINOMEX.Engine;
 

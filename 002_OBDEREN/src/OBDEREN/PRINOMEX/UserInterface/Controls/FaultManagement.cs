@@ -7,7 +7,6 @@ using System.Drawing.Drawing2D;
 using System.Threading;
 using System.Windows.Forms;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
-using Prodige.Drawing.Text;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

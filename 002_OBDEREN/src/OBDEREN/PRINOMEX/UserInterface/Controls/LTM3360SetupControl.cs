@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using Linear.UI.Themes;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using Linear.Common;
 

@@ -3,11 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Linear.Common;
-using OBDEREN.PRINOMEX.Domain.Model;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Coefficients;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
-using LorveRia.WinformUtilities;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

@@ -7,7 +7,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 	using System.Drawing;
 	using System.Linq;
 	using System.Windows.Forms;
-	using OBDEREN.PRINOMEX.Common;
 	using OBDEREN.PRINOMEX.Domain;
 	using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 	using OBDEREN.PRINOMEX.Engine;

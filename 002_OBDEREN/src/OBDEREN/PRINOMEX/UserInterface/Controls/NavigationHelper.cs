@@ -16,7 +16,6 @@ using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Properties;
 using PRINOMEX.PropertyStuff;
 using Prodige.Drawing;
-using Prodige.Drawing.Layers;
 using Prodige.Drawing.Styles;
 using Timer = System.Windows.Forms.Timer;
 

@@ -9,7 +9,6 @@ using Prodige.Drawing;
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {
     using Domain.Protocols.PmBus;
-    using Domain.Utility;
 
     // Summary description for OBDEREN2933Picture
     public class Obderen2933Picture : ActivePicture

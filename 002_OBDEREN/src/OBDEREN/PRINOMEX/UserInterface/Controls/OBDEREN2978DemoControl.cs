@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Linear.Applications.Common.GUILib;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

@@ -4,18 +4,14 @@ using System.Windows.Forms;
 using System.Drawing;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using Prodige.Drawing;
-using Prodige.Drawing.Graphics;
 using Prodige.Drawing.Styles;
 using OBDEREN.PRINOMEX;
 using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusSystemFactory;
-using DATACONVERSIONtools;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using Linear.Common;
-using GpibLib;
 using PRINOMEX.PropertyStuff;
 using static OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
-using Prodige.Drawing.Shapes;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

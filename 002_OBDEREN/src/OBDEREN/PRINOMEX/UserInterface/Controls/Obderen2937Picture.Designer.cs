@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using Prodige.Drawing;
 using Prodige.Drawing.Styles;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Devices;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

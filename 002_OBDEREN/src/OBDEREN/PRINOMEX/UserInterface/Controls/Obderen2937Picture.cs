@@ -7,7 +7,6 @@ using Prodige.Drawing;
 using Prodige.Drawing.Styles;
 using System.Collections.Generic;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Devices;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls

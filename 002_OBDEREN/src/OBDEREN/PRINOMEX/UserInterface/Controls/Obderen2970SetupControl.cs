@@ -2,11 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using OBDEREN.PRINOMEX.Domain.Contracts;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Devices.Obderen2970;
-using OBDEREN.PRINOMEX.UserInterface.Interfaces;
-using OBDEREN.PRINOMEX.Util;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

@@ -1,14 +1,10 @@
 using System;
 using static OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
-using Linear.UnifiedGui.Commands;
 using Linear.Common;
 using Linear.Common.Utilities;
-using Linear.UnifiedGui.Controls;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Infrastructure.Logger;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
-using Linear.WinFormsControls;
 using PRINOMEX.PropertyStuff;
 using WindowsFormsApplication1;
 

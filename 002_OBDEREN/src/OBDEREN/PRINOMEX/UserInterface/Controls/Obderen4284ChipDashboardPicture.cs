@@ -1,6 +1,5 @@
 using static OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
 using Linear.Common;
-using OBDEREN.PRINOMEX.DataStructures;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusSystemFactory;
 using OBDEREN.PRINOMEX.PropertyStuff;

@@ -7,7 +7,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using Prodige.Drawing;
 using Prodige.Drawing.Styles;
-using Linear.Core;
 using Linear.Common.Interfaces;
 using Rectangle = Prodige.Drawing.Rectangle;
 

@@ -12,7 +12,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
     using OBDEREN.PRINOMEX.Engine;
     using OBDEREN.PRINOMEX.UserInterface.Commands;
 	using OBDEREN.PRINOMEX.UserInterface.ScreenWorkflow;
-    using global::PRINOMEX.Translation;
 	using global::PRINOMEX.PropertyStuff;
 
 	/// <summary>

@@ -8,18 +8,13 @@ using Linear;
 using Linear.Common;
 using Linear.Common.Interfaces;
 using OBDEREN.PRINOMEX.Domain;
-using OBDEREN.PRINOMEX.Domain.Configuration;
-using OBDEREN.PRINOMEX.Domain.Narrative;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Engine;
-using OBDEREN.PRINOMEX.Plugin;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls;
-using OBDEREN.PRINOMEX.UserInterface.Prototypes.Presenters;
 using OBDEREN.PRINOMEX.UserInterface.Suites;
 using PRINOMEX;
 using PRINOMEX.PropertyStuff;
-using PRINOMEX.UserInterface.Suites;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

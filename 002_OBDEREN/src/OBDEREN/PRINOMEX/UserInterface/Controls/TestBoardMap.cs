@@ -1,16 +1,12 @@
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.ProjectCode;
 using OBDEREN.PRINOMEX.Engine;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
 using OBDEREN.PRINOMEX.UserInterface.Controls.Gauge;
 using Linear.Common;
 using Prodige.Drawing;
-using Prodige.Drawing.Interaction;
 using Prodige.Drawing.Styles;
-using Prodige.OpenSource;
-using Prodige.Drawing.Support;
 using System;
 using System.Linq;
 using System.Collections.Generic;

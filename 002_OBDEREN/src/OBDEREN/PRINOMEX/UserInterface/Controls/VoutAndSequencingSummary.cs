@@ -1,10 +1,8 @@
 using System;
 using Prodige.Drawing;
-using LorveRia.Communication2.BoardBringup;
 using System.Windows.Forms;
 using Prodige.Drawing.Styles;
 using System.Drawing;
-using OBDEREN.PRINOMEX.ChainManager;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using OBDEREN.PRINOMEX.Model;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
 {

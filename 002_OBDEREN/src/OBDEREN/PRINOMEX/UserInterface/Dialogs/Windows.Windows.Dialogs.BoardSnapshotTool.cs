@@ -14,7 +14,6 @@ using OBDEREN.PRINOMEX.UserInterface.Controls;
 using Timer = System.Windows.Forms.Timer;
 using ICSharpCode.SharpZipLib.Zip;
 using Linear.Common;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Pmbus33;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
 {

@@ -2,12 +2,9 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using Linear.UI.Controls.FormDock;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Dialogs;
-using Logger=OBDEREN.PRINOMEX.Domain.Logger;
-using CommandDialog=OBDEREN.PRINOMEX.UserInterface.Dialogs.CommandDialog;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Menus
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using OBDEREN.PMBus;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Menus
 {

@@ -1,4 +1,3 @@
-using OBDEREN.PRINOMEX.Instruments;
 using System.Collections.Generic;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Menus

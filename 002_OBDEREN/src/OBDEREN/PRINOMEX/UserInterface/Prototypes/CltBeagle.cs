@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using TotalPhase;
-using Api = TotalPhase.BeagleApi;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Prototypes
 {

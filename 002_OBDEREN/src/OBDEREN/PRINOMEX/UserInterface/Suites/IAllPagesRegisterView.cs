@@ -1,6 +1,5 @@
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls;
-using OBDEREN.PRINOMEX.UserInterface.Prototypes.Models;
 using OBDEREN.PRINOMEX.UserInterface.ScreenWorkflow;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Suites

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls;
-using OBDEREN.PRINOMEX.UserInterface.Prototypes.Models;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Suites
 {

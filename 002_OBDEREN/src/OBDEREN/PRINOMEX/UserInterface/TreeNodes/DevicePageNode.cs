@@ -2,11 +2,9 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Linear.Common;
 using OBDEREN;
-using OBDEREN.GenericCommandInterface;
 using OBDEREN.PRINOMEX.UserInterface.Commands.TreeNodes;
 using OBDEREN.PRINOMEX.UserInterface.Menus;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.GenericFormInterface;
 using OBDEREN.PRINOMEX.Domain;
 using PRINOMEX;
 

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using Linear.Common.Interfaces;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
-using OBDEREN.PRINOMEX.Interfaces;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Ui;
 using OBDEREN.PRINOMEX.Workspace;
 
 #pragma warning disable 660,661

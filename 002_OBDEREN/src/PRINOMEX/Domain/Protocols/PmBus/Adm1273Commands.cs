@@ -1,7 +1,6 @@
 using Linear.Common.Interfaces;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Interfaces;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Workspace;
 using System;

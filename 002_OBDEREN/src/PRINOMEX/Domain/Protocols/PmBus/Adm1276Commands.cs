@@ -5,19 +5,11 @@ using System.Design;
 using NPlot;
 using Prodige.Drawing;
 
-using OBDEREN.MathTools;
-using OBDEREN.ErrorManager;
-using OBDEREN.SystemBaseLibrary;
-using OBDEREN.MarketLink;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Workspace;
-using OBDEREN.PRINOMEX.Primitives;
-using OBDEREN.PRINOMEX.Classes;
-using OBDEREN.PRINOMEX.Classes.BaseClasses;
 
-using AirColorControl = OBDEREN.Controls.SplitColorPickBox;
 
 namespace PRINOMEX.Domain.Protocols.PmBus
 {

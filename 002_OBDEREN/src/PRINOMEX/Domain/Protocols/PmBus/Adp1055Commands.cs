@@ -6,7 +6,6 @@ using System.Linq;
 using Linear.Common.Interfaces;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Engine;
-using OBDEREN.PRINOMEX.Messaging.Workspace;
 using OBDEREN.PRINOMEX.Workspace;
 using PRINOMEX;
 using PRINOMEX.Domain.Protocols.PmBus;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using OBDEREN.PRINOMEX.Workspace;
-using OBDEREN.PRINOMEX.Domain.Family.PowerManager;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 

@@ -6,7 +6,7 @@ using System.ComponentModel;
 using VisualHint.SmartPropertyGrid;
 using OBDEREN.PRINOMEX.Workspace;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.PropertyStuff;
 

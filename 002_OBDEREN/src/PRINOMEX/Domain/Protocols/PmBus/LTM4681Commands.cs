@@ -1,9 +1,7 @@
 using System;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Splash;
 using OBDEREN.PRINOMEX.Workspace;
-using PRINOMEX.Domain.Protocols.PmBus.Utils;
 
 namespace PRINOMEX.Domain.Protocols.PmBus
 {

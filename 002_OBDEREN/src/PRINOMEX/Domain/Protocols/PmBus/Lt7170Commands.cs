@@ -1,4 +1,3 @@
-using OBDEREN.PRINOMEX.Domain.Protocols.Linduino;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 
 using System;

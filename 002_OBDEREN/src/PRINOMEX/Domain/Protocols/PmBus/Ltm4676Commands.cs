@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System;
 using System.ComponentModel;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Datasheets;
 using PRINOMEX.PropertyStuff;
-using OBDEREN.Util.Drawing;
 
-using PRINOMEX.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms.Design;
 using System.Reflection;

@@ -1,6 +1,5 @@
 using Linear.Common.Interfaces;
 using System;
-using static LorveRia.ChipObjects.ChipObjectTypes.ChipCapability;
 
 namespace PRINOMEX.Domain.Protocols.PmBus
 {

@@ -1,5 +1,4 @@
 using Linear.Common.Interfaces;
-using static LorveRia.ChipObjects.ChipObjectTypes.ChipCapability;
 
 namespace PRINOMEX.Domain.Protocols.PmBus
 {

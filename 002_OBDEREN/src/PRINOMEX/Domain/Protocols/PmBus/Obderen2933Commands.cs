@@ -4,7 +4,6 @@ using Linear.Common;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Domain;
-using OBDEREN.PRINOMEX.Domain.Device;
 using OBDEREN.PRINOMEX.Workspace;
 
 namespace PRINOMEX.Domain.Protocols.PmBus

@@ -2,7 +2,6 @@ using System;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Workspace;
 using System.Collections.Generic;
-using OBDEREN.PRINOMEX.Domain.Devices;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 
 namespace PRINOMEX.Domain.Protocols.PmBus

@@ -4,7 +4,6 @@ using OBDEREN.PRINOMEX.PropertyStuff;
 
 using OBDEREN.PRINOMEX.Workspace;
 using System.Collections.Generic;
-using OBDEREN.PRINOMEX.Domain.Devices;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 
 

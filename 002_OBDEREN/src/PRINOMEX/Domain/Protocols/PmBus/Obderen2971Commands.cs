@@ -4,17 +4,10 @@ using System.Net.Sockets;
 using System.IO;
 using System.Runtime.CompilerServices;
 using Linear.Common.Interfaces;
-using OBDEREN.Linear.PRINOMEX;
-using OBDEREN.Linear.PRINOMEX.Common;
-using OBDEREN.PRINOMEX.Common;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Drivers;
-using OBDEREN.PRINOMEX.Framework;
-using OBDEREN.PRINOMEX.Framework.Common;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Workspace;
-using SmartPropertyGrid;
 
 namespace PRINOMEX.Domain.Protocols.PmBus
 {

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using OBDEREN.PRINOMEX.Workspace;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using VisualHint.SmartPropertyGrid;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
 using System.ComponentModel;
 
 namespace PRINOMEX.Domain.Protocols.PmBus

@@ -4,8 +4,6 @@ using OBDEREN;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Workspace;
-using OBDEREN.DatasheetParser;
-using OBDEREN.PRINOMEX.Workspace.NodeStuff;
 
 namespace PRINOMEX.Domain.Protocols.PmBus
 {

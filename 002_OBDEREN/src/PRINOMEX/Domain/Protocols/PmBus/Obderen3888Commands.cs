@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.HelperClasses;
-using PRINOMEX.Domain.DesignRuleCheck;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Domain;
 using VisualHint.SmartPropertyGrid;

@@ -3,7 +3,6 @@ namespace PRINOMEX.Domain.Protocols.PmBus
     using System;
     using System.Linq;
     using System.Runtime.CompilerServices;
-    using Linear.Common.CltObjectModel;
     using Linear.Common.PmbusNumLib; 
     using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
     using OBDEREN.PRINOMEX.PropertyStuff;

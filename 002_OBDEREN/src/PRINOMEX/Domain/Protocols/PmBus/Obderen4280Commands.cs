@@ -1,15 +1,8 @@
 using System;
 using System.Collections.Generic;
-using OBDEREN.PRINOMEX.Domain.Conversions;
-using OBDEREN.PRINOMEX.Domain.Conversions.Base;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.Mcp;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CustomConversions;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.TwosComplement;
-using OBDEREN.PRINOMEX.Domain.Protocols.SmBus.ImpliedCommands;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Workspace;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Commands;
 
 namespace PRINOMEX.Domain.Protocols.PmBus
 {

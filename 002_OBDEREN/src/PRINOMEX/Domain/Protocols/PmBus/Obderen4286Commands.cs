@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 
-using OBDEREN.CollectionsUtils;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
 using OBDEREN.PRINOMEX.Workspace;
 
 namespace PRINOMEX.Domain.Protocols.PmBus

@@ -1,10 +1,6 @@
-using PRINOMEX.Drawing;
-using PRINOMEX.IO;
-using PRINOMEX.Localization;
 
 
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Utility;
 using OBDEREN.PRINOMEX.PropertyStuff;
 
 using Array = System.Array;

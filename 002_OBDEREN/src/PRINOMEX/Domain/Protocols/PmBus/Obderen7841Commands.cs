@@ -6,18 +6,12 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using VisualHint.SmartPropertyGrid;
-using Linear.CommandAPI;
-using OBDEREN.CommandAPI.ReportDescription;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.SpmStuff;
-using OBDEREN.PRINOMEX.Utility;
 using OBDEREN.PRINOMEX.Workspace;
-using OBDEREN.OBDEREN_SMB_GUI.Settings;
 using Newtonsoft.Json;
 using Linear.Common.Interfaces;
-using Linear.Smbus;
 #endregion
 
 namespace PRINOMEX.Domain.Protocols.PmBus

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using VisualHint.SmartPropertyGrid;
-using OBDEREN.PRINOMEX.Util.Common;
 using System.Runtime.CompilerServices;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using VisualHint.SmartPropertyGrid;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Resources;
-using static OBDEREN.PRINOMEX.Utilities.Converters;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
 	/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using OBDEREN.PRINOMEX.Domain.Commands;
 using VisualHint.SmartPropertyGrid;
 using OBDEREN.PRINOMEX.PropertyStuff;
 

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Registers;
 using VisualHint.SmartPropertyGrid;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus;

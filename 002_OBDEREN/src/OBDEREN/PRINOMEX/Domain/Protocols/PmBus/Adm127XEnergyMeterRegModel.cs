@@ -9,7 +9,6 @@ using System.Data;
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
     using global::OBDEREN.PRINOMEX.PropertyStuff;
-    using global::OBDEREN.PRINOMEX.RegisterTransport;
     using global::PRINOMEX.PropertyStuff;
     using VisualHint.SmartPropertyGrid;
 

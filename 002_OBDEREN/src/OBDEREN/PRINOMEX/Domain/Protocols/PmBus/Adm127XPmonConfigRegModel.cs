@@ -8,7 +8,6 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
     using global::OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
     using global::OBDEREN.PRINOMEX.PropertyStuff;
-    using global::OBDEREN.PRINOMEX.RegisterTransport;
 
     /*
     reg_name: PMON_CONFIG valid_from: adm1273 width: 16

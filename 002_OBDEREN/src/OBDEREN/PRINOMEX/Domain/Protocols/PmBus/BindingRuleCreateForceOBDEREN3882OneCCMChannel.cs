@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PRINOMEX.OBDEREN;
 using Linear.Common;
 using Linear.Common.Interfaces;
 

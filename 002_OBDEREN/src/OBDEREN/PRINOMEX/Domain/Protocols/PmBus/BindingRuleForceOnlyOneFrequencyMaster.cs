@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using PRINOMEX.OBDEREN;
 using Linear.Common;
 using Linear.Common.Interfaces;
 using Linear.Common.PmbusNumLib;

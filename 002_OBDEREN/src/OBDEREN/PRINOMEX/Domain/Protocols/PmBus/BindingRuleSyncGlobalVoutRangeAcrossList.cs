@@ -5,7 +5,6 @@ using System.Linq;
 using Linear.Common;
 using Linear.Common.Interfaces;
 using Linear.Common.PmbusNumLib;
-using PRINOMEX.OBDEREN;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -4,9 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Serialization.Formatters;
 
 using Linear.Common;
-using OBDEREN.OBDEREN.Common.DataExchange;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PMBus;
 
 using VisualHint.SmartPropertyGrid;
 

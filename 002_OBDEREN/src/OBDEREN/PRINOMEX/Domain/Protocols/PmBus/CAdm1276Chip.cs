@@ -4,10 +4,8 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Serialization.Formatters;
 
 using Linear.Common;
-using OBDEREN.OBDEREN.Common.DataExchange;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PMBus;
 
 using VisualHint.SmartPropertyGrid;
 

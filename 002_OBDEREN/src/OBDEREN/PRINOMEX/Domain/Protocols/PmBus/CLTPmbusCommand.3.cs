@@ -1,6 +1,5 @@
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 using PRINOMEX.Domain.Protocols.PmBus;
-using PRINOMEX.Properties;
 using System;
 using System.ComponentModel;
 using System.Drawing.Design;

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Property;
-using OBDEREN.PMBUS;
 using VisualHint.SmartPropertyGrid;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

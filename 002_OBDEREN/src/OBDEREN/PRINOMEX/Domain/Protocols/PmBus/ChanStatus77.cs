@@ -1,16 +1,9 @@
-using OBDEREN.PRINOMEX.Domain.Mesages.MessageParts;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Obderen2975;
-using OBDEREN.PRINOMEX.SmartPropertyGridUtil.TypeConvertors;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Numerics;
 
-using OBDEREN.PRINOMEX.Domain.Mesages;
 using System.Windows.Forms;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Obderen2977;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Obderen2978;
-using LorveRia.Interfaces.Extensions;
 using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FaultLogReadLoopObderen2977;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

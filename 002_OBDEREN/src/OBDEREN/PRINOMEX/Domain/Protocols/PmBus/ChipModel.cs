@@ -1,5 +1,3 @@
-using OBDEREN.PRINOMEX.Domain.Utility;
-using OBDEREN.PRINOMEX.Properties;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using System;
 using System.Collections.Generic;

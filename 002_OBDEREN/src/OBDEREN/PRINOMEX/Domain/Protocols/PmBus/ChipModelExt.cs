@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
-using OBDEREN.OBDEREN_PowerTool.Domain;
-using OBDEREN.PRINOMEX.AppLib.DataUtilities;
-using OBDEREN.OBDEREN_PowerTool.Domain.Interface;
 using OBDEREN.PRINOMEX.PropertyStuff;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

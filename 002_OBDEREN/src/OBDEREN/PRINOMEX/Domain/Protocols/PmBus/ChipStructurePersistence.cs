@@ -1,4 +1,3 @@
-using PRINOMEX.Interfaces;
 using PRINOMEX.PropertyStuff;
 using System;
 using System.Collections.Generic;

@@ -2,10 +2,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
     using System;
 
-    using Device.Common.Chips;
 
     using OBDEREN.PRINOMEX.PropertyStuff;
-    using OBDEREN.PRINOMEX.Utility.Transports;
 
     /// <summary>
     /// Marked serializable so that instances of this device type can be serialized. The constructor

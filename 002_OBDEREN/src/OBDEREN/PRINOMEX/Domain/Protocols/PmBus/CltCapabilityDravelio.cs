@@ -1,7 +1,5 @@
 using OBDEREN.PRINOMEX.PropertyStuff;
 
-using Linear.PmbusEmu.MfrCommands;
-using Linear.PmbusEmu;
 
 using System;
 using VisualHint.SmartPropertyGrid;

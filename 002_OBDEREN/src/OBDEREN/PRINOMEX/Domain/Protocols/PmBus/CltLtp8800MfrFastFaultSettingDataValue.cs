@@ -2,8 +2,6 @@ using System.Text;
 using System.ComponentModel;
 using OBDEREN.PRINOMEX.PropertyStuff;
 
-using Linear.PmbusEmu.MfrCommands;
-using Linear.PmbusEmu;
 
 using System;
 using VisualHint.SmartPropertyGrid;

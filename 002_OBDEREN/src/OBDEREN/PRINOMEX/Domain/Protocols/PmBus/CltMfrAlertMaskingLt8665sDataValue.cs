@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using OBDEREN.PRINOMEX.Domain.SignalPool;
 using VisualHint.SmartPropertyGrid;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

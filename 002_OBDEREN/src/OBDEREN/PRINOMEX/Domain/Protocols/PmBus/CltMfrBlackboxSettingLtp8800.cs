@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 
 using Linear.Common.PmbusNumLib;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.PMBUS;
 using VisualHint.SmartPropertyGrid;
 using OBDEREN.PRINOMEX.PropertyStuff;
 

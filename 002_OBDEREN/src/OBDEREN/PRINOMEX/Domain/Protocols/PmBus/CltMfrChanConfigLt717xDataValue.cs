@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Text;
-using OBDEREN.PRINOMEX.Domain.SignalPool;
 using VisualHint.SmartPropertyGrid;
 using Linear.Common.Interfaces;
 

@@ -2,16 +2,8 @@ using System;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Domain.Protocols;
 using OBDEREN.PRINOMEX.Domain;
-using OBDEREN.PRINOMEX.Domain.Protocols.Smbus;
-using Linear.Common.WphLib;
-using OBDEREN.PRINOMEX.Common.Utility;
-using OBDEREN.PRINOMEX.Domain.BaseClasses.LorveRiaBase;
-using OBDEREN.PRINOMEX.Utility;
 using System.Linq;
-using OBDEREN.PRINOMEX.Domain.Devices;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Domain.Devices.DeviceData.LoadedData;
-using OBDEREN.PRINOMEX.PMBUS;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -1,4 +1,3 @@
-using OBDEREN.PRINOMEX.Domain.DevicePages.PmBus;
 using System;
 using System.Linq;
 using System.Numerics;

@@ -1,10 +1,8 @@
 using System.ComponentModel;
 using Linear.Common.PmbusNumLib;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.Commands.Custom.SMBus.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using VisualHint.SmartPropertyGrid;
-using LorveRia.GUISupport;
 using System;
 using System.Runtime.Serialization;
 

@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Linear.Common.PmbusNumLib;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.Commands.Custom.SMBus.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using VisualHint.SmartPropertyGrid;
-using LorveRia.GUISupport;
 using System.Runtime.Serialization;
 using System;
 

@@ -1,6 +1,5 @@
 using Linear.Common.PmbusNumLib;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.Commands.Custom.SMBus.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using VisualHint.SmartPropertyGrid;
 using System.Runtime.Serialization;

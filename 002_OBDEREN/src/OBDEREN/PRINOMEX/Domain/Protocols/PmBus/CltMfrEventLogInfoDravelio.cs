@@ -9,9 +9,6 @@ using System.Runtime.Serialization;
 using VisualHint.SmartPropertyGrid;
 
 
-using ApplicationLibrary.Common;
-using OBDEREN.PRINOMEX.Domain.Devices;
-using ApplicationLibrary.Common.PmBusCommon;
 
 
 using PmBusType = OBDEREN.PRINOMEX.Domain.Protocols.PmBus;

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System. Runtime.Serialization;
 using Linear.Common.PmbusNumLib;
-using OBDEREN.PRINOMEX.Domain.Protocols.Commands.Custom.SMBus.PmBus;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using VisualHint.SmartPropertyGrid;

@@ -1,10 +1,7 @@
 using System.ComponentModel;
 using Linear.Common;
 using Linear.Common.PmbusNumLib;
-using OBDEREN.PRINOMEX.Domain.Exceptions;
-using OBDEREN.PRINOMEX.Domain.Utility.Exceptions;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using LorveRia.Infrastructure.Applications.LTpower.Properties.MultiPhaseProperties;
 using VisualHint.SmartPropertyGrid;
 using System;
 using System.Runtime.Serialization;

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using VisualHint.SmartPropertyGrid;
-using OBDEREN.PRINOMEX.Domain.LorveRiaCommon;
 using System.Runtime.Serialization;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

@@ -10,7 +10,6 @@ using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using System.Runtime.Serialization;
 using Linear.Common.Interfaces;
-using Linear.Common.FormatingStuff;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

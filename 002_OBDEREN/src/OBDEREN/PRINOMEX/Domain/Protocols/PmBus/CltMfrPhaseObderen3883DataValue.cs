@@ -8,7 +8,6 @@ using Linear.Common.PmbusNumLib;
 using VisualHint.SmartPropertyGrid;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using Linear.Common.FormatingStuff;
 
 using System.Runtime.Serialization;
 using Linear.Common.Interfaces;

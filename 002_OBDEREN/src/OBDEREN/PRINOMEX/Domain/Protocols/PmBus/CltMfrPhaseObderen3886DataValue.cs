@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using VisualHint.SmartPropertyGrid;
 using Linear.Common.PmbusNumLib;
-using PmbusDomain.Data;
 using System.Xml.Schema;
 using System.Runtime.Serialization;
 using System.ComponentModel;

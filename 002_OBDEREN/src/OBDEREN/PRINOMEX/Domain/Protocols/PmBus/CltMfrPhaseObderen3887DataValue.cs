@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Text;
-using OBDEREN.PRINOMEX.Domain.Core;
 using VisualHint.SmartPropertyGrid;
 using LorveRia;
 using Linear.Common.Interfaces;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using OBDEREN.PRINOMEX.Domain.Core;
 using VisualHint.SmartPropertyGrid;
 using LorveRia;
 using Linear.Common.Interfaces;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using VisualHint.SmartPropertyGrid;
-using OBDEREN.PRINOMEX.Domain.Protocols.Common;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using Linear.Common.PmbusNumLib;
 

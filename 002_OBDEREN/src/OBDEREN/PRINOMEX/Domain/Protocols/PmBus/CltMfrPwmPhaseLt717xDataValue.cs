@@ -4,13 +4,9 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using System.Collections.Generic;
 using VisualHint.SmartPropertyGrid;
-using OBDEREN.PRINOMEX.Domain.Contracts.UI.RailForm;
-using CommonLib;
-using PowerTabUI;
 using System.IO.Ports;
 using Linear.Common.PmbusNumLib;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.PMBus;
 
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

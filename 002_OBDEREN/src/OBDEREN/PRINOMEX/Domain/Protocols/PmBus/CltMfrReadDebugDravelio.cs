@@ -3,14 +3,9 @@ using System.Runtime.CompilerServices;
 
 
 using VisualHint.SmartPropertyGrid;
-using OBDEREN.PRINOMEX.Domain.Contracts.UI.RailForm;
-using CommonLib;
-using PowerTabUI;
-using OBDEREN.PRINOMEX.PMBus;
 using System.Numerics;
 using Linear.Common.PmbusNumLib;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.PMBus.Contracts.DeltaV;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
     #region classes

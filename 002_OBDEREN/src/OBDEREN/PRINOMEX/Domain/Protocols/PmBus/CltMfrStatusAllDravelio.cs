@@ -4,10 +4,7 @@ using System.Collections.Generic ;
 using System.Runtime.CompilerServices;
 
 using OBDEREN.PRINOMEX.PropertyStuff ;
-using OBDEREN.PRINOMEX.ES.Commands ;
 
-using Jamaica.PRINOMEX.Domain.ObderenUtilities;
-using Jamaica.PRINOMEX.Domain.MidasHighlyProtected.Utility;
 
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

@@ -4,7 +4,6 @@ using System.Numerics;
 using System.Runtime.Serialization;
 using VisualHint.SmartPropertyGrid;
 
-using OBDEREN.PMBus;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

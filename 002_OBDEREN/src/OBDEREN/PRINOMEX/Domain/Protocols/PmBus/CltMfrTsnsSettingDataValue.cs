@@ -1,4 +1,3 @@
-using OBDEREN.PRINOMEX.Common;
 using Linear.Common;
 using Linear.Common.PmbusNumLib;
 using OBDEREN.PRINOMEX.PropertyStuff;

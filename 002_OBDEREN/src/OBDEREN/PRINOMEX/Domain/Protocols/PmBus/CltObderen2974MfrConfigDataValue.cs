@@ -3,7 +3,6 @@ using VisualHint.SmartPropertyGrid;
 using System;
 using System.Collections.Generic;
 using System.Text;
-using OBDEREN.PRINOMEX.Validation;
 using System.Runtime.Serialization;
 using System.ComponentModel;
 

@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using OBDEREN.PRINOMEX.PropertyStuff;
 
-using Linear.PmbusEmu.MfrCommands;
-using Linear.PmbusEmu;
 
 using System;
 using VisualHint.SmartPropertyGrid;

@@ -1,6 +1,5 @@
 using System;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Validation;
 using VisualHint.SmartPropertyGrid;
 using System.Runtime.Serialization;
 using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltObderen2978MfrConfigDataValue;

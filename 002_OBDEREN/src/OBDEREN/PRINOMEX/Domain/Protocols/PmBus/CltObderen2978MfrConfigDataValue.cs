@@ -6,10 +6,7 @@ using System.Runtime.Serialization;
 using System.Text;
 
 using Linear;
-using Linear.Common.Domain;
 using Linear.Common.PmbusNumLib;
-using Linear.Instruments;
-using Linear.Instruments.Forms;
 using OBDEREN.PRINOMEX.PropertyStuff;
 
 using VisualHint.SmartPropertyGrid;

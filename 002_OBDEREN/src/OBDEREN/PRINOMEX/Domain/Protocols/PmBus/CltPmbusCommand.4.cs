@@ -2,14 +2,11 @@ using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
-using OBDEREN.PRINOMEX.Domain.Interfaces;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using Linear.Common.Interfaces;
-using LTChart.Interfaces;
 using PRINOMEX;
 using PRINOMEX.Domain.Protocols.PmBus;
-using PRINOMEX.Extensions;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -5,15 +5,10 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Serialization;
-using OBDEREN.PRINOMEX.Interfaces;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Lorveria_Common;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.Dravelio;
 using OBDEREN.PRINOMEX.Domain;
-using OBDEREN.PRINOMEX.Domain.Devices;
 
-using OBDEREN.PRINOMEX.Domain.Helper;
 
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

@@ -1,6 +1,5 @@
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
-using Plugin.OBDEREN.LorveRia.MfrDevices;
 using System;
 using System.Runtime.Serialization;
 

@@ -5,8 +5,7 @@ using System.Runtime.Serialization;
 using System.Security.Permissions;
 using Linear.Common.Protocols.Pmbus;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
-using OBDEREN.PRINOMEX.PropertyStuff.PropertyBag;
-using PRINOMEX.PropertyStuff.PropertyBag;
+using static OBDEREN.PRINOMEX.PropertyStuff.PropertyBag;
 using System.Windows.Forms;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

@@ -2,7 +2,6 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
     using Linear.Common.Interfaces;
     using Linear.Common.ProjectConfig.V3;
-    using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.PmbusTypes;
     using OBDEREN.PRINOMEX.PropertyStuff;
     using System;
     using System.Collections.Generic;

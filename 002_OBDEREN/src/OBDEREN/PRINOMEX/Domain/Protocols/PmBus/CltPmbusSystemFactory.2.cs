@@ -1,8 +1,6 @@
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBusEeprom;
 using System.Collections.Generic;
 using System;
 using System.Linq;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.DeviceSetup;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using PRINOMEX.PropertyStuff;
 using System.Linq.Expressions;
@@ -13,22 +11,13 @@ using Linear.Common.Interfaces;
 using Linear.Common;
 using OBDEREN.PRINOMEX.Engine;
 using VisualHint.SmartPropertyGrid;
-using OBDEREN.PRINOMEX.Engine.EventStuff;
-using OBDEREN.PRINOMEX.PRINOMEX;
 using Linear.Common.GenericModel;
-using OBDEREN.PRINOMEX.Engine.FaultMonitoringStuff;
 using System.Globalization;
 using System.Diagnostics;
 using System.ComponentModel;
-using Linear.Common.RegisterModel;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.DeviceModels;
-using Linear.Common.RegisterImplementation;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.PixieSpecials;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
-    using OBDEREN.PRINOMEX.Device;
-    using PRINOMEX.PRINOMEX;
     using System.Windows.Forms;
 
     public partial class CltPmbusSystemFactory

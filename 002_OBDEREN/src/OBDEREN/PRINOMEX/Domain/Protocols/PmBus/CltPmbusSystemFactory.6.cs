@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
-using OBDEREN.PRINOMEX.Domain.Protocols.Pmbus;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 
 using OBDEREN.PRINOMEX.PropertyStuff;
@@ -13,7 +12,6 @@ using VisualHint.SmartPropertyGrid;
 
 using Linear.Common;
 
-using MesssageBoxMessager = OBDEREN.PRINOMEX.PropertyStuff.MesssageBoxMessager;
 using IPagePropertyRegistry = PRINOMEX.PropertyStuff.IPagePropertyRegistry;
 using AppPreferences = PRINOMEX.PropertyStuff.AppPreferences;
 

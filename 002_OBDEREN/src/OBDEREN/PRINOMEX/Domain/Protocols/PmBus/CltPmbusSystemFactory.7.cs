@@ -4,11 +4,8 @@ using VisualHint.SmartPropertyGrid;
 using Linear;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using PRINOMEX;
-using PRINOMEX.Model;
 using PRINOMEX.PropertyStuff;
-using PRINOMEX.Forms;
 using Linear.Common;
-using PropertySorter = PRINOMEX.Forms.PropertySorter;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -1,11 +1,9 @@
 using OBDEREN.PRINOMEX.PropertyStuff;
-using Linear.Plumtree.Targets;
 
 using System;
 using System.Collections.Generic;
 
 using VisualHint.SmartPropertyGrid;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Lt718x;
 using Linear.Common.Interfaces;
 using Linear.Common;
 using PRINOMEX.PropertyStuff;

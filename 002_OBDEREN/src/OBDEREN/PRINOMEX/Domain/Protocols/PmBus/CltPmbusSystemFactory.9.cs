@@ -1,20 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PRINOMEX.Protocols.PMBus;
 using PRINOMEX.PropertyStuff;
-using Linear.HatchingSoftware;
 using Linear.Common.Interfaces;
-using PmbusCompatibility;
 using Linear.Common;
 using VisualHint.SmartPropertyGrid;
-using LinearTransport.driver;
-using PRINOMEX.PhsDrMOPTI;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using System.Drawing.Design;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using static OBDEREN.PRINOMEX.Domain.Protocols.ObderenPage;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

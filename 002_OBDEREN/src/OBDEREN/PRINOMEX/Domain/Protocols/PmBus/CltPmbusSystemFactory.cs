@@ -9,9 +9,7 @@ using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 using VisualHint.SmartPropertyGrid;
 
 
-using OBDEREN.PRINOMEX.PropertyStuff.PageEnums;
-using OBDEREN.PRINOMEX.Domain.Protocols.Linkable;
-using PRINOMEX.PropertyStuff.AppPreferences;
+using static PRINOMEX.PropertyStuff.AppPreferences;
 using Linear.Common.RegisterMapping;
 using System.Management;
 using PRINOMEX.PropertyStuff;

@@ -4,9 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using Linear.Common;
 using Linear.Common.Interfaces;
-using Linear.Common.Lib;
 using PRINOMEX.PropertyStuff;
-using Prodige.Drawing.MemoryMap;
 using VisualHint.SmartPropertyGrid;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

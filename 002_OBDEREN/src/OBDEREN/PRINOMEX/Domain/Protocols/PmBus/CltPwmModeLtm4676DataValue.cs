@@ -4,7 +4,6 @@ using System.Text;
 using Linear.Common.PmbusNumLib;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using LinearWeb.Core.SerializableSortedList;
 
 using System.Windows.Forms;
 using VisualHint.SmartPropertyGrid;

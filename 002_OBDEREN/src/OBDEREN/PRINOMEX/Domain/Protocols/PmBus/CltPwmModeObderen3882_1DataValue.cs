@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 
 using Linear.Common.PmbusNumLib;
-using Linear.Common.Misc.ComponentModelWraps;
 
 using VisualHint.SmartPropertyGrid;
 

@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using VisualHint.SmartPropertyGrid;
 
 using Linear.Common.PmbusNumLib;
-using Linear.LtAardvark;
-using Linear.Modularity;
 
 using OBDEREN.PRINOMEX.PropertyStuff;
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

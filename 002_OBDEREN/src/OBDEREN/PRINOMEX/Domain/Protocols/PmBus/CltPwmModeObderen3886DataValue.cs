@@ -1,4 +1,3 @@
-using OBDEREN.PRINOMEX.Domain.Devices;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using Linear.Common.PmbusNumLib;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using System.Runtime.Serialization;
 using Linear.Common;
 using VisualHint.SmartPropertyGrid;
-using OBDEREN.PRINOMEX.Domain.Protocols.Common;
 using System.Numerics;
 using System;
 

@@ -3,15 +3,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	using System;
 	using System.Collections.Generic;
 	using System.Diagnostics.CodeAnalysis;
-	using Linear.Common.Clipboard;
 	using Linear.Common.Interfaces;
 	using Linear.Common.ProjectConfig.V3;
-	using OBDEREN.PRINOMEX.Domain.Extensions;
-	using OBDEREN.PRINOMEX.Domain.Utilities;
 	using PRINOMEX;
 	using Microsoft.ApplicationBlocks.Updater;
 	using OBDEREN.PRINOMEX.Management.AllChipsListing;
-	using Prodige.Flash;
 
 	/// <summary>
 	/// Editable device record over one ChipConfig. Most values are copied out of the config once,

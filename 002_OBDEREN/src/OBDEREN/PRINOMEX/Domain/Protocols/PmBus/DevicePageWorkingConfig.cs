@@ -1,6 +1,5 @@
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
-    using global::OBDEREN.PRINOMEX.Domain.Protocols.RawPmbus;
     using OBDEREN.PRINOMEX.PropertyStuff;
     using System.Collections.Generic;
 

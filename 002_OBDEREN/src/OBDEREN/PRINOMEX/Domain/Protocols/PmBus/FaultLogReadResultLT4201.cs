@@ -4,7 +4,6 @@ using System.Text;
 using Linear.Common;
 using System.Linq;
 using Linear;
-using LorveRia.Configuration;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using OBDEREN.PRINOMEX.Domain.Protocols;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Commands;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using PRINOMEX.PropertyStuff;
 using Linear.Common;

@@ -1,12 +1,9 @@
 using System;
 using System.Text;
 using OBDEREN.PRINOMEX.Domain.Protocols;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Commands;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using PRINOMEX.PropertyStuff;
 using Linear.Common;
-using LorveRia.PowerProductRegisterModels;
-using LorveRia.UI.Helpers;
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
     ///<summary> OBDEREN3886 </summary>

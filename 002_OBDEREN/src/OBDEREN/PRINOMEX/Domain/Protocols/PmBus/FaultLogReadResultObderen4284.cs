@@ -1,13 +1,11 @@
 using System;
 using System.Text;
 using OBDEREN.PRINOMEX.Domain.Protocols;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Commands;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using PRINOMEX.PropertyStuff;
 using NDde.Client;
 using Linear.Common;
 
-using LorveRia.PowerProductRegisterModels;
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
     public class FaultLogReadResultObderen4284 : FaultLogReadResultBase, IMfrFaultLogReadResult

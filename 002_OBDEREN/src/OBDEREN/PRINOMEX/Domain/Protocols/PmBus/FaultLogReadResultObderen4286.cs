@@ -2,17 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Numerics;
 using System.Text;
-using CltPmbusSystemFactory;
 using OBDEREN.PRINOMEX.Domain.Protocols;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Commands;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using PRINOMEX.PropertyStuff;
-using OBDEREN.PMBus;
 using NDde.Client;
 using Linear.Common;
-using LorveRia.PowerProductRegisterModels;
-using LorveRia.UI.Helpers;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -1,11 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
-using LorveRia.Util;
 using OBDEREN.PRINOMEX.Domain.Protocols;
 using System.Collections.Generic;
 using System.Text;
-using LorveRia.LorveRiaReference;
-using ArrayMU = LorveRia.Util.ArrayUtils;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -160,7 +160,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		}
 
 		public FaultResponseRegModel()
-			: base()
+			: this(null)
+		{
+		}
+
+		public FaultResponseRegModel(FieldValuePair fvp)
+			: base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, buildFieldDefinitions())
 		{
 		}
 		#endregion static constructors

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using LorveRia.Utilities;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

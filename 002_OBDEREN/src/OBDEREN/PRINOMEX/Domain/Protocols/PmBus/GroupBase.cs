@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Utility;
 using Linear.Common.Interfaces;
 using Linear.Common.Utilities;
 using PRINOMEX.Domain;

@@ -1,11 +1,7 @@
 using VisualHint.SmartPropertyGrid;
-using OBDEREN.PRINOMEX.UI;
 using System.Windows.Forms;
 using System.ComponentModel;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Commands;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Devices;
-using Prodige.PropertyStuff;
 using System.Drawing.Design;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

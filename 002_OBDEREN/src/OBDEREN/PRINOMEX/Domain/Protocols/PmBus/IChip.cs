@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Linear.Common.PmBus;
 using Linear.Common;
 using Linear.Common.Interfaces;
 using Linear.Common.ProjectConfig.V3;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Linear.Common.PmBus;
 using Linear.Common.Interfaces;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 using Linear.Common.ProjectConfig.V3;

@@ -1,5 +1,3 @@
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Command;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Column;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

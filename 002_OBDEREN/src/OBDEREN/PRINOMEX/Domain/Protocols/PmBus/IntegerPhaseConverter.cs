@@ -1,4 +1,3 @@
-using OBDEREN.OBDEREN_PowerTool.Domain;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

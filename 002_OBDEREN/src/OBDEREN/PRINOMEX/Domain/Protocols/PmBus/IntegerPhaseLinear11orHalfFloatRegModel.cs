@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PMBus;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -1,4 +1,3 @@
-using OBDEREN.PRINOMEX.TypeConverters;
 using VisualHint.SmartPropertyGrid;
 using System.ComponentModel;
 

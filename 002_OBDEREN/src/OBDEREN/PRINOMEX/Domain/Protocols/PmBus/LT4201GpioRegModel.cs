@@ -1,5 +1,3 @@
-using OBDEREN.PRINOMEX.Models;
-using LorveRia.DeviceInterface;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using System;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using VisualHint.SmartPropertyGrid;
-using OBDEREN.PRINOMEX.TypeConverters;
 using OBDEREN.PRINOMEX.PropertyStuff;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

@@ -1,7 +1,4 @@
 using System.Runtime.CompilerServices;
-using Common;
-using OBDEREN.PRINOMEX.Models;
-using LorveRia.DeviceInterface;
 
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using VisualHint.SmartPropertyGrid;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Domain.Interfaces.PmBus;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

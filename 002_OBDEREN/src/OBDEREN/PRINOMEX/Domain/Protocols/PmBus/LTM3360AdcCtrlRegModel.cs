@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using PropertyGridEx;
 using VisualHint.SmartPropertyGrid;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Media;
 using System.ComponentModel;
-using PropertyGridEx;
 using VisualHint.SmartPropertyGrid;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using PropertyGridEx;
 using VisualHint.SmartPropertyGrid;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 

@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using LorveRia.Utilities;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -1,4 +1,3 @@
-using OBDEREN.PRINOMEX.Domain.DeviceModels;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using System.ComponentModel;
 

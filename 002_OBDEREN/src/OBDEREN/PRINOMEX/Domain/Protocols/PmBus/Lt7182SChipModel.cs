@@ -1,10 +1,6 @@
 using OBDEREN.PRINOMEX.Domain.Protocols;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Register;
 using System.Web.UI.WebControls;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Control;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Register.Lt718xSpecific;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Register.Lt71xxSpecific;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

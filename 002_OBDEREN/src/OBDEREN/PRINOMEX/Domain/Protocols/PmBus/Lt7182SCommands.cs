@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using OBDEREN.PRINOMEX.Domain;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
 using System.ComponentModel;
 using PRINOMEX.Domain;
 using PRINOMEX.Domain.Protocols.PmBus;

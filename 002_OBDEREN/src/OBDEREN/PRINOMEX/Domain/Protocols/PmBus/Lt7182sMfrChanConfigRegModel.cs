@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
-using OBDEREN.OBDEREN.Common.Interfaces;
-using OBDEREN.PMBus;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
-using OBDEREN.OBDEREN.Common.Interfaces;
-using OBDEREN.PMBus;
 
 using VisualHint.SmartPropertyGrid;
 

@@ -12,6 +12,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Lt7184sMfrPwmModeRegModel : Lt718xMfrPwmModeRegModel
     {
+        public Lt7184sMfrPwmModeRegModel(FieldValuePair fvp)
+            : base(fvp, buildFieldDefinitions())
+        {
+        }
+
         /// <summary>
         /// Bit 15, one bit wide, set up in the static constructor. It is the only field this class
         /// adds to the inherited layout.

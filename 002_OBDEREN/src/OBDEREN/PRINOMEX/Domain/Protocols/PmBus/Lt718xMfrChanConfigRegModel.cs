@@ -11,6 +11,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Lt718xMfrChanConfigRegModel : RegisterModelLongFieldsBase
     {
+        public Lt718xMfrChanConfigRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, buildFieldDefinitions())
+        {
+        }
+
         private static FieldDefLong _topDriveStrength;
         private static FieldDefLong _enableOvPgood;
         private static FieldDefLong _enableTransitionPgood;

@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Numerics;
 using System.Runtime.CompilerServices;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.Win32;
 using VisualHint.SmartPropertyGrid;
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

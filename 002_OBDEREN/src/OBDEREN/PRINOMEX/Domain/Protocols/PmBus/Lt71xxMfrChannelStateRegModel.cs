@@ -19,6 +19,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Lt71xxMfrFaultPropagateRegModel : RegisterModelLongFieldsBase
     {
+        public Lt71xxMfrFaultPropagateRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, buildFieldDefinitions())
+        {
+        }
+
         // fields
         //
         private static FieldDefLong _voutEnableWhileNotDecayed = new FieldDefLong(15, 1);

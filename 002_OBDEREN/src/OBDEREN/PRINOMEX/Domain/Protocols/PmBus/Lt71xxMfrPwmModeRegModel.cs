@@ -9,6 +9,16 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Lt71xxMfrPwmModeRegModel : RegisterModelLongFieldsBase
     {
+        public Lt71xxMfrPwmModeRegModel(FieldValuePair fvp)
+            : this(fvp, buildFieldDefinitions())
+        {
+        }
+
+        protected Lt71xxMfrPwmModeRegModel(FieldValuePair fvp, FieldDefLong[] fieldDefinitions)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, fieldDefinitions)
+        {
+        }
+
         #region Field Definitions
         protected static FieldDefLong _valleyCurrentLimit;
         protected static FieldDefLong _internalCompC;

@@ -5,7 +5,7 @@ using PRINOMEX.Domain.Protocols.PmBus;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
-	using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
+	using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
 	using OBDEREN.PRINOMEX.PropertyStuff;
 	using OBDEREN.PRINOMEX.Workspace;
 

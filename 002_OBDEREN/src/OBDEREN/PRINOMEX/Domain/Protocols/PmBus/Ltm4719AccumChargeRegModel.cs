@@ -1,15 +1,9 @@
 using System;
 using System.Collections.Generic;
 using VisualHint.SmartPropertyGrid;
-using TrackerLibrary.Enumerations;
-using Instruments;
-using Common.UI;
 using System.Drawing.Design;
-using TrackerLibrary.Datatypes;
 using System.ComponentModel;
-using OBDEREN.Support.PmBus.RequestResponse;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using Common;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.LinearConverters;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using VisualHint.SmartPropertyGrid;
 

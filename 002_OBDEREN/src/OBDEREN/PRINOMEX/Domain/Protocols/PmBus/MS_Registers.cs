@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using Linear.Common.Utilities;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using Protocols.PMBUS;
 using VisualHint.SmartPropertyGrid;
 using MS;
 

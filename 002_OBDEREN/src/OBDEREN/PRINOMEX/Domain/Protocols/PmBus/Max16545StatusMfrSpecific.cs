@@ -3,7 +3,6 @@ using OBDEREN.PRINOMEX.PropertyStuff;
 using System.Runtime.CompilerServices;
 using System.Drawing.Design;
 using VisualHint.SmartPropertyGrid;
-using OBDEREN.PRINOMEX.Domain.Protocols.Base;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

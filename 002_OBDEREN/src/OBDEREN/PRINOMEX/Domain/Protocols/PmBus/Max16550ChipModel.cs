@@ -1,5 +1,4 @@
 using OBDEREN.PRINOMEX.PropertyStuff;
-using PropertyGridEx;
 using System.ComponentModel;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using System.Windows.Forms;

@@ -1,12 +1,10 @@
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
 using OBDEREN.PRINOMEX.Workspace;
 using PRINOMEX.Domain.Protocols.PmBus;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
-    using CClearInfo = ClearableInfo;
     using cltCmd = CltPmbusCommand;
-    using eClear = eClearMethod;
 
     /// <summary>
     /// Extends the Max16545 command set with two extra commands.

@@ -1,6 +1,3 @@
-using Linear.Common.ExtMethods;
-using OBDEREN.PRINOMEX.Domain.Util;
-using OBDEREN.PRINOMEX.Domain.Interfaces.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

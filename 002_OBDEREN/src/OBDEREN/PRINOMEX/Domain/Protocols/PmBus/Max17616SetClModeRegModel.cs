@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Domain.Protocols.Base;
 using VisualHint.SmartPropertyGrid;
 using System.Runtime.CompilerServices;
 using System.Drawing.Design;

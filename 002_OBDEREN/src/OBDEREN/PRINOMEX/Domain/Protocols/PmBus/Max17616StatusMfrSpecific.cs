@@ -1,7 +1,6 @@
 using System;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using System.Runtime.CompilerServices;
-using OBDEREN.PRINOMEX.Domain.Protocols.Base;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using VisualHint.SmartPropertyGrid;
 using System.Runtime.CompilerServices;
-using OBDEREN.PRINOMEX.Domain.Protocols.Base;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using System.Runtime.CompilerServices;
-using OBDEREN.PRINOMEX.Domain.Protocols.Base;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

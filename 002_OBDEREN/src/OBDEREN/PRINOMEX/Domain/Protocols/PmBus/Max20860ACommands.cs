@@ -1,15 +1,13 @@
 using System;
 using System.Collections.Generic;
 
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
 using OBDEREN.PRINOMEX.Workspace;
 using PRINOMEX.Domain;
 using PRINOMEX.Domain.Protocols.PmBus;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
-    using CClearInfo = ClearableInfo;
     using cltCmd = CltPmbusCommand;
-    using eClear = eClearMethod;
 
     /// <summary>
     /// Command set for the A variant: the list of supported commands, datasheet reference defaults

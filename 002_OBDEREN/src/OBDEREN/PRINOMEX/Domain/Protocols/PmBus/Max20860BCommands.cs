@@ -1,10 +1,8 @@
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
 using OBDEREN.PRINOMEX.Workspace;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
-    using CClearInfo = ClearableInfo;
     using cltCmd = CltPmbusCommand;
-    using eClear = eClearMethod;
 
     /// <summary>
     /// The B variant supports the same commands as the A variant, with PAGE added in front.

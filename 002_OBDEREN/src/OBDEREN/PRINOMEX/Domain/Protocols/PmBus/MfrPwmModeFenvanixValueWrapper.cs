@@ -1,7 +1,5 @@
 using System.Runtime.Serialization;
 using VisualHint.SmartPropertyGrid;
-using Linear.PmBus;
-using Linear.LtAardvark;
 
 using Linear.Common;
 using Linear.Common.PmbusNumLib;

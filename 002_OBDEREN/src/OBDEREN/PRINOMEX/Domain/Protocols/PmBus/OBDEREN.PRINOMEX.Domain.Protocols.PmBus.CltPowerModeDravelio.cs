@@ -1,16 +1,11 @@
 using Linear.Common.PmbusNumLib;
 using System;
-using Linear.Common.PmbusDeviceLib.Reports;
-using Linear.Common.PmbusDeviceLib;
 using VisualHint.SmartPropertyGrid;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using Newtonsoft.Json.Linq;
-using Linear.Common.UserActions;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using Linear.Common.PmbusNumLib.SerializationHelpers;
-using Linear.Common.PmbusNumLib.LookupTables;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

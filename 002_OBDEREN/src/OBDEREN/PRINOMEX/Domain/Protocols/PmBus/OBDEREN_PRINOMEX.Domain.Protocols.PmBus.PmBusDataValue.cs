@@ -8,7 +8,6 @@ using Linear.Common;
 using Linear.Common.Interfaces;
 using Linear.Common.PmbusNumLib;
 using OBDEREN.PRINOMEX;
-using OBDEREN.PRINOMEX.Sequencer;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Xml.XPath;
 using System.ComponentModel;
-using OBDEREN.PRINOMEX.ResourceManagement;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using System.Numerics;
 using VisualHint.SmartPropertyGrid;

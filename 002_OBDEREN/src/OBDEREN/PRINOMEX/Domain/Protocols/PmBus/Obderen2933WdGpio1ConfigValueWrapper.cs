@@ -1,7 +1,5 @@
 using System;
-using OBDEREN.PRINOMEX.Domain.DeviceProperties.Obderen2933;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Validation;
 using VisualHint.SmartPropertyGrid;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

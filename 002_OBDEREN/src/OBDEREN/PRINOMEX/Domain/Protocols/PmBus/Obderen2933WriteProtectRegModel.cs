@@ -8,6 +8,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public partial class Obderen2933WriteProtectRegModel : RegisterModelBase
     {
+        public Obderen2933WriteProtectRegModel(FieldValuePair fvp)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+        }
+
         /// <summary>
         /// Holds only Key and LockBit; HISTORY_BIT has a FieldDef but is listed separately in
         /// ExtraLtProdFields.

@@ -1,4 +1,3 @@
-using OBDEREN.PRINOMEX.Domain.Utility;
 using OBDEREN.PRINOMEX.PropertyStuff;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Vpd;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using Linear.Common.Protocols.Pmbus;
 using System.ComponentModel.Design;

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using OBDEREN.OBDEREN2943.UserControls.Devices.RegisterModels;
 using VisualHint.SmartPropertyGrid;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

@@ -6,7 +6,6 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     using System.Runtime.CompilerServices;
     using VisualHint.SmartPropertyGrid;
     using H = PmbusConstants.ColorDefs;
-    using RSA = Plugin.PowersPlugin.RegisterSpecificAttributes;
     using GROUPING = System.ComponentModel.CategoryAttribute;
     using DESCR = System.ComponentModel.DescriptionAttribute;
     using TYPECONV = System.ComponentModel.TypeConverterAttribute;

@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
-using ePowerSWLib;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -1,7 +1,4 @@
-using ePowerSWLib;
-using Interop_lorveria_gui;
 using VisualHint.SmartPropertyGrid;
-using MSSecurity;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.Design;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Language.Descriptors.Reg;
 using static OBDEREN.PRINOMEX.PmbusConstants;
 using VisualHint.SmartPropertyGrid;
 

@@ -3,11 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using VisualHint.SmartPropertyGrid;
 using System.ComponentModel;
-using OBDEREN.PRINOMEX.CltDevice.PmbusCommands.PmBusCommands;
-using OBDEREN.PRINOMEX.Domain.AbstractBaseClasses;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.ValueObjects;
-using OBDEREN.PRINOMEX.DeviceStructures;
-using OBDEREN.PRINOMEX.Devices;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

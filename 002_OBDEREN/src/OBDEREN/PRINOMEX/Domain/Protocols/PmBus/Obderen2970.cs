@@ -1,8 +1,6 @@
 using OBDEREN.PRINOMEX.PropertyStuff;
-using LorveRia.PmbusStuff;
 using System;
 using System.ComponentModel;
-using OBDEREN.PRINOMEX.Domain.Properties;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using VisualHint.SmartPropertyGrid;
 

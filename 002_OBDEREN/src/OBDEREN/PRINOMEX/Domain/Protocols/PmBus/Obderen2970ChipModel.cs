@@ -1,12 +1,6 @@
 using System.Collections.Generic;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using Common;
-using TrackerLibrary.Communications.Interfaces;
-using OBDEREN.Support.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.Support.PmBus.RequestResponse;
-using MinervaSupport;
-using OBDEREN.PMBus;
 using System.Security.AccessControl;
 using System.Management;
 

@@ -22,7 +22,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [Description("RESERVED")]
         [SortedProperty(1)]
         public string RESERVED15 { get { 
-            return "0x" + dataValue.UShortString.Substring(0,1); } }
+            return "0x" + dataValue.RawUShortVal.ToString("X4").Substring(0,1); } }
 
         [SortedProperty(2)]
         [Description("Target Value")]

@@ -176,16 +176,16 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
     /// <summary>
     /// The field layout covers all 16 bits: 15:11, then single bits 10 to 4, then two-bit fields at
-    /// 3:2 
-        public Obderen2970IoRegModel(string regName, FieldValuePair fvp)
-            : base(regName, fvp, calcFields())
-        {
-        }
-and 1:0.
+    /// 3:2 and 1:0.
     /// </summary>
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen2970IoRegModel : RegisterModelBase
     {
+        public Obderen2970IoRegModel(string regName, FieldValuePair fvp)
+            : base(regName, fvp, calcFields())
+        {
+        }
+
         static FieldDef[] _fieldDefs;
         static FieldDef _fieldReserved15_11, _fieldIOTrackStart, _fieldIOGpioCfg,
             _fieldIOI2CAdcWden, _fieldIOAlertbEnb, _fieldIOAlertb,

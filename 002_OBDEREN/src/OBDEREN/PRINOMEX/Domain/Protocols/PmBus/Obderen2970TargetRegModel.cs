@@ -82,8 +82,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                var obderen2970 = CltPmbusCommand.Coefficients.Obderen2970;
-                return obderen2970.Vout;
+                return CltPmbusCommand.Coefficients.Obderen2970.Vout;
 
             }
         }

@@ -1,15 +1,10 @@
 using System;
 using System.Numerics;
 
-using OBDEREN.PRINOMEX.Common;
 using OBDEREN.PRINOMEX.Workspace;
 
 using OBDEREN.PRINOMEX.PropertyStuff;
 
-using OBDEREN.PRINOMEX.SharedSource;
-using OBDEREN.PRINOMEX.Manager;
-using OBDEREN.PRINOMEX.Domain.Devices;
-using OBDEREN.PRINOMEX.Domain.Datasheets;   
 using PRINOMEX.Domain.Protocols.PmBus;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

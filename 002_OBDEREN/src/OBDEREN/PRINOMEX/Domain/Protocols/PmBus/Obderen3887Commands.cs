@@ -1,7 +1,5 @@
-using LT_Common.Shared.Utils;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using System;
-using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.HexUtils;
 using OBDEREN.PRINOMEX.Workspace;
 using System.Runtime.CompilerServices;
 using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand;

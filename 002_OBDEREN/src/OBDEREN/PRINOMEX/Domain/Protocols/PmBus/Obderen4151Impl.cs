@@ -1,13 +1,8 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using Castle.Core;
-using OBDEREN.PRINOMEX.CltDevice.PmbusCommands.PmBusCommands;
-using OBDEREN.PRINOMEX.Devices;
-using OBDEREN.PRINOMEX.Domain.AbstractBaseClasses;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.ValueObjects;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using VisualHint.SmartPropertyGrid;
-using OBDEREN.PMBus.Instruments;
 using System.Management.Instrumentation;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

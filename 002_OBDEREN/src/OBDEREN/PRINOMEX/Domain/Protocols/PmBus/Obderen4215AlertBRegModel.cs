@@ -1,7 +1,6 @@
 using System;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using System.ComponentModel;  // typedesc
-using LorveRia.I18N;
 using VisualHint.SmartPropertyGrid;  // smart property grid
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

@@ -5,7 +5,6 @@ using System.Reflection;  // for build property descriptor
 using Linear.Common.Utilities;
 using System.ComponentModel;  // for typeconverter, property descriptions
 using VisualHint.SmartPropertyGrid;
-using LorveRia.I18N;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

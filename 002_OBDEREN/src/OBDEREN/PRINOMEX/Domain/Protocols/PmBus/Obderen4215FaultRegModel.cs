@@ -2,10 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using VisualHint.SmartPropertyGrid;
-using OBDEREN.PRINOMEX.Property;
-using OBDEREN.PRINOMEX.Property.Fields;
-using LorveRia.OBDEREN.PRINOMEX.Comm;
-using OBDEREN.PRINOMEX.Domain.Protocols.Root;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -1,12 +1,6 @@
 using System.ComponentModel;
-using OBDEREN.PRINOMEX.PlugIns.DeviceTypes.https___www_linear_com_PMBusAppNotes.MFR_Specific.Obderen4215;
-using LorveRia.OBDEREN.PRINOMEX.Comm;
 using Linear.Common.Utilities;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Plugin;
-using OBDEREN.PRINOMEX.Domain.Protocols.Root;
-using OBDEREN.PRINOMEX.Database;
-using OBDEREN.PRINOMEX.PlugIns.DeviceTypes.https___www_linear_com_PMBusAppNotes.MFR_Specific;
 using VisualHint.SmartPropertyGrid;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

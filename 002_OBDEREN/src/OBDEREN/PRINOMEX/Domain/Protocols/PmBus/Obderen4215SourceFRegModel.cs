@@ -1,11 +1,6 @@
 using System.ComponentModel;
-using OBDEREN.PRINOMEX.PlugIns.DeviceTypes.https___www_linear_com_PMBusAppNotes.MFR_Specific.Obderen4215;
-using OBDEREN.PRINOMEX.Domain.Protocols.Root;
-using OBDEREN.PRINOMEX.Database;
-using OBDEREN.PRINOMEX.PlugIns.DeviceTypes.https___www_linear_com_PMBusAppNotes.MFR_Specific;
 using VisualHint.SmartPropertyGrid;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using LorveRia.OBDEREN.PRINOMEX.Comm;
 using Linear.Common.Utilities;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

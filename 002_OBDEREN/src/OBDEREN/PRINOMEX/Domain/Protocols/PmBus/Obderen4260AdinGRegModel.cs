@@ -1,12 +1,7 @@
 using System.ComponentModel;
-using LorveRia.OBDEREN.PRINOMEX.Comm;
 using Linear.Common.Utilities;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Plugin;
-using OBDEREN.PRINOMEX.Domain.Protocols.Root;
-using OBDEREN.PRINOMEX.Database;
 using VisualHint.SmartPropertyGrid;
-using OBDEREN.PRINOMEX.PlugIns.DeviceTypes.https___www_linear_com_PMBusAppNotes.MFR_Specific.Obderen4260;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 { 

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.FileTypeBin;
 using System.Windows.Forms;
 using VisualHint.SmartPropertyGrid;
 

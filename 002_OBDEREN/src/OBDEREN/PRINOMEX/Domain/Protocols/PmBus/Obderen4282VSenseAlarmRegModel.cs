@@ -1,5 +1,3 @@
-using Common.Domain;
-using Linear.Common.Domain;
 using Linear.Common.Utilities;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using System;

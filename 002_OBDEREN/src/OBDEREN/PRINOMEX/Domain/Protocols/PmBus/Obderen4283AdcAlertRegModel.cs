@@ -1,4 +1,3 @@
-using OBDEREN.PRINOMEX.Domain.UI.MfrSpecific.OBDEREN4284;
 using Newtonsoft.Json;
 using NPlot.Windows;
 using System.ComponentModel;

@@ -1,7 +1,5 @@
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.PMBusMath;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Util;
 using System.ComponentModel;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

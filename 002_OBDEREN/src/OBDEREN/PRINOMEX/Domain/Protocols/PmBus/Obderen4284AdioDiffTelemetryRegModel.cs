@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using OBDEREN.PRINOMEX.PMBusMath;
-using OBDEREN.PRINOMEX.Util;
 using System.Runtime.CompilerServices;
 using OBDEREN.PRINOMEX.PropertyStuff;
 

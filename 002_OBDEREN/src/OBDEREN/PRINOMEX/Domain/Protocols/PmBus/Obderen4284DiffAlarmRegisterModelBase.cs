@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Numerics;
 using System.Runtime.CompilerServices;
 
-using OBDEREN.PRINOMEX.Domain.ConfigUtils;
 
 using Linear.Common.Utilities;
 

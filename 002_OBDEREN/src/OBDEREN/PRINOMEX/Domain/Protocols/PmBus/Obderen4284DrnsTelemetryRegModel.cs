@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Numerics;
 using System.Runtime.CompilerServices;
 
-using OBDEREN.PRINOMEX.Domain.ConfigUtils;
 using OBDEREN.PRINOMEX.PropertyStuff;
 
 using Linear.Common.Utilities;

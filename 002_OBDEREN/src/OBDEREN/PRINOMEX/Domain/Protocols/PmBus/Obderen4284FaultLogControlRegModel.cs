@@ -4,7 +4,6 @@ using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
-    using OBDEREN.PRINOMEX.TypeConverters;
     using VisualHint.SmartPropertyGrid;
 
     /// <summary>

@@ -7,7 +7,6 @@ using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
-    using OBDEREN.PRINOMEX.TypeConverters;
     using VisualHint.SmartPropertyGrid;
 
     /// <summary>

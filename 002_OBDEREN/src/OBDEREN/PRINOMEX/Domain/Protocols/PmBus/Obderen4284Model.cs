@@ -7,9 +7,6 @@ using VisualHint.SmartPropertyGrid;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using Linear.Common.Utilities;
 using System.Drawing.Design;
-using OBDEREN.PRINOMEX.UI.Uniboss;
-using OBDEREN.PRINOMEX.UI.Uniboss.PropertyGridControls;
-using OBDEREN.PRINOMEX.UI.Assembly.EditControl;
 
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

@@ -6,7 +6,6 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
 
     using OBDEREN.PRINOMEX.PropertyStuff;
-    using OBDEREN.PRINOMEX.TypeConverters;
     using Linear.Common.Utilities;
     using System.ComponentModel;
     using VisualHint.SmartPropertyGrid;

@@ -1,7 +1,6 @@
 using VisualHint.SmartPropertyGrid;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using System.ComponentModel;
-using OBDEREN.PRINOMEX.Model;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

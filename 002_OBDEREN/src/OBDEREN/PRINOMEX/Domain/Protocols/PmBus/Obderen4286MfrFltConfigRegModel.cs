@@ -3,8 +3,6 @@ using System.Numerics;
 
 using VisualHint.SmartPropertyGrid;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using LorveRia.TableUi.Converters;
-using LtLinqUI.Spgrid.ActiveWindow;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

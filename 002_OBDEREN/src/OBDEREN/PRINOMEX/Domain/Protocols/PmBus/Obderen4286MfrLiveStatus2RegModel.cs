@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using VisualHint.SmartPropertyGrid;
-using VisualHint.SmartPropertyGrid.PropertyEditors;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -3,9 +3,6 @@ using System.Numerics;
 
 using VisualHint.SmartPropertyGrid;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using LorveRia.TableUi.Converters;
-using LtLinqUI.Spgrid.ActiveWindow;
-using OBDEREN.PRINOMEX.Domain.EntityUI.Converters;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System;
 using System.ComponentModel;
 using VisualHint.SmartPropertyGrid;
-using VisualHint.SmartPropertyGrid.PropertyEditors;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -2,7 +2,6 @@ using OBDEREN.PRINOMEX.PropertyStuff;
 using VisualHint.SmartPropertyGrid;
 using System.ComponentModel;
 using System.Design;
-using Prodige.Config;
 using LorveRia.Plugin;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

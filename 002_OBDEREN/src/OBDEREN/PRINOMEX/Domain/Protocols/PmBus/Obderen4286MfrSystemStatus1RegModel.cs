@@ -1,7 +1,5 @@
 using System.ComponentModel;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using LorveRia.DeviceDrivers;
-using LorveRia.Utilities;
 using VisualHint.SmartPropertyGrid;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

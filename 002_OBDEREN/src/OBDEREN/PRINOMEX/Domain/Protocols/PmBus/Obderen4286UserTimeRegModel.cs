@@ -3,7 +3,6 @@ using System.Numerics;
 
 using VisualHint.SmartPropertyGrid;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using LorveRia.TableUi.Converters;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

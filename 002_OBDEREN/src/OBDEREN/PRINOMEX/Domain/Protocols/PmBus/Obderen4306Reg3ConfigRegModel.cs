@@ -4,12 +4,7 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using OBDEREN.PRINOMEX.Infrastructure.Helper_Classes;
-using OBDEREN.PRINOMEX.Infrastructure.Interfaces.Models;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.PmBusHelpers;
-using LDCUtils;
 using VisualHint.SmartPropertyGrid;
-using OBDEREN_SW.ChipModels;
 using LorveRia.Plugin;
 using Newtonsoft.Json;
 

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using ControllerModelLib;
 using System.ComponentModel;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Domain.ChipMemory;
 using VisualHint.SmartPropertyGrid;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 

@@ -1,9 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
-using Linear.Common.Utils;
 using Linear.Common.Interfaces;
 using System.Runtime.Serialization;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Dravelio;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

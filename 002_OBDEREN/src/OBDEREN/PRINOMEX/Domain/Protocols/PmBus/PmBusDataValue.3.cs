@@ -1,8 +1,5 @@
 using System.Drawing.Design;
 using Linear.Common.Interfaces;
-using Linear.PmBus.DataValue.Promotions;
-using Linear.PmBus.DataValue;
-using Linear.PmBus.DataValue.Commander;
 using System.Runtime.Serialization;
 
 

@@ -1,17 +1,11 @@
 using System;
 using System.Runtime.Serialization;
-using OBDEREN.PMBus.ProtocolRecords;
-using OBDEREN.PMBus;
-using Linear.Common.PropertyGridHelper;
 using Linear.Common;
 using System.Diagnostics;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using Linear.Common.CollectionsLib;
 using Linear.Common.PmbusNumLib;
 using Linear.Common.Interfaces;
-using OBDEREN.PmBus.ProtocolRecords;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.Pmbus.Dialog;
 using System.Runtime.CompilerServices;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

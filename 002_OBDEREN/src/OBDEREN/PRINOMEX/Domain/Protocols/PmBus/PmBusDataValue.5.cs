@@ -4,7 +4,6 @@ using System.Drawing.Design;
 using Linear.Common;
 using Linear.Common.Interfaces;
 using Linear.Common.PmbusNumLib;
-using Linear.Common.PmbusNumLib.Ltm;
 using System.Runtime.Remoting.Messaging;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -12,11 +11,7 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.GUI.LtpmDevice;
-using Linear.DeviceDatabase;
 using System.Reflection.Emit;
-using EEPROM_Generator.Utilities;
-using OBDEREN.PRINOMEX.GUI.Views;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {	

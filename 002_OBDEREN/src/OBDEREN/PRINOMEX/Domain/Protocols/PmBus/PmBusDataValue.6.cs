@@ -3,7 +3,6 @@ using System.Drawing.Design;
 using VisualHint.SmartPropertyGrid;
 using Linear.Common;
 using Linear.Common.Interfaces;
-using Linear.Common.FormatingStuff;
 using Linear.Common.PmbusNumLib;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 using Linear.Common;
 using Linear.Common.Interfaces;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.SmBus.SmBusWord;
+using static OBDEREN.PRINOMEX.Domain.Protocols.SmBus.SmBusWord;
 using OBDEREN.PRINOMEX.PropertyStuff;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {

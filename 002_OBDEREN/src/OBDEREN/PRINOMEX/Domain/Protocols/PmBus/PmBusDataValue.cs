@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using System.Text;
 using Linear.Common;
 using Linear.Common.Interfaces;
-using Linear.Common.MiscMath;
 using Linear.Common.PmbusNumLib;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;

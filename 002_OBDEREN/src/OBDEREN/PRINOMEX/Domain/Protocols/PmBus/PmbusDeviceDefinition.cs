@@ -2,10 +2,7 @@ using System;
 using System.ComponentModel;
 using VisualHint.SmartPropertyGrid;
 
-using Linear.Modularity;
 
-using Linear.PmBus;
-using Linear.LtAardvark;
 
 using OBDEREN.PRINOMEX.PropertyStuff;
 

@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 using System.ComponentModel.Design;
 
-using Linear.LtAardvark;
 
 using OBDEREN.PRINOMEX.PropertyStuff;
 

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 
 using VisualHint.SmartPropertyGrid;
-using Linear.Modularity;
-using Linear.PmBus;
-using Linear.LtAardvark;
 
 using OBDEREN.PRINOMEX.PropertyStuff;
 

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using OBDEREN.OBDEREN_PowerTool.Domain;
 
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

@@ -6,10 +6,7 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using Linear.Common.Interfaces;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PMBUS;
 using VisualHint.SmartPropertyGrid;
-using OBDEREN.Ipc;
-using OBDEREN.NetworkProtocol;
 using static System.String;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.PropertyStuff.PropertyBag;
-using OBDEREN.Plugin_PRINOMEX;
-using OBDEREN.PRINOMEX.PMBUS;
+using static OBDEREN.PRINOMEX.PropertyStuff.PropertyBag;
 using VisualHint.SmartPropertyGrid;
 using LorveRia;
 

@@ -2,7 +2,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
     using System.Collections.Generic;
 
-    using FieldValuePair;
+    using static FieldValuePair;
 
     public class RegisterValueStore: IRegisterValueStore
     {

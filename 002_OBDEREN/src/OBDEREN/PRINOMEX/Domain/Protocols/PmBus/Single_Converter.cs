@@ -1,5 +1,4 @@
 using System;
-using OBDEREN.OBDEREN_PowerTool.Domain;
 
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

@@ -1,6 +1,4 @@
 using System;
-using OBDEREN.PRINOMEX.Domain.Interfaces.PmBus;
-using OBDEREN.PRINOMEX.Domain.Interfaces.PmBus.Helper;
 using OBDEREN.PRINOMEX.PropertyStuff;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Linear.Controls;
 using Linear.Common.Interfaces;
 using VisualHint.SmartPropertyGrid;
-using OBDEREN.PRINOMEX.Common;
 using OBDEREN.PRINOMEX.PropertyStuff;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

@@ -1,6 +1,4 @@
 using System;
-using Linear.Controls;
-using OBDEREN.PRINOMEX.Common;
 using OBDEREN.PRINOMEX.PropertyStuff;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus

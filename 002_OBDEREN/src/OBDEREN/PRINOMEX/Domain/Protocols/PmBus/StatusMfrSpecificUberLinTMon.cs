@@ -1,5 +1,4 @@
 using OBDEREN.PRINOMEX.PropertyStuff;
-using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.OBDEREN7851;
 
 // ReSharper disable InconsistentNaming
 

@@ -1,4 +1,3 @@
-using OBDEREN.PRINOMEX.Domain.Interfaces;
 using System.Collections.Generic;
 using VisualHint.SmartPropertyGrid;
 using System.ComponentModel;
@@ -6,7 +5,6 @@ using System;
 using OBDEREN.PRINOMEX.Utilities;
 using OBDEREN.PRINOMEX.Domain.Protocols;
 using System.Linq;
-using OBDEREN.PRINOMEX.Domain.Interfaces.Protocols.PmBus;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

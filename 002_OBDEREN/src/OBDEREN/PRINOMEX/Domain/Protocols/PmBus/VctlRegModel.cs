@@ -1,4 +1,3 @@
-using Prodige.Html;
 using System.ComponentModel;
 using System;
 using System.Collections.Generic;

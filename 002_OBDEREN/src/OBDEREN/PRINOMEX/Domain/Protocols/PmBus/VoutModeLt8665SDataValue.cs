@@ -1,11 +1,8 @@
 using System;
 using System.Linq;
 using VisualHint.SmartPropertyGrid;
-using OBDEREN.PRINOMEX.UI;
 using System.Windows.Forms;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Commands;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Devices;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

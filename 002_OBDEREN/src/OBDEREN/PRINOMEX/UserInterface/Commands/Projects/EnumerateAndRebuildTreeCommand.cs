@@ -1,18 +1,12 @@
 using System;
 using System.Linq;
-using Linear.Communication;
-using OBDEREN.PRINOMEX.Domain.Projects;
 using Linear.Common;
 using OBDEREN.PRINOMEX.Domain;
-using OBDEREN.PRINOMEX.Domain.Generators;
-using OBDEREN.PRINOMEX.Domain.Telemetry;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using System.Threading;
 using Linear.Common.Hardware.Ftd;
-using Linear.Common.Windows;
 using System.Windows.Forms;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Contributions;
 using OBDEREN.PRINOMEX.UserInterface.Graphics;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Commands.Projects

@@ -5,7 +5,6 @@ using OBDEREN.PRINOMEX.UserInterface.Dialogs;
 using OBDEREN.PRINOMEX.UserInterface.Graphics;
 using PRINOMEX.PropertyStuff;
 using Linear.Common;
-using OBDEREN.TotalPhase;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Commands.Projects
 {

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using System.Collections.Generic;
-using OBDEREN.PRINOMEX.Icons;
 
-using OBDEREN.PRINOMEX.LTCUI;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard

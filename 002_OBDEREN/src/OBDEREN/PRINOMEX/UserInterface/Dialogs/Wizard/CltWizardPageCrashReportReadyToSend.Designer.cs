@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using PRINOMEX;
 using PRINOMEX.PropertyStuff;
-using PRINOMEX.UserInterface.Dialogs.Wizard;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard
 {

@@ -8,20 +8,15 @@ using System.Linq;
 using System.Windows.Forms;
 
 using VisualHint.SmartPropertyGrid;
-using VisualHint.SmartPropertyGrid.Editors;
-using VisualHint.SmartPropertyGrid.RichEditControl;
 
 
 using Linear.Common;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FENVANIXFaultDescriptors;
-using OBDEREN.PRINOMEX.Hardware;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.UserInterface.Dialogs;
 using OBDEREN.PRINOMEX.UserInterface.Suites;
 
-using PRINOMEX.Dialogs;
 using PRINOMEX.PropertyStuff;
 
 using PropertyGrid = VisualHint.SmartPropertyGrid.PropertyGrid;

@@ -13,9 +13,7 @@ using Microsoft.VisualBasic;
 
 using global::PRINOMEX;
 using global::PRINOMEX.PropertyStuff;
-using global::PRINOMEX.PropertyStuff.Converters;
 
-using OBDEREN.GUI.Common;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;

@@ -10,15 +10,12 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 using Linear.Common.Interfaces;
-using Linear.Common.Utility;
 
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.MainLib;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.UserInterface.Dialogs;
 
-using PRINOMEX.CommandStuff;
 using PRINOMEX.PropertyStuff;
 
 using VisualHint.SmartPropertyGrid;

@@ -9,14 +9,12 @@ using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.Engine;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
-using Prodige.Windows.Forms;
 using PRINOMEX;
 using PRINOMEX.PropertyStuff;
 using Linear.Common;
 using VisualHint.SmartPropertyGrid;
 using System.Windows.Forms;
 using System.ComponentModel;
-using GpibLib;
 using System.Timers;
 using System.Media;
 

@@ -9,17 +9,14 @@ using System.Threading;
 using System.Windows.Forms;
 using Linear.Common;
 using Linear.Common.Interfaces;
-using Linear.Common.Plugins;
 using Linear.Common.Utilities;
 using VisualHint.SmartPropertyGrid;
 using OBDEREN.PRINOMEX.Domain;
-using OBDEREN.PRINOMEX.Domain.DevLib;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Engine;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.UserInterface.Dialogs;
 using OBDEREN.PRINOMEX.UserInterface.Graphics;
-using OBDEREN.PRINOMEX.UserInterface.Shell.PowerPlayCodeGen;
 
 
 namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Prodige.Dds.Driver;
 namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
 {
     /// <summary>

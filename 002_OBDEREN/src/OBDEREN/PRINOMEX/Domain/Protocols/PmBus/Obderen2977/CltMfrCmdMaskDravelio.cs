@@ -1,10 +1,7 @@
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using System.Numerics;
 using System;
-using OBDEREN.PRINOMEX.Domain.Mesages;
 using OBDEREN.PRINOMEX.Domain.Protocols;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Obderen2975;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Obderen2977;
 using System.Runtime.Serialization;
 using System.Runtime.CompilerServices;
 

@@ -14,6 +14,14 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen2937VThresholdRegModel : RegisterModelBase
     {
+        public Obderen2937VThresholdRegModel(FieldValuePair fvp, int chan, ThresholdCoefs coefs, I2937Range vrange)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+            _chan = chan;
+            _coefs = coefs;
+            _vrange = vrange;
+        }
+
         private static FieldDef[] _fieldDefs = null;
 
         /// <summary>
@@ -257,7 +265,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             // Volts per code step, equal to scale / gain. With gain 20 and scale 1 this is 0.05 V,
             // shown as 50.000 mV.
-            float voutScaleFactorInverse = (1.0f / configGain) * _fvp.WorkingModes.TotalVoutScaleFactor;
+            float voutScaleFactorInverse = (float)((1.0f / configGain) * _fvp.WorkingModes.TotalVoutScaleFactor);
             return voutScaleFactorInverse;
         }
 

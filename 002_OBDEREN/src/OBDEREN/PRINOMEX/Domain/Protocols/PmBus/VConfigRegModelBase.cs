@@ -110,7 +110,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             get { return fieldPolarityHighComp.GetValueAsEnum<eComparatorPolarity>(dataValue); }
             set
             {
-                fieldPolarityHighComp.SetValueAsEnum<eComparatorPolarity>(ref dataValue, value);
+                fieldPolarityHighComp.SetValueAsEnum<eComparatorPolarity>(dataValue, value);
             }
         }
 
@@ -123,7 +123,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public eHIMap MapHiComp
         {
             get { return fieldMappingHiComp.GetValueAsEnum<eHIMap>(dataValue); }
-            set { fieldMappingHiComp.SetValueAsEnum<eHIMap>(ref dataValue, value); }
+            set { fieldMappingHiComp.SetValueAsEnum<eHIMap>(dataValue, value); }
         }
 
         [VisualHint.SmartPropertyGrid.PropertyHeightMultiplier(1)]
@@ -142,7 +142,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             get { return fieldPolarityLowComp.GetValueAsEnum<eComparatorPolarity>(dataValue); }
             set
             {
-                fieldPolarityLowComp.SetValueAsEnum<eComparatorPolarity>(ref dataValue, value);
+                fieldPolarityLowComp.SetValueAsEnum<eComparatorPolarity>(dataValue, value);
             }
         }
 
@@ -155,7 +155,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public eLoMap MapLoComp
         {
             get { return fieldMappingLoComp.GetValueAsEnum<eLoMap>(dataValue); }
-            set { fieldMappingLoComp.SetValueAsEnum<eLoMap>(ref dataValue, value); }
+            set { fieldMappingLoComp.SetValueAsEnum<eLoMap>(dataValue, value); }
         }
         public override string ValueString
         {

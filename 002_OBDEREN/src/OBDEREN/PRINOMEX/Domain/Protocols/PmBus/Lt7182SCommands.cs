@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using OBDEREN.PRINOMEX.Domain;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair;
 using System.ComponentModel;
 using PRINOMEX.Domain;
 using PRINOMEX.Domain.Protocols.PmBus;
@@ -397,18 +397,18 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             CltPmbusCommand[] marginHighArr = { CltPmbusCommand.VOUT_MARGIN_HIGH };
             // The wrapper limits this warning to channels in the Hi-V range. A VOUT_MARGIN_HIGH
             // below 1.375 V there produces a performance warning, not an error.
-            _designRules.AddRange(ContainerHelper.CreateRules(MultiCommandSingleValueComparison.CreatePerformanceWarnings(marginHighArr, WaveformColumn.FloatComparisonBase.GreaterThanOrEqual, MINIMUM_VOUT_IN_HI_RANGE, "Voltage too low for Hi-V range" + String.Format(" {0}V", MINIMUM_VOUT_IN_HI_RANGE), "Voltage is too close to low range where accuracy is not ensured.  This effects only the MFR_VOUT_PEAK reading.  Actual output voltage can still be used.  Reference any documentation for the guaranteed operating range of Vout for the Hi-V range.  Consider the use of a 0.25V buffer on top of the specified minimum.  Specified limit is" + String.Format(" {0}V", MINIMUM_VOUT_IN_HI_RANGE) + ".").Rules, Lt718xChanRangeDependentCheck.CreateHiRange));
+            _designRules.AddRange(ContainerHelper.CreateRules(MultiCommandSingleValueComparison.CreatePerformanceWarnings(marginHighArr, FloatComparisonBase.GreaterThanOrEqual, MINIMUM_VOUT_IN_HI_RANGE, "Voltage too low for Hi-V range" + String.Format(" {0}V", MINIMUM_VOUT_IN_HI_RANGE), "Voltage is too close to low range where accuracy is not ensured.  This effects only the MFR_VOUT_PEAK reading.  Actual output voltage can still be used.  Reference any documentation for the guaranteed operating range of Vout for the Hi-V range.  Consider the use of a 0.25V buffer on top of the specified minimum.  Specified limit is" + String.Format(" {0}V", MINIMUM_VOUT_IN_HI_RANGE) + ".").Rules, Lt718xChanRangeDependentCheck.CreateHiRange));
             // The 3.8 V ceiling on all seven output-voltage commands applies only to channels in
             // low-DCR mode. For example, an OV fault limit of 4.0 V raises an error only in that
             // mode.
-            _designRules.AddRange(ContainerHelper.CreateRules(MultiCommandSingleValueComparison.CreateErrors(cmdArr,WaveformColumn.FloatComparisonBase.LessThanOrEqual,3.8f, "Voltage Programming Limit", "Voltage Programming Limit").Rules, Obderen3886LowDCRModeDependentCheck.CreateLowDCRMode));
-            SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_LOW, WaveformColumn.FloatComparisonBase.GreaterThanOrEqual, 0.1F, "Margin will change output to low limit.", "Margin will change output to low limit.");
-            SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_HIGH, WaveformColumn.FloatComparisonBase.GreaterThanOrEqual, 0.1F, "Margin will change output to high limit.", "Margin will change output to high limit.");
+            _designRules.AddRange(ContainerHelper.CreateRules(MultiCommandSingleValueComparison.CreateErrors(cmdArr,FloatComparisonBase.LessThanOrEqual,3.8f, "Voltage Programming Limit", "Voltage Programming Limit").Rules, Obderen3886LowDCRModeDependentCheck.CreateLowDCRMode));
+            SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_LOW, FloatComparisonBase.GreaterThanOrEqual, 0.1F, "Margin will change output to low limit.", "Margin will change output to low limit.");
+            SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_HIGH, FloatComparisonBase.GreaterThanOrEqual, 0.1F, "Margin will change output to high limit.", "Margin will change output to high limit.");
             // VIN_ON above 20 V raises an error. The message tells the user to adjust the input
             // divider or VIN_ON.
-            _designRules.Add(SingleCommandComparison.CreateError(CltPmbusCommand.VIN_ON_PAGED, WaveformColumn.FloatComparisonBase.LessThanOrEqual, 20.0f, "Input divider validation error" + vinstr, "VIN_ON value is too high for channel phase to turn on: Adjust input divider resistors or adjust VIN_ON.  " + vinstr));
+            _designRules.Add(SingleCommandComparison.CreateError(CltPmbusCommand.VIN_ON_PAGED, FloatComparisonBase.LessThanOrEqual, 20.0f, "Input divider validation error" + vinstr, "VIN_ON value is too high for channel phase to turn on: Adjust input divider resistors or adjust VIN_ON.  " + vinstr));
             // The same 20 V ceiling applies to VIN_OFF.
-            _designRules.Add(SingleCommandComparison.CreateError(CltPmbusCommand.VIN_OFF_PAGED, WaveformColumn.FloatComparisonBase.LessThanOrEqual, 20.0f, "Input divider validation Error" + vinstr, "VIN_OFF value is too high for channel phase to turn off: Adjust input divider resistors or adjust VIN_OFF.  " + vinstr));
+            _designRules.Add(SingleCommandComparison.CreateError(CltPmbusCommand.VIN_OFF_PAGED, FloatComparisonBase.LessThanOrEqual, 20.0f, "Input divider validation Error" + vinstr, "VIN_OFF value is too high for channel phase to turn off: Adjust input divider resistors or adjust VIN_OFF.  " + vinstr));
             
 
             // From here on the rules cover multiphase setups. They check that rails sharing phases

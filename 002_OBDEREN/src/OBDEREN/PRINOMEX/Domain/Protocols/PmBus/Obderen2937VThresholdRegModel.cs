@@ -3,11 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using VisualHint.SmartPropertyGrid;
 using System.ComponentModel;
-using OBDEREN.PRINOMEX.CltDevice.PmbusCommands.PmBusCommands;
-using OBDEREN.PRINOMEX.Domain.AbstractBaseClasses;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus.ValueObjects;
-using OBDEREN.PRINOMEX.DeviceStructures;
-using OBDEREN.PRINOMEX.Devices;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
@@ -19,6 +14,14 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen2937VThresholdRegModel : RegisterModelBase
     {
+        public Obderen2937VThresholdRegModel(FieldValuePair fvp, int chan, ThresholdCoefs coefs, I2937Range vrange)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
+        {
+            _chan = chan;
+            _coefs = coefs;
+            _vrange = vrange;
+        }
+
         private static FieldDef[] _fieldDefs = null;
 
         /// <summary>

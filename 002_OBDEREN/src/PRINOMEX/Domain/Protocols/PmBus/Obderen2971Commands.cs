@@ -21,7 +21,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
 	/// <summary>
 	/// The PMBus command set for the OBDEREN2971.
 	/// </summary>
-	public class Obderen2971Commands: Obderen2972Commands
+	public partial class Obderen2971Commands: Obderen2972Commands
 	{
 		/// <summary>
 		/// Created once when the type is initialized; the constructor builds the design rules, so

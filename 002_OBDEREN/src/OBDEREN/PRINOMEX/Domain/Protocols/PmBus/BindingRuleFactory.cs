@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using OBDEREN.PRINOMEX.PropertyStuff;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

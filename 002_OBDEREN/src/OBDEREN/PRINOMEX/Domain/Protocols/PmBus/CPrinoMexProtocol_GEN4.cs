@@ -88,7 +88,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         protected RegisterModelBase[] _registers;
         protected Ltm4708AdcMonRegModel _regADCMon;
         protected Obderen2970IoRegModel _regIO;
-        protected Ltm4708FaultEnRegModel _regFaultEn;
+        protected Obderen2970FaultEnRegModel _regFaultEn;
         protected Obderen2970IdacRegModel _regCh1_Idac;
         protected Obderen2970TargetRegModel _regVout1_Servo;
         protected Obderen2970LimitRegModel _regVo1Sns_OV, _regVo1Sns_UV, _regCh1_OV, _regCh1_UV, _regVo2Sns_OV, _regVo2Sns_UV, _regCh2_OV, _regCh2_UV, _regVdd5_OV, _regVdd5_UV;
@@ -106,7 +106,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         /// replacing it. Anything that holds the current instance keeps seeing the updated value.
         /// </summary>
         public Obderen2970IoRegModel IO { get { return _regIO; } set { _regIO.UShortVal = value.UShortVal; } }
-        public Ltm4708FaultEnRegModel FAULT_EN { get { return _regFaultEn; } set { _regFaultEn.UShortVal = value.UShortVal; } }
+        public Obderen2970FaultEnRegModel FAULT_EN { get { return _regFaultEn; } set { _regFaultEn.UShortVal = value.UShortVal; } }
         public Ltm4708AdcMonRegModel ADC_MON { get { return _regADCMon; } set { _regADCMon.UShortVal = value.UShortVal; } }
         public Obderen2970IdacRegModel CH1_IDAC { get { return _regCh1_Idac; } set { _regCh1_Idac.UShortVal = value.UShortVal; } }
         public Obderen2970TargetRegModel VOUT1_SERVO { get { return _regVout1_Servo; } set { _regVout1_Servo.UShortVal = value.UShortVal; } }
@@ -191,7 +191,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             _regADCMon = new Ltm4708AdcMonRegModel(getPmbusFieldValuePair(CltPmbusCommand.ADC_MON_LTM4708));
             _regIO = new Obderen2970IoRegModel("IO (0xD028)", getPmbusFieldValuePair(CltPmbusCommand.IO_OBDEREN2970));
-            _regFaultEn = new Ltm4708FaultEnRegModel("FAULT EN (0xD040)", getPmbusFieldValuePair(CltPmbusCommand.FAULT_EN_LTM4708));
+            _regFaultEn = new Obderen2970FaultEnRegModel("FAULT EN (0xD040)", getPmbusFieldValuePair(CltPmbusCommand.FAULT_EN_LTM4708));
             _regCh1_Idac = new Obderen2970IdacRegModel("IDAC CH1 (0xD3B8)", getPmbusFieldValuePair(CltPmbusCommand.CH1_IDAC_LTM4708));
             _regVout1_Servo = new Obderen2970TargetRegModel("VOUT1 SERVO (0xD3CC)", getPmbusFieldValuePair(CltPmbusCommand.VOUT1_SERVO_LTM4708));
             _regVo1Sns_OV = new Obderen2970LimitRegModel("VO1SNS OV (0xD3DA)", getPmbusFieldValuePair(CltPmbusCommand.VO1SNS_OV_LTM4708));

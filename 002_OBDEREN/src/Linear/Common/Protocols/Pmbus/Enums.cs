@@ -184,9 +184,11 @@ namespace Linear.Common.Protocols.Pmbus {
     MFR_USER_DATA_01_LT71XX = 0xCA,
     MFR_USER_DATA_02_LT71XX = 0xCB,
     /// <summary>
-    /// 0xCC is the highest code here, so every member fits in the byte command argument once cast.
+    /// Every code here is below 0x100, so every member fits in the byte command argument once cast.
     /// </summary>
     MFR_USER_DATA_03_LT71XX = 0xCC,
+    MFR_RETRY_DELAY = 0xDB,
+    MFR_RESTART_DELAY = 0xDC,
   }
 
   /// <summary>

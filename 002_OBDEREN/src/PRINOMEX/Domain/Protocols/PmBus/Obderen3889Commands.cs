@@ -34,6 +34,15 @@ namespace PRINOMEX.Domain.Protocols.PmBus
         /// Protected so outside code goes through Instance; derived types can still run this setup.
         /// </summary>
         protected Obderen3889Commands()
+            : this(true)
+        {
+        }
+
+        /// <summary>
+        /// A variant that changes the command list after this setup passes false and so skips
+        /// the attribute copy below.
+        /// </summary>
+        protected Obderen3889Commands(bool addCustomAttributes)
             : base()
         {
             // Each removeCommand comes before its addCommand, so the inherited command for the
@@ -44,7 +53,8 @@ namespace PRINOMEX.Domain.Protocols.PmBus
             this.addCommand(CltPmbusCommand.MFR_PWM_MODE_OBDEREN3889);
             // This must run after the list changes above, because attributes are looked up for
             // each field by command name and copied into _customCommandAttributes.
-            this.addCustomCommandAttributes();
+            if (addCustomAttributes)
+                this.addCustomCommandAttributes();
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
         public static Strings Instance { get { return _instance; } }
 
         /// <summary>Text of a hidden string-table entry, by its index.</summary>
-        public static string get(int ndx) { return StringTable.Get(ndx); }
+        public static string get(int ndx) { return global::StringTable.Get(ndx); }
 
         public LtmStringsTextGroup LtmStringsText { get; } = new LtmStringsTextGroup();
         public LtmTestTextGroup LtmTestText { get; } = new LtmTestTextGroup();

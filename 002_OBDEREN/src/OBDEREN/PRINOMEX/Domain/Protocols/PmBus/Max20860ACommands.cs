@@ -88,9 +88,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
                 cmd.Equals(cltCmd.STATUS_MFR_SPECIFIC_MAX20860) ||
                 cmd.Equals(cltCmd.STATUS_MFR_SPECIFIC_2_MAX20860) ||
                 cmd.Equals(cltCmd.STATUS_MFR_SPECIFIC_3_MAX20860)) {
-                return new CClearInfo(eClear.MaskedWriteValue, 0xFF, 0xFF, cmd.Command);
+                return new ClearableInfo(eClearMethod.MaskedWriteValue, 0xFF, 0xFF, cmd.Command);
             } else if (cmd.Equals(cltCmd.STATUS_WORD)) {
-                return new CClearInfo(eClear.MaskedWriteValue, 0xFFFF, 0xFFFF, cmd.Command);
+                return new ClearableInfo(eClearMethod.MaskedWriteValue, 0xFFFF, 0xFFFF, cmd.Command);
             }
 
             return null;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using TotalPhase;
+using Api = TotalPhase.BeagleApi;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Prototypes
 {

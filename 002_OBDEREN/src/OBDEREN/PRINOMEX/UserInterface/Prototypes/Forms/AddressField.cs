@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
 {
@@ -8,6 +9,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
     [DisplayFieldNum(1)]
     public class AddressField : ProtocolDecodeFieldBase
     {
+        public AddressField(List<FrameBit> decodeBits) : base("Address", 7, decodeBits) { }
         /// <summary>
         /// return enum to string
         /// </summary>

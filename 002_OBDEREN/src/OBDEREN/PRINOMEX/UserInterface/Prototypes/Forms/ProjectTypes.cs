@@ -66,6 +66,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
 
     public class EmptyProjectTemplate : ProjectTemplateBase
     {
+        public EmptyProjectTemplate()
+            : base("Empty project", "A project with no chips, to be filled in by hand.")
+        {
+        }
+
         public override IProjectWizard StartCreationWizard(string filename, string projectName)
         {
             IProjectWizard wiz = new EmptyProjectWizard();
@@ -78,6 +83,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
 
     public class DetectHardwareProjectTemplate : ProjectTemplateBase
     {
+        public DetectHardwareProjectTemplate()
+            : base("Detect hardware", "A project of the chips found on the connected board; an empty project if none are found.")
+        {
+        }
+
         public override IProjectWizard StartCreationWizard(string filename, string projectName)
         {
             IProjectWizard wiz = new DetectHardwareProjectWizard();

@@ -4,7 +4,9 @@ using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Net;
+using Linear.Common.GpibLib;
 using Linear.Applications.Common;
+using Linear.Common.GpibLib.Utilities;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
 {

@@ -10,6 +10,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
       
     }
 
+    public RxSpareBit(int numBits, List<FrameBit> bits) :
+      base("Spare", numBits, bits)
+    {
+    }
+
     /// <summary>
     /// Spare bits carry no meaning, so every value shows the same label.
     /// </summary>

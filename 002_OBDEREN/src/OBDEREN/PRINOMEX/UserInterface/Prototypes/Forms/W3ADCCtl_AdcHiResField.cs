@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
 {
@@ -7,6 +8,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
     /// </summary>
     public class W3ADCCtl_AdcHiResField : ProtocolDecodeFieldBase
     {
+        public W3ADCCtl_AdcHiResField(List<FrameBit> decodeBits) : base("AdcHiRes", 1, decodeBits) { }
+
         /// <summary>
         /// enum to friendly string.
         /// </summary>

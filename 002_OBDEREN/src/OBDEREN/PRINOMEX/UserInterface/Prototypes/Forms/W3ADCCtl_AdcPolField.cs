@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
 {
     /// <summary>
@@ -5,6 +7,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
     /// </summary>
     public class W3ADCCtl_AdcPolField : ProtocolDecodeFieldBase
     {
+        public W3ADCCtl_AdcPolField(List<FrameBit> decodeBits) : base("AdcPol", 1, decodeBits) { }
+
         /// <summary>
         /// see base.
         /// </summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
 {
@@ -7,6 +8,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
     /// </summary>
     public class W3ADCCtl_AdcSelField : ProtocolDecodeFieldBase
     {
+        public W3ADCCtl_AdcSelField(List<FrameBit> decodeBits) : base("AdcSel", 4, decodeBits) { }
+
         /// <summary>
         /// see base.
         /// </summary>

@@ -8,6 +8,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
     /// </summary>
     public class W3ADCCtl_DataFields : ProtocolDecodeFieldBase
     {
+        public W3ADCCtl_DataFields(List<FrameBit> decodeBits) : base("W3_ADCCTL", 10, decodeBits) { }
+
         /// <summary>
         /// derived from cunstrutor - cached subfields
         /// </summary>

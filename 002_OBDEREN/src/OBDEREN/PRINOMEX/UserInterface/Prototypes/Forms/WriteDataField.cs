@@ -10,6 +10,12 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
     public class WriteDataField : RawBitField
     {
         /// <summary>
+        /// The address field is kept as the reference field, so the subfields can be chosen by register.
+        /// </summary>
+        public WriteDataField(AddressField address, List<FrameBit> decodeBits)
+            : base("Data", 10, decodeBits, new ProtocolDecodeFieldBase[] { address }) { }
+
+        /// <summary>
         /// derived from constructor - field compute of count 1 or not.
         /// </summary>
         public override List<ProtocolDecodeFieldBase> SubFields

@@ -1,3 +1,4 @@
+// Stand-in for the status codes of Total Phase's Beagle binding (see BeagleApi.cs in this folder).
 namespace TotalPhase {
   /// <summary>
   /// Status codes of the Beagle calls: 0 is success, errors are negative. CltBeagle reads -2 as a firmware

@@ -60,6 +60,15 @@ namespace Linear.Common.ObderenPackingLibrary
         }
 
         /// <summary>
+        /// Form of the tables that list each command with its NVM address instead of its name. The
+        /// image is packed in command-code order, so the address is not kept.
+        /// </summary>
+        protected void addNvmCommand(byte cmd, PMBusDataType type, int nvmAddress, bool paged = false)
+        {
+            _nvmCommands.Add(cmd, new CommandInfo(cmd, type, paged));
+        }
+
+        /// <summary>
         /// Same key rule as addNvmCommand; the entry is marked hidden.
         /// </summary>
         protected void addPrivateNvmCommand(byte cmd, PMBusDataType type, string name, bool paged)

@@ -7,6 +7,7 @@ namespace Linear.Common.RegisterMapping
   {
     RawBits,
     Choice,
+    ReadOnly,
   }
 
   /// <summary>

@@ -1,0 +1,71 @@
+using Linear.Common.Protocols.Pmbus;
+
+namespace Linear.Common.ObderenPackingLibrary
+{
+    /// <summary>
+    /// The PMBus command codes of the LTM4678 family's NVM table, taken from the program's
+    /// command enumerations (standard codes, then the manufacturer codes this family shares).
+    /// </summary>
+    internal enum Commands
+    {
+        OPERATION = (int)ePmbusCommand.OPERATION,
+        ON_OFF_CONFIG = (int)ePmbusCommand.ON_OFF_CONFIG,
+        WRITE_PROTECT = (int)ePmbusCommand.WRITE_PROTECT,
+        SMBALERT_MASK = (int)ePmbusCommand.SMBALERT_MASK,
+        VOUT_COMMAND = (int)ePmbusCommand.VOUT_COMMAND,
+        VOUT_MAX = (int)ePmbusCommand.VOUT_MAX,
+        VOUT_MARGIN_HIGH = (int)ePmbusCommand.VOUT_MARGIN_HIGH,
+        VOUT_MARGIN_LOW = (int)ePmbusCommand.VOUT_MARGIN_LOW,
+        VOUT_TRANSITION_RATE = (int)ePmbusCommand.VOUT_TRANSITION_RATE,
+        FREQUENCY_SWITCH = (int)ePmbusCommand.FREQUENCY_SWITCH,
+        VIN_ON = (int)ePmbusCommand.VIN_ON,
+        VIN_OFF = (int)ePmbusCommand.VIN_OFF,
+        VOUT_OV_FAULT_LIMIT = (int)ePmbusCommand.VOUT_OV_FAULT_LIMIT,
+        VOUT_OV_FAULT_RESPONSE = (int)ePmbusCommand.VOUT_OV_FAULT_RESPONSE,
+        VOUT_OV_WARN_LIMIT = (int)ePmbusCommand.VOUT_OV_WARN_LIMIT,
+        VOUT_UV_WARN_LIMIT = (int)ePmbusCommand.VOUT_UV_WARN_LIMIT,
+        VOUT_UV_FAULT_LIMIT = (int)ePmbusCommand.VOUT_UV_FAULT_LIMIT,
+        VOUT_UV_FAULT_RESPONSE = (int)ePmbusCommand.VOUT_UV_FAULT_RESPONSE,
+        IOUT_OC_FAULT_LIMIT = (int)ePmbusCommand.IOUT_OC_FAULT_LIMIT,
+        IOUT_OC_FAULT_RESPONSE = (int)ePmbusCommand.IOUT_OC_FAULT_RESPONSE,
+        IOUT_OC_WARN_LIMIT = (int)ePmbusCommand.IOUT_OC_WARN_LIMIT,
+        OT_FAULT_LIMIT = (int)ePmbusCommand.OT_FAULT_LIMIT,
+        OT_FAULT_RESPONSE = (int)ePmbusCommand.OT_FAULT_RESPONSE,
+        OT_WARN_LIMIT = (int)ePmbusCommand.OT_WARN_LIMIT,
+        UT_FAULT_LIMIT = (int)ePmbusCommand.UT_FAULT_LIMIT,
+        UT_FAULT_RESPONSE = (int)ePmbusCommand.UT_FAULT_RESPONSE,
+        VIN_OV_FAULT_LIMIT = (int)ePmbusCommand.VIN_OV_FAULT_LIMIT,
+        VIN_OV_FAULT_RESPONSE = (int)ePmbusCommand.VIN_OV_FAULT_RESPONSE,
+        VIN_UV_WARN_LIMIT = (int)ePmbusCommand.VIN_UV_WARN_LIMIT,
+        IIN_OC_WARN_LIMIT = (int)ePmbusCommand.IIN_OC_WARN_LIMIT,
+        TON_DELAY = (int)ePmbusCommand.TON_DELAY,
+        TON_RISE = (int)ePmbusCommand.TON_RISE,
+        TON_MAX_FAULT_LIMIT = (int)ePmbusCommand.TON_MAX_FAULT_LIMIT,
+        TON_MAX_FAULT_RESPONSE = (int)ePmbusCommand.TON_MAX_FAULT_RESPONSE,
+        TOFF_DELAY = (int)ePmbusCommand.TOFF_DELAY,
+        TOFF_FALL = (int)ePmbusCommand.TOFF_FALL,
+        TOFF_MAX_WARN_LIMIT = (int)ePmbusCommand.TOFF_MAX_WARN_LIMIT,
+        USER_DATA_00 = (int)ePmbusCommand.USER_DATA_00,
+        USER_DATA_01 = (int)ePmbusCommand.USER_DATA_01,
+        USER_DATA_02 = (int)ePmbusCommand.USER_DATA_02,
+        USER_DATA_03 = (int)ePmbusCommand.USER_DATA_03,
+        USER_DATA_04 = (int)ePmbusCommand.USER_DATA_04,
+        MFR_RETRY_DELAY = (int)ePmbusCommand.MFR_RETRY_DELAY,
+        MFR_RESTART_DELAY = (int)ePmbusCommand.MFR_RESTART_DELAY,
+
+        MFR_ADDRESS = (int)ePmBusMfrFenvanixCommand.MFR_ADDRESS_OBDEREN,
+        MFR_CHAN_CONFIG = (int)ePmBusMfrFenvanixCommand.MFR_CHAN_CONFIG_FENVANIX,
+        MFR_CONFIG_ALL = (int)ePmBusMfrFenvanixCommand.MFR_CONFIG_ALL_FENVANIX,
+        MFR_GPIO_PROPAGATE = (int)ePmBusMfrFenvanixCommand.MFR_GPIO_PROPAGATE_FENVANIX,
+        MFR_GPIO_RESPONSE = (int)ePmBusMfrFenvanixCommand.MFR_GPIO__SLASH__FAULT_RESPONSE_FENVANIX,
+        MFR_IIN_CAL_GAIN = (int)ePmBusMfrObderen3883Command.MFR_IIN_CAL_GAIN_OBDEREN3883,
+        MFR_IOUT_CAL_GAIN_TC = (int)ePmBusMfrFenvanixCommand.MFR_IOUT_CAL_GAIN_TC_FENVANIX,
+        MFR_PWM_COMP = (int)ePmBusMfrObderen3886Command.MFR_PWM_COMP,
+        MFR_PWM_CONFIG = (int)ePmBusMfrFenvanixCommand.MFR_PWM_CONFIG_FENVANIX,
+        MFR_PWM_MODE = (int)ePmBusMfrFenvanixCommand.MFR_PWM_MODE_FENVANIX,
+        MFR_RAIL_ADDRESS = (int)ePmBusMfrFenvanixCommand.MFR_RAIL_ADDRESS_OBDEREN,
+        MFR_RVIN = (int)ePmBusMfrObderen3883Command.MFR_RVIN,
+        MFR_TEMP_1_GAIN = (int)ePmBusMfrFenvanixCommand.MFR_TEMP_1_GAIN,
+        MFR_TEMP_1_OFFSET = (int)ePmBusMfrFenvanixCommand.MFR_TEMP_1_OFFSET,
+    }
+}

@@ -74,6 +74,9 @@ namespace PRINOMEX.PropertyStuff
             }
         }
 
+        /// <summary>Closes the group FaultLogRtfHeader opens.</summary>
+        [Browsable(false)] public static string FaultLogRtfFooter { get { return "}"; } }
+
         [Description(
                 "If true, allow sending a partial group Operation command to the subset of devices that are found (ACK their address)"),
          DisplayName("Allow Partial Group Operation"),

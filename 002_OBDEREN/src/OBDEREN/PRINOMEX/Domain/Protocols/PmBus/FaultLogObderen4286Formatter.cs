@@ -38,7 +38,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		/// </summary>
 		public Obderen4286MfrLogConfigRegModel LogConfig
 		{
-			get { return new Obderen4286MfrLogConfigRegModel( new PmBusDataValue( _record.Header._mfrLogConfig.WordVal ), this.workingModes ); }
+			get { return new Obderen4286MfrLogConfigRegModel( new FieldValuePair( new PmBusDataValue( _record.Header._mfrLogConfig.WordVal ), CltPmbusCommand.MFR_LOG_CONFIG, this.workingModes ) ); }
 		}
 
 		/// <summary>
@@ -51,7 +51,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 			{
 				if ( logConfigModel == null )
 				{
-					logConfigModel = new Obderen4286MfrLogConfigRegModel( new PmBusDataValue( _record.Header._mfrLogConfig.WordVal ), (FieldValuePair.IWorkingModes)_chipModel.GetChipBag );
+					logConfigModel = new Obderen4286MfrLogConfigRegModel( new FieldValuePair( new PmBusDataValue( _record.Header._mfrLogConfig.WordVal ), CltPmbusCommand.MFR_LOG_CONFIG, (FieldValuePair.IWorkingModes)_chipModel.GetChipBag ) );
 				}
 
 				return logConfigModel;
@@ -366,12 +366,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
         private string formatStatus( bool faults, bool warns, string str )
         {
-            return Core.Constants.WrapWithFormat(Core.Constants.GetStatusFaultsWarns( faults, warns ),str);
+            return Constants.WrapWithFormat(Constants.GetStatusFaultsWarns( faults, warns ),str);
         }
 
         private string formatStatusMfrSpecific( RawByte b )
         {
-			var status = new Obderen4286StatusMfrSpecificRegModel( new PmBusDataValue( b._byteValue ), workingModes );
+			var status = new Obderen4286StatusMfrSpecificRegModel( new FieldValuePair( new PmBusDataValue( b._byteValue ), CltPmbusCommand.STATUS_MFR_SPECIFIC_OBDEREN4286__SLASH__7, workingModes ) );
 			return formatStatus( status.AnyFaults, status.AnyWarns, status.ToString() );
         }
 

@@ -22,6 +22,13 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
 		protected DateTime _readDateTime;
 
+		/// <summary>
+		/// The report's line break and the RTF paragraph mark ToRtfString puts in its place (as
+		/// PmBusDef.NEW_LINE_CHAR and NEW_LINE_SEPARATOR).
+		/// </summary>
+		protected const string isSpecialReadArrowOffline = PmBusDef.NEW_LINE_CHAR;
+		protected const string isWarningChar = PmBusDef.NEW_LINE_SEPARATOR;
+
 		public abstract string WarningMessage { get; }
 
 		public abstract FaultLogTimeStamp TimeStamp { get; }

@@ -60,7 +60,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             {
                 StringBuilder sb = new StringBuilder();                
 
-                sb.AppendFormat("RAM {0}      {1}      {2}", _ramWasLocked ? "Locked" : "Unlocked", _chip.Name, _maturity.ToString());
+                sb.AppendFormat("RAM {0}      {1}      {2}", _ramWasLocked ? "Locked" : "Unlocked", _chip.Name, _readDateTime.ToString());
                 sb.AppendLine(_newlineSep);
                 
                 return sb.ToString();

@@ -30,7 +30,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 if (TimedOut)
                 {
                     string additionalWarningText = "";
-                    if (chip.GetChipInfo.Is297x)
+                    if (_chip.GetChipInfo.Is297x)
                         additionalWarningText = "  The fault log size has likely been trimmed to the last few loops due to time constraints for this chip family.\nTo view the full log, increase the max @I2c timeout.";
 
                     return string.Format(string.Format("{0}{1}", Constants.OBDEREN_WARNING_HEADER, additionalWarningText));

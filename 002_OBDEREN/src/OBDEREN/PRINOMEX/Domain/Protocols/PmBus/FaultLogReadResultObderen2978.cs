@@ -29,7 +29,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                     string additionalWarningText = "";
                     // Only chips reporting Is297x get the trimming note; any other chip gets the
                     // bare warning header when the read timed out.
-                    if(chip.GetChipInfo.Is297x)
+                    if(_chip.GetChipInfo.Is297x)
                         additionalWarningText = "  The fault log size has likely been trimmed to the last 60 loops below due to time constraints for this chip family.\nTo view the full log, increase the max @I2c timeout.";
 
                     // The outer Format is applied to an already formatted string, so a brace in
@@ -137,8 +137,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public override string ToRtfString()
         {
             string regularRTF = ToString();
-            // Swaps the offline read-arrow marker for the warning character before wrapping the
-            // text in the RTF header and footer.
+            // Turns the line breaks into RTF paragraph marks before wrapping the text in the RTF
+            // header and footer.
             regularRTF = regularRTF.Replace(isSpecialReadArrowOffline, isWarningChar);
 
             return global::PRINOMEX.PropertyStuff.AppPreferences.FaultLogRtfHeader + regularRTF + global::PRINOMEX.PropertyStuff.AppPreferences.FaultLogRtfFooter;

@@ -17,7 +17,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
 
         public FaultLogReadResultObderen3883(IChip chip, FaultLogObderen3883 log, bool readOk, byte[] rawByteBlockValue)
-            : base(chip, readOk: readOk, hasStatusCheckDelayArg: true, rawByteBlockValue: rawByteBlockValue)
+            : base(chip, readOk: readOk, ramWasLocked: true, rawByteBlockValue: rawByteBlockValue)
         {
             _log = log;
         }

@@ -45,7 +45,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         private DateTime _readTime;
 
         public FaultLogReadResultObderen3886(IChip chip, FaultLogObderen3886 log, bool readOk, byte[] rawByteBlockValue)
-            : base(chip, readOk: readOk, hasStatusCheckDelayArg: true, rawByteBlockValue: rawByteBlockValue)
+            : base(chip, readOk: readOk, ramWasLocked: true, rawByteBlockValue: rawByteBlockValue)
         {
             _log = log;
         }
@@ -105,7 +105,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             StringBuilder sb = new StringBuilder();
             // Passed to each loop's ToString so the loop text can differ for chips derived from
             // the 3888.
-            bool is3888 = abi.GetChipInfo.IsDerivedFrom3888;
+            bool is3888 = _chip.GetChipInfo.IsDerivedFrom3888;
 
             string nonOKTitleToken = Constants.GetStatusFaultsWarns(false);
             string prefix = Constants.WrapWithFormat(nonOKTitleToken, WarningMessage);

@@ -17,7 +17,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         private byte[] data;
 
         public FaultLogReadResultObderen4284(IChip chip, bool readOk, byte[] rawByteBlockValue)
-            : base(chip, readOk: readOk, hasStatusCheckDelayArg: true, rawByteBlockValue: rawByteBlockValue)
+            : base(chip, readOk: readOk, ramWasLocked: true, rawByteBlockValue: rawByteBlockValue)
         {
             data = rawByteBlockValue;
         }
@@ -62,7 +62,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             get
             {
                 StringBuilder sb = new StringBuilder();
-                sb.AppendFormat(Properties.Strings.FaultLogReadTableHeaderWithFmt, (_ramWasLocked ? Properties.Strings.FaultLog_NO_UnlockDt : Properties.Strings.FaultLog_YES_UnlockDt), abi.Name, abj.ToString());
+                sb.AppendFormat(Properties.Strings.FaultLogReadTableHeaderWithFmt, (_ramWasLocked ? Properties.Strings.FaultLog_NO_UnlockDt : Properties.Strings.FaultLog_YES_UnlockDt), _chip.Name, _readDateTime.ToString());
                 sb.Append(_newlineSep);
                 return sb.ToString();
 
@@ -80,7 +80,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
             sb.Append(faultLogReadHeaderString);
 
-            IChip chip = abi;
+            IChip chip = _chip;
             var pagebag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetChipBag(chip);
             FieldValuePair fvp = pagebag.GetFieldValue(CltPmbusCommand.ADIO12_OBDEREN4283__SLASH__4.Name);
             // Work on a copy so the decoded log bytes do not overwrite the live register value

@@ -23,10 +23,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         protected Obderen4286ChipModel chipModel
         {
             // Throws NullReferenceException if the chip is not a CObderen4286Chip.
-            get { return (_chip as CObderen4286Chip).Model; }
+            get { return (_chip as CltPmbusSystemFactory.CObderen4286Chip).Model; }
         }
         public FaultLogReadResultObderen4286(IChip chip, FaultLogsObderen4286 log, bool readOk, byte[] rawByteBlockValue)
-            : base(chip, readOk: readOk, hasStatusCheckDelayArg: true, rawByteBlockValue: rawByteBlockValue)
+            : base(chip, readOk: readOk, ramWasLocked: true, rawByteBlockValue: rawByteBlockValue)
         {
             _log = log;
             _chip = chip;

@@ -8,12 +8,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct RawWord
     {
-        public byte _lowByte;
-        public byte _highByte;
+        public byte _loByte;
+        public byte _hiByte;
 
         public ushort WordVal
         {
-            get { return (ushort)(_lowByte | (_highByte << 8)); }
+            get { return (ushort)(_loByte | (_hiByte << 8)); }
         }
     }
 

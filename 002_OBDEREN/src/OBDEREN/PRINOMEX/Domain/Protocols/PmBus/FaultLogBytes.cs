@@ -33,7 +33,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             return records;
         }
 
-        // Marshal refuses generic structs (the 2971 records), so those are copied as they lie.
+        // Marshal refuses generic structs (the 297x records and their items), so those are copied
+        // as they lie.
         public static unsafe T ReadUnmanaged<T>(byte[] data, int offset) where T : unmanaged
         {
             byte[] record = slice(data, offset, sizeof(T));
@@ -56,6 +57,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public static int SizeOf<T>() where T : struct
         {
             return Marshal.SizeOf(typeof(T));
+        }
+
+        public static unsafe int SizeOfUnmanaged<T>() where T : unmanaged
+        {
+            return sizeof(T);
         }
 
         private static byte[] slice(byte[] data, int offset, int size)

@@ -18,8 +18,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             return new FaultLogObderen2972
             {
-                _preamble = FaultLogBytes.Read<FaultLogPreambleObderen2972>(data, 0),
-                _loops = FaultLogBytes.ReadAll<FaultLogReadLoopObderen2972>(data, FaultLogBytes.SizeOf<FaultLogPreambleObderen2972>()),
+                _preamble = FaultLogBytes.ReadUnmanaged<FaultLogPreambleObderen2972>(data, 0),
+                _loops = FaultLogBytes.ReadAllUnmanaged<FaultLogReadLoopObderen2972>(data, FaultLogBytes.SizeOfUnmanaged<FaultLogPreambleObderen2972>()),
             };
         }
 

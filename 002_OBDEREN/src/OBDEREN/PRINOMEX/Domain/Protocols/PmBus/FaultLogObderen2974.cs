@@ -18,8 +18,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             return new FaultLogObderen2974
             {
-                _preamble = FaultLogBytes.Read<FaultLogPreambleObderen2974>(data, 0),
-                _loops = FaultLogBytes.ReadAll<FaultLogReadLoopObderen2974>(data, FaultLogBytes.SizeOf<FaultLogPreambleObderen2974>()),
+                _preamble = FaultLogBytes.ReadUnmanaged<FaultLogPreambleObderen2974>(data, 0),
+                _loops = FaultLogBytes.ReadAllUnmanaged<FaultLogReadLoopObderen2974>(data, FaultLogBytes.SizeOfUnmanaged<FaultLogPreambleObderen2974>()),
             };
         }
 

@@ -18,8 +18,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             return new FaultLogObderen2975
             {
-                _preamble = FaultLogBytes.Read<FaultLogPreambleObderen2975>(data, 0),
-                _loops = FaultLogBytes.ReadAll<FaultLogReadLoopObderen2975>(data, FaultLogBytes.SizeOf<FaultLogPreambleObderen2975>()),
+                _preamble = FaultLogBytes.ReadUnmanaged<FaultLogPreambleObderen2975>(data, 0),
+                _loops = FaultLogBytes.ReadAllUnmanaged<FaultLogReadLoopObderen2975>(data, FaultLogBytes.SizeOfUnmanaged<FaultLogPreambleObderen2975>()),
             };
         }
 

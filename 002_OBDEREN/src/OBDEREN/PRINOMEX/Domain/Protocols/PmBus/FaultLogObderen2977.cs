@@ -18,8 +18,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             return new FaultLogObderen2977
             {
-                _preamble = FaultLogBytes.Read<FaultLogPreambleObderen2977>(data, 0),
-                _loops = FaultLogBytes.ReadAll<FaultLogReadLoopObderen2977>(data, FaultLogBytes.SizeOf<FaultLogPreambleObderen2977>()),
+                _preamble = FaultLogBytes.ReadUnmanaged<FaultLogPreambleObderen2977>(data, 0),
+                _loops = FaultLogBytes.ReadAllUnmanaged<FaultLogReadLoopObderen2977>(data, FaultLogBytes.SizeOfUnmanaged<FaultLogPreambleObderen2977>()),
             };
         }
 

@@ -18,8 +18,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             return new FaultLogObderen2978
             {
-                _preamble = FaultLogBytes.Read<FaultLogPreambleObderen2978>(data, 0),
-                _loops = FaultLogBytes.ReadAll<FaultLogReadLoopObderen2978>(data, FaultLogBytes.SizeOf<FaultLogPreambleObderen2978>()),
+                _preamble = FaultLogBytes.ReadUnmanaged<FaultLogPreambleObderen2978>(data, 0),
+                _loops = FaultLogBytes.ReadAllUnmanaged<FaultLogReadLoopObderen2978>(data, FaultLogBytes.SizeOfUnmanaged<FaultLogPreambleObderen2978>()),
             };
         }
 

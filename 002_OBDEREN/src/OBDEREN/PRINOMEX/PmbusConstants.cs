@@ -9,7 +9,7 @@ namespace OBDEREN.PRINOMEX
     /// Holds only static values and nested types; the private constructor keeps it from being
     /// instantiated.
     /// </summary>
-    public class PmbusConstants
+    public partial class PmbusConstants
     {
         private PmbusConstants() { }
 

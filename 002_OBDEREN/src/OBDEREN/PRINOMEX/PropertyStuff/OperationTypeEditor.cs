@@ -75,7 +75,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 background = Brushes.Orange;
                 opString = "MarginHigh";
             }
-            else if (oper == eOperation.HardOff)
+            else if (oper == eOperation.ImmediateOff)
             {
                 background = Brushes.Red;
                 opString = "SoftOff";

@@ -228,7 +228,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         /// The summary text for the register is the hex value alone; the individual settings are
         /// not listed in it.
         /// </summary>
-        public override string ValueString => $"{HexValue}";
+        public override string ValueString => $"{dataValue.HexValueString}";
 
         /// <summary>
         /// Assigns every bit position once, highest first: bit 15 is the FET health fault enable

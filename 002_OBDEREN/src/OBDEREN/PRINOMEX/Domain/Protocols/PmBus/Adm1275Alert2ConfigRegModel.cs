@@ -234,7 +234,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             // The register is shown as hex of the whole dataValue, not of individual fields, so
             // the reserved bit 2 still appears in this text.
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return String.Format("{0:}", Base.GetHexString(dataValue)); }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return String.Format("{0:}", dataValue.HexValueString); }
         }
 
         // Collects the field definitions into one list

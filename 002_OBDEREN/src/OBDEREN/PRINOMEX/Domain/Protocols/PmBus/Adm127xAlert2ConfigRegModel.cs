@@ -272,7 +272,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public override String ValueString
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return string.Format(LocRM.GetString("MD_ADM127X_ALERT2_CONFIG_REG_LNG"), new object[] { }); }
+            get { return string.Format(OBDEREN.PRINOMEX.Utilities.LanguageMgrI.Instance.Strings["MD_ADM127X_ALERT2_CONFIG_REG_LNG"], new object[] { }); }
         }
 
 

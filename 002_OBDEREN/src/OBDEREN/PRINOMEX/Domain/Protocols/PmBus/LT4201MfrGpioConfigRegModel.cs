@@ -7,7 +7,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     /// Each property below maps one bit field of the 16-bit value held in dataValue. The hex
     /// converter lets the grid show the raw register next to the decoded fields.
     /// </summary>
-    [System.ComponentModel.TypeConverter(typeof(Source.HexFieldsRegConverter))]
+    [System.ComponentModel.TypeConverter(typeof(HexFieldsRegConverter))]
     public class LT4201MfrGpioConfigRegModel : RegisterModelLongFieldsBase
     {
         public LT4201MfrGpioConfigRegModel(FieldValuePair fvp)

@@ -8,7 +8,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     /// Only bits [7:0] carry fields here. The pull-up enables take the high nibble, the delay takes
     /// bits [3:1] and the polarity takes bit 0.
     /// </summary>
-    [TypeConverter(typeof(Source.HexFieldsRegConverter))]
+    [TypeConverter(typeof(HexFieldsRegConverter))]
     public class LT4201MfrPgdIpuConfigRegModel : RegisterModelLongFieldsBase
     {
         public LT4201MfrPgdIpuConfigRegModel(FieldValuePair fvp)

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.Concurrent;
 using System.Text;
+using LorveRia.Services;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

@@ -28,11 +28,6 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Lt718xMfrPwmModeRegModel : Lt71xxMfrPwmModeRegModel
     {
-        public Lt718xMfrPwmModeRegModel(FieldValuePair fvp)
-            : this(fvp, buildFieldDefinitions())
-        {
-        }
-
         /// <summary>
         /// EA_GM takes 3 bits starting at bit 13, so bits 13 to 15; its eight enum values 0 to 7
         /// fill those bits exactly.

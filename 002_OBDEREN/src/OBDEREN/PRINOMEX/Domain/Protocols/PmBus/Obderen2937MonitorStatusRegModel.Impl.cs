@@ -216,6 +216,38 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             }
         }
 
+        /// <summary>
+        /// The names of the set status bits, RSTB and margin first, then the rails from V6 down;
+        /// "OK" when none is set.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private string generateValueStringPageRail()
+        {
+            var set = new List<string>();
+            foreach (var flag in new[]
+            {
+                new KeyValuePair<string, bool>(nameof(rstb_status), rstb_status),
+                new KeyValuePair<string, bool>(nameof(margin_status), margin_status),
+                new KeyValuePair<string, bool>(nameof(v6_ov_status), v6_ov_status),
+                new KeyValuePair<string, bool>(nameof(v6_uv_status), v6_uv_status),
+                new KeyValuePair<string, bool>(nameof(v5_ov_status), v5_ov_status),
+                new KeyValuePair<string, bool>(nameof(v5_uv_status), v5_uv_status),
+                new KeyValuePair<string, bool>(nameof(v4_ov_status), v4_ov_status),
+                new KeyValuePair<string, bool>(nameof(v4_uv_status), v4_uv_status),
+                new KeyValuePair<string, bool>(nameof(v3_ov_status), v3_ov_status),
+                new KeyValuePair<string, bool>(nameof(v3_uv_status), v3_uv_status),
+                new KeyValuePair<string, bool>(nameof(v2_ov_status), v2_ov_status),
+                new KeyValuePair<string, bool>(nameof(v2_uv_status), v2_uv_status),
+                new KeyValuePair<string, bool>(nameof(v1_ov_status), v1_ov_status),
+                new KeyValuePair<string, bool>(nameof(v1_uv_status), v1_uv_status),
+            })
+            {
+                if (flag.Value)
+                    set.Add(flag.Key);
+            }
+            return set.Count == 0 ? "OK" : string.Join(", ", set);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void updateColors()
         {

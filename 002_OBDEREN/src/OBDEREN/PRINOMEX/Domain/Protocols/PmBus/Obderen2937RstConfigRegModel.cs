@@ -273,7 +273,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                return SMBusMessageBinary.ConvertU64ToBinaryString(dataValue, this.FieldDefinitions);
+                return SMBusMessageBinary.ConvertU64ToBinaryString(dataValue, _fieldDefs);
             }
         }
 

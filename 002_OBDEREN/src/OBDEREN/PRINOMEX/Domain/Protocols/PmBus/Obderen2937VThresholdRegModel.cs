@@ -14,14 +14,6 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public class Obderen2937VThresholdRegModel : RegisterModelBase
     {
-        public Obderen2937VThresholdRegModel(FieldValuePair fvp, int chan, ThresholdCoefs coefs, I2937Range vrange)
-            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
-        {
-            _chan = chan;
-            _coefs = coefs;
-            _vrange = vrange;
-        }
-
         private static FieldDef[] _fieldDefs = null;
 
         /// <summary>

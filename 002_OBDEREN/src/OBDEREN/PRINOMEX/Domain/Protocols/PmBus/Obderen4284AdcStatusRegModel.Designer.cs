@@ -9,6 +9,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     using Linear.Common.Utilities;
 
     using OBDEREN.PRINOMEX.PropertyStuff;
+    using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Const;
 
     [TypeConverter(typeof(HexFieldsByteRegConverter))]
     public class Obderen4284AdcStatusRegModel : RegisterModelBase

@@ -18,6 +18,13 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         private ScaleDelegate _scaleDelegate;
         private float _vref;
 
+        public Obderen4284AlarmRegisterModelBase(string regName, FieldValuePair fvp, float vref, ScaleDelegate scale)
+            : base(regName, fvp, calcFields())
+        {
+            _vref = vref;
+            _scaleDelegate = scale;
+        }
+
         public override string ValueString
         {
             get

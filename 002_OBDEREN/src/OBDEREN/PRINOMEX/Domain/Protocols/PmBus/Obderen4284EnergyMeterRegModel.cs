@@ -107,8 +107,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get {
                 // The cast throws InvalidCastException if WorkingModes is not a PagePropertyBag.
-                // The tick counter's raw field string is read again on every access.
-                string tickCounterRawVal = ((OBDEREN.PRINOMEX.PropertyStuff.PagePropertyBag)this._fvp.WorkingModes).GetFieldValue(CltPmbusCommand.TICK_COUNTER_OBDEREN4283__SLASH__4.Name);
+                // The tick counter's field value is read again on every access.
+                FieldValuePair tickCounterRawVal = ((OBDEREN.PRINOMEX.PropertyStuff.PagePropertyBag)this._fvp.WorkingModes).GetFieldValue(CltPmbusCommand.TICK_COUNTER_OBDEREN4283__SLASH__4.Name);
                 return CltObderen4284TickCounterConverter.GetTimeinSeconds(tickCounterRawVal);
             }
         }

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using VisualHint.SmartPropertyGrid;
 using LorveRia.Plugin;
 using Newtonsoft.Json;
+using static OBDEREN.PRINOMEX.Domain.Protocols.PmBus.Const;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {

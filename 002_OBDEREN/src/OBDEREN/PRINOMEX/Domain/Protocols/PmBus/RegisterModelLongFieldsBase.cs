@@ -166,5 +166,62 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 			// A second call with the same name replaces the earlier colour.
 			_fieldColors[name] = c;
 		}
+
+
+		// ----------------------
+		// --- VALUE TEXTS (for the subclasses' ValueString)
+		// ----------------------
+
+		/// <summary>
+		/// The register value in hex, two digits per data byte: 0x1A2B for a two-byte register.
+		/// </summary>
+		protected string GetShortHexString()
+		{
+			int digits = Math.Max(1, _fvp.PmbusCommand.NumDataBytes) * 2;
+			return "0x" + ULongVal.ToString("X" + digits);
+		}
+
+		protected string DataValueHex
+		{
+			get { return GetShortHexString(); }
+		}
+
+		/// <summary>
+		/// The hex text of the register; it holds no format placeholders.
+		/// </summary>
+		protected string FormatString
+		{
+			get { return GetShortHexString(); }
+		}
+
+		/// <summary>
+		/// The fields' values in hex, in the order given, separated by commas.
+		/// </summary>
+		protected string StringFromFieldsLong(FieldDefLong[] fieldDefs)
+		{
+			var parts = new List<string>();
+			foreach (FieldDefLong fld in fieldDefs)
+				parts.Add(fld.GetValueAsHexString(dataValue));
+			return string.Join(", ", parts);
+		}
+
+		/// <summary>
+		/// The values of all fields of the register, in hex, in the order they were defined.
+		/// </summary>
+		protected string Fields
+		{
+			get
+			{
+				var parts = new List<string>();
+				foreach (Uint64RegisterFieldBase fld in _fields)
+					parts.Add(string.Format("0x{0:X}", fld.Value));
+				return string.Join(", ", parts);
+			}
+		}
+
+		public string ToFormat(eNumberFormat format)
+		{
+			return format == eNumberFormat.FMT_HEX ? GetShortHexString() : ULongVal.ToString();
+		}
 	}
 }

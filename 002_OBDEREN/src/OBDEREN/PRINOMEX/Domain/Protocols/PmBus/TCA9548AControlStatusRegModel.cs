@@ -17,6 +17,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		{
 		}
 
+		// The texts are not part of the code base; each constant holds its own name.
+		const string kAltChan = "kAltChan";
+		const string kPmBus = "kPmBus";
+
 		static FieldDef[] _fieldDefs;
 
 		static FieldDef fieldChannel7State;

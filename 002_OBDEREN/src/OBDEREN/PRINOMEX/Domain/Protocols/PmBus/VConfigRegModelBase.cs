@@ -13,12 +13,6 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(HexFieldsRegConverter))]
     public abstract class VConfigRegModelBase : RegisterModelBase, I293xRange
     {
-        protected VConfigRegModelBase(e2933Chan chan, FieldValuePair fvp)
-            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
-        {
-            _chan = chan;
-        }
-
         /// <summary>
         /// OV is 1 and UV is 0 to match the raw bit value of the polarity fields. SortedProperty
         /// lists OV first in the radio buttons, whatever the numeric order.

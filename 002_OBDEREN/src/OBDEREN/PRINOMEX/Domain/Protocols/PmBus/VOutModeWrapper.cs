@@ -82,7 +82,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             {
                 // An exponent only applies in linear mode; other modes show "N/A" instead of a
                 // number.
-                if (mValue.Mode == eVoutMode.VoutModeLinear) {
+                if (mValue.Mode == eVoutMode.Linear) {
                     return mValue.Exponent.ToString();
                 } else {
                     return "N/A";

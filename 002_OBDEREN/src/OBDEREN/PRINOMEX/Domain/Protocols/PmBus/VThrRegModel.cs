@@ -16,12 +16,6 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [TypeConverter(typeof(ExpandableObjectConverter))]
     public class VThrRegModel : RegisterModelBase
     {
-        public VThrRegModel(string regName, FieldValuePair fvp, ThresholdCoefs coefs, I293xRange vConfigReg)
-            : base(regName, fvp, calcFields())
-        {
-            _coefs = coefs;
-            _vConfigReg = vConfigReg;
-        }
 
         #region fields
         /// <summary>

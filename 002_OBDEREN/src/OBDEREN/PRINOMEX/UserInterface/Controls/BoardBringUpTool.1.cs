@@ -58,7 +58,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             // All selected pages are commanded off through the command system before direct SMBus
             // access begins, so every measurement starts from a powered-down rail.
             MenuRegistry.ExecuteCommandForHierarchy<SystemOperationCommand>
-                (true, eOperation.ImmediateOff, _rampDebugPages);
+                (true, new object[] { eOperation.ImmediateOff, _rampDebugPages });
             // The hierarchy comms lock is held for the whole measurement, so other traffic cannot
             // change PAGE between a PAGE write and the commands that follow it.
             using (ObjectFactory.GetInstance<IProjectHierarchy>().DisposableLockWithComms)

@@ -107,15 +107,15 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
                     int imageIndex = _resources.GetImageIndex(ResourceImageEnum.Off);
 
-                    if (ri.DebugState == eDebugState.Passed)
+                    if (ri.DebugState == eDebugState.DoneOK)
                         imageIndex = _resources.GetImageIndex(ResourceImageEnum.OnGreen);
                     else if (ri.DebugState == eDebugState.Inited)
                         imageIndex = _resources.GetImageIndex(ResourceImageEnum.GreyBox);
                     else if (ri.DebugState == eDebugState.UpNext)
                         imageIndex = _resources.GetImageIndex(ResourceImageEnum.RightArrow);
-                    else if (ri.DebugState == eDebugState.InProgress)
+                    else if (ri.DebugState == eDebugState.Doing)
                         imageIndex = _resources.GetImageIndex(ResourceImageEnum.RightArrow);
-                    else if (ri.DebugState == eDebugState.Failed)
+                    else if (ri.DebugState == eDebugState.DoneProblem)
                         imageIndex = _resources.GetImageIndex(ResourceImageEnum.OnWhiteX);
                     else if (ri.DebugState == eDebugState.Skipped)
                         imageIndex = _resources.GetImageIndex(ResourceImageEnum.GreyBox);

@@ -146,7 +146,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             {
                 var page = this._lastStep.PageInfo;
                 var presentOff = !this._lastStep.PageInfo.IsOn;
-                var presentTroubles = _lastStep.PageInfo.FaultWarnState != BoardBringUpTool.PageInfo.eFaultWarnState.Normal &&
+                var presentTroubles = _lastStep.PageInfo.FaultWarnState != BoardBringUpTool.PageInfo.eFaultWarnState.Good &&
                                _lastStep.PageInfo.FaultWarnState != BoardBringUpTool.PageInfo.eFaultWarnState.Indifferent;
                 // Incremental rail steps judge state from their sequence item rather than the
                 // page's on/off and fault state.
@@ -203,7 +203,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             if (_failures && _presentStep != null)
             {
                 var presentOff = !this._presentStep.PageInfo.IsOn;
-                var presentTroubles = _presentStep.PageInfo.FaultWarnState != BoardBringUpTool.PageInfo.eFaultWarnState.Normal &&
+                var presentTroubles = _presentStep.PageInfo.FaultWarnState != BoardBringUpTool.PageInfo.eFaultWarnState.Good &&
                                _presentStep.PageInfo.FaultWarnState != BoardBringUpTool.PageInfo.eFaultWarnState.Indifferent;
                 if (_presentStep is IncrementalRailBringUpSequence)
                 {
@@ -379,7 +379,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             {
                 // One temporary connection through the first chip is held for the whole batch;
                 // every SMBus read and write below goes over its transport.
-                using (h.FirstChip.UsingTemporaryConnection())
+                using (h.FirstChip.UsingTemporaryConnection)
                 {
                     foreach (var c in chips)
                     {

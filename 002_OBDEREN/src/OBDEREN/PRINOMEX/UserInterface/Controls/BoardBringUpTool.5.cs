@@ -62,7 +62,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             {
             chips.Add( chip );
             }
-          MenuRegistry.ExecuteCommandForHierarchy<SystemOperationCommand>( true, operation, chips );
+          MenuRegistry.ExecuteCommandForHierarchy<SystemOperationCommand>( true, new object[] { operation, chips } );
           }
         }
       else 
@@ -71,7 +71,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
         using( hierarchy.DisposableLockWithComms )
           {
-          MenuRegistry.ExecuteCommandForHierarchy<SystemOperationCommand>( true, operation, pages );
+          MenuRegistry.ExecuteCommandForHierarchy<SystemOperationCommand>( true, new object[] { operation, pages } );
           }
         }
       }

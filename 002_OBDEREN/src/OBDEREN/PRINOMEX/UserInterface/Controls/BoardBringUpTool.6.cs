@@ -601,10 +601,9 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             if (e.Column == columnChannelStatus)
             {
                 SequenceDebuggerItem pageInfo = (e.Model as SequenceDebuggerItem);
-                // Only the Bad, Partial and Warn states get the fault colors. Other states keep
+                // Only the Bad and Warn states get the fault colors. Other states keep
                 // the default cell colors.
                 if (pageInfo.PageInfo.FaultWarnState == PageInfo.eFaultWarnState.Bad ||
-                        pageInfo.PageInfo.FaultWarnState == PageInfo.eFaultWarnState.Partial ||
                         pageInfo.PageInfo.FaultWarnState == PageInfo.eFaultWarnState.Warn)
                 {
                     e.SubItem.BackColor = pageInfo.PageInfo.FaultColorBack;
@@ -617,7 +616,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                 var good = false;
                 // A channel is shown as good only when it is ON and within 5% of target. With a
                 // 1.0 V target, that means strictly between 0.95 V and 1.05 V.
-                if (sequenceDebuggerItem.State == PmBusDevice.ChannelStateType.ON &&
+                if (sequenceDebuggerItem.State == eRailState.On &&
                     Math.Abs(sequenceDebuggerItem.PercentDelta) < 5)
                     good = true;
                 e.SubItem.BackColor = good ? Color.LimeGreen : Color.White;

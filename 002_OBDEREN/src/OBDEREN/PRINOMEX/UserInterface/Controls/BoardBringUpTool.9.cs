@@ -40,7 +40,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			{
 				// The hierarchy lock is held only for the off write and released before the delay,
 				// so other bus users can run during the wait; the on write takes the lock again.
-				using (_pageInfo.Page1.Hierarchy.DisposableLockWithComms())
+				using (_pageInfo.Page1.Hierarchy.DisposableLockWithComms)
 				{
 					_pageInfo.Page1.Transport.Connect();
 
@@ -70,7 +70,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 						Thread.Sleep(wait);
 				}
 
-				using (_pageInfo.Page1.Hierarchy.DisposableLockWithComms())
+				using (_pageInfo.Page1.Hierarchy.DisposableLockWithComms)
 				{
 					_pageInfo.Page1.Transport.Connect();
 
@@ -94,7 +94,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void MarginLow()
 			{
-				using (_pageInfo.Page1.Hierarchy.DisposableLockWithComms())
+				using (_pageInfo.Page1.Hierarchy.DisposableLockWithComms)
 				{
 					_pageInfo.Page1.Transport.Connect();
 
@@ -115,7 +115,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void On()
 			{
-				using (_pageInfo.Page1.Hierarchy.DisposableLockWithComms())
+				using (_pageInfo.Page1.Hierarchy.DisposableLockWithComms)
 				{
 					_pageInfo.Page1.Transport.Connect();
 
@@ -135,7 +135,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void ImmediateOff()
 			{
-				using (_pageInfo.Page1.Hierarchy.DisposableLockWithComms())
+				using (_pageInfo.Page1.Hierarchy.DisposableLockWithComms)
 				{
 					_pageInfo.Page1.Transport.Connect();
 
@@ -158,7 +158,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void SequenceOff()
 			{
-				using (_pageInfo.Page1.Hierarchy.DisposableLockWithComms())
+				using (_pageInfo.Page1.Hierarchy.DisposableLockWithComms)
 				{
 					_pageInfo.Page1.Transport.Connect();
 
@@ -180,7 +180,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void MarginHigh()
 			{
-				using (_pageInfo.Page1.Hierarchy.DisposableLockWithComms())
+				using (_pageInfo.Page1.Hierarchy.DisposableLockWithComms)
 				{
 					_pageInfo.Page1.Transport.Connect();
 

@@ -614,7 +614,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls {
                // Posted rather than run directly because callers can be telemetry or worker
                // threads; the try guards against the handle being destroyed between the check and
                // the call.
-               BeginInvoke((MethodInvoker)aut);
+               BeginInvoke((MethodInvoker)updateGui);
             }
             catch(Exception ex)
             {
@@ -629,21 +629,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls {
       #endregion Methods
 
       #region Nested type: TonDelayComparer
-
-      public class SequenceDebuggerComparerTonDelay : IComparer<SequenceDebuggerItem>
-      {
-
-         #region IComparer<SequenceDebuggerItem> Members
-
-         public int Compare(SequenceDebuggerItem x, SequenceDebuggerItem y)
-         {
-            // Orders by TonDelay only, so rails with equal delays compare as equal; a stable sort
-            // keeps their existing relative order.
-            return x.TonDelay.CompareTo(y.TonDelay);
-         }
-
-         #endregion IComparer<SequenceDebuggerItem> Members
-      }
 
       private bool iCareAboutYou(FieldValuePair fvp)
       {

@@ -155,7 +155,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             this.body.DrawAction = ShapeDrawAction.Fill;
             this.body.Location = new Vector(6F, 4F);
             this.body.Size = new FSize(192F, 40F);
-            this.body.Style = BaseThemes.Black;
+            this.body.Style = "Black";
             textAppearance.HorizontalAlignment = StringAlignment.Center;
             textAppearance.Trimming = StringTrimming.None;
             textAppearance.VerticalAlignment = StringAlignment.Center;

@@ -1,4 +1,5 @@
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
+using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Commands.Projects;
 using OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard;
 using OBDEREN.PRINOMEX.UserInterface.Menus;

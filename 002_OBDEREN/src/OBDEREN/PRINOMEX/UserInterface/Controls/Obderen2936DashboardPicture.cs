@@ -170,12 +170,12 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         /// </summary>
         private void setComparatorThresholds(Obderen2933ComparatorDashboardIndicator loIndicator,
                                              Obderen2933ComparatorDashboardIndicator hiIndicator, 
-                                             VThrRegModel thr, VConfig36RegModel config)
+                                             VThrRegModel thr, VConfigObderen2936RegModel config)
         {
             loIndicator.SetThreshold(thr.LowThresholdVoltage,
-                                     config.PolarityLowCompIsOV == VConfig36RegModel.eComparatorPolarity.OV);
+                                     config.PolarityLowCompIsOV);
             hiIndicator.SetThreshold(thr.HighThresholdVoltage,
-                                     config.PolarityHighCompIsOV == VConfig36RegModel.eComparatorPolarity.OV);
+                                     config.PolarityHighCompIsOV);
         }
 
         private void InitializeComponent()

@@ -1,3 +1,4 @@
+using OBDEREN.PRINOMEX.UserInterface.Properties;
 using OBDEREN.PRINOMEX.UserInterface.Controls.Symbols;
 using Prodige.Drawing;
 using Prodige.Drawing.Styles;

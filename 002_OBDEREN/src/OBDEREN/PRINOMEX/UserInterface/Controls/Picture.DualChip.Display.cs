@@ -50,7 +50,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             this.pointText1,
             this.linear_logo1});
 			this.ThemeReferences.AddRange(new Prodige.Drawing.ThemeReference[] {
-            global::OBDEREN.PRINOMEX.UserInterface.Controls.LTTheme.Reference});
+            global::OBDEREN.PRINOMEX.UserInterface.LTTheme.Reference});
 			((System.ComponentModel.ISupportInitialize)(this.linear_logo1)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this)).EndInit();
 

@@ -562,7 +562,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				get
 				{
 					eOperation operation = getOperation();
-					return operation == eOperation.Off || operation == eOperation.SoftOff;
+					return operation == eOperation.ImmediateOff || operation == eOperation.SoftOff;
 				}
 			}
 

@@ -8,5 +8,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Properties
     {
         internal static string WarningText { get { return "WarningText"; } }
         internal static string ExceptionThrown { get { return "ExceptionThrown"; } }
+        internal static string GetString(string name) { return name; }
     }
 }

@@ -222,3 +222,12 @@ public static class OBDEREN2992
     public const int CWR_HTML_TITLE_STRING = 2992;
     public static string GetCWRString(int id) { return Stubs.HiddenText.Placeholder(id); }
 }
+
+// Hidden-string pool called by UserInterface/Controls/Obderen4215ChipDashboardPicture.Designer.cs.
+namespace OBDEREN.PRINOMEX.Protection
+{
+    public static class StringPool
+    {
+        public static string Get(int id) { return Stubs.HiddenText.Placeholder(id); }
+    }
+}

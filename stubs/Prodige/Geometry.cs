@@ -32,6 +32,7 @@ namespace Prodige.Drawing
         public Vector Rotate(double degrees, Vector center) { return Rotate((float)degrees, center); }
 
         public static Vector operator +(Vector a, Vector b) { return new Vector(a.X + b.X, a.Y + b.Y); }
+        public static Vector Add(Vector a, Vector b) { return a + b; }
         public static Vector operator -(Vector a, Vector b) { return new Vector(a.X - b.X, a.Y - b.Y); }
         public static Vector operator -(Vector a) { return new Vector(-a.X, -a.Y); }
         public static Vector operator *(Vector a, float f) { return new Vector(a.X * f, a.Y * f); }

@@ -283,11 +283,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
         private PmBusDataValue getDataByteValue(float gm, float rith)
         {
-            PmBusDataValue disturbanceFactorValue = new PmBusDataValue(0);
+            PmBusDataValue disturbanceFactorValue = new PmBusDataValue((byte)0);
 
             if (_devicePage.Chip.GetChipInfo.IsDerivedFrom3888)
             {
-                CltMfrPwmCompDataValue mfrPwmComp = new CltMfrPwmCompDataValue(_devicePage, new PmBusDataValue(0));
+                CltMfrPwmCompDataValue mfrPwmComp = new CltMfrPwmCompDataValue(_devicePage, new PmBusDataValue((byte)0));
 
                 mfrPwmComp.SetEaGM(gm);
                 mfrPwmComp.SetRIth(rith);
@@ -296,7 +296,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             }
             else if (_devicePage.Chip.GetChipInfo.MfrType == eMfrType.Obderen7132)
             {
-                CltMfrPwmCompObderen7132DataValue mfrPwmComp = new CltMfrPwmCompObderen7132DataValue(_devicePage, new PmBusDataValue(0));
+                CltMfrPwmCompObderen7132DataValue mfrPwmComp = new CltMfrPwmCompObderen7132DataValue(_devicePage, new PmBusDataValue((byte)0));
 
                 mfrPwmComp.SetEaGM(gm);
                 mfrPwmComp.SetRIth(rith);
@@ -305,7 +305,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             }
             else
             {
-                CltMfrPwmCompDataValue mfrPwmComp = new CltMfrPwmCompDataValue(_devicePage, new PmBusDataValue(0));
+                CltMfrPwmCompDataValue mfrPwmComp = new CltMfrPwmCompDataValue(_devicePage, new PmBusDataValue((byte)0));
 
                 mfrPwmComp.SetEaGM(gm);
                 mfrPwmComp.SetRIth(rith);

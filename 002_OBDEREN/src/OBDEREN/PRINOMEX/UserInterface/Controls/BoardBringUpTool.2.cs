@@ -636,7 +636,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                         using (railPage.Chip.UsingTemporaryMuxConnection)
                         {
                             var railInfo = _presentStep as IncrementalRailBringUpSequence;
-                            var railAddress = railPage.Chip.Address;
+                            SmBusAddress railAddress = railPage.Chip.Address;
 
                             // A polyphase rail is driven through its rail address; the 7-bit
                             // address is shifted left one bit into the 8-bit form. Example: 0x40

@@ -143,7 +143,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			if (IsHandleCreated && global::PRINOMEX.PropertyStuff.AppPreferences.Instance.StartupComplete)
 			{
 				IApplicationController instance = Linear.Common.ObjectFactory.GetInstance<OBDEREN.PRINOMEX.UserInterface.Commands.IApplicationController>();
-				DevicePage devicePage = instance.FocusedSubject.DevicePage;
+				IDevicePage devicePage = instance.FocusedSubject.DevicePage;
 				IChipInfo getChipInfo = devicePage.Chip.GetChipInfo;
 				if (_lastChipInfoSelected == null || !_lastChipInfoSelected.Equals(getChipInfo))
 				{

@@ -1169,15 +1169,15 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         case eMfrType.Lt7182S:
           pairValue = pageBag.GetFieldValue((int)CltPmbusCommand.MFR_PWM_MODE_LT7182S.Command);
           pairValue.CurrentValue.PwmModeLt7182SValue.ENABLE_LOW_VOUT_MODE = (railUsesLowVoltageRange
-            ? CltPwmModeLt7182SDataValue.eEnableLowVoutMode.Lo
-            : CltPwmModeLt7182SDataValue.eEnableLowVoutMode.Hi);
+            ? CltPwmModeLt7182SDataValue.eEnableLowVoutMode.Enable_LowVoutMode
+            : CltPwmModeLt7182SDataValue.eEnableLowVoutMode.Disable_LowVoutMode);
           break;
         case eMfrType.Lt7184S:
         case eMfrType.Ltm4714:
           pairValue = pageBag.GetFieldValue((int)CltPmbusCommand.MFR_PWM_MODE_LT7184S.Command);
           pairValue.CurrentValue.PwmModeLt7184SValue.ENABLE_LOW_VOUT_MODE = (railUsesLowVoltageRange
-            ? CltPwmModeLt7184SDataValue.eEnableLowVoutMode.Lo
-            : CltPwmModeLt7184SDataValue.eEnableLowVoutMode.Hi);
+            ? CltPwmModeLt7184SDataValue.eEnableLowVoutMode.Enable_LowVoutMode
+            : CltPwmModeLt7184SDataValue.eEnableLowVoutMode.Disable_LowVoutMode);
           break;
         case eMfrType.Obderen3888:
         case eMfrType.Obderen3888_1:

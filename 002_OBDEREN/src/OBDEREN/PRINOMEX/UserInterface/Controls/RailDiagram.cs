@@ -545,7 +545,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
 		public static ChipChannel Create(int chipNum, int chanNum, double phaseAngle)
 		{
-			return new ChipChannel(chipNum, chanNum, (float)phaseAngle);
+			return new ChipChannel(chipNum, chanNum, (float)phaseAngle, null);
 		}
 
 		public int ChipNum

@@ -270,9 +270,10 @@ namespace OBDEREN.PRINOMEX.Workspace
         [MethodImpl( MethodImplOptions.NoInlining )]
         private void writeProjectHeader( PersistedProject p, StreamWriter sw )
         {
+            // The revision line ImportTextFile requires first; its 1.0 reader skips the title line
+            // and takes the ApplicationConfig line as the heading before the register lines.
+            sw.WriteLine("LorveRiaImportRev:1.0");
             sw.WriteLine("# Configuration File For Use with LorveRia");
-            // Written right after the title line, so a reader can find it as the second line of
-            // the file.
             long crc = p.ComputeConfigChecksum();
             sw.WriteLine("ApplicationConfig: {0}", crc);
             // The remaining lines are fixed guidance text, in a fixed order. Everything after this

@@ -1,8 +1,8 @@
 namespace OBDEREN.PRINOMEX.Workspace
 {
     /// <summary>
-    /// Column labels and register-write protocol names of the LTPP4 production file, in the form
-    /// of the "Write_Mask_Reg" name written beside them.
+    /// Column labels of the LTPP4 production file, and the register-write protocols of the text and
+    /// production files under the eWriteProtocol names their importers parse.
     /// </summary>
     public static class cWritableRegister
     {
@@ -11,10 +11,10 @@ namespace OBDEREN.PRINOMEX.Workspace
         public const string StrOpenItemType = "Open_Item_Type";
         public const string StrOpenItemFilename = "Open_Item_Filename";
 
-        public const string StrWriteReg = "Write_Reg";
-        public const string StrWriteByteReg = "Write_Byte_Reg";
-        public const string StrWriteWordReg = "Write_Word_Reg";
-        public const string StrWriteBlockReg = "Write_Block_Reg";
-        public const string StrWriteFixedSizeBlockReg = "Write_Fixed_Size_Block_Reg";
+        public const string StrWriteReg = "WW";
+        public const string StrWriteByteReg = "WB";
+        public const string StrWriteWordReg = "WW";
+        public const string StrWriteBlockReg = "WK";
+        public const string StrWriteFixedSizeBlockReg = "WX";
     }
 }

@@ -696,23 +696,23 @@ namespace Linear.Common.ProjectConfig.V3
             var pageConfigs = new List<PageConfig>();
             bool dualDevice = false;
 
-            // See if there is a <PageConfigs> node as a child of the <ChipConfig> node.
-            if (reader.ReadToDescendant("PageConfigs"))
+            // See if there is a <Global> node as a child of the <Chip> node.
+            if (reader.ReadToDescendant(Tags.Global))
             {
                 //  if so, read it.
-                //   The global configs settings are children of the <PageConfigs> node.
+                //   The global configs settings are children of the <Global> node.
                 GlobalConfig gConfig = new GlobalConfig();
-                // GlobalConfig.ReadXml leaves the reader where the following PageConfig search
+                // GlobalConfig.ReadXml leaves the reader where the following Page search
                 // starts, so the order of these two reads cannot be swapped.
                 gConfig.ReadXml(reader);
                 _globalConfig = gConfig;
                 dualDevice = true;
             }
 
-            // When a PageConfigs node was read, the reader is positioned inside it, so the page
+            // When a Global node was read, the reader is positioned inside it, so the page
             // nodes are looked for as its next siblings. Otherwise they are looked for as
-            // descendants of the ChipConfig node itself.
-            if (dualDevice ? reader.ReadToNextSibling("PageConfig") : reader.ReadToDescendant("PageConfig"))
+            // descendants of the Chip node itself.
+            if (dualDevice ? reader.ReadToNextSibling(Tags.Page) : reader.ReadToDescendant(Tags.Page))
             {
                 // Now read the actual page configs.
                 //  Get the first one.
@@ -735,7 +735,7 @@ namespace Linear.Common.ProjectConfig.V3
                     index++;
 
                 }// Try to get the next one.
-                while (reader.ReadToNextSibling("PageConfig"));
+                while (reader.ReadToNextSibling(Tags.Page));
             }
 
             _pageConfigs = pageConfigs.ToArray();

@@ -114,7 +114,7 @@ namespace Linear.Common.ProjectConfig.V3
 
         public void WriteXml(XmlWriter writer)
         {
-            writer.WriteStartElement("Register");
+            writer.WriteStartElement("Reg");
             writer.WriteAttributeString("Id", string.Format("0x{0:X4}", _cmdId));
 
             // Numeric values are zero-padded to two hex digits per byte of DataLen. For example,

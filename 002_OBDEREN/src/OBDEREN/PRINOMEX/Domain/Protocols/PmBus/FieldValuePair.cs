@@ -920,12 +920,13 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 }
 
 
-                // Generic decoding by the value's own data type. LinearFloat16s is handled by the
-                // setter but not here, so reading it throws NotImplementedException.
+                // Generic decoding by the value's own data type.
                 switch (DataType)
                 {
                     case PmBusDataValue.eDataType.LinearFloat16:
                         return CurrentValue.GetLinearFloatValue16(WorkingModes);
+                    case PmBusDataValue.eDataType.LinearFloat16s:
+                        return CurrentValue.GetLinearFloatValue16s(WorkingModes);
 
                     case PmBusDataValue.eDataType.LinearFloat5_11:
                         return CurrentValue.LinearFloatValue5_11;

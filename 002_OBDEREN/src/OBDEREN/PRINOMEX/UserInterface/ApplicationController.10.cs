@@ -537,13 +537,13 @@ namespace OBDEREN.PRINOMEX.UserInterface
                         // This first def is fetched only to supply the module's base name. Its
                         // address is not added to the assigned list, so the first loop pass may
                         // get the same def back.
-                        ChipDef singleChipDef = _hierarchy.NextAvailableChipDef( assignedMfrDerivedAddrs );
+                        global::PRINOMEX.Domain.ChipDef singleChipDef = _hierarchy.NextAvailableChipDef( assignedMfrDerivedAddrs );
 
                         for( int i = 0; i < numChips; i++ )
                         {
                             // Each pass excludes the addresses already given to earlier chips in
                             // this module, so the chips in a module get distinct addresses.
-                            ChipDef chipDefMfr = _hierarchy.NextAvailableChipDef( assignedMfrDerivedAddrs );
+                            global::PRINOMEX.Domain.ChipDef chipDefMfr = _hierarchy.NextAvailableChipDef( assignedMfrDerivedAddrs );
 
                             // Construct the chip
                             List<IChip> chips = OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusSystemFactory.CreateSingleDeviceSystem( new PmBusAddress( chipDefMfr.Address.AddressWithWriteBit ),

@@ -21,6 +21,8 @@ using Linear.Common;
 using Linear.Common.Utilities;
 using Linear.Common.Interfaces;
 using PRINOMEX.PropertyStuff;
+using PRINOMEX.Engine;
+using PRINOMEX.Persistence;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 

@@ -78,7 +78,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
       {
         // With a DC1613 dongle registered in Preferences, the DC1613 transport is driven over the
         // I2C transport of a real transport. Otherwise a real transport is used directly.
-        if (DongleManager.Instance.Dc1613Connected(AppPreferences.Instance.DongleSerialNum))
+        if (Linear.Common.Hardware.DongleManager.Instance.Dc1613Connected(AppPreferences.Instance.DongleSerialNum))
         {
           ISmBusTransport prog = CltSmbusTransportFactory.CreateReal();
           transport = CltSmbusTransportFactory.CreateDC1613();
@@ -134,7 +134,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
       List<FieldValuePair> fvps = new List<FieldValuePair>();
       // The hierarchy lock is held while the chips are enumerated, so the chip and page set stays
       // fixed during the walk.
-      using (_hierarchy.DisposableLock())
+      using (_hierarchy.DisposableLock)
       {
         foreach (IChip chip in _hierarchy.AllUserVisibleChips)
         {
@@ -601,7 +601,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public void PasteSettingsToTargets(IEnumerable<PagePropertyBag> bags)
+    public void PasteSettingsToTargets(IEnumerable<OBDEREN.PRINOMEX.PropertyStuff.PagePropertyBag> bags)
     {
       CltCopyPasteManager.Instance.PasteSettingsToTargets(bags);
     }

@@ -26,7 +26,7 @@ using System.Windows.Forms;
 
 namespace OBDEREN.PRINOMEX.UserInterface
 {
-    public partial class ApplicationController : IApplicationController, IStartable, ISystemObserver, IProjectOpener, IProjectSaver, IProjectExporter, IListener<HierarchyChanged>
+    public partial class ApplicationController : IApplicationController, IStartable, ISystemObserver, Dialogs.IProjectOpener, Dialogs.IProjectSaver, Dialogs.IProjectExporter, IListener<HierarchyChanged>
     {
         #region IApplicationController Members
 
@@ -508,9 +508,9 @@ namespace OBDEREN.PRINOMEX.UserInterface
         {
             get
             {
-                yield return eWriteProtect.All;
-                yield return eWriteProtect.SafeMfr;
-                yield return eWriteProtect.None;
+                yield return eWriteProtect.DisableAllExceptWriteProtect;
+                yield return eWriteProtect.DisableAllExceptWriteProtectOperationPage;
+                yield return eWriteProtect.EnableAllWrites;
             }
         }
 
@@ -690,13 +690,13 @@ namespace OBDEREN.PRINOMEX.UserInterface
 				System.Windows.Forms.Application.DoEvents();
 
 				_publisher.PublishEvent(new HierarchyChanged(_hierarchy));
-				// The first chip's screen is opened without telemetry; then the first device page,
-				// or the chip if there is none, is opened with telemetry. These casts assume the
+				// The first chip's screen is opened without focus; then the first device page,
+				// or the chip if there is none, is opened with focus. These casts assume the
 				// hierarchy has at least one chip.
 				ILeaf leaf = (ILeaf)_hierarchy.FirstChip;
-				OpenScreenFromLeaf(leaf, openTelemetry: false);
+				OpenScreenFromLeaf(leaf, activate: false);
                 leaf = (ILeaf)_hierarchy.FirstDevicePage ?? (ILeaf)_hierarchy.FirstChip;
-                OpenScreenFromLeaf(leaf, openTelemetry: true);
+                OpenScreenFromLeaf(leaf, activate: true);
 			}
             // LoadedNewProject and FirstTimeChipSelect follow HierarchyChanged, so they fire only
             // after the screens are open.
@@ -734,9 +734,9 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
                 _publisher.PublishEvent(new HierarchyChanged(_hierarchy));
                 ILeaf leaf = (ILeaf)_hierarchy.FirstChip;
-                OpenScreenFromLeaf(leaf, openTelemetry: false);
+                OpenScreenFromLeaf(leaf, activate: false);
                 leaf = (ILeaf)_hierarchy.FirstDevicePage ?? (ILeaf)_hierarchy.FirstChip;
-                OpenScreenFromLeaf(leaf, openTelemetry: true);
+                OpenScreenFromLeaf(leaf, activate: true);
             }
             if (fileLoaded) _publisher.PublishEvent(new LoadedNewProject());
             if (fileLoaded) ObjectFactory.GetInstance<IEventPublisher>().PublishEvent(new FirstTimeChipSelect());

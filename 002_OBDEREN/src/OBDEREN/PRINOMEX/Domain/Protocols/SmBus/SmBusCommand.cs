@@ -54,6 +54,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.SmBus
 
         private string mName;
 
+        // Demo board selector mux: 1 connects the board behind the mux to the bus, 0 cuts it off. The
+        // code is not named by any caller; the first manufacturer-specific code is assumed.
+        public static readonly SmBusCommand SelectorMuxEnable = new SmBusCommand(0xD0, "SELECTOR_MUX_ENABLE");
+
         #endregion
 
         public SmBusCommand(ushort command)

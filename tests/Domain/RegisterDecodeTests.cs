@@ -76,7 +76,7 @@ namespace OBDEREN.Tests.Domain
         [Test]
         public void CommandTableLooksUpByCodeAndName()
         {
-            Assert.That(CltPmbusCommand.GetCommand(Linear.Common.Protocols.Pmbus.ePmbusCommand.READ_VIN), Is.SameAs(CltPmbusCommand.READ_VIN));
+            Assert.That(CltPmbusCommand.GetCommand(global::Linear.Common.Protocols.Pmbus.ePmbusCommand.READ_VIN), Is.SameAs(CltPmbusCommand.READ_VIN));
             Assert.That(CltPmbusCommand.GetCommand("STATUS_BYTE"), Is.SameAs(CltPmbusCommand.STATUS_BYTE));
         }
     }

@@ -3,7 +3,6 @@ namespace PRINOMEX.Domain
     using System;
     using Linear.Common;
     using Linear.Common.Interfaces;
-    using Selvazo.OBDEREN.PRINOMEX.Generic;
     using OBDEREN.PRINOMEX.Domain;
     using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
     using OBDEREN.PRINOMEX.PropertyStuff;

@@ -285,7 +285,7 @@ namespace PRINOMEX.PropertyStuff
       [MethodImpl(MethodImplOptions.NoInlining)]
       get
       {
-        return _instance;
+        return _instance ?? (_instance = new AppPreferences());
       }
     }
     [Browsable(false)]

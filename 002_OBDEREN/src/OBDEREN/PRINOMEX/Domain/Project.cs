@@ -182,7 +182,7 @@ namespace OBDEREN.PRINOMEX.Domain
                             page.ReadStateFromDevice();
                             // Only a communication fault with no channel faults counts as a read
                             // glitch; any channel fault keeps the page's fault state as read.
-                            if (page.STATUS_WORD.AnyFaults && page.STATUS_WORD.Cml && page.ChannelFaults == 0)
+                            if (page.STATUS_WORD.AnyFaults && page.STATUS_WORD.Cml && page.ChannelFaults == eChannelFaults.None)
                             {
                                 // this is most likely an acquisition error.  Just clear the fault and keep going.
                                 page.ClearFaults();

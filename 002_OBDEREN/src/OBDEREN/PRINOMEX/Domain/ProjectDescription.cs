@@ -9,6 +9,14 @@ namespace OBDEREN.PRINOMEX.Domain
     public class ProjectDescription : IProjectDescription
     {
         private string mName, mUserDescription;
+
+        /// <summary>
+        /// A description with no name or text yet.
+        /// </summary>
+        public ProjectDescription()
+        {
+        }
+
         /// <summary>
         /// Both values are stored as given, with no check for null or empty.
         /// </summary>

@@ -2154,6 +2154,14 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             return StatusWord.Create(mTransport.ReadStatusWord(mAddress).EntireWord);
         }
 
+        /// <summary>
+        /// Reads the status word from the chip and keeps it as STATUS_WORD.
+        /// </summary>
+        public virtual void ReadStateFromDevice()
+        {
+            mStatusWord = ReadStatusWord();
+        }
+
         public override void Delete()
         {
             throw new Exception("Not supported");

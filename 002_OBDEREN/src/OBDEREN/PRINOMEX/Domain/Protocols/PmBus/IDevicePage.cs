@@ -36,6 +36,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         bool AnyFaults { get; }
         IChip Chip { get; }
         IPmbusTransport Transport { get; }
+        /// <summary>
+        /// Reads the page's status from the chip into STATUS_WORD.
+        /// </summary>
+        void ReadStateFromDevice();
         bool AnyWarns { get; }
         bool FailOnNack { get; set; }
         bool RetryOnNack { get; set; }

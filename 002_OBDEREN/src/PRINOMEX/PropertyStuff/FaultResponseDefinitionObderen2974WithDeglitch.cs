@@ -26,9 +26,9 @@ namespace PRINOMEX.PropertyStuff
 
                     // Each base entry is copied under its original key. A copy is used so that
                     // changes to this table never alter the base table.
-                    foreach (var @field in base.shutdownFieldDefs)
+                    foreach (var field in base.shutdownFieldDefs)
                     {
-                        _shutdownFieldDefs.Add(@field.Key, @field.Value);
+                        _shutdownFieldDefs.Add(field.Key, field.Value);
                     }
                 }
 

@@ -22,13 +22,13 @@ namespace PRINOMEX.PropertyStuff
                 {
                     _shutdownFieldDefs = new Dictionary<eFaultShutdownAction, ShutdownFieldDefinition>();
 
-                    foreach (var @field in base.shutdownFieldDefs)
+                    foreach (var field in base.shutdownFieldDefs)
                     {
                         // Entries are filtered on the action stored in the definition, not on the
                         // dictionary key, so an entry is dropped whenever its Value is Inhibit.
-                        if (@field.Value.Value != eFaultShutdownAction.Inhibit)
+                        if (field.Value.Value != eFaultShutdownAction.Inhibit)
                         {
-                            _shutdownFieldDefs.Add(@field.Key, @field.Value);
+                            _shutdownFieldDefs.Add(field.Key, field.Value);
                         }
                     }
                 }

@@ -24,9 +24,9 @@ namespace PRINOMEX.PropertyStuff
 
                     // This reads the 2978 base override, so any filtering done there also applies
                     // here.
-                    foreach (var @field in base.shutdownFieldDefs)
+                    foreach (var field in base.shutdownFieldDefs)
                     {
-                        _shutdownFieldDefs.Add(@field.Key, @field.Value);
+                        _shutdownFieldDefs.Add(field.Key, field.Value);
                     }
                 }
 

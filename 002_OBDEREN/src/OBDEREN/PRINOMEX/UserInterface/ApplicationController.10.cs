@@ -21,6 +21,7 @@ using Microsoft.ApplicationBlocks.Updater;
 using Linear.Common.Utilities;
 using PRINOMEX;
 using Prodige.Drawing;
+using ChipDef = PRINOMEX.Domain.ChipDef;
 
 namespace OBDEREN.PRINOMEX.UserInterface
 {

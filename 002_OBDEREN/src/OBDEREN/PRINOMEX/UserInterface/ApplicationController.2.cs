@@ -23,6 +23,9 @@ using Linear.Common.Interfaces;
 using PRINOMEX.PropertyStuff;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
+using IConnectionWatcher = PRINOMEX.Engine.IConnectionWatcher;
+using PersistedProject = PRINOMEX.Persistence.PersistedProject;
+using static OBDEREN.PRINOMEX.UserInterface.LorveRiaDialogResources;
 
 namespace OBDEREN.PRINOMEX.UserInterface
 {

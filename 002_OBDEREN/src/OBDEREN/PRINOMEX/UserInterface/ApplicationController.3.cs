@@ -17,6 +17,8 @@ using PRINOMEX;
 using PRINOMEX.PropertyStuff;
 using Linear.Common;
 using Linear.Common.Hardware;
+using DongleManager = Linear.Common.Hardware.DongleManager;
+using PagePropertyBag = OBDEREN.PRINOMEX.PropertyStuff.PagePropertyBag;
 using Linear.Common.Interfaces;
 using Linear.Common.Utilities;
 using System.Diagnostics;
@@ -134,7 +136,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
       List<FieldValuePair> fvps = new List<FieldValuePair>();
       // The hierarchy lock is held while the chips are enumerated, so the chip and page set stays
       // fixed during the walk.
-      using (_hierarchy.DisposableLock())
+      using (_hierarchy.DisposableLock)
       {
         foreach (IChip chip in _hierarchy.AllUserVisibleChips)
         {

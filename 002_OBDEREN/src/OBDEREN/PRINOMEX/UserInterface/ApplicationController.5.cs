@@ -3,6 +3,7 @@ using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 using OBDEREN.PRINOMEX.Engine;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
+using OBDEREN.PRINOMEX.UserInterface.Dialogs;
 using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
 using static OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard.CltTargetConnection;
 using OBDEREN.PRINOMEX.UserInterface.Menus;
@@ -508,9 +509,9 @@ namespace OBDEREN.PRINOMEX.UserInterface
         {
             get
             {
-                yield return eWriteProtect.All;
-                yield return eWriteProtect.SafeMfr;
-                yield return eWriteProtect.None;
+                yield return eWriteProtect.DisableAllExceptWriteProtect;
+                yield return eWriteProtect.DisableAllExceptWriteProtectOperationPage;
+                yield return eWriteProtect.EnableAllWrites;
             }
         }
 
@@ -694,9 +695,9 @@ namespace OBDEREN.PRINOMEX.UserInterface
 				// or the chip if there is none, is opened with telemetry. These casts assume the
 				// hierarchy has at least one chip.
 				ILeaf leaf = (ILeaf)_hierarchy.FirstChip;
-				OpenScreenFromLeaf(leaf, openTelemetry: false);
+				OpenScreenFromLeaf(leaf, activate: false);
                 leaf = (ILeaf)_hierarchy.FirstDevicePage ?? (ILeaf)_hierarchy.FirstChip;
-                OpenScreenFromLeaf(leaf, openTelemetry: true);
+                OpenScreenFromLeaf(leaf, activate: true);
 			}
             // LoadedNewProject and FirstTimeChipSelect follow HierarchyChanged, so they fire only
             // after the screens are open.
@@ -734,9 +735,9 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
                 _publisher.PublishEvent(new HierarchyChanged(_hierarchy));
                 ILeaf leaf = (ILeaf)_hierarchy.FirstChip;
-                OpenScreenFromLeaf(leaf, openTelemetry: false);
+                OpenScreenFromLeaf(leaf, activate: false);
                 leaf = (ILeaf)_hierarchy.FirstDevicePage ?? (ILeaf)_hierarchy.FirstChip;
-                OpenScreenFromLeaf(leaf, openTelemetry: true);
+                OpenScreenFromLeaf(leaf, activate: true);
             }
             if (fileLoaded) _publisher.PublishEvent(new LoadedNewProject());
             if (fileLoaded) ObjectFactory.GetInstance<IEventPublisher>().PublishEvent(new FirstTimeChipSelect());

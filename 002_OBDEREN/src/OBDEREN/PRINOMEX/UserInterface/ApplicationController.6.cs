@@ -369,12 +369,12 @@ namespace OBDEREN.PRINOMEX.UserInterface
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			add
 			{
-				this.anq += value;
+				this._telemetryLoopHandler += value;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			remove
 			{
-				this.anq -= value;
+				this._telemetryLoopHandler -= value;
 			}
 		}
 

@@ -704,14 +704,14 @@ namespace OBDEREN.PRINOMEX.UserInterface
                 //we do not need to reprocess these devices
                 if (chipsWithMfrRevisions.Contains(chip)) continue;
                 //in case this is unknown chip type we will not attempt to detect it as module/dominator
-                if (mfrAddsMap[chip] == eMfrType.Unknown) continue;
+                if (mfrAddsMap[chip] == eMfrType.None) continue;
 
                 foundDominatorOrModuleChips.Add(chip);
             }
 
             //detectMultiChipModules returns a list of the modules with their dominators and 
             //a list of chips in the bus that are part of a module
-            this.detectMultiChipModules(transport, chipModules, dominatorData, foundDominatorOrModuleChips, mfrAddsMap);
+            detectMultiChipModules(transport, chipModules, dominatorData, foundDominatorOrModuleChips, mfrAddsMap);
 
             //this will add created chips to the base board or if they were part of a module the chips will be 
             //added to the stack page structure

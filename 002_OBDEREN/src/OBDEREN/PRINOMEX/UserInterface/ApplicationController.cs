@@ -276,6 +276,18 @@ namespace OBDEREN.PRINOMEX.UserInterface
 			}
 		}
 		
+		/// <summary>
+		/// The project file is opened as the current project, then written out as text.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void convertProjectFileToTextFile(string projFile, string textFile)
+		{
+			if (OpenProjectFromFileName(projFile))
+			{
+				exportProjectToFile(textFile);
+			}
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void exportProjectToSvfFileArchive(string filename)
 		{
@@ -320,14 +332,14 @@ namespace OBDEREN.PRINOMEX.UserInterface
 				if (!result.SameStructure)
 				{
 					string msg2 = "Unable to verify some of the configuration because project structure has changed.";
-					Linear.Common.ObjectFactory.GetInstance<IMessageBoxCreator>().DisplayNotice(UserMessageData.CreateWarning("Project Structure Changed", msg2));
+					Linear.Common.ObjectFactory.GetInstance<IMessageBoxCreator>().DisplayNotice(UserMessage.CreateWarning("Project Structure Changed", msg2));
 				}
 				// A match shows a success notice with the visible chip count; any mismatch lists
 				// every difference in a dialog.
 				if (result.Match)
 				{
 					string msg = string.Format("There were {0} chips configured in the system.  The configuration matches the one in \"{1}\".", _hierarchy.NumUserVisibleChips, filename);
-					Linear.Common.ObjectFactory.GetInstance<IMessageBoxCreator>().DisplayNotice(UserMessageData.CreateSuccessNotice("Verify Passed.", msg));
+					Linear.Common.ObjectFactory.GetInstance<IMessageBoxCreator>().DisplayNotice(UserMessage.CreateSuccessNotice("Verify Passed.", msg));
 				}
 				else
 				{

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
+using Button = System.Windows.Forms.Button;
 
 namespace OBDEREN.PRINOMEX.UserInterface
 {

@@ -423,7 +423,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
         {
             _devicePageRegisterView.RebuildRegisterDisplay();
 
-            Common.Domain.Command currentCommand = _controller.FocusedSubject;
+            ScreenWorkflow.IScreenSubject currentCommand = _controller.FocusedSubject;
             // After a load, the focused command's chip is selected and the page selection is
             // cleared, so no page from the previous project stays selected.
             if (currentCommand != null && currentCommand.DevicePage != null)

@@ -224,7 +224,8 @@ namespace OBDEREN.PRINOMEX.UserInterface
             Info,
             Warning,
             Success,
-            Error
+            Error,
+            Critical
         }
 
         #endregion

@@ -88,7 +88,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
         }
 
         internal static Form MainForm {
-            get { return FormPrototypeDispatcher.Instance; }
+            get { return ApplicationShell.Instance; }
         }
 
 		public CltApp() : this(true)
@@ -105,7 +105,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
             mInstance = this;
             const byte targetAddress = TargetAddress;
             mWorkOffline = false;
-            IProjectLocation location = new ProjectFileTempLocation();
+            IProjectLocation location = new ProjectFileLocation();
             Project.CreateProjectResult createResult = null;
             bool doneCommunicating = false;
             // Repeats detection for as long as the user picks Retry; any other dialog answer ends

@@ -15,6 +15,14 @@ namespace OBDEREN.PRINOMEX.UserInterface
 		List<FieldValuePair> mBuffer = new List<FieldValuePair>();
 
 		/// <summary>
+		/// The given values replace the buffer; a later paste copies them.
+		/// </summary>
+		public void CopySettingsIn(IEnumerable<FieldValuePair> fvp)
+		{
+			mBuffer = new List<FieldValuePair>(fvp);
+		}
+
+		/// <summary>
 		/// Every buffered value is copied onto every page in order; with an empty buffer or no
 		/// pages nothing changes.
 		/// </summary>

@@ -52,6 +52,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
             switch (type)
             {
                 case UserMessage.eMessageType.Error:
+                case UserMessage.eMessageType.Critical:
                     return MessageBoxIcon.Error;
                 case UserMessage.eMessageType.Warning:
                     return MessageBoxIcon.Warning;

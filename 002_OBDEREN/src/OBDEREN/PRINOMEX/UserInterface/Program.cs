@@ -1309,6 +1309,11 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
         #region HelperMethods
         /// <summary>
+        /// The splash while the shell starts; the shell hides it when it loads.
+        /// </summary>
+        internal static Form Splash { get; private set; }
+
+        /// <summary>
         /// Shows the splash, sets up the container and starts the shell, then runs the message loop
         /// until the main window closes, and ends the process.
         /// </summary>
@@ -1323,6 +1328,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
             splashCanvas.Dock = DockStyle.Fill;
             splashCanvas.Picture = new SplashScreenPicture();
             splash.Controls.Add(splashCanvas);
+            Splash = splash;
             splash.Show();
             Application.DoEvents();
 
@@ -1340,6 +1346,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                 if (shell == null)
                 {
                     splash.Close();
+                    Splash = null;
                 }
             }
             if (shell == null)
@@ -1347,7 +1354,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                 Trace.WriteLine("The shell did not start.");
                 return;
             }
-            shell.Shown += delegate (object sender, EventArgs e) { splash.Close(); };
+            shell.Shown += delegate (object sender, EventArgs e) { splash.Close(); Splash = null; };
             Application.ApplicationExit += Application_Exit;
             Application.Run(shell);
         }

@@ -146,6 +146,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
     public enum eSoundEvent
     {
         Click,
+        Moving,
     }
 
 }

@@ -169,7 +169,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
 
             public void ProcessDevicePage(IDevicePage devicePage)
             {
-                devicePage.WorkingConfig.OPERATION = _operationToSet;
+                ((DevicePageWorkingConfig)devicePage.WorkingConfig).OPERATION = _operationToSet;
             }
 
             public void ProcessRail(MultiphaseRailGroup rail)
@@ -248,7 +248,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
     }
 
     /// <summary>
-    /// Yields On when every inspected page is Off or SoftOff, else ImmediateOff.
+    /// Yields On when every inspected page is ImmediateOff or SoftOff, else ImmediateOff.
     /// </summary>
     public class CurrentOperationChecker : IVisitor
     {
@@ -273,7 +273,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
             {
                 foreach (IDevicePage page in chip.DevicePages)
                 {
-                    if (!isOff(page.WorkingConfig.OPERATION))
+                    if (!isOff(((DevicePageWorkingConfig)page.WorkingConfig).OPERATION))
                     {
                         _allOff = false;
                         // Returns on the first page that is not off, since one is enough to choose
@@ -288,7 +288,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
         {
             foreach (IDevicePage page in chip.DevicePages)
             {
-                if (!isOff(page.WorkingConfig.OPERATION))
+                if (!isOff(((DevicePageWorkingConfig)page.WorkingConfig).OPERATION))
                 {
                     _allOff = false;
                     return;
@@ -299,7 +299,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
 
         public void ProcessDevicePage(IDevicePage devicePage)
         {
-            if (!isOff(devicePage.WorkingConfig.OPERATION))
+            if (!isOff(((DevicePageWorkingConfig)devicePage.WorkingConfig).OPERATION))
             {
                 _allOff = false;
                 return;
@@ -311,7 +311,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
         {
             foreach (IDevicePage page in rail.MemberChannels)
             {
-                if (!isOff(page.WorkingConfig.OPERATION))
+                if (!isOff(((DevicePageWorkingConfig)page.WorkingConfig).OPERATION))
                 {
                     _allOff = false;
                     return;
@@ -325,7 +325,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
             {
                 foreach (IDevicePage page in chip.DevicePages)
                 {
-                    if (!isOff(page.WorkingConfig.OPERATION))
+                    if (!isOff(((DevicePageWorkingConfig)page.WorkingConfig).OPERATION))
                     {
                         _allOff = false;
                         return;
@@ -335,7 +335,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
 
             foreach (IDevicePage page in group.Pages)
             {
-                if (!isOff(page.WorkingConfig.OPERATION))
+                if (!isOff(((DevicePageWorkingConfig)page.WorkingConfig).OPERATION))
                 {
                     _allOff = false;
                     return;
@@ -347,11 +347,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
 
 
         /// <summary>
-        /// Only Off and SoftOff count as off; any other value counts as on.
+        /// Only ImmediateOff and SoftOff count as off; any other value counts as on.
         /// </summary>
         private bool isOff(eOperation op)
         {
-            return op == eOperation.Off || op == eOperation.SoftOff;
+            return op == eOperation.ImmediateOff || op == eOperation.SoftOff;
         }
     }
 }

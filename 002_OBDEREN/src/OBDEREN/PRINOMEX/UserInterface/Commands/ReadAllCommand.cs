@@ -95,7 +95,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
                                                 // Chips flagged as intolerant of the DC1613 block
                                                 // read get legacy block reads only for the duration
                                                 // of this read.
-                                                using (var useLegacy = chip.Transport.SmBusTransport.TemporarilyUseLegacyBlockReads(chip.GetChipInfo.IsIntolerantToDC1613BlockRead))
+                                                using (var useLegacy = TransportUtil.TemporarilyUseLegacyBlockReads(chip.Transport.SmBusTransport, chip.GetChipInfo.IsIntolerantToDC1613BlockRead))
                                                 {
                                                     chip.SyncTransportToDevicePecEnabled();
                                                     chip.ReadGlobalFromDevice();

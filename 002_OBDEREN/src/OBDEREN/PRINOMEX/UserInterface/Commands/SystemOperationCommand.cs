@@ -946,7 +946,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
                     // programmable mux is switched to all channels, then PAGE and OPERATION are
                     // written to a fixed address.
                     if (doPaging && segCount > 1 &&
-                        AppPreferences.Instance.GroupOpSegmentBehavior == GroupOpSegmentBehavior.PageOnEachSegmentForCommand)
+                        AppPreferences.Instance.GroupOpSegmentBehavior == AppPreferences.eGroupOpSegmentBehavior.PreferSynchronization)
                         {
                             {
                             foreach (IChip chip in hierarchy.AllChips)

@@ -337,7 +337,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Menus
             System.Diagnostics.Trace.WriteLine(string.Format("Net {0} (side '{1}') {2} cmd exec", designator, sideAisBinDevice?"A":"B" ,_chanNet.IsChannelNet?_chanNet.ChannelNet.ToString() + _node.ScreenSubject.DevicePage.PageRef.PageNum:_chanNet.ChipNet.ToString()));
             // When the layout tool preference is neither Allegro nor PADS, the command only writes
             // the trace line and highlights nothing.
-            if (global::PRINOMEX.PropertyStuff.AppPreferences.Instance.LayoutTool == global::PRINOMEX.PropertyStuff.AppPreferences.eLayoutTool.AllegroLayoutViewer)
+            if (global::PRINOMEX.PropertyStuff.AppPreferences.Instance.LayoutTool == global::PRINOMEX.PropertyStuff.AppPreferences.eLayoutTool.AllegroFreeViewer)
             {
                 // For a side-B device, PinSideB is passed. It is null for nets built with the
                 // constructors that take only pinSideA.

@@ -9,6 +9,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.SmBus
     {
         #region Fields and Properties
 
+        // Enables a demo board's selector mux (after PAGE 0xFE); the first commit gives no code for it, 0xFA stands in.
+        public static readonly SmBusCommand SelectorMuxEnable = new SmBusCommand(0xFA, "SelectorMuxEnable");
+
         private ushort mCommand;
         public bool IsExtended
         {

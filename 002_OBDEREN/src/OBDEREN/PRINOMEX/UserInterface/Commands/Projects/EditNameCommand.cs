@@ -11,11 +11,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands.Projects
     {
         protected readonly Controls.IInputCommand _inputDialog;
 
-        private readonly TreeNodes.ITreeNode _node;
+        private readonly UserInterface.TreeNodes.ITreeNode _node;
         private readonly Domain.TaggedLeaf _subject;
 
         public EditNameCommand(
-            TreeNodes.ITreeNode node,
+            UserInterface.TreeNodes.ITreeNode node,
             Domain.TaggedLeaf subject,
             Controls.IInputCommand inputDialog,
             IApplicationController controller)

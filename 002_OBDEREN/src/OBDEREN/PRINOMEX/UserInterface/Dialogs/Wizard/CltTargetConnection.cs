@@ -81,6 +81,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard
 
             public bool IsReleased { get; private set; }
 
+            // The board kinds the shell opens special screens for; false unless the board table marks them.
+            public bool IsElectronicaBoard { get; set; }
+            public bool IsProgrammingBoard { get; set; }
+
             public string DCNumberWithoutDash
             {
                 get { return GetDcNumberWithoutDash(DCNumber); }

@@ -58,6 +58,8 @@ namespace OBDEREN.PRINOMEX.UserInterface
             // Runs the registrations only once per process; later calls do nothing.
             if (!_registered)
             {
+                // The container is made here, with the menu commands and dialog controls installed.
+                Linear.Common.ObjectFactory.InitContainer<MenuRegistry>();
                 var registered = new[]
                                      {
                                          typeof(IEventPublisher),
@@ -79,6 +81,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                         If(t => t.IsPublic).
                         WithService.DefaultInterfaces());
                 }
+                ShellServices.Register(Linear.Common.ObjectFactory.Container);
                 _registered = true;
             }
         }

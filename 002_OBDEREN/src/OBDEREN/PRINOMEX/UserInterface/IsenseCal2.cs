@@ -46,8 +46,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
         private static string valueOf(PagePropertyBag bag, CltPmbusCommand command)
         {
-            FieldValuePair fvp = bag.GetFieldValue(command.Name);
-            return fvp == null ? "-" : fvp.DataValueWithUnits;
+            return bag.HasFieldValue(command.Name) ? bag.GetFieldValue(command.Name).DataValueWithUnits : "-";
         }
     }
 }

@@ -55,11 +55,17 @@ namespace OBDEREN.PRINOMEX.UserInterface
             Visible = false;
         }
 
-        protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
+        /// <summary>
+        /// The close box hides the form; closing for any other reason (the program ending) closes it.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            base.OnClosing(e);
-            e.Cancel = true;
-            close(DialogResult.Cancel);
+            base.OnFormClosing(e);
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                close(DialogResult.Cancel);
+            }
         }
     }
 }

@@ -9,7 +9,6 @@ using System.Drawing.Drawing2D;
 
 using Itchin.Winforms.Controls_F2;
 using Linear.Common;
-using LinkedList = System.Collections.Generic.LinkedList<Prodige.Drawing.Layers.Layer>;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols;
 using OBDEREN.PRINOMEX.UserInterface.Commands;

@@ -691,8 +691,8 @@ namespace OBDEREN.PRINOMEX.UserInterface
 				System.Windows.Forms.Application.DoEvents();
 
 				_publisher.PublishEvent(new HierarchyChanged(_hierarchy));
-				// The first chip's screen is opened without telemetry; then the first device page,
-				// or the chip if there is none, is opened with telemetry. These casts assume the
+				// The first chip's screen is opened without being activated; then the first device page,
+				// or the chip if there is none, is opened and activated. These casts assume the
 				// hierarchy has at least one chip.
 				ILeaf leaf = (ILeaf)_hierarchy.FirstChip;
 				OpenScreenFromLeaf(leaf, activate: false);

@@ -21,10 +21,11 @@ using Linear.Common;
 using Linear.Common.Utilities;
 using Linear.Common.Interfaces;
 using PRINOMEX.PropertyStuff;
-using PRINOMEX.Engine;
-using PRINOMEX.Persistence;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
+using IConnectionWatcher = PRINOMEX.Engine.IConnectionWatcher;
+using PersistedProject = PRINOMEX.Persistence.PersistedProject;
+using static OBDEREN.PRINOMEX.UserInterface.LorveRiaDialogResources;
 
 namespace OBDEREN.PRINOMEX.UserInterface
 {

@@ -17,6 +17,8 @@ using PRINOMEX;
 using PRINOMEX.PropertyStuff;
 using Linear.Common;
 using Linear.Common.Hardware;
+using DongleManager = Linear.Common.Hardware.DongleManager;
+using PagePropertyBag = OBDEREN.PRINOMEX.PropertyStuff.PagePropertyBag;
 using Linear.Common.Interfaces;
 using Linear.Common.Utilities;
 using System.Diagnostics;
@@ -78,7 +80,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
       {
         // With a DC1613 dongle registered in Preferences, the DC1613 transport is driven over the
         // I2C transport of a real transport. Otherwise a real transport is used directly.
-        if (Linear.Common.Hardware.DongleManager.Instance.Dc1613Connected(AppPreferences.Instance.DongleSerialNum))
+        if (DongleManager.Instance.Dc1613Connected(AppPreferences.Instance.DongleSerialNum))
         {
           ISmBusTransport prog = CltSmbusTransportFactory.CreateReal();
           transport = CltSmbusTransportFactory.CreateDC1613();
@@ -601,7 +603,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public void PasteSettingsToTargets(IEnumerable<OBDEREN.PRINOMEX.PropertyStuff.PagePropertyBag> bags)
+    public void PasteSettingsToTargets(IEnumerable<PagePropertyBag> bags)
     {
       CltCopyPasteManager.Instance.PasteSettingsToTargets(bags);
     }

@@ -3,6 +3,7 @@ using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 using OBDEREN.PRINOMEX.Engine;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
+using OBDEREN.PRINOMEX.UserInterface.Dialogs;
 using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
 using static OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard.CltTargetConnection;
 using OBDEREN.PRINOMEX.UserInterface.Menus;
@@ -26,7 +27,7 @@ using System.Windows.Forms;
 
 namespace OBDEREN.PRINOMEX.UserInterface
 {
-    public partial class ApplicationController : IApplicationController, IStartable, ISystemObserver, Dialogs.IProjectOpener, Dialogs.IProjectSaver, Dialogs.IProjectExporter, IListener<HierarchyChanged>
+    public partial class ApplicationController : IApplicationController, IStartable, ISystemObserver, IProjectOpener, IProjectSaver, IProjectExporter, IListener<HierarchyChanged>
     {
         #region IApplicationController Members
 
@@ -690,8 +691,8 @@ namespace OBDEREN.PRINOMEX.UserInterface
 				System.Windows.Forms.Application.DoEvents();
 
 				_publisher.PublishEvent(new HierarchyChanged(_hierarchy));
-				// The first chip's screen is opened without focus; then the first device page,
-				// or the chip if there is none, is opened with focus. These casts assume the
+				// The first chip's screen is opened without being activated; then the first device page,
+				// or the chip if there is none, is opened and activated. These casts assume the
 				// hierarchy has at least one chip.
 				ILeaf leaf = (ILeaf)_hierarchy.FirstChip;
 				OpenScreenFromLeaf(leaf, activate: false);

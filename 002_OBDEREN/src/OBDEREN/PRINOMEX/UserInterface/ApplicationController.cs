@@ -276,6 +276,18 @@ namespace OBDEREN.PRINOMEX.UserInterface
 			}
 		}
 		
+		/// <summary>
+		/// The project file is opened as the current project, then written out as text.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void convertProjectFileToTextFile(string projFile, string textFile)
+		{
+			if (OpenProjectFromFileName(projFile))
+			{
+				exportProjectToFile(textFile);
+			}
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void exportProjectToSvfFileArchive(string filename)
 		{

@@ -88,7 +88,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
         }
 
         internal static Form MainForm {
-            get { return FormPrototypeDispatcher.Instance; }
+            get { return ApplicationShell.Instance; }
         }
 
 		public CltApp() : this(true)

@@ -15,7 +15,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 		List<FieldValuePair> mBuffer = new List<FieldValuePair>();
 
 		/// <summary>
-		/// The given values replace the buffer that later pastes apply.
+		/// The given values replace the buffer; a later paste copies them.
 		/// </summary>
 		public void CopySettingsIn(IEnumerable<FieldValuePair> fvp)
 		{

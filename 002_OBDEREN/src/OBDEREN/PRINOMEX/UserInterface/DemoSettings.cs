@@ -1,22 +1,25 @@
-using OBDEREN.PRINOMEX.Persistance;
+using System.IO;
+using System.Xml.Serialization;
 
 namespace OBDEREN.PRINOMEX.UserInterface
 {
     /// <summary>
-    /// The settings of a demo file: the project it opens and an optional testbench, both as paths
-    /// relative to the folder of the demo file. The file holds them as XML.
+    /// A demo file: the project to load and an optional testbench, both relative to the demo file's folder.
+    /// Stored as XML.
     /// </summary>
     public class DemoSettings
     {
         public string ProjectFile { get; set; }
-
         public string TestBenchFile { get; set; }
 
         public void LoadFromFile(string filename)
         {
-            DemoSettings loaded = new FileSystem().LoadFromFile<DemoSettings>(filename);
-            ProjectFile = loaded.ProjectFile;
-            TestBenchFile = loaded.TestBenchFile;
+            using (FileStream stream = File.OpenRead(filename))
+            {
+                DemoSettings read = (DemoSettings)new XmlSerializer(typeof(DemoSettings)).Deserialize(stream);
+                ProjectFile = read.ProjectFile;
+                TestBenchFile = read.TestBenchFile;
+            }
         }
     }
 }

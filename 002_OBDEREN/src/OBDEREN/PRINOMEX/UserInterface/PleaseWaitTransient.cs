@@ -4,12 +4,12 @@ using System.Windows.Forms;
 namespace OBDEREN.PRINOMEX.UserInterface
 {
     /// <summary>
-    /// Small modeless "please wait" window shown while a job runs on the UI thread. Start sets the
-    /// bar running; the caller updates the window itself between steps.
+    /// A small "please wait" window for work of unknown length: Start sets its bar running; the caller closes it
+    /// when done.
     /// </summary>
     public class PleaseWaitTransient : Form
     {
-        private readonly ProgressBar _bar;
+        private readonly ProgressBar _bar = new ProgressBar();
 
         public PleaseWaitTransient()
         {
@@ -17,18 +17,10 @@ namespace OBDEREN.PRINOMEX.UserInterface
             FormBorderStyle = FormBorderStyle.FixedDialog;
             ControlBox = false;
             ShowInTaskbar = false;
-            ClientSize = new Size(300, 70);
-
-            Label label = new Label();
-            label.Text = "Please wait...";
-            label.Dock = DockStyle.Top;
-            label.Height = 40;
-            label.TextAlign = ContentAlignment.MiddleCenter;
-
-            _bar = new ProgressBar();
+            ClientSize = new Size(300, 60);
+            var label = new Label { Text = "Please wait...", Dock = DockStyle.Top, Height = 30, TextAlign = ContentAlignment.MiddleCenter };
             _bar.Dock = DockStyle.Bottom;
             _bar.Height = 20;
-
             Controls.Add(label);
             Controls.Add(_bar);
         }
@@ -36,7 +28,6 @@ namespace OBDEREN.PRINOMEX.UserInterface
         public void Start()
         {
             _bar.Style = ProgressBarStyle.Marquee;
-            _bar.MarqueeAnimationSpeed = 30;
         }
     }
 }

@@ -248,7 +248,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
     }
 
     /// <summary>
-    /// Yields On when every inspected page is Off or SoftOff, else ImmediateOff.
+    /// Yields On when every inspected page is ImmediateOff or SoftOff, else ImmediateOff.
     /// </summary>
     public class CurrentOperationChecker : IVisitor
     {

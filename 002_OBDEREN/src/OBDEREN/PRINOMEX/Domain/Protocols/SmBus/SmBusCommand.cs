@@ -9,6 +9,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.SmBus
     {
         #region Fields and Properties
 
+        // Enables a demo board's selector mux (after PAGE 0xFE); the first commit gives no code for it, 0xFA stands in.
+        public static readonly SmBusCommand SelectorMuxEnable = new SmBusCommand(0xFA, "SelectorMuxEnable");
+
         private ushort mCommand;
         public bool IsExtended
         {
@@ -53,10 +56,6 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.SmBus
         }
 
         private string mName;
-
-        // Demo board selector mux: 1 connects the board behind the mux to the bus, 0 cuts it off. The
-        // code is not named by any caller; the first manufacturer-specific code is assumed.
-        public static readonly SmBusCommand SelectorMuxEnable = new SmBusCommand(0xD0, "SELECTOR_MUX_ENABLE");
 
         #endregion
 

@@ -90,5 +90,14 @@ namespace OBDEREN.Tests.Workspace
             Assert.That(register(read, 2, CltPmbusCommand.VOUT_COMMAND).FloatVal, Is.EqualTo(0.9f).Within(0.001f));
             Assert.That(register(read, 0, CltPmbusCommand.VIN_ON).FloatVal, Is.EqualTo(10.25f).Within(0.01f));
         }
+
+        [TestCase("# Configuration File For Use with LorveRia", typeof(System.Exception))]
+        [TestCase("LorveRiaImportRev:2.0", typeof(System.NotSupportedException))]
+        public void TextFileWithoutAKnownRevisionLineIsRefused(string firstLine, System.Type refusal)
+        {
+            File.WriteAllLines(_file, new[] { firstLine, "0x5c,0,WW,0x21,1333" });
+
+            Assert.Throws(refusal, () => ObjectFactory.GetInstance<IProjectRepository>().ImportTextFile(_file));
+        }
     }
 }

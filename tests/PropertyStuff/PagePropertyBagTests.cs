@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Linq;
 using Linear.Common;
 using Linear.Common.ProjectConfig.V3;
+using OBDEREN.PRINOMEX.Domain;
 using NUnit.Framework;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
@@ -45,9 +46,28 @@ namespace OBDEREN.Tests.PropertyStuff
             Assert.That(onOffText, Does.StartWith("0x16").And.Contains("controlled_on").And.Contains("use_control").And.Contains("control_is_active_hi").And.Not.Contains("use_pmbus"));
 
             PropertyDescriptor operation = properties["OPERATION"];
-            TestContext.WriteLine(operation.Converter.ConvertToString(operation.GetValue(bag)));
-            TestContext.WriteLine(properties["VOUT_MODE"].Converter.ConvertToString(properties["VOUT_MODE"].GetValue(bag)));
-            TestContext.WriteLine(properties["WRITE_PROTECT"].Converter.ConvertToString(properties["WRITE_PROTECT"].GetValue(bag)));
+            Assert.That(operation.Converter.ConvertToString(operation.GetValue(bag)), Is.EqualTo("On"));
+        }
+
+        [Test]
+        public void ChipModelRegisterShowsThePageBagValue()
+        {
+            ProgramParts.Install();
+            AppPreferences.Instance.SingleSupportedMfrType = global::Linear.Common.Interfaces.eMfrType.Obderen7106;
+            ProgramParts.OpenConfig(new ProjectConfig(true), false);
+            IChip chip = ProgramParts.AddNewChip();
+            ObjectFactory.GetInstance<IProjectHierarchy>().ConnectAllPropbagsToModels();
+            PagePropertyBag bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(chip.DevicePages[0].PageRef);
+            var model = (Obderen7106ChipModel)((CltPmbusSystemFactory.ChipModelDefinedChip)chip).PropertyModel;
+
+            bag.GetFieldValue(CltPmbusCommand.MFR_IOUT_COMMAND_OBDEREN7106.Name).CurrentValue.RawUShortVal = 0x7C;
+
+            PropertyDescriptor property = TypeDescriptor.GetProperties(bag)["MFR_IOUT_COMMAND_OBDEREN7106"];
+            Assert.That(property.Converter.ConvertToString(property.GetValue(bag)), Is.EqualTo("0x7C"));
+            // 7-bit signed code 0x7C is -4, at 0.25 uA a step.
+            ObdeRen7106IOutCommandRegModel register = model.MFR_IOUT_COMMAND_OBDEREN7106;
+            Assert.That(register.IoutValue, Is.EqualTo(-1.0f).Within(1e-6f));
+            Assert.That(TypeDescriptor.GetConverter(register).ConvertToString(register), Is.EqualTo("0x7c - -1.0uA"));
         }
     }
 }

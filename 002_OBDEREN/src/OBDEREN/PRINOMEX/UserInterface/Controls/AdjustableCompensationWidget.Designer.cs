@@ -134,7 +134,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                     command = CltPmbusCommand.MFR_PWM_COMP_OBDEREN7132;
                 }
 
-                twoWaySlider1.SetAvailableValues(_rIthValues[command], _eaGmValues[command], 0.3f, 0.81f);
+                twoWaySlider1.SetAvailableValues(_rIthValues[command], _eaGmValues[command], "kΩ", "mS");
 
                 _lastMfrType = page.Chip.GetChipInfo.MfrType;
 

@@ -181,6 +181,14 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
             public abstract bool ExecuteStep(IStepStatusHandler statusHAndler);
 
+            /// <summary>
+            /// Milliseconds to wait before this step runs; no wait unless a step overrides it.
+            /// </summary>
+            public virtual float GetRequiredDelay()
+            {
+                return 0;
+            }
+
             public virtual string StepName
             {
                 get

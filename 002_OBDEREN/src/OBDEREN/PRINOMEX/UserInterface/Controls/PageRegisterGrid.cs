@@ -621,7 +621,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 					{
 						if (allCurrentValue.PmbusCommand.Name == selectedRegister.PmbusCommand.Name)
 						{
-							Grid.SelectRegister(allCurrentValue, dontShowValueColumn: true);
+							Grid.SelectRegister(allCurrentValue, forceUpdate: true);
 							if (!focused)
 							{
 								break;
@@ -888,7 +888,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				return;
 			}
 			selectCategory(TabNames.GetTabNameForCategory(fvp.Category));
-			Grid.SelectRegister(fvp, dontShowValueColumn: true);
+			Grid.SelectRegister(fvp, forceUpdate: true);
 			Grid.Focus();
 		}
 

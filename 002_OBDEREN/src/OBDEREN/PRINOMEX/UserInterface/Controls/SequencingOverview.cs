@@ -216,7 +216,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			{
 				OBDEREN.PRINOMEX.PropertyStuff.PagePropertyBag bag = state.GetPageBag(devicePage.PageRef);
 				if(bag != null)
-				if ( bag.ChipInfo.SupportsPmbusSequencing && devicePage.VoutDisplayUnit == eVoutDisplayUnit.CODE )
+				if ( bag.ChipInfo.SupportsPmbusSequencing && devicePage.VoutDisplayUnit == "V" )
 				{
 					float tonDelay = bag.GetFieldValue( (int)CltPmbusCommand.TON_DELAY.Command ).FloatVal;
 					float tonRise = -1.0f;

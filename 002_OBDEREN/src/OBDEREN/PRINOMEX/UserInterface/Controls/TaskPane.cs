@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard.SystemTaskWizard;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls;
 

@@ -8,54 +8,45 @@ using Linear.Common.Interfaces;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.UserInterface.Commands;
 using global::PRINOMEX.PropertyStuff;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {
     /// <summary>
-    /// The "add item" dialog control: adds a chip to the project and reports done. Also holds the
-    /// design templates the design wizard and the rail views show.
+    /// Content of the "add chip" dialog: it tells what is added; the dialog's Create button adds it.
+    /// Also holds the design templates the design wizard and the rail views show.
     /// </summary>
     public class AddItemChoice : UserControl, IAddItemChoiceCommand
     {
-        private readonly Label lblPrompt;
-        private readonly System.Windows.Forms.Button btnAddChip;
-
-        public AddItemChoice()
-        {
-            lblPrompt = new Label();
-            lblPrompt.AutoSize = true;
-            lblPrompt.Location = new Point(8, 8);
-            lblPrompt.Text = "Add a chip to the project:";
-
-            btnAddChip = new System.Windows.Forms.Button();
-            btnAddChip.Location = new Point(8, 32);
-            btnAddChip.Size = new Size(120, 23);
-            btnAddChip.Text = "Add Chip";
-            btnAddChip.Click += btnAddChip_Click;
-
-            Controls.Add(lblPrompt);
-            Controls.Add(btnAddChip);
-            Size = new Size(260, 70);
-        }
+        private readonly Label _message = new Label { Dock = DockStyle.Fill };
+        private readonly Panel _corner = new Panel { Dock = DockStyle.Bottom, Height = 1 };
 
         public event VoidHandler OnChange;
         public event VoidHandler OnDone;
 
+        public AddItemChoice()
+        {
+            Size = new Size(300, 80);
+            Controls.Add(_message);
+            Controls.Add(_corner);
+        }
+
+        /// <summary>
+        /// The OK and Create buttons are placed against this control.
+        /// </summary>
         public Control BottomRightControl
         {
-            get { return this; }
+            get { return _corner; }
         }
 
         public void InitDisplay()
         {
+            _message.Text = Text;
             OnChange?.Invoke();
         }
 
-        private void btnAddChip_Click(object sender, EventArgs e)
+        protected void done()
         {
-            ObjectFactory.GetInstance<IApplicationController>().AddNewChip();
             OnDone?.Invoke();
         }
 

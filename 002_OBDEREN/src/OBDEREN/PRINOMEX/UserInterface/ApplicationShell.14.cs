@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Linear.Common.Debug;
 using Linear.Common.Updater;
 using System.Management;
 using System.DirectoryServices;
@@ -13,47 +12,28 @@ using System.DirectoryServices;
 using Skybound.VisualTips;
 
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Domain.ChipFactory;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
 using OBDEREN.PRINOMEX.Engine;
 using OBDEREN.PRINOMEX.Properties;
-using OBDEREN.PRINOMEX.UserInterface.Docking;
 using WeifenLuo.WinFormsUI.Docking;
 using Linear.Common.Interfaces;
 
 using PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.PropertyStuff;
-using OBDEREN.PRINOMEX.Domain.LinearTechObjects;
-using OBDEREN.PRINOMEX.UserInterface.Controls.StandardSheet;
 using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
 
 using System.Linq;
-using OBDEREN.PRINOMEX.UserInterface.Controls.Progress;
-using OBDEREN.PRINOMEX.UserInterface.Controls.RegisterBar;
 using OBDEREN.PRINOMEX.UserInterface.Controls.Gauge;
-using OBDEREN.PRINOMEX.Domain.Repository;
-using OBDEREN.PRINOMEX.Engine.Servers;
-using OBDEREN.PRINOMEX.UserInterface.Controls.TrackingSheet;
-using LorveRia.UserInterface.Controls.TestBoardMap;
-using LorveRia.UserInterface.Controls;
-using LorveRia.DynamicProperties;
-using OBDEREN.PRINOMEX.Engine.Tree;
-using OBDEREN.PRINOMEX.UserInterface.Controls.Oscilloscope;
 using System.Xml.Serialization;
 using Linear.Common;
 
-using OBDEREN.PRINOMEX.Engine.Commands;
-using PRINOMEX.UserInterface.Controls.Device_Commands.Atomic;
 using System.IO.Ports;
 using System.Windows.Forms.VisualStyles;
-using OBDEREN.PRINOMEX.Domain.Protocols.MFR.LTMLNM35;
-using OBDEREN.PRINOMEX.UserInterface.Controls.VarciProgress;
 using System.Net.Http;
 using System.Reflection.Emit;
 using static System.Net.Mime.MediaTypeNames;
 using Microsoft.ApplicationBlocks.Updater;
-using OBDEREN.PRINOMEX.UserInterface.Controls.OrderingButton;
 
 namespace OBDEREN.PRINOMEX.UserInterface
 {

@@ -11,23 +11,17 @@ using static OBDEREN.PRINOMEX.UserInterface.Controls.BoardToolbar;
 
 
 using OBDEREN.PRINOMEX.UserInterface.Graphics;
-using OBDEREN.PRINOMEX.UserInterface.Dialogs.TransientResponse;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.UserInterface.UserAssistance;
-using OBDEREN.PRINOMEX.UserInterface.Faults;
 using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
 using OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls;
 
 
 using PRINOMEX.Engine;
 
-using OBDEREN.PRINOMEX.UserInterface.Controls.DistributionTree;
 
 using LorveRia.Shell;
-using Linear.Common.Plotting;
 using Linear.Common.Interfaces;
 
-using OBDEREN.PRINOMEX.UserInterface.ErrorReporting;
 
 using OpenPlotWindow = Linear.Common.VoidHandler;
 using System.Diagnostics.CodeAnalysis;

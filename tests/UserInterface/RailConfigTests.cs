@@ -38,5 +38,15 @@ namespace OBDEREN.Tests.UserInterface
             Assert.That(rail.NumSlavePhases, Is.EqualTo(0));
             Assert.That(rail.RailMembership, Is.SameAs(ownMembership));
         }
+
+        [Test]
+        public void ChannelsAreTheSameByChipAndChannelWhateverTheirPhase()
+        {
+            var comparer = ChipChannel.ChipNumChanNumComparer;
+            Assert.That(comparer.Equals(ChipChannel.Create(1, 0, 0), ChipChannel.Create(1, 0, 180)), Is.True);
+            Assert.That(comparer.GetHashCode(ChipChannel.Create(1, 0, 0)), Is.EqualTo(comparer.GetHashCode(ChipChannel.Create(1, 0, 180))));
+            Assert.That(comparer.Equals(ChipChannel.Create(1, 0, 0), ChipChannel.Create(1, 1, 0)), Is.False);
+            Assert.That(comparer.Equals(ChipChannel.Create(0, 1, 0), ChipChannel.Create(1, 1, 0)), Is.False);
+        }
     }
 }

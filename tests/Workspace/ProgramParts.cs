@@ -1,51 +1,21 @@
-using Castle.MicroKernel.Registration;
-using Castle.MicroKernel.SubSystems.Configuration;
-using Castle.Windsor;
 using Linear.Common;
 using Linear.Common.ProjectConfig.V3;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Engine;
-using OBDEREN.PRINOMEX.Workspace;
+using OBDEREN.PRINOMEX.UserInterface;
 using PRINOMEX.PropertyStuff;
 
 namespace OBDEREN.Tests.Workspace
 {
     /// <summary>
-    /// The program's parts that the project jobs take from the container (the first commit holds no
-    /// registration of them), and the steps ApplicationController takes to start a project and to add
-    /// a chip while offline.
+    /// The program's container as its start-up makes it, and the steps ApplicationController takes to
+    /// open a project configuration and to add a chip while offline.
     /// </summary>
-    public class ProgramParts : IWindsorInstaller
+    public static class ProgramParts
     {
-        public void Install(IWindsorContainer container, IConfigurationStore store)
-        {
-            register<IProjectHierarchy, ProjectHierarchy>(container);
-            register<IProjectConfigState, ProjectConfigState>(container);
-            register<IProjectRepository, ProjectRepository>(container);
-            register<IEventPublisher, ChipEventPublisher>(container);
-            register<IPagePropertyRegistry, PagePropertyRegistry>(container);
-            register<IPhysicalPageRegistry, PhysicalPageRegistry>(container);
-        }
-
-        private static void register<TService, TImpl>(IWindsorContainer container) where TService : class where TImpl : TService
-        {
-            if (!container.Kernel.HasComponent(typeof(TService)))
-            {
-                container.Register(Component.For<TService>().ImplementedBy<TImpl>());
-            }
-        }
-
         public static void Install()
         {
-            if (ObjectFactory.Container == null)
-            {
-                ObjectFactory.InitContainer<ProgramParts>();
-            }
-            else
-            {
-                new ProgramParts().Install(ObjectFactory.Container, null);
-            }
+            UserInterfaceRegistry.BootstrapStructureMapConfiguration();
         }
 
         /// <summary>

@@ -61,6 +61,8 @@ namespace OBDEREN.Tests.Workspace
 
             ProgramParts.OpenConfig(new ProjectConfig(true), false);
             Assert.That(ObjectFactory.GetInstance<IProjectHierarchy>().AllChips, Is.Empty);
+            string reason = string.Empty;
+            Assert.That(repository.TestProjectValidity(_file, ref reason), Is.True, reason);
             ProgramParts.OpenConfig(repository.LoadProject(_file), false);
 
             IChip read = ObjectFactory.GetInstance<IProjectHierarchy>().AllChips.Single();

@@ -374,6 +374,11 @@ namespace OBDEREN.PRINOMEX.Workspace
                     }
                 }
             }
+            else if (xd.SelectSingleNode(Linear.Common.ProjectConfig.V3.Tags.ProjectConfig) != null)
+            {
+                // A project file as SaveProject writes it; ProjectConfig.ReadXml checks its format version.
+                versionAndModelFound = true;
+            }
             
 
             if (passedXMLValidation)

@@ -54,7 +54,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
         /// </summary>
         protected Obderen2972Commands()
         {
-            createCommandInfo();
+            setupCommandInfoIfNecessary();
         }
 
 		public override LtProdMappingsBase LtProdMappings

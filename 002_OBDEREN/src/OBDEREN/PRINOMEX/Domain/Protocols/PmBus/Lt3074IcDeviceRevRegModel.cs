@@ -11,7 +11,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     public class Lt3074IcDeviceRevRegModel : RegisterModelLongFieldsBase
     {
         public Lt3074IcDeviceRevRegModel(FieldValuePair fvp)
-            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDefLong[])null)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, _fieldDefinitions)
         {
         }
 

@@ -1,0 +1,214 @@
+using System.ComponentModel;
+using System.Linq;
+using Castle.MicroKernel.Registration;
+using Castle.MicroKernel.SubSystems.Configuration;
+using Castle.Windsor;
+using Linear.Common;
+using Linear.Common.Interfaces;
+using NUnit.Framework;
+using OBDEREN.PRINOMEX.Domain;
+using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
+using OBDEREN.PRINOMEX.Engine;
+using OBDEREN.PRINOMEX.PropertyStuff;
+using PRINOMEX.PropertyStuff;
+
+namespace OBDEREN.Tests.PropertyStuff
+{
+    /// <summary>
+    /// The page parts the property bags take from the container (the first commit holds no registration of them).
+    /// </summary>
+    public class PageParts : IWindsorInstaller
+    {
+        public void Install(IWindsorContainer container, IConfigurationStore store)
+        {
+            register<IProjectHierarchy, ProjectHierarchy>(container);
+            register<IProjectConfigState, ProjectConfigState>(container);
+            register<IEventPublisher, ChipEventPublisher>(container);
+            register<IPagePropertyRegistry, PagePropertyRegistry>(container);
+            register<IPhysicalPageRegistry, PhysicalPageRegistry>(container);
+        }
+
+        private static void register<TService, TImpl>(IWindsorContainer container) where TService : class where TImpl : TService
+        {
+            if (!container.Kernel.HasComponent(typeof(TService)))
+            {
+                container.Register(Castle.MicroKernel.Registration.Component.For<TService>().ImplementedBy<TImpl>());
+            }
+        }
+
+        public static void Install()
+        {
+            if (ObjectFactory.Container == null)
+            {
+                ObjectFactory.InitContainer<PageParts>();
+            }
+            else
+            {
+                new PageParts().Install(ObjectFactory.Container, null);
+            }
+        }
+    }
+
+    /// <summary>
+    /// A chip added offline, its pages' property bags as the register grid reads them (through the bag's type
+    /// descriptor), and a value the grid sets going back to the page.
+    /// </summary>
+    [TestFixture]
+    [Apartment(System.Threading.ApartmentState.STA)]
+    public class PagePropertyBagTests
+    {
+        [OneTimeSetUp]
+        public void Bootstrap()
+        {
+            PageParts.Install();
+        }
+
+        /// <summary>
+        /// ApplicationController.AddNewChip for a single-chip type.
+        /// </summary>
+        private static IChip addNewChip(eMfrType type)
+        {
+            AppPreferences.Instance.SingleSupportedMfrType = type;
+            var hierarchy = ObjectFactory.GetInstance<IProjectHierarchy>();
+            var chipDef = hierarchy.NextAvailableChipDef();
+            IChip chip = CltPmbusSystemFactory.CreateSingleDeviceSystem(chipDef.Address, false, false, false, false)[0];
+            chip.Name = chipDef.Name;
+            chip.Hierarchy = hierarchy;
+            hierarchy.AddChip(chip);
+            return chip;
+        }
+
+        /// <summary>
+        /// What PopulatePropGrid does first for a chip whose pages are shown through a chip model.
+        /// </summary>
+        private static PagePropertyBag connectedChipBag(IChip chip)
+        {
+            var bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetChipBag(chip);
+            ((CltPmbusSystemFactory.ChipModelDefinedChip)chip).ConnectBag(bag);
+            return bag;
+        }
+
+        private static string display(PagePropertyBag bag, PropertyDescriptor property)
+        {
+            return property.Converter.ConvertToString(new GridContext(bag, property), property.GetValue(bag));
+        }
+
+        [TestCase(eMfrType.Obderen2978)]
+        [TestCase(eMfrType.Ltp8800)]
+        [TestCase(eMfrType.Lt7182S)]
+        [TestCase(eMfrType.Lt3074)]
+        [TestCase(eMfrType.Obderen2937)]
+        public void ChipAddedOfflineGetsAPageBagPerPageListingTheCommandsOfItsCommandSet(eMfrType type)
+        {
+            IChip chip = addNewChip(type);
+            var registry = ObjectFactory.GetInstance<IPagePropertyRegistry>();
+            var commandSet = AppPreferences.Instance.CustomCommands.Commands.Select(c => c.Name).ToList();
+
+            Assert.That(chip.DevicePages.Count(), Is.EqualTo(AppPreferences.Instance.GetDeviceNumPages(type)));
+            foreach (IDevicePage page in chip.DevicePages)
+            {
+                PagePropertyBag bag = registry.GetPageBag(page.PageRef);
+                var names = TypeDescriptor.GetProperties(bag).Cast<PropertyDescriptor>().Select(p => p.Name).ToList();
+
+                Assert.That(bag.ChipInfo.MfrType, Is.EqualTo(type));
+                Assert.That(names, Is.Not.Empty);
+                Assert.That(names, Is.SubsetOf(commandSet));
+                Assert.That(names, Has.Member(CltPmbusCommand.VOUT_MODE.Name).Or.Member(CltPmbusCommand.ON_OFF_CONTROL_OBDEREN2937.Name));
+            }
+        }
+
+        [Test]
+        public void Obderen2978PageListsItsConfigurationWithTheValuesOfItsDataValues()
+        {
+            IChip chip = addNewChip(eMfrType.Obderen2978);
+            IDevicePage page = chip.DevicePages.First();
+            var bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(page.PageRef);
+            PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(bag);
+
+            Assert.That(properties.Find(CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Name, false), Is.Not.Null);
+            Assert.That(properties.Find(CltPmbusCommand.VOUT_OV_WARN_LIMIT_LT3074.Name, false), Is.Null);
+
+            // VOUT_COMMAND reads back as volts, the value a Linear16 register model makes of the word with the
+            // page's VOUT_MODE exponent.
+            FieldValuePair voutCommand = bag.GetFieldValue(CltPmbusCommand.VOUT_COMMAND.Name);
+            float volts = (float)properties[CltPmbusCommand.VOUT_COMMAND.Name].GetValue(bag);
+            Assert.That(volts, Is.EqualTo(new VoutLinear16RegModel(voutCommand).FloatVal).Within(1e-4f));
+            Assert.That(volts, Is.EqualTo(voutCommand.CurrentValue.RawUShortVal * System.Math.Pow(2, bag.VoutExponentValue)).Within(1e-4));
+
+            Assert.That(display(bag, properties[CltPmbusCommand.MFR_PAGE_FF_MASK_OBDEREN2978.Name]), Does.StartWith("0xFF"));
+        }
+
+        [Test]
+        public void Lt7182SPageBagShowsTheValuesAndStringsOfItsRegisterModels()
+        {
+            IChip chip = addNewChip(eMfrType.Lt7182S);
+            PagePropertyBag bag = connectedChipBag(chip);
+            var properties = TypeDescriptor.GetProperties(bag).Cast<PropertyDescriptor>().ToList();
+
+            int floats = 0;
+            foreach (PropertyDescriptor property in properties)
+            {
+                RegisterModelBase model = bag.GetFieldValue(property.Name).RegModel;
+                var floatModel = model as FloatRegisterModelBase;
+                if (floatModel != null && property.GetValue(bag) is float)
+                {
+                    Assert.That((float)property.GetValue(bag), Is.EqualTo(floatModel.FloatVal).Within(1e-3f), property.Name);
+                    floats++;
+                }
+                if (model is HexWordRegModel || model is HexByteRegModel || model is OperationRegModel)
+                {
+                    Assert.That(display(bag, property), Is.EqualTo(model.ValueString), property.Name);
+                }
+            }
+            Assert.That(floats, Is.GreaterThan(10));
+
+            PropertyDescriptor operation = properties.Single(p => p.Name == CltPmbusCommand.OPERATION.Name);
+            Assert.That(display(bag, operation), Is.EqualTo(bag.GetFieldValue(operation.Name).RegModel.ValueString));
+        }
+
+        [Test]
+        public void ValueSetThroughTheBagReachesThePagesFieldValuePair()
+        {
+            IChip chip = addNewChip(eMfrType.Lt7182S);
+            PagePropertyBag bag = connectedChipBag(chip);
+            IDevicePage page = chip.DevicePages.First();
+            PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(bag);
+            FieldValuePair pageVout = ((PagePropertyBag)page.WorkingModes).GetFieldValue(CltPmbusCommand.VOUT_COMMAND.Name);
+
+            properties[CltPmbusCommand.VOUT_COMMAND.Name].SetValue(bag, 0.75f);
+
+            Assert.That(pageVout.FloatVal, Is.EqualTo(0.75f).Within(1e-3f));
+            Assert.That(((FloatRegisterModelBase)pageVout.RegModel).FloatVal, Is.EqualTo(0.75f).Within(1e-3f));
+            Assert.That(ObjectFactory.GetInstance<IProjectConfigState>().AllFieldValues[page.PageRef][CltPmbusCommand.VOUT_COMMAND.Name], Is.SameAs(pageVout));
+
+            // A word typed as text into the grid goes through the property's converter first.
+            PropertyDescriptor zone = properties[CltPmbusCommand.ZONE_CONFIG.Name];
+            zone.SetValue(bag, zone.Converter.ConvertFromString(new GridContext(bag, zone), "0x1234"));
+
+            Assert.That(((PagePropertyBag)page.WorkingModes).GetFieldValue(CltPmbusCommand.ZONE_CONFIG.Name).CurrentValue.RawUShortVal, Is.EqualTo(0x1234));
+            Assert.That(display(bag, zone), Is.EqualTo("0x1234"));
+        }
+
+        /// <summary>
+        /// The context a property grid hands to a property's type converter.
+        /// </summary>
+        private class GridContext : ITypeDescriptorContext
+        {
+            private readonly object _instance;
+            private readonly PropertyDescriptor _property;
+
+            public GridContext(object instance, PropertyDescriptor property)
+            {
+                _instance = instance;
+                _property = property;
+            }
+
+            public IContainer Container { get { return null; } }
+            public object Instance { get { return _instance; } }
+            public PropertyDescriptor PropertyDescriptor { get { return _property; } }
+            public object GetService(System.Type serviceType) { return null; }
+            public bool OnComponentChanging() { return true; }
+            public void OnComponentChanged() { }
+        }
+    }
+}

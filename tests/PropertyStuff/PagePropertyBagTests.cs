@@ -94,6 +94,7 @@ namespace OBDEREN.Tests.PropertyStuff
         }
 
         [TestCase(eMfrType.Obderen2978)]
+        [TestCase(eMfrType.Obderen2977)]
         [TestCase(eMfrType.Ltp8800)]
         [TestCase(eMfrType.Lt7182S)]
         [TestCase(eMfrType.Lt3074)]

@@ -444,9 +444,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_ALL_OBDEREN3883 = Define(0xD1, 2, "MFR_CONFIG_ALL_OBDEREN3883", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_ALL_OBDEREN3886 = Define(0xD1, 2, "MFR_CONFIG_ALL_OBDEREN3886", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_DRAVELIO = Define(0xD0, 2, "MFR_CONFIG_DRAVELIO", PmBusDataValue.eDataType.Word, eUnitType.None, false);
-        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_OBDEREN2972 = Define(0xD1, 2, "MFR_CONFIG_OBDEREN2972", PmBusDataValue.eDataType.Word, eUnitType.None, false);
+        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_OBDEREN2972 = Define(0xD0, 2, "MFR_CONFIG_OBDEREN2972", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_OBDEREN2974 = Define(0xD0, 2, "MFR_CONFIG_OBDEREN2974", PmBusDataValue.eDataType.Word, eUnitType.None, false);
-        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_OBDEREN2977 = Define(0xD1, 2, "MFR_CONFIG_OBDEREN2977", PmBusDataValue.eDataType.Word, eUnitType.None, false);
+        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_OBDEREN2977 = Define(0xD0, 2, "MFR_CONFIG_OBDEREN2977", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_OBDEREN2978 = Define(0xD0, 2, "MFR_CONFIG_OBDEREN2978", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_OBDEREN29XX = Define(0xD0, 2, "MFR_CONFIG_OBDEREN29XX", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_OBDEREN7841 = Define(0xE9, 2, "MFR_CONFIG_OBDEREN7841", PmBusDataValue.eDataType.Word, eUnitType.None, false);

@@ -116,6 +116,19 @@ namespace OBDEREN.Tests.PropertyStuff
                 Assert.That(names, Is.SubsetOf(commandSet));
                 Assert.That(names, Has.Member(CltPmbusCommand.VOUT_MODE.Name).Or.Member(CltPmbusCommand.ON_OFF_CONTROL_OBDEREN2937.Name));
             }
+
+            // A chip shown through a chip model: each register of the model stands on the page's own field.
+            var modelChip = chip as CltPmbusSystemFactory.ChipModelDefinedChip;
+            if (modelChip != null)
+            {
+                PagePropertyBag bag = connectedChipBag(chip);
+                var model = (ChipModel)modelChip.PropertyModel;
+                Assert.That(model.Registers, Is.Not.Empty);
+                foreach (RegisterModelBase register in model.Registers)
+                {
+                    Assert.That(register.Fvp, Is.SameAs(bag.GetFieldValue(register.RegName)), register.RegName);
+                }
+            }
         }
 
         [Test]
@@ -137,6 +150,8 @@ namespace OBDEREN.Tests.PropertyStuff
             Assert.That(volts, Is.EqualTo(voutCommand.CurrentValue.RawUShortVal * System.Math.Pow(2, bag.VoutExponentValue)).Within(1e-4));
 
             Assert.That(display(bag, properties[CltPmbusCommand.MFR_PAGE_FF_MASK_OBDEREN2978.Name]), Does.StartWith("0xFF"));
+            byte response = bag.GetFieldValue(CltPmbusCommand.VOUT_OV_FAULT_RESPONSE.Name).CurrentValue.ByteValue;
+            Assert.That(display(bag, properties[CltPmbusCommand.VOUT_OV_FAULT_RESPONSE.Name]), Does.StartWith(string.Format("CLT: 0x{0:X2} / ", response)));
         }
 
         [Test]
@@ -188,6 +203,22 @@ namespace OBDEREN.Tests.PropertyStuff
 
             Assert.That(((PagePropertyBag)page.WorkingModes).GetFieldValue(CltPmbusCommand.ZONE_CONFIG.Name).CurrentValue.RawUShortVal, Is.EqualTo(0x1234));
             Assert.That(display(bag, zone), Is.EqualTo("0x1234"));
+        }
+
+        [Test]
+        public void TelemetryAndLiveRegistersAreReadOnlyInTheGridAndSettingsAreNot()
+        {
+            IChip chip = addNewChip(eMfrType.Lt7182S);
+            PagePropertyBag bag = connectedChipBag(chip);
+            PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(bag);
+
+            Assert.That(properties[CltPmbusCommand.READ_VOUT.Name].IsReadOnly, Is.True);
+            Assert.That(properties[CltPmbusCommand.STATUS_BYTE.Name].IsReadOnly, Is.True);
+            Assert.That(properties[CltPmbusCommand.MFR_CONFIG_ALL_LIVE_LT7182S.Name].IsReadOnly, Is.True);
+            Assert.That(properties[CltPmbusCommand.VOUT_COMMAND.Name].IsReadOnly, Is.False);
+            Assert.That(properties[CltPmbusCommand.MFR_CONFIG_ALL_LT7182S.Name].IsReadOnly, Is.False);
+            // A command the chip sends as a bare byte (CLEAR_FAULTS) is no property at all.
+            Assert.That(properties.Find(CltPmbusCommand.CLEAR_FAULTS.Name, false), Is.Null);
         }
 
         /// <summary>

@@ -1,54 +1,16 @@
 using System.ComponentModel;
 using System.Linq;
-using Castle.MicroKernel.Registration;
-using Castle.MicroKernel.SubSystems.Configuration;
-using Castle.Windsor;
 using Linear.Common;
 using Linear.Common.Interfaces;
 using NUnit.Framework;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.Engine;
 using OBDEREN.PRINOMEX.PropertyStuff;
+using OBDEREN.PRINOMEX.UserInterface;
 using PRINOMEX.PropertyStuff;
 
 namespace OBDEREN.Tests.PropertyStuff
 {
-    /// <summary>
-    /// The page parts the property bags take from the container (the first commit holds no registration of them).
-    /// </summary>
-    public class PageParts : IWindsorInstaller
-    {
-        public void Install(IWindsorContainer container, IConfigurationStore store)
-        {
-            register<IProjectHierarchy, ProjectHierarchy>(container);
-            register<IProjectConfigState, ProjectConfigState>(container);
-            register<IEventPublisher, ChipEventPublisher>(container);
-            register<IPagePropertyRegistry, PagePropertyRegistry>(container);
-            register<IPhysicalPageRegistry, PhysicalPageRegistry>(container);
-        }
-
-        private static void register<TService, TImpl>(IWindsorContainer container) where TService : class where TImpl : TService
-        {
-            if (!container.Kernel.HasComponent(typeof(TService)))
-            {
-                container.Register(Castle.MicroKernel.Registration.Component.For<TService>().ImplementedBy<TImpl>());
-            }
-        }
-
-        public static void Install()
-        {
-            if (ObjectFactory.Container == null)
-            {
-                ObjectFactory.InitContainer<PageParts>();
-            }
-            else
-            {
-                new PageParts().Install(ObjectFactory.Container, null);
-            }
-        }
-    }
-
     /// <summary>
     /// A chip added offline, its pages' property bags as the register grid reads them (through the bag's type
     /// descriptor), and a value the grid sets going back to the page.
@@ -60,11 +22,12 @@ namespace OBDEREN.Tests.PropertyStuff
         [OneTimeSetUp]
         public void Bootstrap()
         {
-            PageParts.Install();
+            // The program's container as its start-up makes it.
+            UserInterfaceRegistry.BootstrapStructureMapConfiguration();
         }
 
         /// <summary>
-        /// ApplicationController.AddNewChip for a single-chip type.
+        /// The steps of ApplicationController.AddNewChip for a single-chip type.
         /// </summary>
         private static IChip addNewChip(eMfrType type)
         {

@@ -444,9 +444,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_ALL_OBDEREN3883 = Define(0xD1, 2, "MFR_CONFIG_ALL_OBDEREN3883", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_ALL_OBDEREN3886 = Define(0xD1, 2, "MFR_CONFIG_ALL_OBDEREN3886", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_DRAVELIO = Define(0xD0, 2, "MFR_CONFIG_DRAVELIO", PmBusDataValue.eDataType.Word, eUnitType.None, false);
-        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_OBDEREN2972 = Define(0xD1, 2, "MFR_CONFIG_OBDEREN2972", PmBusDataValue.eDataType.Word, eUnitType.None, false);
+        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_OBDEREN2972 = Define(0xD0, 2, "MFR_CONFIG_OBDEREN2972", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_OBDEREN2974 = Define(0xD0, 2, "MFR_CONFIG_OBDEREN2974", PmBusDataValue.eDataType.Word, eUnitType.None, false);
-        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_OBDEREN2977 = Define(0xD1, 2, "MFR_CONFIG_OBDEREN2977", PmBusDataValue.eDataType.Word, eUnitType.None, false);
+        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_OBDEREN2977 = Define(0xD0, 2, "MFR_CONFIG_OBDEREN2977", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_OBDEREN2978 = Define(0xD0, 2, "MFR_CONFIG_OBDEREN2978", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_OBDEREN29XX = Define(0xD0, 2, "MFR_CONFIG_OBDEREN29XX", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_OBDEREN7841 = Define(0xE9, 2, "MFR_CONFIG_OBDEREN7841", PmBusDataValue.eDataType.Word, eUnitType.None, false);
@@ -471,7 +471,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_DEVICE_CONFIG_1_LT4201 = Define(0xD1, 2, "MFR_DEVICE_CONFIG_1_LT4201", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_DEVICE_CONFIG_2_LT4201 = Define(0xD2, 2, "MFR_DEVICE_CONFIG_2_LT4201", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_DISABLE_OUTPUT_OBDEREN = Define(0xFB, 2, "MFR_DISABLE_OUTPUT_OBDEREN", PmBusDataValue.eDataType.Word, eUnitType.None, false);
-        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_DISCHARGE_THRESHOLD_LT71XX = Define(0xE4, 2, "MFR_DISCHARGE_THRESHOLD_LT71XX", PmBusDataValue.eDataType.Word, eUnitType.None, false);
+        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_DISCHARGE_THRESHOLD_LT71XX = Define(0xE4, 2, "MFR_DISCHARGE_THRESHOLD_LT71XX", PmBusDataValue.eDataType.LinearFloat16, eUnitType.None, false);
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand MFR_DOUBLE_UPD_RATE = Define(0xFE57, 2, "MFR_DOUBLE_UPD_RATE", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_EE_USER_WP_LT7182S = Define(0xFC, 2, "MFR_EE_USER_WP_LT7182S", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_EFFICIENCY_HL = Define(0xAB, 2, "MFR_EFFICIENCY_HL", PmBusDataValue.eDataType.Word, eUnitType.None, false);
@@ -716,7 +716,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_PWM_MODE_OBDEREN3889 = Define(0xD4, 1, "MFR_PWM_MODE_OBDEREN3889", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_PWM_MODE_OBDEREN7880 = Define(0xD4, 1, "MFR_PWM_MODE_OBDEREN7880", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_PWM_PHASE_LT717X = Define(0xF5, 2, "MFR_PWM_PHASE_LT717X", PmBusDataValue.eDataType.Word, eUnitType.None, false);
-        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_PWM_PHASE_LT7182S = Define(0xF5, 2, "MFR_PWM_PHASE_LT7182S", PmBusDataValue.eDataType.Word, eUnitType.None, false);
+        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_PWM_PHASE_LT7182S = Define(0xF5, 2, "MFR_PWM_PHASE_LT7182S", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_PWRGD_EN_OBDEREN2972 = Define(0xD4, 2, "MFR_PWRGD_EN_OBDEREN2972", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_PWRGD_EN_OBDEREN2974 = Define(0xD4, 2, "MFR_PWRGD_EN_OBDEREN2974", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_PWRGD_EN_OBDEREN2978 = Define(0xD4, 2, "MFR_PWRGD_EN_OBDEREN2978", PmBusDataValue.eDataType.Word, eUnitType.None, false);
@@ -763,8 +763,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_REVISION = mCreateString(0x9B, "MFR_REVISION", true);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_REVISION_BB = mCreateString(0x9B, "MFR_REVISION_BB", true);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_ROM_CRC_FENVANIX = Define(0xFC, 2, "MFR_ROM_CRC_FENVANIX", PmBusDataValue.eDataType.Word, eUnitType.None, false);
-        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_RVIN = Define(0xF7, 2, "MFR_RVIN", PmBusDataValue.eDataType.Word, eUnitType.None, false);
-        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_RVIN_READONLY = Define(0xF7, 2, "MFR_RVIN_READONLY", PmBusDataValue.eDataType.Word, eUnitType.None, false);
+        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_RVIN = Define(0xF7, 2, "MFR_RVIN", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.None, false);
+        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_RVIN_READONLY = Define(0xF7, 2, "MFR_RVIN_READONLY", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_SD_CAUSE = Define(0xF1, 2, "MFR_SD_CAUSE", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_SENSOR = Define(0xF0, 2, "MFR_SENSOR", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_SENSOR_COUNT = Define(0xF1, 2, "MFR_SENSOR_COUNT", PmBusDataValue.eDataType.Word, eUnitType.None, false);
@@ -871,7 +871,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_VIN_PEAK_OBDEREN = Define(0xDE, 2, "MFR_VIN_PEAK_OBDEREN", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.Voltage, true);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_VIN_PEAK_OBDEREN_PAGED = Define(0xDE, 2, "MFR_VIN_PEAK_OBDEREN_PAGED", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.Voltage, false);
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand MFR_VIN_UV_LIMIT_OBDEREN4286__SLASH__7 = Define(0xFE14, 2, "MFR_VIN_UV_LIMIT_OBDEREN4286__SLASH__7", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_VOFF_THRESHOLD = Define(0xDA, 2, "MFR_VOFF_THRESHOLD", PmBusDataValue.eDataType.Word, eUnitType.None, false);
+        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_VOFF_THRESHOLD = Define(0xDA, 2, "MFR_VOFF_THRESHOLD", PmBusDataValue.eDataType.LinearFloat16, eUnitType.None, false);
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand MFR_VOUT_ALERT_MASK = Define(0xFED2, 2, "MFR_VOUT_ALERT_MASK", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand MFR_VOUT_AVG_OBDEREN4286__SLASH__7 = Define(0xFE19, 2, "MFR_VOUT_AVG_OBDEREN4286__SLASH__7", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_VOUT_AVP = Define(0xD3, 2, "MFR_VOUT_AVP", PmBusDataValue.eDataType.Word, eUnitType.None, false);

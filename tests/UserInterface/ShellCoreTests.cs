@@ -32,7 +32,7 @@ namespace OBDEREN.Tests.UserInterface
             UserInterfaceRegistry.BootstrapStructureMapConfiguration();
             MenuRegistry.Instance.Init();
             var prefs = global::PRINOMEX.PropertyStuff.AppPreferences.Instance;
-            prefs.SingleSupportedMfrType = Linear.Common.Interfaces.eMfrType.Obderen2978;
+            prefs.SingleSupportedMfrType = global::Linear.Common.Interfaces.eMfrType.Obderen2978;
             prefs.DisplayOfflineDevicesInSystemTree = true;
         }
 

@@ -45,7 +45,7 @@ namespace OBDEREN.Tests.UserInterface
                 DockPanel dock = allControls(shell).OfType<DockPanel>().Single();
                 List<IDockContent> shown = dock.Contents.Where(content => !content.DockHandler.IsHidden).ToList();
                 Assert.That(shown.Count, Is.GreaterThan(1));
-                HierarchyExplorer explorer = shown.OfType<Control>().SelectMany(allControls).OfType<HierarchyExplorer>().Single();
+                HierarchyExplorer explorer = allControls(shell).OfType<HierarchyExplorer>().Single();
                 Assert.That(allControls(explorer).OfType<TreeView>().Any(), Is.True);
 
                 shell.Close();

@@ -967,7 +967,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			get
 			{
 				string result = _selectedCategory;
-				if (tabControl1.SelectedTab != null)
+				if (tabControl1.SelectedTabSafe != null)
 				{
 					result = tabControl1.SelectedTabSafe.Text;
 				}

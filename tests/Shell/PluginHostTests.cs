@@ -1,0 +1,155 @@
+using System;
+using System.CodeDom.Compiler;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Linear.Common;
+using Linear.Common.Utilities;
+using Microsoft.CSharp;
+using NUnit.Framework;
+using OBDEREN.PRINOMEX.Domain;
+using OBDEREN.PRINOMEX.UserInterface;
+using OBDEREN.PRINOMEX.UserInterface.Commands.TreeNodes;
+using OBDEREN.PRINOMEX.UserInterface.Menus;
+
+namespace OBDEREN.Tests.Shell
+{
+    /// <summary>
+    /// The plug-in host: a plug-in DLL built here, installed through the host's own code, and its
+    /// command among the tree's commands. The host reads its contract library from the entry
+    /// assembly, so it runs in a domain entered through a small program that carries that library
+    /// under the program's resource name.
+    /// </summary>
+    [TestFixture]
+    public class PluginHostTests
+    {
+        private const string PluginName = "Test plug-in";
+        private const string ContractResource = "LorveRia.Shell.EmbeddedAssemblies.LorveRia.Plugin.dll";
+
+        private static string _folder;
+        private static string _entry;
+        private static AppDomain _domain;
+
+        [OneTimeSetUp]
+        public void BuildEntryAndPlugin()
+        {
+            _folder = Path.Combine(Path.GetTempPath(), "PluginHostTests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(_folder);
+            string contract = Path.Combine(_folder, ContractResource);
+            File.Copy(typeof(LorveRia.Plugin.ILorveRiaPlugin).Assembly.Location, contract);
+            _entry = compile("public static class Entry { public static void Main() { } }", "Entry.exe", true, contract);
+            compile(PluginSource, "TestPlugin.dll", false, null);
+        }
+
+        [SetUp]
+        public void EnterHostDomain()
+        {
+            var setup = new AppDomainSetup { ApplicationBase = TestContext.CurrentContext.TestDirectory };
+            _domain = AppDomain.CreateDomain("PluginHostTests", null, setup);
+            _domain.ExecuteAssembly(_entry);
+            _domain.SetData("folder", _folder);
+            _domain.DoCallBack(() =>
+            {
+                UserInterfaceRegistry.BootstrapStructureMapConfiguration();
+                MenuRegistry.Instance.Init();
+            });
+        }
+
+        [TearDown]
+        public void LeaveHostDomain()
+        {
+            AppDomain.Unload(_domain);
+        }
+
+        [OneTimeTearDown]
+        public void RemoveEntryAndPlugin()
+        {
+            Directory.Delete(_folder, true);
+        }
+
+        private static string compile(string source, string file, bool exe, string resource)
+        {
+            var parameters = new CompilerParameters(new[] { "System.dll", "System.Drawing.dll", typeof(LorveRia.Plugin.ILorveRiaPlugin).Assembly.Location })
+            {
+                OutputAssembly = Path.Combine(_folder, file),
+                GenerateExecutable = exe,
+            };
+            if (resource != null)
+                parameters.EmbeddedResources.Add(resource);
+            var result = new CSharpCodeProvider().CompileAssemblyFromSource(parameters, source);
+            Assert.That(result.Errors.HasErrors, Is.False, string.Join("\n", result.Errors.Cast<CompilerError>()));
+            return parameters.OutputAssembly;
+        }
+
+        private const string PluginSource = @"
+using System; using System.Drawing; using LorveRia.Plugin;
+public class TestPlugin : MarshalByRefObject, IToolbarExtension, ICommandExtension
+{
+    public IPluginInfo PluginInfo { get { return new PluginInfoBase(""" + PluginName + @""", new Version(1, 0), ExtensionPoints.Toolbar); } }
+    public bool Install(IFramework framework) { return true; }
+    public bool UnInstall() { return true; }
+    public void Enable() { }
+    public void Disable() { }
+    public string DisplayName { get { return """ + PluginName + @"""; } }
+    public bool Enabled { get { return true; } }
+    public bool Visible { get { return true; } }
+    public event EventHandler EnableChanged;
+    public event EventHandler VisibleChanged;
+    public Image ToolbarImage { get { return null; } }
+    public string Tooltip { get { return ""test""; } }
+    public void Execute() { }
+}";
+
+        private static T inHost<T>(CrossAppDomainDelegate job)
+        {
+            _domain.DoCallBack(job);
+            return (T)_domain.GetData("result");
+        }
+
+        [Test]
+        public void HostRefusesToScanPluginsBeforeWindows8()
+        {
+            Assume.That(Utils.IsOsAtLeastWindows8, Is.False);
+            // The plug-in lies in plugins/ beside the program, where DetectPlugins looks.
+            string plugins = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "plugins");
+            bool made = !Directory.Exists(plugins);
+            Directory.CreateDirectory(plugins);
+            string dll = Path.Combine(plugins, "PluginHostTestsPlugin.dll");
+            File.Copy(Path.Combine(_folder, "TestPlugin.dll"), dll, true);
+            try
+            {
+                string[] installed = inHost<string[]>(() =>
+                {
+                    PluginManager.PluginManager.Instance.DetectPlugins();
+                    AppDomain.CurrentDomain.SetData("result", PluginManager.PluginManager.Instance.ToolbarExtensions.Select(e => e.DisplayName).ToArray());
+                });
+                Assert.That(installed, Is.Empty);
+            }
+            finally
+            {
+                File.Delete(dll);
+                if (made)
+                    Directory.Delete(plugins);
+            }
+        }
+
+        [Test]
+        public void InstalledPluginCommandShowsInTheTreesCommands()
+        {
+            string[] commands = inHost<string[]>(() =>
+            {
+                var host = PluginManager.PluginManager.Instance;
+                // DetectPlugins hands each file of plugins/ to this scan on Windows 8 or later.
+                typeof(PluginManager.PluginManager)
+                    .GetMethod("detectPluginsInAssembly", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(host, new object[] { Path.Combine((string)AppDomain.CurrentDomain.GetData("folder"), "TestPlugin.dll") });
+
+                var root = new HierarchyNode(ObjectFactory.GetInstance<IProjectHierarchy>());
+                new TreeView().Nodes.Add(root);
+                AppDomain.CurrentDomain.SetData("result", new NodeCommandBuilder().BuildCommands(root).OfType<PluginCommand>().Select(c => c.Text).ToArray());
+            });
+            Assert.That(commands, Is.EqualTo(new[] { PluginName }));
+        }
+    }
+}

@@ -10,19 +10,17 @@ using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.UserInterface;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Commands.Projects;
-using OBDEREN.PRINOMEX.UserInterface.Commands.TreeNodes;
-using OBDEREN.PRINOMEX.UserInterface.TreeNodes;
 using PRINOMEX.PropertyStuff;
 
 namespace OBDEREN.Tests.UserInterface
 {
     /// <summary>
     /// A chip added with no dongle: the add command, the controller, the system factory and the
-    /// hierarchy, and the system tree built from it.
+    /// hierarchy (the system tree built from it in ChipOfflineTests.Tree.cs).
     /// </summary>
     [TestFixture]
     [Apartment(System.Threading.ApartmentState.STA)]
-    public class ChipOfflineTests
+    public partial class ChipOfflineTests
     {
         // The controller reports errors in a message box; here they are kept for the assert.
         private class ErrorLog : IMessageBoxCreator
@@ -46,32 +44,42 @@ namespace OBDEREN.Tests.UserInterface
             ObjectFactory.Container.Register(Component.For<IMessageBoxCreator>().Instance(_log).IsDefault().Named("ChipOfflineTests.ErrorLog"));
         }
 
-        [Test]
-        public void AddCommandPutsAnOfflineChipInTheTree()
+        /// <summary>
+        /// Adds a chip through the add command; the first chip of a project opens its page in the
+        /// started main window, so one is put in the hierarchy first and the command's chip goes
+        /// through the controller and the factory into the hierarchy alone.
+        /// </summary>
+        private IChip addThroughCommand(IApplicationController controller, IProjectHierarchy hierarchy)
         {
             AppPreferences.Instance.SingleSupportedMfrType = eMfrType.Obderen2978;
-            var hierarchy = ObjectFactory.GetInstance<IProjectHierarchy>();
+            if (hierarchy.NumUserVisibleChips == 0)
+            {
+                var chipDef = hierarchy.NextAvailableChipDef();
+                IChip first = CltPmbusSystemFactory.CreateSingleDeviceSystem(chipDef.Address, false, false, false, false)[0];
+                first.Name = chipDef.Name;
+                first.Hierarchy = hierarchy;
+                hierarchy.AddChip(first);
+            }
             var before = hierarchy.AllChips.ToList();
 
-            // The first chip's page opens in the main window's register view, which the window's
-            // Load hands to the page presenter.
-            using (var shell = new ApplicationShell(true))
-            {
-                shell.Show();
-                var controller = ObjectFactory.GetInstance<IApplicationController>();
-                Assert.That(controller.SystemOnline, Is.False);
-                new AddNew2978DradaViaand(hierarchy, controller).Execute();
-            }
+            new AddNew2978DradaViaand(hierarchy, controller).Execute();
 
             Assert.That(_log.Errors, Is.Empty, string.Join("\n", _log.Errors));
-            IChip chip = hierarchy.AllChips.Except(before).Single();
-            Assert.That(chip.GetChipInfo.MfrType, Is.EqualTo(eMfrType.Obderen2978));
+            return hierarchy.AllChips.Except(before).Single();
+        }
 
-            // What the system tree does on HierarchyChanged.
-            var root = new HierarchyNode(hierarchy);
-            new TreeView().Nodes.Add(root);
-            root.RefreshNodes();
-            Assert.That(root.Nodes.OfType<ChipNode>().Single(n => n.Chip == chip).Text, Is.EqualTo(chip.Name));
+        [Test]
+        public void AddCommandPutsAnOfflineChipInTheHierarchy()
+        {
+            var controller = ObjectFactory.GetInstance<IApplicationController>();
+            var hierarchy = ObjectFactory.GetInstance<IProjectHierarchy>();
+            Assert.That(controller.SystemOnline, Is.False);
+
+            IChip chip = addThroughCommand(controller, hierarchy);
+
+            Assert.That(chip.GetChipInfo.MfrType, Is.EqualTo(eMfrType.Obderen2978));
+            Assert.That(chip.Hierarchy, Is.SameAs(hierarchy));
+            Assert.That(hierarchy.AllGroups.SelectMany(g => g.AllChips), Has.Member(chip));
         }
     }
 }

@@ -38,7 +38,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
             if (!container.Kernel.HasComponent(typeof(IApplicationShell)))
             {
                 container.Register(Component.For<IApplicationShell>()
-                    .UsingFactoryMethod(() => (IApplicationShell)ApplicationShell.Instance)
+                    .UsingFactoryMethod(() => (IApplicationShell)ApplicationShell.Instance, managedExternally: true)
                     .LifestyleTransient());
             }
             // The file and project dialogs, a new one each time they are asked for.

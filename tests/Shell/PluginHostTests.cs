@@ -40,6 +40,9 @@ namespace OBDEREN.Tests.Shell
             File.Copy(typeof(LorveRia.Plugin.ILorveRiaPlugin).Assembly.Location, contract);
             _entry = compile("public static class Entry { public static void Main() { } }", "Entry.exe", true, contract);
             compile(PluginSource, "TestPlugin.dll", false, null);
+            compile(PluginSource.Replace("class TestPlugin", "class FailingPlugin")
+                .Replace("public bool Install(IFramework framework) { return true; }", "public bool Install(IFramework framework) { throw new InvalidOperationException(); }"), "FailingPlugin.dll", false, null);
+            File.WriteAllText(Path.Combine(_folder, "NotAnAssembly.dll"), "not an assembly");
         }
 
         [SetUp]
@@ -134,16 +137,33 @@ public class TestPlugin : MarshalByRefObject, IToolbarExtension, ICommandExtensi
             }
         }
 
+        private static void scan(string file)
+        {
+            // DetectPlugins hands each file of plugins/ to this scan on Windows 8 or later.
+            typeof(PluginManager.PluginManager)
+                .GetMethod("detectPluginsInAssembly", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(PluginManager.PluginManager.Instance, new object[] { Path.Combine((string)AppDomain.CurrentDomain.GetData("folder"), file) });
+        }
+
+        [Test]
+        public void PluginThatFailsToInstallAndFilesThatAreNoAssembliesAreSkipped()
+        {
+            string[] installed = inHost<string[]>(() =>
+            {
+                scan("NotAnAssembly.dll");
+                scan("FailingPlugin.dll");
+                scan("TestPlugin.dll");
+                AppDomain.CurrentDomain.SetData("result", PluginManager.PluginManager.Instance.ToolbarExtensions.Select(e => e.DisplayName).ToArray());
+            });
+            Assert.That(installed, Is.EqualTo(new[] { PluginName }));
+        }
+
         [Test]
         public void InstalledPluginCommandShowsInTheTreesCommands()
         {
             string[] commands = inHost<string[]>(() =>
             {
-                var host = PluginManager.PluginManager.Instance;
-                // DetectPlugins hands each file of plugins/ to this scan on Windows 8 or later.
-                typeof(PluginManager.PluginManager)
-                    .GetMethod("detectPluginsInAssembly", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(host, new object[] { Path.Combine((string)AppDomain.CurrentDomain.GetData("folder"), "TestPlugin.dll") });
+                scan("TestPlugin.dll");
 
                 var root = new HierarchyNode(ObjectFactory.GetInstance<IProjectHierarchy>());
                 new TreeView().Nodes.Add(root);

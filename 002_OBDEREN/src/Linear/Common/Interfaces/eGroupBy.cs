@@ -7,7 +7,8 @@ namespace Linear.Common.Interfaces
     {
         Chips = 0,
         Rails,
-        Modules,
-        SmbaddressAndAlias
+        // The names the hierarchy and its tree read for the same grouping by chip (their groups).
+        Modules = Chips,
+        SmbaddressAndAlias = Chips
     }
 }

@@ -20,6 +20,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.TreeNodes
 			var eventPublisher = ObjectFactory.GetInstance<IEventPublisher>();
 			eventPublisher.AddListener(this);
 			eventPublisher.RegisterForChipEvents(this, chip);
+			buildRailNodes();
 		}
 	}
 
@@ -30,6 +31,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.TreeNodes
 		{
 			_group = group;
 			ObjectFactory.GetInstance<IEventPublisher>().AddListener(this);
+			buildChildNodes();
 		}
 	}
 
@@ -48,6 +50,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.TreeNodes
 			: base(railGroup.RailName, railGroup)
 		{
 			_railGroup = railGroup;
+			buildPhaseNodes();
 		}
 	}
 }

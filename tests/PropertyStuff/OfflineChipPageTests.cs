@@ -62,6 +62,28 @@ namespace OBDEREN.Tests.PropertyStuff
         [TestCase(eMfrType.Lt7182S)]
         [TestCase(eMfrType.Lt3074)]
         [TestCase(eMfrType.Obderen2937)]
+        [TestCase(eMfrType.Obderen2970)]
+        [TestCase(eMfrType.Ltm4708)]
+        [TestCase(eMfrType.Obderen4283)]
+        [TestCase(eMfrType.Obderen4284)]
+        [TestCase(eMfrType.Obderen4305)]
+        [TestCase(eMfrType.Obderen4306)]
+        [TestCase(eMfrType.TCA9545)]
+        [TestCase(eMfrType.TCA9548)]
+        [TestCase(eMfrType.Max16545)]
+        [TestCase(eMfrType.Max16550)]
+        [TestCase(eMfrType.Max16551)]
+        [TestCase(eMfrType.Max17616)]
+        [TestCase(eMfrType.Max17616A)]
+        [TestCase(eMfrType.Adm1272)]
+        [TestCase(eMfrType.Adm1273)]
+        [TestCase(eMfrType.Adm1275)]
+        [TestCase(eMfrType.Adm1276)]
+        [TestCase(eMfrType.Adm1278)]
+        [TestCase(eMfrType.Adm1281)]
+        [TestCase(eMfrType.Obderen4286)]
+        [TestCase(eMfrType.Obderen4287)]
+        [TestCase(eMfrType.LT4201)]
         public void ChipAddedOfflineGetsAPageBagPerPageListingTheCommandsOfItsCommandSet(eMfrType type)
         {
             IChip chip = addNewChip(type);
@@ -77,10 +99,15 @@ namespace OBDEREN.Tests.PropertyStuff
                 Assert.That(bag.ChipInfo.MfrType, Is.EqualTo(type));
                 Assert.That(names, Is.Not.Empty);
                 Assert.That(names, Is.SubsetOf(commandSet));
-                Assert.That(names, Has.Member(CltPmbusCommand.VOUT_MODE.Name).Or.Member(CltPmbusCommand.ON_OFF_CONTROL_OBDEREN2937.Name));
+                // VOUT_MODE is listed wherever the command set has it (chips with direct-format registers have none).
+                if (commandSet.Contains(CltPmbusCommand.VOUT_MODE.Name))
+                {
+                    Assert.That(names, Has.Member(CltPmbusCommand.VOUT_MODE.Name));
+                }
             }
 
-            // A chip shown through a chip model: each register of the model stands on the page's own field.
+            // A chip shown through a chip model: each register of the model stands on the page's own field (found
+            // by its command's name: some models name their registers for display, e.g. "IO (0xD028)").
             var modelChip = chip as CltPmbusSystemFactory.ChipModelDefinedChip;
             if (modelChip != null)
             {
@@ -89,7 +116,7 @@ namespace OBDEREN.Tests.PropertyStuff
                 Assert.That(model.Registers, Is.Not.Empty);
                 foreach (RegisterModelBase register in model.Registers)
                 {
-                    Assert.That(register.Fvp, Is.SameAs(bag.GetFieldValue(register.RegName)), register.RegName);
+                    Assert.That(register.Fvp, Is.SameAs(bag.GetFieldValue(register.Fvp.PmbusCommand.Name)), register.RegName);
                 }
             }
         }

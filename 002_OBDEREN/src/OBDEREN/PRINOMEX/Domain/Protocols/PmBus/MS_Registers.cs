@@ -192,8 +192,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     public class Max165XXDateRegModel : RegisterModelLongFieldsBase
     {
         public Max165XXDateRegModel(FieldValuePair fvp)
-            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, (FieldDefLong[])null)
+            : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, _FieldDefLongs = new FieldDefLong[] { })
         {
+            // The date is the whole word (ValueString), so the field table has no bit fields.
         }
 
         private static FieldDefLong[] _FieldDefLongs;

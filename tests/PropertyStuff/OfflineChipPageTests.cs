@@ -84,6 +84,11 @@ namespace OBDEREN.Tests.PropertyStuff
         [TestCase(eMfrType.Obderen4286)]
         [TestCase(eMfrType.Obderen4287)]
         [TestCase(eMfrType.LT4201)]
+        [TestCase(eMfrType.Ltm4682)]
+        [TestCase(eMfrType.Ltm4683)]
+        [TestCase(eMfrType.Ltm4664)]
+        [TestCase(eMfrType.Ltm4685)]
+        [TestCase(eMfrType.Fenvanix)]
         public void ChipAddedOfflineGetsAPageBagPerPageListingTheCommandsOfItsCommandSet(eMfrType type)
         {
             IChip chip = addNewChip(type);

@@ -8,14 +8,20 @@ using OBDEREN.PRINOMEX.PropertyStuff;
 namespace PRINOMEX.Domain.Protocols.PmBus
 {
     /// <summary>
-    /// The command set of the FENVANIX revision 2.0, as its sibling FenvanixRev10Commands: no
-    /// difference between the two revisions is known, so this one hands on the revision 1.0 list
-    /// and attribute map.
+    /// The command set of the FENVANIX revision 2.0: the list of its sibling FenvanixRev10Commands, whose
+    /// PWM configuration and mode are the MPW forms, with the FENVANIX forms in their place (the page bag
+    /// of a FENVANIX reads MFR_PWM_CONFIG_FENVANIX and MFR_PWM_MODE_FENVANIX); the attribute map is the
+    /// revision 1.0 one.
     /// </summary>
     public class FenvanixRev20Commands : CommandsBase
     {
+        private readonly List<CltPmbusCommand> _commands;
+
         [MethodImpl(MethodImplOptions.NoInlining)] private FenvanixRev20Commands()
         {
+            _commands = new List<CltPmbusCommand>(FenvanixRev10Commands.Instance.Commands);
+            _commands[_commands.IndexOf(CltPmbusCommand.MFR_PWM_CONFIG_FENVANIXMPW)] = CltPmbusCommand.MFR_PWM_CONFIG_FENVANIX;
+            _commands[_commands.IndexOf(CltPmbusCommand.MFR_PWM_MODE_FENVANIXMPW)] = CltPmbusCommand.MFR_PWM_MODE_FENVANIX;
         }
 
         public override LtProdMappingsBase LtProdMappings
@@ -38,7 +44,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
         {
             [MethodImpl(MethodImplOptions.NoInlining)] get
             {
-                return FenvanixRev10Commands.Instance.Commands;
+                return _commands;
             }
         }
 

@@ -39,7 +39,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
             cmds.replaceDatasheetInfo((byte)CltPmbusCommand.VIN_UV_WARN_LIMIT, "IOUT_OC_WARN_LIMIT_LINEAR = 0xB30E (4.68)", 4.68);
 
             //Add Features
-            cmds.addDatasheetInfo((byte)CltPmbusCommand.MFR_IOUT_CAL_GAIN_OBDEREN, "MFR_IOUT_CAL_GAIN_TC = 0xBC1F", (double)ChipInfo.GetNomDCRForMfrType(eMfrType.Ltm4664));
+            cmds.addDatasheetInfo((byte)CltPmbusCommand.MFR_IOUT_CAL_GAIN_LTM4678, "MFR_IOUT_CAL_GAIN_TC = 0xBC1F", (double)ChipInfo.GetNomDCRForMfrType(eMfrType.Ltm4664));
         }
 
         #endregion

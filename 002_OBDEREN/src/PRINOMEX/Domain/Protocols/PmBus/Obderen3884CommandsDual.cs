@@ -51,7 +51,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
             cmds.replaceDatasheetInfo(CltPmbusCommand.IOUT_OC_WARN_LIMIT.Byte, CltPmbusCommand.IOUT_OC_WARN_LIMIT.Description, 35d);
 
             // nominal DCR
-            cmds.addDatasheetInfo(CltPmbusCommand.MFR_IOUT_CAL_GAIN_OBDEREN.Byte, CltPmbusCommand.MFR_IOUT_CAL_GAIN_OBDEREN.Description, ChipInfo.GetNomDCRForMfrType(eMfrType.Ltm4682));
+            cmds.addDatasheetInfo(CltPmbusCommand.MFR_IOUT_CAL_GAIN_LTM4678.Byte, CltPmbusCommand.MFR_IOUT_CAL_GAIN_LTM4678.Description, ChipInfo.GetNomDCRForMfrType(eMfrType.Ltm4682));
         }
     }
 
@@ -101,7 +101,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
 
             // The nominal DCR is looked up for Ltm4683 specifically, not for the bag's type as in
             // Ltm4685Commands.
-            cmds.addDatasheetInfo(CltPmbusCommand.MFR_IOUT_CAL_GAIN_OBDEREN.Byte, CltPmbusCommand.MFR_IOUT_CAL_GAIN_OBDEREN.Description, ChipInfo.GetNomDCRForMfrType(eMfrType.Ltm4683));
+            cmds.addDatasheetInfo(CltPmbusCommand.MFR_IOUT_CAL_GAIN_LTM4678.Byte, CltPmbusCommand.MFR_IOUT_CAL_GAIN_LTM4678.Description, ChipInfo.GetNomDCRForMfrType(eMfrType.Ltm4683));
 
         }
 

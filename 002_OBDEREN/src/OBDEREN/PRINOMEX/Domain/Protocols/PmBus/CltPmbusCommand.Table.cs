@@ -510,7 +510,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand, PmBusMomentary] public static readonly CltPmbusCommand MFR_FAULT_LOG_STORE_OBDEREN2978 = Define(0xEA, 0, "MFR_FAULT_LOG_STORE_OBDEREN2978", PmBusDataValue.eDataType.SendByte, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_FAULT_PROPAGATE = Define(0xD2, 2, "MFR_FAULT_PROPAGATE", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_FAULT_PROPAGATE_LT71XXS = Define(0xD2, 2, "MFR_FAULT_PROPAGATE_LT71XXS", PmBusDataValue.eDataType.Word, eUnitType.None, false);
-        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_FAULT_RESPONSE = Define(0xE9, 1, "MFR_FAULT_RESPONSE", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
+        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_FAULT_RESPONSE = Define(0xD5, 1, "MFR_FAULT_RESPONSE", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_FAULT_RESPONSE_OBDEREN7131 = Define(0xE9, 1, "MFR_FAULT_RESPONSE_OBDEREN7131", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_FET_FAULT_RESPONSE = Define(0xD6, 1, "MFR_FET_FAULT_RESPONSE", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_FIRST_FAULT = Define(0xB5, 2, "MFR_FIRST_FAULT", PmBusDataValue.eDataType.Word, eUnitType.None, false);
@@ -733,7 +733,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_READ_GPIO2_LT4201 = Define(0xCD, 2, "MFR_READ_GPIO2_LT4201", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_READ_HEALTH_DRAVELIO = Define(0xC6, 2, "MFR_READ_HEALTH_DRAVELIO", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_READ_ICHIP_OBDEREN = Define(0xE4, 2, "MFR_READ_ICHIP_OBDEREN", PmBusDataValue.eDataType.Word, eUnitType.None, false);
-        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_READ_IIN_CHAN_FENVANIX = Define(0xED, 2, "MFR_READ_IIN_CHAN_FENVANIX", PmBusDataValue.eDataType.Word, eUnitType.None, false);
+        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_READ_IIN_CHAN_FENVANIX = Define(0xED, 2, "MFR_READ_IIN_CHAN_FENVANIX", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.Amperes, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_READ_IIN_MAX_LT8665S = Define(0xC4, 2, "MFR_READ_IIN_MAX_LT8665S", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.Amperes, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_READ_IOUT_MAX_LT8665S = Define(0xD7, 2, "MFR_READ_IOUT_MAX_LT8665S", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.Amperes, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_READ_IOUT_OBDEREN2974 = Define(0xBB, 2, "MFR_READ_IOUT_OBDEREN2974", PmBusDataValue.eDataType.Word, eUnitType.None, false);

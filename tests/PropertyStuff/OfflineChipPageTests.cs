@@ -89,6 +89,10 @@ namespace OBDEREN.Tests.PropertyStuff
         [TestCase(eMfrType.Ltm4664)]
         [TestCase(eMfrType.Ltm4685)]
         [TestCase(eMfrType.Fenvanix)]
+        [TestCase(eMfrType.Dravelio)]
+        [TestCase(eMfrType.Obderen2933)]
+        [TestCase(eMfrType.Obderen7106)]
+        [TestCase(eMfrType.Obderen4282)]
         public void ChipAddedOfflineGetsAPageBagPerPageListingTheCommandsOfItsCommandSet(eMfrType type)
         {
             IChip chip = addNewChip(type);

@@ -688,7 +688,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_PWM_COMP_OBDEREN3888 = Define(0xD3, 2, "MFR_PWM_COMP_OBDEREN3888", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_PWM_COMP_OBDEREN7132 = Define(0xD3, 2, "MFR_PWM_COMP_OBDEREN7132", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_PWM_CONFIG = Define(0xF5, 2, "MFR_PWM_CONFIG", PmBusDataValue.eDataType.Word, eUnitType.None, false);
-        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_PWM_CONFIG_DRAVELIO = Define(0xD4, 2, "MFR_PWM_CONFIG_DRAVELIO", PmBusDataValue.eDataType.Word, eUnitType.None, false);
+        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_PWM_CONFIG_DRAVELIO = Define(0xD4, 20, "MFR_PWM_CONFIG_DRAVELIO", PmBusDataValue.eDataType.ByteBlockRead, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_PWM_CONFIG_FENVANIX = Define(0xF5, 2, "MFR_PWM_CONFIG_FENVANIX", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_PWM_CONFIG_FENVANIXMPW = Define(0xD3, 2, "MFR_PWM_CONFIG_FENVANIXMPW", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_PWM_CONFIG_OBDEREN3882 = Define(0xF5, 2, "MFR_PWM_CONFIG_OBDEREN3882", PmBusDataValue.eDataType.Word, eUnitType.None, false);
@@ -807,7 +807,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_STATUS_2_OBDEREN297X = Define(0xB7, 1, "MFR_STATUS_2_OBDEREN297X", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_STATUS_ALL = Define(0xDE, 2, "MFR_STATUS_ALL", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_STATUS_ALL_DRAVELIO = Define(0xF2, 0, "MFR_STATUS_ALL_DRAVELIO", PmBusDataValue.eDataType.ByteBlockRead, eUnitType.None, false);
-        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_STATUS_DIAG_DRAVELIO = Define(0xCF, 2, "MFR_STATUS_DIAG_DRAVELIO", PmBusDataValue.eDataType.Word, eUnitType.None, false);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_STATUS_DIAG_DRAVELIO = Define(0xCF, 2, "MFR_STATUS_DIAG_DRAVELIO", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand MFR_STATUS_UNKNOWN_LTP88XX = Define(0xFE94, 2, "MFR_STATUS_UNKNOWN_LTP88XX", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_SVID_DRAVELIO = Define(0xD9, 2, "MFR_SVID_DRAVELIO", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_SYNC_CONFIG_LT71XX = Define(0xF6, 2, "MFR_SYNC_CONFIG_LT71XX", PmBusDataValue.eDataType.Word, eUnitType.None, false);

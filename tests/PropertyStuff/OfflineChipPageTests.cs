@@ -220,6 +220,37 @@ namespace OBDEREN.Tests.PropertyStuff
             Assert.That(properties.Find(CltPmbusCommand.CLEAR_FAULTS.Name, false), Is.Null);
         }
 
+        [Test]
+        public void ReadBackViewsSharingARegistersCodeAreReadOnlyAndTheRegisterIsNot()
+        {
+            foreach (var pair in new[]
+            {
+                new { Type = eMfrType.Obderen2970, Register = CltPmbusCommand.CH0_A_IDAC_OBDEREN2970, View = CltPmbusCommand.CH0_A_IDAC_READ_OBDEREN2970 },
+                new { Type = eMfrType.TCA9545, Register = CltPmbusCommand.CONTROL_CONFIG_TCA9545A, View = CltPmbusCommand.CONTROL_STATUS_TCA9545A },
+            })
+            {
+                IChip chip = addNewChip(pair.Type);
+                var bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(chip.DevicePages.First().PageRef);
+                PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(bag);
+
+                Assert.That(pair.View.Command, Is.EqualTo(pair.Register.Command));
+                Assert.That(properties[pair.View.Name].IsReadOnly, Is.True, pair.View.Name);
+                Assert.That(properties[pair.Register.Name].IsReadOnly, Is.False, pair.Register.Name);
+            }
+        }
+
+        [TestCase(eMfrType.Ltm4682)]
+        [TestCase(eMfrType.Ltm4664)]
+        public void ModuleStartsItsCurrentSenseGainAtItsNominalInductorResistance(eMfrType type)
+        {
+            IChip chip = addNewChip(type);
+            var bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(chip.DevicePages.First().PageRef);
+
+            Assert.That(global::PRINOMEX.ChipInfo.MfrIOutScaleCommand(type), Is.EqualTo(CltPmbusCommand.MFR_IOUT_CAL_GAIN_LTM4678));
+            Assert.That(bag.GetFieldValue(CltPmbusCommand.MFR_IOUT_CAL_GAIN_LTM4678.Name).FloatVal,
+                Is.EqualTo(global::PRINOMEX.ChipInfo.GetNomDCRForMfrType(type)).Within(0.01f));
+        }
+
         /// <summary>
         /// The context a property grid hands to a property's type converter.
         /// </summary>

@@ -252,6 +252,24 @@ namespace OBDEREN.Tests.PropertyStuff
         }
 
         /// <summary>
+        /// Registers the grid shows through a data value or converter of their own (bit fields of a byte or a
+        /// word, a tick count of a block) read the value in the form the command table gives it.
+        /// </summary>
+        [TestCase(eMfrType.Ltm4678, "MFR_PWM_COMP")]
+        [TestCase(eMfrType.Obderen3883, "MFR_PWM_CONFIG_OBDEREN3883")]
+        [TestCase(eMfrType.Obderen3883, "MFR_REAL_TIME_OBDEREN")]
+        [TestCase(eMfrType.Lt7182S, "MFR_PWM_MODE_LT7182S")]
+        [TestCase(eMfrType.Ltp8800, "MFR_SYNC_LTP88XX")]
+        public void RegisterWithItsOwnConverterGetsADisplayString(eMfrType type, string command)
+        {
+            IChip chip = addNewChip(type);
+            var bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(chip.DevicePages.First().PageRef);
+            PropertyDescriptor property = TypeDescriptor.GetProperties(bag)[command];
+
+            Assert.That(display(bag, property), Is.Not.Empty);
+        }
+
+        /// <summary>
         /// The context a property grid hands to a property's type converter.
         /// </summary>
         private class GridContext : ITypeDescriptorContext

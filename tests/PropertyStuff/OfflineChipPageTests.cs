@@ -260,6 +260,7 @@ namespace OBDEREN.Tests.PropertyStuff
         [TestCase(eMfrType.Obderen3883, "MFR_REAL_TIME_OBDEREN")]
         [TestCase(eMfrType.Lt7182S, "MFR_PWM_MODE_LT7182S")]
         [TestCase(eMfrType.Ltp8800, "MFR_SYNC_LTP88XX")]
+        [TestCase(eMfrType.Obderen2972, "MFR_INFO")]
         public void RegisterWithItsOwnConverterGetsADisplayString(eMfrType type, string command)
         {
             IChip chip = addNewChip(type);

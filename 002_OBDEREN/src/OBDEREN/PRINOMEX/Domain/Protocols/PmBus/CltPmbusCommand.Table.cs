@@ -567,7 +567,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_IIN_PEAK_DIRECT_OBDEREN7841 = CreateDirect(0xE1, "MFR_IIN_PEAK_DIRECT_OBDEREN7841", eUnitType.Amperes, Coefficients.Obderen7841.Current, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_IIN_PEAK_OBDEREN = Define(0xC4, 2, "MFR_IIN_PEAK_OBDEREN", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.Amperes, true);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_IIN_PEAK_PAGED = Define(0xC4, 2, "MFR_IIN_PEAK_PAGED", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.Amperes, false);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_INFO = Define(0xB6, 0, "MFR_INFO", PmBusDataValue.eDataType.ByteBlockRead, eUnitType.None, false);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_INFO = Define(0xB6, 2, "MFR_INFO", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_INFO_ALL_DRAVELIO = Define(0xF1, 0, "MFR_INFO_ALL_DRAVELIO", PmBusDataValue.eDataType.ByteBlockRead, eUnitType.None, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_INFO_DRAVELIO = Define(0xF0, 0, "MFR_INFO_DRAVELIO", PmBusDataValue.eDataType.ByteBlockRead, eUnitType.None, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_INFO_REGMODEL = Define(0xB6, 0, "MFR_INFO_REGMODEL", PmBusDataValue.eDataType.ByteBlockRead, eUnitType.None, false);

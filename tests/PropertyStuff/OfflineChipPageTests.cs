@@ -261,6 +261,7 @@ namespace OBDEREN.Tests.PropertyStuff
         [TestCase(eMfrType.Lt7182S, "MFR_PWM_MODE_LT7182S")]
         [TestCase(eMfrType.Ltp8800, "MFR_SYNC_LTP88XX")]
         [TestCase(eMfrType.Obderen2972, "MFR_INFO")]
+        [TestCase(eMfrType.Obderen2933, "WRITE_PROTECT_LOCK_STATUS")]
         public void RegisterWithItsOwnConverterGetsADisplayString(eMfrType type, string command)
         {
             IChip chip = addNewChip(type);

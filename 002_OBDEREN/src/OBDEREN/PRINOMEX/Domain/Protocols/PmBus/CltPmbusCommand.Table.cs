@@ -1400,7 +1400,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand TOTAL_RAIL_POUT = Define(0x1012, 2, "TOTAL_RAIL_POUT", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.Watt, false);
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand VOUT_CUSTOM_VAL3 = Define(0x1013, 2, "VOUT_CUSTOM_VAL3", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand VOUT_CUSTOM_VAL3_POSITION = Define(0x1014, 2, "VOUT_CUSTOM_VAL3_POSITION", PmBusDataValue.eDataType.Word, eUnitType.None, false);
-        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand WRITE_PROTECT_LOCK_STATUS = Define(0x1015, 1, "WRITE_PROTECT_LOCK_STATUS", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
+        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand WRITE_PROTECT_LOCK_STATUS = Define(0x1015, 2, "WRITE_PROTECT_LOCK_STATUS", PmBusDataValue.eDataType.Word, eUnitType.None, true);
 
         /// <summary>
         /// Every command, the PMBus standard ones first, so a lookup by code finds the standard command

@@ -62,6 +62,37 @@ namespace OBDEREN.Tests.PropertyStuff
         [TestCase(eMfrType.Lt7182S)]
         [TestCase(eMfrType.Lt3074)]
         [TestCase(eMfrType.Obderen2937)]
+        [TestCase(eMfrType.Obderen2970)]
+        [TestCase(eMfrType.Ltm4708)]
+        [TestCase(eMfrType.Obderen4283)]
+        [TestCase(eMfrType.Obderen4284)]
+        [TestCase(eMfrType.Obderen4305)]
+        [TestCase(eMfrType.Obderen4306)]
+        [TestCase(eMfrType.TCA9545)]
+        [TestCase(eMfrType.TCA9548)]
+        [TestCase(eMfrType.Max16545)]
+        [TestCase(eMfrType.Max16550)]
+        [TestCase(eMfrType.Max16551)]
+        [TestCase(eMfrType.Max17616)]
+        [TestCase(eMfrType.Max17616A)]
+        [TestCase(eMfrType.Adm1272)]
+        [TestCase(eMfrType.Adm1273)]
+        [TestCase(eMfrType.Adm1275)]
+        [TestCase(eMfrType.Adm1276)]
+        [TestCase(eMfrType.Adm1278)]
+        [TestCase(eMfrType.Adm1281)]
+        [TestCase(eMfrType.Obderen4286)]
+        [TestCase(eMfrType.Obderen4287)]
+        [TestCase(eMfrType.LT4201)]
+        [TestCase(eMfrType.Ltm4682)]
+        [TestCase(eMfrType.Ltm4683)]
+        [TestCase(eMfrType.Ltm4664)]
+        [TestCase(eMfrType.Ltm4685)]
+        [TestCase(eMfrType.Fenvanix)]
+        [TestCase(eMfrType.Dravelio)]
+        [TestCase(eMfrType.Obderen2933)]
+        [TestCase(eMfrType.Obderen7106)]
+        [TestCase(eMfrType.Obderen4282)]
         public void ChipAddedOfflineGetsAPageBagPerPageListingTheCommandsOfItsCommandSet(eMfrType type)
         {
             IChip chip = addNewChip(type);
@@ -77,10 +108,15 @@ namespace OBDEREN.Tests.PropertyStuff
                 Assert.That(bag.ChipInfo.MfrType, Is.EqualTo(type));
                 Assert.That(names, Is.Not.Empty);
                 Assert.That(names, Is.SubsetOf(commandSet));
-                Assert.That(names, Has.Member(CltPmbusCommand.VOUT_MODE.Name).Or.Member(CltPmbusCommand.ON_OFF_CONTROL_OBDEREN2937.Name));
+                // VOUT_MODE is listed wherever the command set has it (chips with direct-format registers have none).
+                if (commandSet.Contains(CltPmbusCommand.VOUT_MODE.Name))
+                {
+                    Assert.That(names, Has.Member(CltPmbusCommand.VOUT_MODE.Name));
+                }
             }
 
-            // A chip shown through a chip model: each register of the model stands on the page's own field.
+            // A chip shown through a chip model: each register of the model stands on the page's own field (found
+            // by its command's name: some models name their registers for display, e.g. "IO (0xD028)").
             var modelChip = chip as CltPmbusSystemFactory.ChipModelDefinedChip;
             if (modelChip != null)
             {
@@ -89,7 +125,7 @@ namespace OBDEREN.Tests.PropertyStuff
                 Assert.That(model.Registers, Is.Not.Empty);
                 foreach (RegisterModelBase register in model.Registers)
                 {
-                    Assert.That(register.Fvp, Is.SameAs(bag.GetFieldValue(register.RegName)), register.RegName);
+                    Assert.That(register.Fvp, Is.SameAs(bag.GetFieldValue(register.Fvp.PmbusCommand.Name)), register.RegName);
                 }
             }
         }
@@ -182,6 +218,57 @@ namespace OBDEREN.Tests.PropertyStuff
             Assert.That(properties[CltPmbusCommand.MFR_CONFIG_ALL_LT7182S.Name].IsReadOnly, Is.False);
             // A command the chip sends as a bare byte (CLEAR_FAULTS) is no property at all.
             Assert.That(properties.Find(CltPmbusCommand.CLEAR_FAULTS.Name, false), Is.Null);
+        }
+
+        [Test]
+        public void ReadBackViewsSharingARegistersCodeAreReadOnlyAndTheRegisterIsNot()
+        {
+            foreach (var pair in new[]
+            {
+                new { Type = eMfrType.Obderen2970, Register = CltPmbusCommand.CH0_A_IDAC_OBDEREN2970, View = CltPmbusCommand.CH0_A_IDAC_READ_OBDEREN2970 },
+                new { Type = eMfrType.TCA9545, Register = CltPmbusCommand.CONTROL_CONFIG_TCA9545A, View = CltPmbusCommand.CONTROL_STATUS_TCA9545A },
+            })
+            {
+                IChip chip = addNewChip(pair.Type);
+                var bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(chip.DevicePages.First().PageRef);
+                PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(bag);
+
+                Assert.That(pair.View.Command, Is.EqualTo(pair.Register.Command));
+                Assert.That(properties[pair.View.Name].IsReadOnly, Is.True, pair.View.Name);
+                Assert.That(properties[pair.Register.Name].IsReadOnly, Is.False, pair.Register.Name);
+            }
+        }
+
+        [TestCase(eMfrType.Ltm4682)]
+        [TestCase(eMfrType.Ltm4664)]
+        public void ModuleStartsItsCurrentSenseGainAtItsNominalInductorResistance(eMfrType type)
+        {
+            IChip chip = addNewChip(type);
+            var bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(chip.DevicePages.First().PageRef);
+
+            Assert.That(global::PRINOMEX.ChipInfo.MfrIOutScaleCommand(type), Is.EqualTo(CltPmbusCommand.MFR_IOUT_CAL_GAIN_LTM4678));
+            Assert.That(bag.GetFieldValue(CltPmbusCommand.MFR_IOUT_CAL_GAIN_LTM4678.Name).FloatVal,
+                Is.EqualTo(global::PRINOMEX.ChipInfo.GetNomDCRForMfrType(type)).Within(0.01f));
+        }
+
+        /// <summary>
+        /// Registers the grid shows through a data value or converter of their own (bit fields of a byte or a
+        /// word, a tick count of a block) read the value in the form the command table gives it.
+        /// </summary>
+        [TestCase(eMfrType.Ltm4678, "MFR_PWM_COMP")]
+        [TestCase(eMfrType.Obderen3883, "MFR_PWM_CONFIG_OBDEREN3883")]
+        [TestCase(eMfrType.Obderen3883, "MFR_REAL_TIME_OBDEREN")]
+        [TestCase(eMfrType.Lt7182S, "MFR_PWM_MODE_LT7182S")]
+        [TestCase(eMfrType.Ltp8800, "MFR_SYNC_LTP88XX")]
+        [TestCase(eMfrType.Obderen2972, "MFR_INFO")]
+        [TestCase(eMfrType.Obderen2933, "WRITE_PROTECT_LOCK_STATUS")]
+        public void RegisterWithItsOwnConverterGetsADisplayString(eMfrType type, string command)
+        {
+            IChip chip = addNewChip(type);
+            var bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(chip.DevicePages.First().PageRef);
+            PropertyDescriptor property = TypeDescriptor.GetProperties(bag)[command];
+
+            Assert.That(display(bag, property), Is.Not.Empty);
         }
 
         /// <summary>

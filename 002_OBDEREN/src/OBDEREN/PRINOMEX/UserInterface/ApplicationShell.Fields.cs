@@ -355,6 +355,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
             _instance = this;
             _guiTest = guiTest;
             InitializeComponent();
+            loadShellPartsIntoIOCContainer();
             mruMenu = new MruStripMenu(recentFilesToolStripMenuItem, new MruStripMenu.ClickedHandler(OnMenuFileMru), mMRURegKey);
             _deserializeDockContent = new DeserializeDockContent(GetContentFromPersistString);
             _setupTips();

@@ -94,6 +94,18 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             public eAltitude Altitude => _altitude;
 
             public IPageRef FocusedPage => _focusedPage;
+
+            // Focus infos are equal by altitude and page, so the view selector skips a repeated focus.
+            public override bool Equals(object obj)
+            {
+                GUIFocusInfo other = obj as GUIFocusInfo;
+                return other != null && other._altitude == _altitude && object.Equals(other._focusedPage, _focusedPage);
+            }
+
+            public override int GetHashCode()
+            {
+                return (int)_altitude ^ (_focusedPage == null ? 0 : _focusedPage.GetHashCode());
+            }
         }
 
         #endregion

@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using System.Linq;
+using global::PRINOMEX.PropertyStuff;
+using Linear.Common;
+using NUnit.Framework;
+using OBDEREN.PRINOMEX.Domain;
+using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
+using OBDEREN.PRINOMEX.PropertyStuff;
+using OBDEREN.PRINOMEX.UserInterface.Controls;
+using VisualHint.SmartPropertyGrid;
+
+namespace OBDEREN.Tests.UserInterface
+{
+    /// <summary>
+    /// The chip's own views in the main window opened offline: its page registers in the register
+    /// grid and its picture on the chip dashboard.
+    /// </summary>
+    public partial class MainWindowPanelsTests
+    {
+        private IChip chip
+        {
+            get { return ObjectFactory.GetInstance<IProjectHierarchy>().AllChips.Single(); }
+        }
+
+        [Test]
+        public void ConfigurationGridShowsTheRegistersOfTheChipsPage()
+        {
+            Assert.That(_startErrors, Is.Empty);
+            IDevicePage page = _shell.Controller.FocusedSubject.DevicePage;
+            PagePropertyBag bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(page.PageRef);
+
+            click("pageRegistersToolStripMenuItem");
+
+            var grid = field<PageRegisterGrid>("_devicePageRegisterView").Grid;
+            Assert.That(grid.SelectedObject, Is.SameAs(bag));
+            var rows = new List<string>();
+            for (PropertyEnumerator e = grid.FirstProperty; e != e.RightBound; e.MoveNext())
+                rows.Add(e.Property.Name);
+            Assert.That(rows.Intersect(bag.AllCurrentValues.Select(f => f.FieldInformation.Name)), Is.Not.Empty);
+        }
+
+        [Test]
+        public void ChipDashboardShowsTheChipsPicture()
+        {
+            click("chipDashboardToolStripMenuItem");
+
+            var dashboard = field<ChipDashboard>("_chipDashboard");
+            Assert.That(dashboard.Visible, Is.True);
+            Assert.That(dashboard.Text, Does.Contain(chip.Name));
+            Assert.That(controls(dashboard).OfType<Prodige.Drawing.Canvas>().Select(c => c.Picture), Has.Some.InstanceOf<ChipDashboardPictureLtp8800>());
+        }
+    }
+}

@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using global::PRINOMEX.PropertyStuff;
+using Linear.Common;
+using Linear.Common.Interfaces;
+using NUnit.Framework;
+using OBDEREN.PRINOMEX.Domain;
+using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
+using OBDEREN.PRINOMEX.PropertyStuff;
+using OBDEREN.PRINOMEX.UserInterface;
+using OBDEREN.PRINOMEX.UserInterface.Controls;
+using OBDEREN.PRINOMEX.UserInterface.Dialogs;
+using OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard;
+using VisualHint.SmartPropertyGrid;
+using Button = System.Windows.Forms.Button;
+
+namespace OBDEREN.Tests.UserInterface
+{
+    /// <summary>
+    /// The main window as the GUI start opens it behind the licence check, offline with the chip
+    /// type chosen at the prompt, and its panels opened through the window's own menus and methods.
+    /// </summary>
+    [TestFixture]
+    [Apartment(ApartmentState.STA)]
+    public partial class MainWindowPanelsTests
+    {
+        private ApplicationShell _shell;
+        private System.Windows.Forms.Timer _answer;
+        private readonly List<Exception> _errors = new List<Exception>();
+        private List<Exception> _startErrors;
+
+        [OneTimeSetUp]
+        public void OpenMainWindowOffline()
+        {
+            // The prompt offers the last chosen type first.
+            AppPreferences.Instance.SingleSupportedMfrType = eMfrType.Ltp8800;
+            AppPreferences.Instance.AutoUpdate = false;
+            // What the user does at start: "Work offline" in the connection wizard, then OK at the
+            // chip type prompt; any other window that comes up is closed and noted.
+            _answer = new System.Windows.Forms.Timer { Interval = 200 };
+            _answer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (!form.Visible || !form.TopLevel || form is ApplicationShell)
+                        continue;
+                    if (form is WeifenLuo.WinFormsUI.Docking.DockContent || form is WeifenLuo.WinFormsUI.Docking.FloatWindow)
+                        continue;
+                    if (form is CltWizardForm)
+                        controls(form).OfType<Button>().Single(b => b.Text == "Work offline").PerformClick();
+                    else if (form is PromptForChipType)
+                        ((Button)form.AcceptButton).PerformClick();
+                    else
+                    {
+                        _errors.Add(new Exception(form.Text));
+                        form.Close();
+                    }
+                }
+            };
+            _answer.Start();
+            Application.ThreadException += onThreadException;
+
+            UserInterfaceRegistry.BootstrapStructureMapConfiguration();
+            _shell = UserInterfaceRegistry.StartShell(false, null, false, false);
+            Assert.That(_shell, Is.Not.Null);
+            _shell.Show();
+            // Offline, the window adds a chip of the chosen type once it is shown.
+            pumpUntil(() => _shell.Controller.FocusedSubject != null && _shell.Controller.FocusedSubject.IsDevicePage);
+            _startErrors = _errors.ToList();
+            _errors.Clear();
+        }
+
+        [OneTimeTearDown]
+        public void CloseMainWindow()
+        {
+            _answer.Dispose();
+            Application.ThreadException -= onThreadException;
+            // Closing would stop the controller, whose clipboard watch is a user32 call; the window
+            // leaves the event publisher as its unregister() does, so later tests do not reach it.
+            var publisher = ObjectFactory.GetInstance<OBDEREN.PRINOMEX.Engine.IEventPublisher>();
+            publisher.RemoveListener(_shell);
+            publisher.UnRegister(_shell);
+            _shell.Dispose();
+        }
+
+        [TearDown]
+        public void NoErrorShown()
+        {
+            var errors = _errors.ToList();
+            _errors.Clear();
+            Assert.That(errors, Is.Empty);
+        }
+
+        private void onThreadException(object sender, ThreadExceptionEventArgs e)
+        {
+            _errors.Add(e.Exception);
+        }
+
+        private static void pumpUntil(Func<bool> done)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.Elapsed < TimeSpan.FromSeconds(20))
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Application.DoEvents();
+        }
+
+        private static IEnumerable<Control> controls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in controls(child))
+                    yield return grandChild;
+            }
+        }
+
+        private T field<T>(string name)
+        {
+            return (T)typeof(ApplicationShell).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_shell);
+        }
+
+        private void click(string menuItem)
+        {
+            field<ToolStripMenuItem>(menuItem).PerformClick();
+            Application.DoEvents();
+        }
+
+        [Test]
+        public void TelemetryPanelOpens()
+        {
+            click("statusTelemetryToolStripMenuItem");
+
+            var panel = field<TelemetryStatusPanel>("_statusPanel");
+            Assert.That(panel.DockPanel, Is.Not.Null);
+            Assert.That(panel.Visible, Is.True);
+        }
+
+        [Test]
+        public void FaultLogPanelOpensForTheChip()
+        {
+            _shell.ShowFaultLogPanel();
+            Application.DoEvents();
+
+            var panel = field<FaultLogPanel>("_faultLogPanel");
+            Assert.That(panel.DockPanel, Is.Not.Null);
+            Assert.That(panel.Visible, Is.True);
+        }
+    }
+}

@@ -516,10 +516,10 @@ namespace PluginManager
             // GAC resolve items for V3 plugin require LorveRia.Plugin to be loaded into the testLoad Domain (default V2 doesn't require this)
 
             Trace.WriteLine(string.Format("Loading the LorveRia.Plugin assembly"));
-            // The plugin contract assembly is read from a resource embedded in the entry assembly;
+            // The plugin contract assembly is read from a resource embedded in the program's assembly (the entry assembly when the program runs);
             // if it is missing, GetManifestResourceStream returns null and the next line throws.
             string resourceName = "LorveRia.Shell.EmbeddedAssemblies.LorveRia.Plugin.dll";
-            Assembly assembly = Assembly.GetEntryAssembly();
+            Assembly assembly = typeof(PluginManager).Assembly;
             using (Stream fileStream = assembly.GetManifestResourceStream(resourceName))
             {
                 byte[] assemblyData = new byte[fileStream.Length];

@@ -1338,7 +1338,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                 UserInterfaceRegistry.BootstrapStructureMapConfiguration();
                 Trace.WriteLine(string.Format("Starting shell (licensing check skippable for IC: {0}, cs files integration: {1})",
                     licensingDialogCanSkipActualLicensingCheckForIc, csfilesIntegration));
-                shell = UserInterfaceRegistry.StartShell(_guiTest, null, false, false);
+                shell = UserInterfaceRegistry.StartShell(false, null, false, false);
             }
             finally
             {

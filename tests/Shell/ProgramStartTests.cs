@@ -129,7 +129,7 @@ namespace OBDEREN.Tests.Shell
         }
 
         [Test]
-        [Ignore("Under the test host PluginManager's static constructor finds no LorveRia.Plugin resource in the entry assembly (ApplicationShell.Start, loadPlugins); past it the chip added at start reaches ContentPanel.OpenScreen before the panel's OnLoad set _publisher.")]
+        [Ignore("The GUI start hangs under the test host once the main window shows (not yet followed); closing then passes ClipboardViewer, whose user32 clipboard chain Mono lacks.")]
         public void GuiStartOpensTheMainWindowOfflineAndClosesCleanly()
         {
             // The /GUI_TEST mode, offline: with auto-update on the start skips the connection wizard.

@@ -29,17 +29,6 @@ namespace ElveFen
             return words.ToArray();
         }
 
-        private static byte[] getBytes(Lt717xStoredContext structToConvert)
-        {
-            int size = Marshal.SizeOf(structToConvert);
-            byte[] arr = new byte[size];
-            IntPtr ptr = Marshal.AllocHGlobal(size);
-            Marshal.StructureToPtr(structToConvert, ptr, true);
-            Marshal.Copy(ptr, arr, 0, size);
-            Marshal.FreeHGlobal(ptr);
-            return arr;
-        }
-
         private Lt717xStoredContext getStoredContext()
         {
             Lt717xStoredContext c = new Lt717xStoredContext();

@@ -1,9 +1,11 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using Linear.common.mh.LabInterfaces;
 using Linear.common.mh.LabInterfaces.Records;
 using NUnit.Framework;
-using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
+using OBDEREN.PRINOMEX.Domain.Protocols.I2C;
+using OBDEREN.PRINOMEX.Domain.Protocols.SmBus;
 using OBDEREN.PRINOMEX.UserInterface.Dialogs;
 using OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard.ProgrammingWizard.ProgrammingVerificationControl;
 
@@ -30,19 +32,26 @@ namespace OBDEREN.Tests.UserInterface
             return stream;
         }
 
+        // Connecting without a dongle waits until one is plugged in (Dc590Device.Connect retries
+        // TryOpen with no timeout), so the transport here stands for a dongle that answered the
+        // connect and was pulled afterwards: the image's write then fails on the bus.
         [Test]
-        public void IctHexFile_WithoutDongle_FailsAndReportsTheFailure()
+        public void IctHexFile_DonglePulled_FailsAndReportsTheFailure()
         {
             ProcessingLog log = new ProcessingLog();
             List<ProgramingStatus> updates = new List<ProgramingStatus>();
+            ISmBusTransport transport = CltSmbusTransportFactory.CreateReal();
+            typeof(CltDc590I2CTransport).GetField("_connected", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(transport.I2CTransport, true);
             using (MemoryStream stream = ictImage())
             {
-                OemFileProcessor.RunLTICTProgrammingHexFile(CltPmbusTransportFactory.CreateRealTransport().SmBusTransport, stream, log, true,
-                    delegate(ProgramingStatus s) { updates.Add(s); }, false);
+                OemFileProcessor.RunLTICTProgrammingHexFile(new SmBusLoggerTee(transport), stream, log, true,
+                    delegate(ProgramingStatus s) { updates.Add(s); }, true);
             }
             Assert.AreEqual(eLogStatus.Fail, log.LogStatus);
             Assert.AreEqual(ProgramingStatus.eStatus.Fail, updates[updates.Count - 1].Status);
-            StringAssert.Contains("Programming failed", log.LogText);
+            // The image's record was played (verbose logs it first) and its write failed on the dongle.
+            StringAssert.Contains("deviceAddress: 0x05c, command: 0x10", log.LogText);
+            StringAssert.Contains("Programming failed: FTD device not open!", log.LogText);
         }
 
         [Test]

@@ -19,14 +19,6 @@ namespace lJ0JeNlhA6HyY5T4sa
     }
 }
 
-namespace XlX8oth7TYixnGh5ra
-{
-    public static class kQIDpGJZohJ3hwkQOM
-    {
-        public static string eHKWi70hB(int id) { return Stubs.HiddenText.Placeholder(id); }
-    }
-}
-
 namespace Tools_F2.CRPT2T3
 {
     public static class iEgTzPkOIwpzMs0CKDN

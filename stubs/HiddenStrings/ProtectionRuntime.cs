@@ -9,14 +9,6 @@ namespace zfR33ABPehaUECTATZ
     }
 }
 
-namespace fXpp3x1EOjhSVwuGF6g
-{
-    public static class Ex2MgV2OuE9oMg3nqf
-    {
-        public static void lQVmSXbzOS2Yf() { }
-    }
-}
-
 namespace HKNOKIFBAAOEMKNAIDOGGEPMCKMLGBMFPCKG
 {
     public static class MHFJBDPHHLHPFNMMIDGEOJBOJJKHALBJKOKP
@@ -28,25 +20,9 @@ namespace HKNOKIFBAAOEMKNAIDOGGEPMCKMLGBMFPCKG
 public static class RuntimeSupport
 {
     public static class Bootstrap { public static void Initialize() { } }
-    public static class Loader { public static void Initialize() { } }
     public static class ModuleInitializer { public static void Initialize() { } }
     public static class StartupGuard { public static void Initialize() { } }
     public static class TypeInitializer { public static void Initialize() { } }
-}
-
-public static class ProtectionRuntime
-{
-    public static class Bootstrap { public static void Initialize() { } }
-}
-
-public static class RuntimeBootstrap
-{
-    public static class Instance { public static void Initialize() { } }
-}
-
-public static class RuntimeGuard
-{
-    public static void Initialize() { }
 }
 
 namespace Startup

@@ -143,12 +143,6 @@ namespace NPlot
             return _worldMin + t * (_worldMax - _worldMin);
         }
 
-        internal Axis CloneAxis()
-        {
-            Axis a = (Axis)MemberwiseClone();
-            return a;
-        }
-
         /// <summary>
         /// Widens this axis so that it also covers the other one.
         /// </summary>

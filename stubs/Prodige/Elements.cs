@@ -88,7 +88,6 @@ namespace Prodige.Drawing
                 return null;
             }
         }
-        public void AddRange(IEnumerable<ImageData> items) { foreach (ImageData d in items) Add(d); }
     }
 
     public class VectorCollection : Collection<Vector>
@@ -118,7 +117,6 @@ namespace Prodige.Drawing
         protected override void SetItem(int index, PathPoint item) { base.SetItem(index, item); Owner?.Invalidate(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); Owner?.Invalidate(); }
         protected override void ClearItems() { base.ClearItems(); Owner?.Invalidate(); }
-        public PathPoint[] ToArray() { var a = new PathPoint[Count]; CopyTo(a, 0); return a; }
     }
 
     /// <summary>A list of elements; a group's own list (ChildCollection) also sets their parent.</summary>
@@ -151,7 +149,6 @@ namespace Prodige.Drawing
         }
 
         public void MoveToTail(Element element) { MoveToIndex(element, Count); }
-        public void MoveToHead(Element element) { MoveToIndex(element, 0); }
 
         public void DisposeAll()
         {
@@ -331,9 +328,6 @@ namespace Prodige.Drawing
             Invalidate();
         }
 
-        public void Rotate(float degrees) { Rotation += degrees; }
-        public void Rotate(double degrees) { Rotate((float)degrees); }
-
         public void Rotate(float degrees, Vector center)
         {
             using (var m = new Matrix())
@@ -342,7 +336,6 @@ namespace Prodige.Drawing
                 TransformBy(new FMatrix(m));
             }
         }
-        public void Rotate(double degrees, Vector center) { Rotate((float)degrees, center); }
 
         /// <summary>Element to parent coordinates.</summary>
         public FMatrix GetLocalMatrix()
@@ -375,8 +368,6 @@ namespace Prodige.Drawing
             return local;
         }
 
-        public FMatrix GetElementToDeviceMatrix() { return GetChildToDeviceMatrix(); }
-
         private FMatrix PageToDevice()
         {
             Element top = this;
@@ -387,15 +378,10 @@ namespace Prodige.Drawing
         public Vector PointDeviceToElement(Vector p) { return GetChildToDeviceMatrix().Inverted().TransformPoint(p); }
         public Vector PointDeviceToChild(Vector p) { return PointDeviceToElement(p); }
         public Vector PointDeviceToPage(Vector p) { return PageToDevice().Inverted().TransformPoint(p); }
-        public Vector PointElementToDevice(Vector p) { return GetChildToDeviceMatrix().TransformPoint(p); }
-        public Vector PointChildToDevice(Vector p) { return PointElementToDevice(p); }
-        public Vector PointPageToDevice(Vector p) { return PageToDevice().TransformPoint(p); }
         public FRectangle RectangleDeviceToElement(FRectangle r) { return GetChildToDeviceMatrix().Inverted().TransformRectangle(r); }
         public FRectangle RectangleDeviceToChild(FRectangle r) { return RectangleDeviceToElement(r); }
         public FRectangle RectangleDeviceToPage(FRectangle r) { return PageToDevice().Inverted().TransformRectangle(r); }
         public FRectangle RectangleElementToDevice(FRectangle r) { return GetChildToDeviceMatrix().TransformRectangle(r); }
-        public FRectangle RectangleChildToDevice(FRectangle r) { return RectangleElementToDevice(r); }
-        public FRectangle RectanglePageToDevice(FRectangle r) { return PageToDevice().TransformRectangle(r); }
 
         // Bounds
 
@@ -465,23 +451,20 @@ namespace Prodige.Drawing
         // Events
 
         public event InputEventHandler Click;
-        public event InputEventHandler DoubleClick;
         public event InputEventHandler MouseEnter;
         public event InputEventHandler MouseLeave;
         public event InputEventHandler MouseHover;
         public event ElementMouseEventHandler MouseDown;
-        public event ElementMouseEventHandler MouseUp;
-        public event ElementMouseEventHandler MouseMove;
         public event ElementMouseEventHandler MouseWheel;
 
         public virtual void OnClick(InputEventArgs args) { Click?.Invoke(this, args); }
-        public virtual void OnDoubleClick(InputEventArgs args) { DoubleClick?.Invoke(this, args); }
+        public virtual void OnDoubleClick(InputEventArgs args) { }
         public virtual void OnMouseEnter(InputEventArgs args) { MouseEnter?.Invoke(this, args); }
         public virtual void OnMouseLeave(InputEventArgs args) { MouseLeave?.Invoke(this, args); }
         public virtual void OnMouseHover(InputEventArgs args) { MouseHover?.Invoke(this, args); }
         public virtual void OnMouseDown(ElementMouseEventArgs args) { MouseDown?.Invoke(this, args); }
-        public virtual void OnMouseUp(ElementMouseEventArgs args) { MouseUp?.Invoke(this, args); }
-        public virtual void OnMouseMove(ElementMouseEventArgs args) { MouseMove?.Invoke(this, args); }
+        public virtual void OnMouseUp(ElementMouseEventArgs args) { }
+        public virtual void OnMouseMove(ElementMouseEventArgs args) { }
         public virtual void OnMouseWheel(ElementMouseEventArgs args) { MouseWheel?.Invoke(this, args); }
 
         /// <summary>Sends the pointer to this element until ReleaseMouseCapture.</summary>
@@ -698,7 +681,6 @@ namespace Prodige.Drawing
         }
 
         public TextAppearance GetDisplayedTextAppearance(object context) { return ResolveLook().Text ?? new TextAppearance(); }
-        public TextAppearance GetDisplayedTextAppearance() { return GetDisplayedTextAppearance(null); }
 
         protected override FRectangle GetBoundsCore()
         {
@@ -785,7 +767,6 @@ namespace Prodige.Drawing
         public Rectangle(FRectangle bounds) { _bounds = new FRectangle(bounds ?? FRectangle.Empty); }
         public Rectangle(float x, float y, float width, float height) { _bounds = new FRectangle(x, y, width, height); }
         public Rectangle(FRectangle bounds, Fill fill) { _bounds = new FRectangle(bounds ?? FRectangle.Empty); Fill = fill; }
-        public Rectangle(FRectangle bounds, string style) { _bounds = new FRectangle(bounds ?? FRectangle.Empty); Style = style; }
         public Rectangle(FRectangle bounds, Stroke stroke, Fill fill) { _bounds = new FRectangle(bounds ?? FRectangle.Empty); Stroke = stroke; Fill = fill; }
 
         public Radii CornerRadii { get => _radii; set { _radii = value; Invalidate(); } }
@@ -830,7 +811,6 @@ namespace Prodige.Drawing
 
         public Ellipse() { }
         public Ellipse(FRectangle bounds) { _bounds = new FRectangle(bounds ?? FRectangle.Empty); }
-        public Ellipse(float x, float y, float width, float height) { _bounds = new FRectangle(x, y, width, height); }
 
         protected override FRectangle GetBoundsCore() { return new FRectangle(_bounds); }
         protected override bool SetBoundsCore(FRectangle newBounds, BoundsChanges changes) { if (newBounds == null) return false; _bounds = new FRectangle(newBounds); return true; }
@@ -851,7 +831,6 @@ namespace Prodige.Drawing
         private float _sweep = 90;
 
         public Arc() { }
-        public Arc(FRectangle bounds, float startAngle, float sweepAngle) { _bounds = new FRectangle(bounds ?? FRectangle.Empty); _start = startAngle; _sweep = sweepAngle; }
 
         public float StartAngle { get => _start; set { _start = value; Invalidate(); } }
         public float SweepAngle { get => _sweep; set { _sweep = value; Invalidate(); } }
@@ -875,7 +854,6 @@ namespace Prodige.Drawing
         private float _sweep = 90;
 
         public Pie() { }
-        public Pie(FRectangle bounds, float startAngle, float sweepAngle) { _bounds = new FRectangle(bounds ?? FRectangle.Empty); _start = startAngle; _sweep = sweepAngle; }
 
         public float StartAngle { get => _start; set { _start = value; Invalidate(); } }
         public float SweepAngle { get => _sweep; set { _sweep = value; Invalidate(); } }
@@ -927,7 +905,6 @@ namespace Prodige.Drawing
             return c;
         }
         public Polyline(IEnumerable<Vector> points, bool closed) : this() { Points.AddRange(points); _closed = closed; }
-        public Polyline(IEnumerable<Vector> points) : this(points, false) { }
 
         public VectorCollection Points { get; private set; }
         public bool Closed { get => _closed; set { _closed = value; Invalidate(); } }
@@ -967,7 +944,6 @@ namespace Prodige.Drawing
         }
 
         public VectorCollection Points { get; private set; }
-        public bool Closed { get => _closed; set { _closed = value; Invalidate(); } }
         public float Tension { get; set; } = 0.5f;
 
         internal override int PointCount => Points.Count;
@@ -1000,7 +976,6 @@ namespace Prodige.Drawing
             c.PathPoints.AddRange(PathPoints);
             return c;
         }
-        public Path(IEnumerable<PathPoint> points) : this() { PathPoints.AddRange(points); }
 
         public PathPointCollection PathPoints { get; private set; }
 
@@ -1048,7 +1023,6 @@ namespace Prodige.Drawing
         private Vector _location;
 
         public PointText() { DrawAction = ShapeDrawAction.Fill; }
-        public PointText(string text, Vector location) : this() { Text = text; _location = location; }
 
         private static readonly object MeasureLock = new object();
         private static Graphics _measure;

@@ -17,19 +17,15 @@ namespace Prodige.Drawing
         public Vector(double x, double y) { X = (float)x; Y = (float)y; }
         public Vector(PointF p) { X = p.X; Y = p.Y; }
 
-        public float Length => (float)Math.Sqrt(X * X + Y * Y);
         public float DegreeAngle => (float)(Math.Atan2(Y, X) * 180.0 / Math.PI);
 
-        public Vector Add(Vector v) { return new Vector(X + v.X, Y + v.Y); }
         public Vector Rotate(float degrees) { return Rotate(degrees, new Vector(0, 0)); }
-        public Vector Rotate(double degrees) { return Rotate((float)degrees); }
         public Vector Rotate(float degrees, Vector center)
         {
             double a = degrees * Math.PI / 180.0, c = Math.Cos(a), s = Math.Sin(a);
             float dx = X - center.X, dy = Y - center.Y;
             return new Vector((float)(center.X + dx * c - dy * s), (float)(center.Y + dx * s + dy * c));
         }
-        public Vector Rotate(double degrees, Vector center) { return Rotate((float)degrees, center); }
 
         public static Vector operator +(Vector a, Vector b) { return new Vector(a.X + b.X, a.Y + b.Y); }
         public static Vector Add(Vector a, Vector b) { return a + b; }
@@ -59,9 +55,7 @@ namespace Prodige.Drawing
         public static readonly FSize Empty = new FSize(0, 0);
 
         public FSize(float width, float height) { Width = width; Height = height; }
-        public FSize(double width, double height) { Width = (float)width; Height = (float)height; }
 
-        public bool IsEmpty => Width == 0 && Height == 0;
         public static implicit operator SizeF(FSize s) { return new SizeF(s.Width, s.Height); }
         public static implicit operator FSize(SizeF s) { return new FSize(s.Width, s.Height); }
         public static implicit operator FSize(Size s) { return new FSize(s.Width, s.Height); }
@@ -91,7 +85,6 @@ namespace Prodige.Drawing
         public FRectangle(FRectangle r) : this(r.X, r.Y, r.Width, r.Height) { }
         public FRectangle(double x, double y, double width, double height) : this((float)x, (float)y, (float)width, (float)height) { }
         public FRectangle(Vector location, FSize size) : this(location.X, location.Y, size.Width, size.Height) { }
-        public FRectangle(Vector a, Vector b) : this(Math.Min(a.X, b.X), Math.Min(a.Y, b.Y), Math.Abs(b.X - a.X), Math.Abs(b.Y - a.Y)) { }
         public FRectangle(RectangleF r) : this(r.X, r.Y, r.Width, r.Height) { }
 
         public Vector Location { get => new Vector(X, Y); set { X = value.X; Y = value.Y; } }
@@ -105,27 +98,15 @@ namespace Prodige.Drawing
         public Vector RightTop => new Vector(Right, Top);
         public Vector LeftBottom => new Vector(Left, Bottom);
         public Vector RightBottom => new Vector(Right, Bottom);
-        public bool IsEmpty => Width <= 0 || Height <= 0;
 
         public void Inflate(float dx, float dy) { X -= dx; Y -= dy; Width += 2 * dx; Height += 2 * dy; }
-        public void Inflate(FSize size) { Inflate(size.Width, size.Height); }
         public void Translate(Vector v) { X += v.X; Y += v.Y; }
-        public void Translate(float dx, float dy) { X += dx; Y += dy; }
         public bool Contains(Vector p) { return p.X >= X && p.X <= Right && p.Y >= Y && p.Y <= Bottom; }
-        public bool Contains(float x, float y) { return Contains(new Vector(x, y)); }
-        public bool Contains(FRectangle r) { return r.X >= X && r.Right <= Right && r.Y >= Y && r.Bottom <= Bottom; }
-        public bool IntersectsWith(FRectangle r) { return r.X < Right && X < r.Right && r.Y < Bottom && Y < r.Bottom; }
 
         public static FRectangle Union(FRectangle a, FRectangle b)
         {
             float l = Math.Min(a.Left, b.Left), t = Math.Min(a.Top, b.Top);
             return new FRectangle(l, t, Math.Max(a.Right, b.Right) - l, Math.Max(a.Bottom, b.Bottom) - t);
-        }
-        public static FRectangle Intersect(FRectangle a, FRectangle b)
-        {
-            float l = Math.Max(a.Left, b.Left), t = Math.Max(a.Top, b.Top);
-            float r = Math.Min(a.Right, b.Right), btm = Math.Min(a.Bottom, b.Bottom);
-            return r < l || btm < t ? Empty : new FRectangle(l, t, r - l, btm - t);
         }
 
         public RectangleF ToRectangleF() { return new RectangleF(X, Y, Width, Height); }
@@ -199,7 +180,6 @@ namespace Prodige.Drawing
         public static FMatrix Identity => new FMatrix();
         public Vector Translation { get => new Vector(Dx, Dy); set { Dx = value.X; Dy = value.Y; } }
         public float RotationAngle => (float)(Math.Atan2(M12, M11) * 180.0 / Math.PI);
-        public bool IsIdentity => M11 == 1 && M12 == 0 && M21 == 0 && M22 == 1 && Dx == 0 && Dy == 0;
 
         public Matrix ToMatrix() { return new Matrix(M11, M12, M21, M22, Dx, Dy); }
         public FMatrix Clone() { return new FMatrix(M11, M12, M21, M22, Dx, Dy); }
@@ -231,10 +211,6 @@ namespace Prodige.Drawing
         public FMatrix GetMatrix() { return Clone(); }
         public FMatrix Translate(Vector v) { return Then(new FMatrix(1, 0, 0, 1, v.X, v.Y)); }
         public FMatrix Scale(Scaling s) { return Then(new FMatrix(s.X, 0, 0, s.Y, 0, 0)); }
-        public FMatrix Rotate(float degrees)
-        {
-            using (var m = new Matrix()) { m.Rotate(degrees); return Then(new FMatrix(m)); }
-        }
     }
 
     /// <summary>A transformation of an element: a matrix applied around a reference point.</summary>
@@ -294,12 +270,10 @@ namespace Prodige.Drawing
             Scaling = new Scaling(sx, sy);
             Translation = new Vector(dx - source.X * sx, dy - source.Y * sy);
         }
-        public ScalingTranslation(Scaling scaling, Vector translation) { Scaling = scaling; Translation = translation; }
 
         public Scaling Scaling { get; set; }
         public Vector Translation { get; set; }
         public FMatrix Matrix => new FMatrix(Scaling.X, 0, 0, Scaling.Y, Translation.X, Translation.Y);
-        public Vector TransformPoint(Vector p) { return Matrix.TransformPoint(p); }
         public FRectangle TransformRectangle(FRectangle r) { return Matrix.TransformRectangle(r); }
     }
 
@@ -336,20 +310,14 @@ namespace Prodige.Drawing
         public bool CloseFigure;
 
         public PathPoint(float x, float y) : this(new Vector(x, y), PointType.CurveTo, false) { }
-        public PathPoint(double x, double y) : this(new Vector(x, y), PointType.CurveTo, false) { }
         public PathPoint(float x, float y, PointType type) : this(new Vector(x, y), type, false) { }
-        public PathPoint(double x, double y, PointType type) : this(new Vector(x, y), type, false) { }
         public PathPoint(float x, float y, PointType type, bool closeFigure) : this(new Vector(x, y), type, closeFigure) { }
         public PathPoint(Vector point) : this(point, PointType.CurveTo, false) { }
         public PathPoint(Vector point, PointType type) : this(point, type, false) { }
         public PathPoint(Vector point, PointType type, bool closeFigure) { Point = point; Type = type; CloseFigure = closeFigure; }
 
-        public float X => Point.X;
-        public float Y => Point.Y;
-
         internal bool StartsFigure => Type == PointType.Start || Type == PointType.Move || Type == PointType.MoveTo || Type == PointType.StartFigure;
         internal bool IsFirstControl => Type == PointType.Control1 || Type == PointType.BezierControl1 || Type == PointType.ControlPoint1 || Type == PointType.BezierControl;
-        internal bool IsSecondControl => Type == PointType.Control2 || Type == PointType.BezierControl2 || Type == PointType.ControlPoint2;
         internal bool EndsFigure => CloseFigure || Type == PointType.Close;
     }
 }

@@ -34,7 +34,6 @@ namespace Prodige.Drawing
 
         public Graphics Graphics { get; }
         public Picture Picture { get; }
-        public Region ClipRegion => _clip;
 
         /// <summary>Adds a device rectangle to the area to be redrawn.</summary>
         public void UnionClipRegion(System.Drawing.Rectangle rectangle)
@@ -89,12 +88,11 @@ namespace Prodige.Drawing
         /// <summary>Page to canvas pixels, set by the canvas showing this picture.</summary>
         internal FMatrix HostMatrix;
 
-        public event DrawEventHandler DrawBackground;
         public event DrawEventHandler DrawOverlay;
         public event DrawEventHandler ComputeClipRegion;
 
         /// <summary>Called before the elements are drawn; the graphics is in canvas pixels.</summary>
-        protected virtual void OnDrawBackground(DrawEventArgs drawArgs) { DrawBackground?.Invoke(this, drawArgs); }
+        protected virtual void OnDrawBackground(DrawEventArgs drawArgs) { }
 
         /// <summary>Called after the elements are drawn; the graphics is in canvas pixels.</summary>
         protected virtual void OnDrawOverlay(DrawEventArgs drawArgs) { DrawOverlay?.Invoke(this, drawArgs); }
@@ -173,11 +171,6 @@ namespace Prodige.Drawing
             Elements.Add(body);
         }
 
-        public string Text
-        {
-            get => (Elements["Body"] as Shape)?.Text;
-            set { if (Elements["Body"] is Shape s) s.Text = value; }
-        }
     }
 
     /// <summary>Turns page rectangles into clip bounds on the canvas.</summary>

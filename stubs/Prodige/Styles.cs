@@ -187,7 +187,6 @@ namespace Prodige.Drawing.Styles
         public LinearGradientFill() { }
         public LinearGradientFill(GradientType type) : base(type) { }
         public LinearGradientFill(Color start, Color end, float angle) { StartColor = start; EndColor = end; Angle = angle; }
-        public LinearGradientFill(Color start, Color end, float angle, GradientType type) : base(type) { StartColor = start; EndColor = end; Angle = angle; }
         public LinearGradientFill(Vector start, Vector end, FillCoordinateType coordinateType, GradientType type)
             : base(type)
         {
@@ -422,8 +421,6 @@ namespace Prodige.Drawing.Styles
         public TextAppearance(Color color) { Fill = new SolidFill(color); }
         public TextAppearance(Color color, float size) : this(color) { Size = size; }
         public TextAppearance(Fill fill) { Fill = fill; }
-        public TextAppearance(Fill fill, float size) { Fill = fill; Size = size; }
-        public TextAppearance(string faceName, float size) : this() { FaceName = faceName; Size = size; }
 
         public string FaceName { get; set; } = "Microsoft Sans Serif";
         public float Size { get; set; } = 8.25f;
@@ -493,7 +490,6 @@ namespace Prodige.Drawing.Styles
     {
         public RenderAppearance() { }
         public RenderAppearance(CompositingQuality compositingQuality) { CompositingQuality = compositingQuality; }
-        public RenderAppearance(SmoothingMode smoothingMode) { SmoothingMode = smoothingMode; }
 
         public SmoothingMode SmoothingMode { get; set; } = SmoothingMode.AntiAlias;
         public PixelOffsetMode PixelOffsetMode { get; set; } = PixelOffsetMode.Default;
@@ -597,11 +593,6 @@ namespace Prodige.Drawing.Styles
                     if (this[i] != null && this[i].Name == name) return this[i];
                 return null;
             }
-        }
-
-        public void AddRange(IEnumerable<Style> styles)
-        {
-            foreach (Style s in styles) Add(s);
         }
 
         /// <summary>Returns the style name; the style itself is looked up when drawing.</summary>

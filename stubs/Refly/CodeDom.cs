@@ -38,8 +38,6 @@ namespace Refly.CodeDom
 {
     public interface ITypeDeclaration
     {
-        string Name { get; }
-
         CodeTypeReference TypeReference { get; }
     }
 
@@ -53,8 +51,6 @@ namespace Refly.CodeDom
             _type = type;
         }
 
-        public string Name { get { return _type.FullName; } }
-
         public CodeTypeReference TypeReference { get { return new CodeTypeReference(_type); } }
     }
 
@@ -67,8 +63,6 @@ namespace Refly.CodeDom
             if (string.IsNullOrEmpty(name)) throw new ArgumentNullException("name");
             _name = name;
         }
-
-        public string Name { get { return _name; } }
 
         public CodeTypeReference TypeReference { get { return new CodeTypeReference(_name); } }
     }

@@ -155,11 +155,6 @@ namespace VisualHint.SmartPropertyGrid
         {
         }
 
-        public void AddAttribute(Attribute attribute)
-        {
-            _attributes.Add(attribute);
-        }
-
         internal Attribute[] Attributes
         {
             get { return _attributes.ToArray(); }

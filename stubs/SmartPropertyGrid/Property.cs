@@ -152,11 +152,6 @@ namespace VisualHint.SmartPropertyGrid
             return _managedValues.TryGetValue(key, out pv) ? pv : null;
         }
 
-        internal IEnumerable<PropertyValue> ManagedValues
-        {
-            get { return _managedValues.Values; }
-        }
-
         /// <summary>The +/- sign of the row, inside the given row rectangle.</summary>
         public Rectangle GetSignRect(Rectangle itemRect, PropertyEnumerator propEnum)
         {

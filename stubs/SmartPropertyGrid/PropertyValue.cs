@@ -190,11 +190,6 @@ namespace VisualHint.SmartPropertyGrid
             }
         }
 
-        internal void ClearTargets()
-        {
-            _targets.Clear();
-        }
-
         /// <summary>Replaces the strings shown for the values (see PropertyValueDisplayedAsAttribute for the forms).</summary>
         public void ResetDisplayedValues(bool valuesGiven, params object[] displayedValues)
         {

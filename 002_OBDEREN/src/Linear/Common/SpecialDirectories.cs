@@ -20,19 +20,6 @@ namespace Linear.Common
             }
         }
 
-        public static string LogsFolder
-        {
-            get { return Path.Combine(OBDERENAppDataFolder, "Logs"); }
-        }
-
-        /// <summary>
-        /// Where the program's trace files are written (the app-data folder itself).
-        /// </summary>
-        public static string OutputFolder
-        {
-            get { return OBDERENAppDataFolder; }
-        }
-
         /// <summary>
         /// Full path of a file under the app-data folder, making its folder if needed.
         /// </summary>

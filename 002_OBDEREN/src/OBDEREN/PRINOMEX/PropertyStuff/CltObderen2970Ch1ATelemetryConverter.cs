@@ -64,11 +64,6 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             return bitsToValue(dv.WordValue.EntireWord, modes);
         }
 
-        public static ushort ConvertVoltageToRaw(FieldValuePair fvp, float volts)
-        {
-            return valueToBits(volts, fvp.WorkingModes);
-        }
-
         public static ushort ConvertVoltageToRaw(float volts, FieldValuePair.IWorkingModes modes)
         {
             return valueToBits(volts, modes);

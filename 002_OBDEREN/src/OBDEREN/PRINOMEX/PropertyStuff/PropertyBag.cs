@@ -127,13 +127,6 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             properties = new PropertySpecCollection();
         }
 
-        // Name of the property the grid selects first.
-        public string DefaultProperty
-        {
-            get { return defaultProperty; }
-            set { defaultProperty = value; }
-        }
-
         public PropertySpecCollection Properties
         {
             get { return properties; }

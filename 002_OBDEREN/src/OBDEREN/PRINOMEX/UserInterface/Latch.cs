@@ -11,11 +11,6 @@ namespace OBDEREN.PRINOMEX.UserInterface
     {
         private bool _latched;
 
-        public bool IsLatched
-        {
-            get { return _latched; }
-        }
-
         public void RunInsideLatch(Action action)
         {
             if (_latched)

@@ -63,11 +63,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			}
 		}
 
-		public Uri Url
-		{
-			get { return _url; }
-		}
-
 		/// <summary>
 		/// A file is read and shown; any other address is handed to the external browser and the
 		/// view keeps its page.

@@ -29,16 +29,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             ResetCalStatus();
         }
 
-        public double[] DacValues
-        {
-            get { return _dacValues; }
-        }
-
-        public bool Calibrated
-        {
-            get { return _calibrated; }
-        }
-
         public void SetDacValues(double[] dacValues)
         {
             _dacValues = dacValues ?? new double[0];

@@ -16,11 +16,6 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             _ticks = ticks;
         }
 
-        public ulong Ticks
-        {
-            get { return _ticks; }
-        }
-
         public TimeSpan Timespan
         {
             get { return TimeSpan.FromTicks((long)(_ticks * (ulong)(TimeSpan.TicksPerSecond / (long)TicksPerSecond))); }

@@ -25,25 +25,5 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             CltNumberTransforms.SetBitField(ref w, def.StartBit, def.NumBits, value);
             _dataValue.RawUShortVal = w;
         }
-
-        protected ushort mGetField(FieldDef def)
-        {
-            return getField(def);
-        }
-
-        protected void mSetField(FieldDef def, ushort value)
-        {
-            setField(def, value);
-        }
-
-        protected bool getBooleanField(FieldDef def)
-        {
-            return getField(def) != 0;
-        }
-
-        protected void setBooleanField(FieldDef def, bool value)
-        {
-            setField(def, (ushort)(value ? 1 : 0));
-        }
     }
 }

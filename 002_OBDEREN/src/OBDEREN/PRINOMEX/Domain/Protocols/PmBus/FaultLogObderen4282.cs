@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using OBDEREN.PRINOMEX.PropertyStuff;
 
-
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
     /// <summary>
@@ -82,12 +81,5 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
            // bare number when undefined high bits are present.
            return $"{_dataValue}";
        }
-
-       private bool mBitsSet(eObderen4282FaultLog mask)
-       {
-           // Every bit in the mask must be set; an empty mask returns true.
-           return (_dataValue & mask) == mask;
-       }
-
    }
 }

@@ -11,12 +11,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
   /// </summary>
   [TypeConverter(typeof(HexFieldsRegConverter))]
 	public class Obderen4284PgioConfigRegModel : RegisterModelBase
-	{
+	{       
 		public Obderen4284PgioConfigRegModel(FieldValuePair fvp)
 		    : base(fvp == null ? null : fvp.PmbusCommand.Name, fvp, calcFields())
 		{
 		}
-       
+
     static FieldDef[] _fieldDefs;
 
     /// <summary>

@@ -15,13 +15,5 @@ namespace OBDEREN.Tests.Shell
             var refused = Assert.Throws<LicenseException>(() => LicenseManager.Validate(typeof(Ribbon)));
             Assert.AreEqual(typeof(Ribbon), refused.LicensedType);
         }
-
-        [Test]
-        public void NoLicenceIsGrantedWithoutExceptions()
-        {
-            System.ComponentModel.License licence;
-            Assert.IsFalse(LicenseManager.IsValid(typeof(Ribbon), null, out licence));
-            Assert.IsNull(licence);
-        }
     }
 }

@@ -319,6 +319,8 @@ There are two ways to enable VOUTn.
         {
         }
 
+        private FieldValuePair abd { get { return Fvp; } }
+
         public override string ValueString
         {
             get
@@ -390,14 +392,14 @@ There are two ways to enable VOUTn.
         {
             get
             {
-                if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_A_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_A_UV_OBDEREN2970))
-                    return Fvp.WorkingModes.Obderen2970_Ch0AScaleFactor;
-                else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_B_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_B_UV_OBDEREN2970))
-                    return Fvp.WorkingModes.Obderen2970_Ch0AScaleFactor;
-                else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_A_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_A_UV_OBDEREN2970))
-                    return Fvp.WorkingModes.Obderen2970_Ch1AScaleFactor;
-                else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_B_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_B_UV_OBDEREN2970))
-                    return Fvp.WorkingModes.Obderen2970_Ch1AScaleFactor;
+                if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_UV_OBDEREN2970))
+                    return abd.WorkingModes.Obderen2970_Ch0AScaleFactor;
+                else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_B_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH0_B_UV_OBDEREN2970))
+                    return abd.WorkingModes.Obderen2970_Ch0AScaleFactor;
+                else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_UV_OBDEREN2970))
+                    return abd.WorkingModes.Obderen2970_Ch1AScaleFactor;
+                else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_B_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH1_B_UV_OBDEREN2970))
+                    return abd.WorkingModes.Obderen2970_Ch1AScaleFactor;
                 else
                     return 1.0;
             }
@@ -411,14 +413,14 @@ There are two ways to enable VOUTn.
         {
             get
             {
-                if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_A_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_A_UV_OBDEREN2970))
-                    return Fvp.WorkingModes.Obderen2970_Ch0AOffsetFactor;
-                else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_B_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_B_UV_OBDEREN2970))
-                    return Fvp.WorkingModes.Obderen2970_Ch0AOffsetFactor;
-                else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_A_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_A_UV_OBDEREN2970))
-                    return Fvp.WorkingModes.Obderen2970_Ch1AOffsetFactor;
-                else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_B_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_B_UV_OBDEREN2970))
-                    return Fvp.WorkingModes.Obderen2970_Ch1AOffsetFactor;
+                if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_UV_OBDEREN2970))
+                    return abd.WorkingModes.Obderen2970_Ch0AOffsetFactor;
+                else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_B_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH0_B_UV_OBDEREN2970))
+                    return abd.WorkingModes.Obderen2970_Ch0AOffsetFactor;
+                else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_UV_OBDEREN2970))
+                    return abd.WorkingModes.Obderen2970_Ch1AOffsetFactor;
+                else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_B_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH1_B_UV_OBDEREN2970))
+                    return abd.WorkingModes.Obderen2970_Ch1AOffsetFactor;
                 else
                     return 0;
             }
@@ -432,14 +434,14 @@ There are two ways to enable VOUTn.
         {
             get
             {
-                if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_A_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_A_UV_OBDEREN2970))
-                    return Fvp.WorkingModes.Obderen2970_Ch0AUnitName;
-                else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_B_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_B_UV_OBDEREN2970))
-                    return Fvp.WorkingModes.Obderen2970_Ch0BUnitName;
-                else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_A_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_A_UV_OBDEREN2970))
-                    return Fvp.WorkingModes.Obderen2970_Ch1AUnitName;
-                else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_B_OV_OBDEREN2970) || Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_B_UV_OBDEREN2970))
-                    return Fvp.WorkingModes.Obderen2970_Ch1BUnitName;
+                if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_UV_OBDEREN2970))
+                    return abd.WorkingModes.Obderen2970_Ch0AUnitName;
+                else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_B_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH0_B_UV_OBDEREN2970))
+                    return abd.WorkingModes.Obderen2970_Ch0BUnitName;
+                else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_UV_OBDEREN2970))
+                    return abd.WorkingModes.Obderen2970_Ch1AUnitName;
+                else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_B_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH1_B_UV_OBDEREN2970))
+                    return abd.WorkingModes.Obderen2970_Ch1BUnitName;
                 else
                     return "[?]";
             }

@@ -7,6 +7,7 @@ using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.UserInterface;
+using OBDEREN.Tests.Workspace;
 using PRINOMEX.PropertyStuff;
 
 namespace OBDEREN.Tests.PropertyStuff
@@ -26,19 +27,10 @@ namespace OBDEREN.Tests.PropertyStuff
             UserInterfaceRegistry.BootstrapStructureMapConfiguration();
         }
 
-        /// <summary>
-        /// The steps of ApplicationController.AddNewChip for a single-chip type.
-        /// </summary>
         private static IChip addNewChip(eMfrType type)
         {
             AppPreferences.Instance.SingleSupportedMfrType = type;
-            var hierarchy = ObjectFactory.GetInstance<IProjectHierarchy>();
-            var chipDef = hierarchy.NextAvailableChipDef();
-            IChip chip = CltPmbusSystemFactory.CreateSingleDeviceSystem(chipDef.Address, false, false, false, false)[0];
-            chip.Name = chipDef.Name;
-            chip.Hierarchy = hierarchy;
-            hierarchy.AddChip(chip);
-            return chip;
+            return ProgramParts.AddNewChip();
         }
 
         /// <summary>

@@ -13,6 +13,7 @@ using OBDEREN.PRINOMEX.UserInterface;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Graphics;
 using OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls;
+using OBDEREN.Tests.Workspace;
 using PRINOMEX.PropertyStuff;
 using VisualHint.SmartPropertyGrid;
 using PropertyGrid = VisualHint.SmartPropertyGrid.PropertyGrid;
@@ -60,19 +61,10 @@ namespace OBDEREN.Tests.UserInterface
             }
         }
 
-        /// <summary>
-        /// The steps of ApplicationController.AddNewChip for a single-chip type.
-        /// </summary>
         private static IChip addNewChip(eMfrType type)
         {
             AppPreferences.Instance.SingleSupportedMfrType = type;
-            var hierarchy = ObjectFactory.GetInstance<IProjectHierarchy>();
-            var chipDef = hierarchy.NextAvailableChipDef();
-            IChip chip = CltPmbusSystemFactory.CreateSingleDeviceSystem(chipDef.Address, false, false, false, false)[0];
-            chip.Name = chipDef.Name;
-            chip.Hierarchy = hierarchy;
-            hierarchy.AddChip(chip);
-            return chip;
+            return ProgramParts.AddNewChip();
         }
 
         private static PropertyEnumerator row(PropertyGrid grid, string name)

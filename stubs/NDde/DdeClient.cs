@@ -18,11 +18,6 @@ namespace NDde.Client
             _topic = topic;
         }
 
-        public bool IsConnected
-        {
-            get { return false; }
-        }
-
         public void Connect()
         {
             if (_disposed) throw new ObjectDisposedException(GetType().Name);

@@ -102,13 +102,15 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         /// belongs to. Only the CH0_A and CH1_A servo commands are mapped. Any other command
         /// throws, so Target and ValueString also throw when this model is attached elsewhere.
         /// </summary>
+        private FieldValuePair abd { get { return Fvp; } }
+
         private double scaleFactor {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_A_SERVO_OBDEREN2970)) {
-                    return Fvp.WorkingModes.Obderen2970_Ch0AScaleFactor;
-                } else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_A_SERVO_OBDEREN2970)) {
-                    return Fvp.WorkingModes.Obderen2970_Ch1AScaleFactor;
+                if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_SERVO_OBDEREN2970)) {
+                    return abd.WorkingModes.Obderen2970_Ch0AScaleFactor;
+                } else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_SERVO_OBDEREN2970)) {
+                    return abd.WorkingModes.Obderen2970_Ch1AScaleFactor;
                 } else {
                     throw new NotImplementedException();
                 }
@@ -122,10 +124,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         private double offsetFactor {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_A_SERVO_OBDEREN2970)) {
-                    return Fvp.WorkingModes.Obderen2970_Ch0AOffsetFactor;
-                } else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_A_SERVO_OBDEREN2970)) {
-                    return Fvp.WorkingModes.Obderen2970_Ch1AOffsetFactor;
+                if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_SERVO_OBDEREN2970)) {
+                    return abd.WorkingModes.Obderen2970_Ch0AOffsetFactor;
+                } else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_SERVO_OBDEREN2970)) {
+                    return abd.WorkingModes.Obderen2970_Ch1AOffsetFactor;
                 } else {
                     throw new NotImplementedException();
                 }
@@ -139,10 +141,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         private string unitName {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH0_A_SERVO_OBDEREN2970)) {
-                    return Fvp.WorkingModes.Obderen2970_Ch0AUnitName;
-                } else if (Fvp.PmbusCommand.Equals(CltPmbusCommand.CH1_A_SERVO_OBDEREN2970)) {
-                    return Fvp.WorkingModes.Obderen2970_Ch1AUnitName;
+                if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_SERVO_OBDEREN2970)) {
+                    return abd.WorkingModes.Obderen2970_Ch0AUnitName;
+                } else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_SERVO_OBDEREN2970)) {
+                    return abd.WorkingModes.Obderen2970_Ch1AUnitName;
                 } else {
                     throw new NotImplementedException();
                 }

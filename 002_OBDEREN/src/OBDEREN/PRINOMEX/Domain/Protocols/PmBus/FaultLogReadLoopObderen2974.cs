@@ -20,9 +20,6 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             public const string Chan0 = "Chan0";
             public const string Vin = "Vin";
             public const string Temp = "Chip Temp";
-
-            public static string[] All
-            { get => new string[] { StatusNames.Chan3, StatusNames.Chan2, StatusNames.Chan1, StatusNames.Vin, StatusNames.Chan0, StatusNames.Temp }; }
         }
 
         Obderen2974ChanStatus<ObdeRen297xVoutExpDef> _chanStatus3;

@@ -25,8 +25,6 @@ namespace Linear.Applications.Common.GUILib
         private CltTelemetryDataPlot.IPlottableDataCommand _command;
         private CltTelemetryDataPlot.PlotCommandInfo _plotCommandInfo;
 
-        public event EventHandler CheckedChanged;
-
         public CltTelemicon()
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw |
@@ -51,9 +49,6 @@ namespace Linear.Applications.Common.GUILib
                     return;
                 _checked = value;
                 Invalidate();
-                EventHandler handler = CheckedChanged;
-                if (handler != null)
-                    handler(this, EventArgs.Empty);
             }
         }
 

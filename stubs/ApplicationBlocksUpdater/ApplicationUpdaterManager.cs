@@ -32,7 +32,6 @@ namespace Microsoft.ApplicationBlocks.Updater
 
         public Manifest[] CheckForUpdates(Uri manifestLocation)
         {
-            if (manifestLocation == null) throw new ArgumentNullException("manifestLocation");
             XDocument document = XDocument.Load(manifestLocation.IsFile ? manifestLocation.LocalPath : manifestLocation.AbsoluteUri);
             return document.Descendants().Where(e => e.Name.LocalName == "manifest")
                 .Select(e => new Manifest(ChildText(e, "description")))

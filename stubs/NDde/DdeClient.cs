@@ -12,8 +12,6 @@ namespace NDde.Client
 
         public DdeClient(string service, string topic)
         {
-            if (string.IsNullOrEmpty(service)) throw new ArgumentNullException("service");
-            if (string.IsNullOrEmpty(topic)) throw new ArgumentNullException("topic");
             _service = service;
             _topic = topic;
         }
@@ -27,7 +25,6 @@ namespace NDde.Client
         public void Execute(string command, int timeout)
         {
             if (_disposed) throw new ObjectDisposedException(GetType().Name);
-            if (command == null) throw new ArgumentNullException("command");
             throw new InvalidOperationException("The client is not connected.");
         }
 

@@ -22,7 +22,6 @@ namespace Plossum.CommandLine
 
         public CommandLineParser(object options)
         {
-            if (options == null) throw new ArgumentNullException("options");
             _options = options;
             // Fields come before properties, each kind in the order it is declared, as the usage text lists them.
             Type type = options.GetType();

@@ -47,7 +47,6 @@ namespace Refly.CodeDom
 
         public TypeTypeDeclaration(Type type)
         {
-            if (type == null) throw new ArgumentNullException("type");
             _type = type;
         }
 
@@ -60,7 +59,6 @@ namespace Refly.CodeDom
 
         public StringTypeDeclaration(string name)
         {
-            if (string.IsNullOrEmpty(name)) throw new ArgumentNullException("name");
             _name = name;
         }
 
@@ -139,7 +137,6 @@ namespace Refly.CodeDom
 
         internal ClassDeclaration(string name, NameConformer conformer)
         {
-            if (string.IsNullOrEmpty(name)) throw new ArgumentNullException("name");
             Name = name;
             Conformer = conformer;
         }

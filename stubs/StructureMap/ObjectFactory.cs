@@ -35,10 +35,6 @@ namespace StructureMap
         /// </summary>
         public static void InjectStub(Type pluginType, object stub)
         {
-            if (pluginType == null) throw new ArgumentNullException("pluginType");
-            if (stub == null) throw new ArgumentNullException("stub");
-            if (!pluginType.IsInstanceOfType(stub))
-                throw new ArgumentException(string.Format("The stub is a {0}, not a {1}", stub.GetType(), pluginType), "stub");
             IWindsorContainer container = Container;
             lock (_lock)
             {

@@ -61,9 +61,6 @@ namespace Linear.Common.Utilities
         /// </summary>
         public static double ParseNum(this string text)
         {
-            if (text == null)
-                throw new ArgumentNullException("text");
-
             Match m = _numberPart.Match(text);
             if (!m.Success)
                 throw new FormatException(string.Format("'{0}' is not a number", text));

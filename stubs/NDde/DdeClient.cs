@@ -12,15 +12,8 @@ namespace NDde.Client
 
         public DdeClient(string service, string topic)
         {
-            if (string.IsNullOrEmpty(service)) throw new ArgumentNullException("service");
-            if (string.IsNullOrEmpty(topic)) throw new ArgumentNullException("topic");
             _service = service;
             _topic = topic;
-        }
-
-        public bool IsConnected
-        {
-            get { return false; }
         }
 
         public void Connect()
@@ -32,7 +25,6 @@ namespace NDde.Client
         public void Execute(string command, int timeout)
         {
             if (_disposed) throw new ObjectDisposedException(GetType().Name);
-            if (command == null) throw new ArgumentNullException("command");
             throw new InvalidOperationException("The client is not connected.");
         }
 

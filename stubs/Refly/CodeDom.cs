@@ -38,8 +38,6 @@ namespace Refly.CodeDom
 {
     public interface ITypeDeclaration
     {
-        string Name { get; }
-
         CodeTypeReference TypeReference { get; }
     }
 
@@ -49,11 +47,8 @@ namespace Refly.CodeDom
 
         public TypeTypeDeclaration(Type type)
         {
-            if (type == null) throw new ArgumentNullException("type");
             _type = type;
         }
-
-        public string Name { get { return _type.FullName; } }
 
         public CodeTypeReference TypeReference { get { return new CodeTypeReference(_type); } }
     }
@@ -64,11 +59,8 @@ namespace Refly.CodeDom
 
         public StringTypeDeclaration(string name)
         {
-            if (string.IsNullOrEmpty(name)) throw new ArgumentNullException("name");
             _name = name;
         }
-
-        public string Name { get { return _name; } }
 
         public CodeTypeReference TypeReference { get { return new CodeTypeReference(_name); } }
     }
@@ -145,7 +137,6 @@ namespace Refly.CodeDom
 
         internal ClassDeclaration(string name, NameConformer conformer)
         {
-            if (string.IsNullOrEmpty(name)) throw new ArgumentNullException("name");
             Name = name;
             Conformer = conformer;
         }

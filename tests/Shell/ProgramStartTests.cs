@@ -49,7 +49,6 @@ namespace OBDEREN.Tests.Shell
                 _closer = null;
             }
             SetField("_commandLineOptions", null);
-            SetField("_guiTest", false);
             Directory.Delete(_folder, true);
         }
 
@@ -113,6 +112,9 @@ namespace OBDEREN.Tests.Shell
                     }
                 }
             };
+            // Mono keeps a timer started on a thread without a message queue aside until a window
+            // is activated; DoEvents gives this thread its queue first.
+            Application.DoEvents();
             _closer.Start();
             return seen;
         }
@@ -129,27 +131,70 @@ namespace OBDEREN.Tests.Shell
         }
 
         [Test]
-        [Ignore("The GUI start hangs under the test host once the main window shows (not yet followed); closing then passes ClipboardViewer, whose user32 clipboard chain Mono lacks.")]
         public void GuiStartOpensTheMainWindowOfflineAndClosesCleanly()
         {
-            // The /GUI_TEST mode, offline: with auto-update on the start skips the connection wizard.
-            SetField("_guiTest", true);
-            var prefs = global::PRINOMEX.PropertyStuff.AppPreferences.Instance;
-            bool autoUpdate = prefs.AutoUpdate;
-            prefs.AutoUpdate = true;
-            List<string> closed = CloseFormsWhenShown(form => form is ApplicationShell);
-
+            // The program opens one main window per process, and its container and event publisher
+            // keep that window after it closes: the start runs in a domain of its own.
+            AppDomain domain = AppDomain.CreateDomain("GuiStart", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
-                Call("ShowMainUserInterfaceApplicationAndThenExitWhenDone", false, false);
+                domain.DoCallBack(StartAndCloseTheGui);
+
+                CollectionAssert.AreEqual(new[] { "ApplicationShell" }, (string[])domain.GetData("closed"));
+                Assert.That(domain.GetData("online"), Is.False);
+                Assert.That(domain.GetData("shuttingDown"), Is.True);
+                Assert.That(domain.GetData("disposed"), Is.True);
+                Assert.That(domain.GetData("openForms"), Is.EqualTo(0));
+                Assert.That((string[])domain.GetData("errors"), Is.Empty);
             }
             finally
             {
-                prefs.AutoUpdate = autoUpdate;
+                AppDomain.Unload(domain);
             }
+        }
 
-            CollectionAssert.Contains(closed, "ApplicationShell");
-            Assert.AreEqual(0, Application.OpenForms.Count);
+        private static void StartAndCloseTheGui()
+        {
+            // With auto-update on the start skips the connection wizard: no target, offline. No chip
+            // is added at start (that add fails now: see MainWindowPanelsTests.Chip.cs in Tests.csproj).
+            global::PRINOMEX.PropertyStuff.AppPreferences.Instance.AutoUpdate = true;
+            global::PRINOMEX.PropertyStuff.AppPreferences.Instance.AutoAddChipToTreeAtStartup = false;
+            // Program's handler ends the process 2 s after an error on the message loop; here
+            // the errors are noted instead. Its static constructor adds the handler.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UiProgram).TypeHandle);
+            var errors = new List<Exception>();
+            Application.ThreadException += (sender, e) => errors.Add(e.Exception);
+            Application.ThreadException -= (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler),
+                typeof(UiProgram).GetMethod("application_ThreadException", BindingFlags.Static | BindingFlags.NonPublic));
+            // The main window is closed once it has shown (the splash goes then), not while it
+            // loads; a message box would be closed and noted.
+            var test = new ProgramStartTests();
+            ApplicationShell shell = null;
+            List<string> closed = test.CloseFormsWhenShown(form =>
+            {
+                if (form.Modal)
+                    return true;
+                if (!(form is ApplicationShell) || UiProgram.Splash != null)
+                    return false;
+                shell = (ApplicationShell)form;
+                AppDomain.CurrentDomain.SetData("online", shell.Controller.SystemOnline);
+                return true;
+            });
+
+            Call("ShowMainUserInterfaceApplicationAndThenExitWhenDone", false, false);
+
+            test._closer.Dispose();
+            AppDomain.CurrentDomain.SetData("closed", closed.Distinct().ToArray());
+            AppDomain.CurrentDomain.SetData("shuttingDown", shell != null && shell.Controller.ShuttingDown);
+            AppDomain.CurrentDomain.SetData("disposed", shell != null && shell.IsDisposed);
+            AppDomain.CurrentDomain.SetData("openForms", Application.OpenForms.Count);
+            // Stopping the controller ends by joining the clipboard chain (user32 SetClipboardViewer);
+            // where that is missing (Mono) the first close stops there, and Mono disposes the window
+            // at the second without raising the closing events again.
+            AppDomain.CurrentDomain.SetData("errors", errors.Where(e => !(e is TypeInitializationException
+                && e.InnerException is EntryPointNotFoundException
+                && ((TypeInitializationException)e).TypeName == typeof(global::Linear.Common.Utilities.ClipboardViewer).FullName))
+                .Select(e => e.ToString()).ToArray());
         }
     }
 }

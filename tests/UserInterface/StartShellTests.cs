@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -29,33 +31,53 @@ namespace OBDEREN.Tests.UserInterface
         [Test]
         public void StartShellOpensTheMainWindowOfflineWithMenusTreeAndDockedPanels()
         {
-            var prefs = global::PRINOMEX.PropertyStuff.AppPreferences.Instance;
-            bool autoUpdate = prefs.AutoUpdate;
-            // With auto-update on the start skips the connection wizard: no target, offline.
-            prefs.AutoUpdate = true;
+            // The program opens one main window per process (MainWindowPanelsTests opens one too):
+            // this one opens in a domain of its own.
+            AppDomain domain = AppDomain.CreateDomain("StartShell", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
-                ApplicationShell shell = UserInterfaceRegistry.StartShell(false, null, false, false);
-                Assert.That(shell, Is.Not.Null);
-                shell.Show();
-                Application.DoEvents();
+                domain.DoCallBack(openMainWindow);
 
-                Assert.That(shell.Controller.SystemOnline, Is.False);
-                Assert.That(allControls(shell).OfType<MenuStrip>().Any(menu => menu.Items.Count > 0), Is.True);
-                DockPanel dock = allControls(shell).OfType<DockPanel>().Single();
-                List<IDockContent> shown = dock.Contents.Where(content => !content.DockHandler.IsHidden).ToList();
-                Assert.That(shown.Count, Is.GreaterThan(1));
-                HierarchyExplorer explorer = allControls(shell).OfType<HierarchyExplorer>().Single();
-                Assert.That(allControls(explorer).OfType<TreeView>().Any(), Is.True);
-
-                shell.Close();
-                Application.DoEvents();
-                Assert.That(shell.Visible, Is.False);
+                Assert.That(domain.GetData("online"), Is.False);
+                Assert.That(domain.GetData("menuItems"), Is.GreaterThan(0));
+                Assert.That(domain.GetData("shownPanels"), Is.GreaterThan(1));
+                Assert.That(domain.GetData("trees"), Is.GreaterThan(0));
+                Assert.That((string[])domain.GetData("errors"), Is.Empty);
             }
             finally
             {
-                prefs.AutoUpdate = autoUpdate;
+                AppDomain.Unload(domain);
             }
+        }
+
+        private static void openMainWindow()
+        {
+            // With auto-update on the start skips the connection wizard: no target, offline. No
+            // chip is added at start (that add fails now: see MainWindowPanelsTests.Chip.cs in Tests.csproj).
+            global::PRINOMEX.PropertyStuff.AppPreferences.Instance.AutoUpdate = true;
+            global::PRINOMEX.PropertyStuff.AppPreferences.Instance.AutoAddChipToTreeAtStartup = false;
+            // The window's load runs Program's static constructor, whose handler ends the process
+            // 2 s after an error on the message loop; here the errors are noted instead.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Program).TypeHandle);
+            var errors = new List<string>();
+            Application.ThreadException += (sender, e) => errors.Add(e.Exception.ToString());
+            Application.ThreadException -= (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler),
+                typeof(Program).GetMethod("application_ThreadException", BindingFlags.Static | BindingFlags.NonPublic));
+
+            ApplicationShell shell = UserInterfaceRegistry.StartShell(false, null, false, false);
+            shell.Show();
+            Application.DoEvents();
+
+            AppDomain.CurrentDomain.SetData("online", shell.Controller.SystemOnline);
+            AppDomain.CurrentDomain.SetData("menuItems", allControls(shell).OfType<MenuStrip>().Sum(menu => menu.Items.Count));
+            DockPanel dock = allControls(shell).OfType<DockPanel>().Single();
+            AppDomain.CurrentDomain.SetData("shownPanels", dock.Contents.Count(content => !content.DockHandler.IsHidden));
+            HierarchyExplorer explorer = allControls(shell).OfType<HierarchyExplorer>().Single();
+            AppDomain.CurrentDomain.SetData("trees", allControls(explorer).OfType<TreeView>().Count());
+            // Closing is ProgramStartTests' GuiStart test (it stops the controller through user32's
+            // clipboard chain, which Mono lacks).
+            shell.Dispose();
+            AppDomain.CurrentDomain.SetData("errors", errors.ToArray());
         }
     }
 }

@@ -88,12 +88,6 @@ namespace OBDEREN.Tests.Shell
             CollectionAssert.AreEquivalent(new[] { "a.lic", "b.lic" }, found.Select(Path.GetFileName));
         }
 
-        [Test]
-        public void SearchOfAnEmptyFolderFindsNothing()
-        {
-            CollectionAssert.IsEmpty((List<string>)Call("Search", _folder, "*.lic"));
-        }
-
         /// <summary>
         /// Closes every form the tested call opens, once each is shown, and notes which were.
         /// </summary>

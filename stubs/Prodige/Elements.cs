@@ -295,7 +295,8 @@ namespace Prodige.Drawing
         public string Style { get => _style; set { _style = value; Invalidate(); } }
         public Fill Fill { get => _fill; set { _fill = value; Invalidate(); } }
         public Stroke Stroke { get => _stroke; set { _stroke = value; Invalidate(); } }
-        public TextAppearance TextAppearance { get => _textAppearance; set { _textAppearance = value; Invalidate(); } }
+        /// <summary>Read before one is set (designers set its members at once), the element takes its own copy of the text look it shows.</summary>
+        public TextAppearance TextAppearance { get => _textAppearance ?? (_textAppearance = ResolveLook().Text?.Clone() ?? new TextAppearance()); set { _textAppearance = value; Invalidate(); } }
         public RenderAppearance RenderAppearance { get => _renderAppearance; set { _renderAppearance = value; Invalidate(); } }
 
         public Scaling Scaling { get => _scaling; set { _scaling = value; Invalidate(); } }

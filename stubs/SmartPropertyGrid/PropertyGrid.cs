@@ -648,8 +648,15 @@ namespace VisualHint.SmartPropertyGrid
         }
 
         /// <summary>Reads every value again and repaints.</summary>
+        /// <summary>Reads the rows of SelectedObject again, through the grid's filter as it now stands (a register grid's tab, say).</summary>
         public void RefreshProperties()
         {
+            if (_selectedObjects.Length > 0)
+            {
+                BeginUpdate();
+                try { Clear(); BuildFromSelectedObjects(); }
+                finally { EndUpdate(); }
+            }
             RefreshInPlaceCtrl();
             Invalidate();
         }

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using global::PRINOMEX.PropertyStuff;
 using Linear.Common;
 using NUnit.Framework;
@@ -30,13 +32,21 @@ namespace OBDEREN.Tests.UserInterface
             PagePropertyBag bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(page.PageRef);
 
             click("pageRegistersToolStripMenuItem");
+            // The chip has no pages, so the grid opens on its "None" tab; the last tab is a register
+            // category of the chip.
+            var view = field<PageRegisterGrid>("_devicePageRegisterView");
+            var tabs = (TabControl)typeof(PageRegisterGrid).GetField("tabControl1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Last();
+            Application.DoEvents();
 
-            var grid = field<PageRegisterGrid>("_devicePageRegisterView").Grid;
+            var grid = view.Grid;
             Assert.That(grid.SelectedObject, Is.SameAs(bag));
             var rows = new List<string>();
             for (PropertyEnumerator e = grid.FirstProperty; e != e.RightBound; e.MoveNext())
-                rows.Add(e.Property.Name);
-            Assert.That(rows.Intersect(bag.AllCurrentValues.Select(f => f.FieldInformation.Name)), Is.Not.Empty);
+                if (!(e.Property is RootCategory))
+                    rows.Add(e.Property.Name);
+            Assert.That(rows, Is.Not.Empty);
+            Assert.That(rows, Is.SubsetOf(bag.AllCurrentValues.Select(f => f.FieldInformation.Name)));
         }
 
         [Test]

@@ -33,6 +33,7 @@ namespace OBDEREN.Tests.UserInterface
         private System.Windows.Forms.Timer _answer;
         private readonly List<Exception> _errors = new List<Exception>();
         private List<Exception> _startErrors;
+        private bool _startupComplete;
 
         [OneTimeSetUp]
         public void OpenMainWindowOffline()
@@ -68,7 +69,14 @@ namespace OBDEREN.Tests.UserInterface
             UserInterfaceRegistry.BootstrapStructureMapConfiguration();
             _shell = UserInterfaceRegistry.StartShell(false, null, false, false);
             Assert.That(_shell, Is.Not.Null);
+            // What the start does once the window is up (no first-commit code sets it; the register
+            // grid builds its tabs for the selected chip only after it).
+            _startupComplete = AppPreferences.Instance.StartupComplete;
+            AppPreferences.Instance.StartupComplete = true;
             _shell.Show();
+            // The chip dashboard is open when the chip comes, as a saved layout has it: its canvas,
+            // hidden offline behind "Controller Offline", is there to take the chip's picture.
+            click("chipDashboardToolStripMenuItem");
             // Offline, the window adds a chip of the chosen type once it is shown.
             pumpUntil(() => _shell.Controller.FocusedSubject != null && _shell.Controller.FocusedSubject.IsDevicePage);
             _startErrors = _errors.ToList();
@@ -80,6 +88,7 @@ namespace OBDEREN.Tests.UserInterface
         {
             _answer.Dispose();
             Application.ThreadException -= onThreadException;
+            AppPreferences.Instance.StartupComplete = _startupComplete;
             // Closing would stop the controller, whose clipboard watch is a user32 call; the window
             // leaves the event publisher as its unregister() does, so later tests do not reach it.
             var publisher = ObjectFactory.GetInstance<OBDEREN.PRINOMEX.Engine.IEventPublisher>();

@@ -887,7 +887,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_VOUT_MIN = Define(0xA4, 2, "MFR_VOUT_MIN", PmBusDataValue.eDataType.LinearFloat16, eUnitType.Voltage, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_VOUT_MIN_OBDEREN = Define(0xFB, 2, "MFR_VOUT_MIN_OBDEREN", PmBusDataValue.eDataType.LinearFloat16, eUnitType.Voltage, false);
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand MFR_VOUT_MIN_OBDEREN4286__SLASH__7 = Define(0xFE1A, 2, "MFR_VOUT_MIN_OBDEREN4286__SLASH__7", PmBusDataValue.eDataType.Word, eUnitType.Voltage, true);
-        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand MFR_VOUT_MIN_OBDEREN_PERCENT = Define(0xA4, 2, "MFR_VOUT_MIN_OBDEREN_PERCENT", PmBusDataValue.eDataType.LinearFloat16, eUnitType.PercentOfVout, false, true);
+        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand MFR_VOUT_MIN_OBDEREN_PERCENT = Define(0x1017, 2, "MFR_VOUT_MIN_OBDEREN_PERCENT", PmBusDataValue.eDataType.LinearFloat16, eUnitType.PercentOfVout, false, true);
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand MFR_VOUT_OBDEREN4286__SLASH__7 = Define(0xFE18, 2, "MFR_VOUT_OBDEREN4286__SLASH__7", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand MFR_VOUT_OV_FAST_FAULT_RESPONSE = Define(0xFE34, 1, "MFR_VOUT_OV_FAST_FAULT_RESPONSE", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand MFR_VOUT_OV_FAST_SETTING = Define(0xFE2F, 2, "MFR_VOUT_OV_FAST_SETTING", PmBusDataValue.eDataType.Word, eUnitType.None, false);
@@ -896,7 +896,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_VOUT_PEAK_DIRECT_OBDEREN3815 = CreateDirect(0xDD, "MFR_VOUT_PEAK_DIRECT_OBDEREN3815", eUnitType.Voltage, Coefficients.Obderen3815.ReadVout, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_VOUT_PEAK_DIRECT_OBDEREN7841 = CreateDirect(0xDD, "MFR_VOUT_PEAK_DIRECT_OBDEREN7841", eUnitType.Voltage, Coefficients.Obderen7841.ReadVout, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_VOUT_PEAK_OBDEREN = Define(0xDD, 2, "MFR_VOUT_PEAK_OBDEREN", PmBusDataValue.eDataType.LinearFloat16, eUnitType.Voltage, false);
-        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand MFR_VOUT_PEAK_OBDEREN_PERCENT = Define(0xDD, 2, "MFR_VOUT_PEAK_OBDEREN_PERCENT", PmBusDataValue.eDataType.LinearFloat16, eUnitType.PercentOfVout, false, true);
+        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand MFR_VOUT_PEAK_OBDEREN_PERCENT = Define(0x1018, 2, "MFR_VOUT_PEAK_OBDEREN_PERCENT", PmBusDataValue.eDataType.LinearFloat16, eUnitType.PercentOfVout, false, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_VOUT_START_OBDEREN = Define(0xDA, 2, "MFR_VOUT_START_OBDEREN", PmBusDataValue.eDataType.LinearFloat16, eUnitType.Voltage, false);
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand MFR_VOUT_UV_LIMIT_OBDEREN4286__SLASH__7 = Define(0xFE1C, 2, "MFR_VOUT_UV_LIMIT_OBDEREN4286__SLASH__7", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_VSYS_SCALE_DRAVELIO = Define(0xE9, 2, "MFR_VSYS_SCALE_DRAVELIO", PmBusDataValue.eDataType.Word, eUnitType.None, false);
@@ -1037,7 +1037,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand READ_VOUT_DIRECT_OBDEREN3815 = CreateDirect(0x8B, "READ_VOUT_DIRECT_OBDEREN3815", eUnitType.Voltage, Coefficients.Obderen3815.ReadVout, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand READ_VOUT_DIRECT_OBDEREN7841 = CreateDirect(0x8B, "READ_VOUT_DIRECT_OBDEREN7841", eUnitType.Voltage, Coefficients.Obderen7841.ReadVout, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand READ_VOUT_OBDEREN4286__SLASH__7 = Define(0x8B, 2, "READ_VOUT_OBDEREN4286__SLASH__7", PmBusDataValue.eDataType.Word, eUnitType.Voltage, true);
-        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand READ_VOUT_PERCENT = Define(0x8B, 2, "READ_VOUT_PERCENT", PmBusDataValue.eDataType.LinearFloat16, eUnitType.PercentOfVout, false, true);
+        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand READ_VOUT_PERCENT = Define(0x1016, 2, "READ_VOUT_PERCENT", PmBusDataValue.eDataType.LinearFloat16, eUnitType.PercentOfVout, false, true);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand READ_VOUT_REGMODEL = Define(0x8B, 2, "READ_VOUT_REGMODEL", PmBusDataValue.eDataType.Word, eUnitType.Voltage, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand REBOOT_OBDEREN4283__SLASH__4 = Define(0xA2, 2, "REBOOT_OBDEREN4283__SLASH__4", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand REFDAC0_RATE_OBDEREN3885C = Define(0xD6, 2, "REFDAC0_RATE_OBDEREN3885C", PmBusDataValue.eDataType.Word, eUnitType.None, false);
@@ -1378,7 +1378,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand ZONE_CONFIG = Define(0x07, 2, "ZONE_CONFIG", PmBusDataValue.eDataType.Word, eUnitType.None, false);
 
         // Values the program derives from other registers; they are never sent on the bus, so their
-        // codes sit above the 8-bit command range.
+        // codes sit above the 8-bit command range (so do the percent views READ_VOUT_PERCENT,
+        // MFR_VOUT_MIN_OBDEREN_PERCENT and MFR_VOUT_PEAK_OBDEREN_PERCENT, 0x1016-0x1018, listed with
+        // their commands: a page's AllGlobalVals takes one value per code).
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand ADC_OVERFLOW = Define(0x1000, 2, "ADC_OVERFLOW", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand ADC_UNDERFLOW = Define(0x1001, 2, "ADC_UNDERFLOW", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand CONFIG_LIVE_STATUS_LTM4719 = Define(0x1002, 2, "CONFIG_LIVE_STATUS_LTM4719", PmBusDataValue.eDataType.Word, eUnitType.None, false);

@@ -16,7 +16,7 @@ namespace OBDEREN.Tests.UserInterface
 {
     /// <summary>
     /// A chip added with no dongle: the add command, the controller, the system factory and the
-    /// hierarchy (the system tree built from it in ChipOfflineTests.Tree.cs).
+    /// hierarchy (the system tree of the opened main window in MainWindowPanelsTests.Shell.cs).
     /// </summary>
     [TestFixture]
     [Apartment(System.Threading.ApartmentState.STA)]

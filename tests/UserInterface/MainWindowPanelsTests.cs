@@ -34,6 +34,40 @@ namespace OBDEREN.Tests.UserInterface
         private readonly List<Exception> _errors = new List<Exception>();
         private List<Exception> _startErrors;
         private bool _startupComplete;
+        private Castle.Windsor.WindsorContainer _sharedContainer;
+        private SynchronizationContext _sharedContext;
+
+        /// <summary>
+        /// Hands work to the thread that made it, through a control of that thread.
+        /// </summary>
+        private class WindowThreadContext : SynchronizationContext
+        {
+            private readonly Control _windowThread = new Control();
+
+            public WindowThreadContext()
+            {
+                _windowThread.CreateControl();
+            }
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                if (_windowThread.InvokeRequired)
+                    _windowThread.Invoke(d, state);
+                else
+                    d(state);
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                _windowThread.BeginInvoke(d, state);
+            }
+        }
+
+        private static void useContainer(Castle.Windsor.WindsorContainer container, bool registered)
+        {
+            typeof(ObjectFactory).GetField("_container", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, container);
+            typeof(UserInterfaceRegistry).GetField("_registered", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, registered);
+        }
 
         [OneTimeSetUp]
         public void OpenMainWindowOffline()
@@ -66,6 +100,18 @@ namespace OBDEREN.Tests.UserInterface
             _answer.Start();
             Application.ThreadException += onThreadException;
 
+            // The program puts the main window's parts in a new container before anything takes them
+            // (the controller, say); test classes before this one may have made them in the shared
+            // one, so the window starts on its own container and the shared one comes back after.
+            _sharedContainer = ObjectFactory.Container;
+            useContainer(null, false);
+            // The event publisher hands events to the context of the thread that makes it. Mono's
+            // WinForms context marshals through one control of the first thread that used WinForms,
+            // under the test host another test class's thread, long ended; this thread's own
+            // context hands them to this thread, the window's.
+            _sharedContext = SynchronizationContext.Current;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new WindowThreadContext());
             UserInterfaceRegistry.BootstrapStructureMapConfiguration();
             _shell = UserInterfaceRegistry.StartShell(false, null, false, false);
             Assert.That(_shell, Is.Not.Null);
@@ -95,6 +141,9 @@ namespace OBDEREN.Tests.UserInterface
             publisher.RemoveListener(_shell);
             publisher.UnRegister(_shell);
             _shell.Dispose();
+            useContainer(_sharedContainer, _sharedContainer != null);
+            SynchronizationContext.SetSynchronizationContext(_sharedContext);
+            WindowsFormsSynchronizationContext.AutoInstall = true;
         }
 
         [TearDown]

@@ -456,6 +456,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                 Trace.WriteLine(string.Format("ApplicationShell.Start() during constructor is complete."));
 
                 _started = true;
+                AppPreferences.Instance.StartupComplete = true;
                 Utils.StartupLog("ApplicationShell has started");
             }
             finally

@@ -150,7 +150,7 @@ namespace OBDEREN.Tests.Shell
         private static void StartAndCloseTheGui()
         {
             // With auto-update on the start skips the connection wizard: no target, offline. No chip
-            // is added at start (that add fails now: see MainWindowPanelsTests.Chip.cs in Tests.csproj).
+            // is added at start (the window's own chip is MainWindowPanelsTests').
             global::PRINOMEX.PropertyStuff.AppPreferences.Instance.AutoUpdate = true;
             global::PRINOMEX.PropertyStuff.AppPreferences.Instance.AutoAddChipToTreeAtStartup = false;
             // Program's handler ends the process 2 s after an error on the message loop; here

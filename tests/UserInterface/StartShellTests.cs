@@ -53,7 +53,7 @@ namespace OBDEREN.Tests.UserInterface
         private static void openMainWindow()
         {
             // With auto-update on the start skips the connection wizard: no target, offline. No
-            // chip is added at start (that add fails now: see MainWindowPanelsTests.Chip.cs in Tests.csproj).
+            // chip is added at start (the window's own chip is MainWindowPanelsTests').
             global::PRINOMEX.PropertyStuff.AppPreferences.Instance.AutoUpdate = true;
             global::PRINOMEX.PropertyStuff.AppPreferences.Instance.AutoAddChipToTreeAtStartup = false;
             // The window's load runs Program's static constructor, whose handler ends the process

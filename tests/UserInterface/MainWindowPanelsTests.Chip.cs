@@ -32,21 +32,26 @@ namespace OBDEREN.Tests.UserInterface
             PagePropertyBag bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(page.PageRef);
 
             click("pageRegistersToolStripMenuItem");
-            // The chip has no pages, so the grid opens on its "None" tab; the last tab is a register
-            // category of the chip.
+            // The chip has no pages, so the grid opens on its "Setup" and "None" tabs; the tabs
+            // after them are the register categories of the chip, each showing its registers.
             var view = field<PageRegisterGrid>("_devicePageRegisterView");
             var tabs = (TabControl)typeof(PageRegisterGrid).GetField("tabControl1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
-            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Last();
-            Application.DoEvents();
+            var categoryTabs = tabs.TabPages.Cast<TabPage>().Skip(2).ToList();
+            Assert.That(categoryTabs.Select(t => t.Text), Has.Member("Voltage").And.Member("Identification/Information"));
+            foreach (TabPage tab in categoryTabs)
+            {
+                tabs.SelectedTab = tab;
+                Application.DoEvents();
 
-            var grid = view.Grid;
-            Assert.That(grid.SelectedObject, Is.SameAs(bag));
-            var rows = new List<string>();
-            for (PropertyEnumerator e = grid.FirstProperty; e != e.RightBound; e.MoveNext())
-                if (!(e.Property is RootCategory))
-                    rows.Add(e.Property.Name);
-            Assert.That(rows, Is.Not.Empty);
-            Assert.That(rows, Is.SubsetOf(bag.AllCurrentValues.Select(f => f.FieldInformation.Name)));
+                var grid = view.Grid;
+                Assert.That(grid.SelectedObject, Is.SameAs(bag));
+                var rows = new List<string>();
+                for (PropertyEnumerator e = grid.FirstProperty; e != e.RightBound; e.MoveNext())
+                    if (e.HasParent && e.Parent.Property is RootCategory)
+                        rows.Add(e.Property.Name);
+                Assert.That(rows, Is.Not.Empty, tab.Text);
+                Assert.That(rows, Is.SubsetOf(bag.AllCurrentValues.Select(f => f.FieldInformation.Name)), tab.Text);
+            }
         }
 
         [Test]

@@ -213,7 +213,7 @@ namespace OBDEREN.Tests.PropertyStuff
         }
 
         [Test]
-        public void ReadBackViewsSharingARegistersCodeAreReadOnlyAndTheRegisterIsNot()
+        public void ReadBackViewsAreReadOnlyAndTheirRegistersAreNot()
         {
             foreach (var pair in new[]
             {
@@ -225,7 +225,6 @@ namespace OBDEREN.Tests.PropertyStuff
                 var bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(chip.DevicePages.First().PageRef);
                 PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(bag);
 
-                Assert.That(pair.View.Command, Is.EqualTo(pair.Register.Command));
                 Assert.That(properties[pair.View.Name].IsReadOnly, Is.True, pair.View.Name);
                 Assert.That(properties[pair.Register.Name].IsReadOnly, Is.False, pair.Register.Name);
             }

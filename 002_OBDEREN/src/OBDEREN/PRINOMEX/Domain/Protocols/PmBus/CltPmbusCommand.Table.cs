@@ -57,7 +57,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand ADC_MON_LTM4708 = Define(0x18, 2, "ADC_MON_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand ADC_MON_OBDEREN2970 = Define(0x18, 2, "ADC_MON_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand ADC_OUTPUT_LTM3360 = Define(0x06, 2, "ADC_OUTPUT_LTM3360", PmBusDataValue.eDataType.Word, eUnitType.None, false);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand ADC_SELECT_LIVE_LTM3360 = Define(0x04, 2, "ADC_SELECT_LIVE_LTM3360", PmBusDataValue.eDataType.Word, eUnitType.None, false);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand ADC_SELECT_LIVE_LTM3360 = Define(0x07, 2, "ADC_SELECT_LIVE_LTM3360", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand ADC_SELECT_LTM3360 = Define(0x04, 2, "ADC_SELECT_LTM3360", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand ADC_SELECT_OBDEREN4283__SLASH__4 = Define(0x13, 2, "ADC_SELECT_OBDEREN4283__SLASH__4", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand ADC_SNAPSHOT_OBDEREN4283__SLASH__4 = Define(0x85, 2, "ADC_SNAPSHOT_OBDEREN4283__SLASH__4", PmBusDataValue.eDataType.Word, eUnitType.None, true);
@@ -146,10 +146,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand CAPABILITY_DRAVELIO = Define(0x19, 1, "CAPABILITY_DRAVELIO", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CAPABILITY_REGMODEL = Define(0x19, 1, "CAPABILITY_REGMODEL", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CH0_A_ADC_OBDEREN2970 = Define(0x40, 2, "CH0_A_ADC_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand CH0_A_IDAC_CONNECTED_OBDEREN2970 = Define(0x44, 2, "CH0_A_IDAC_CONNECTED_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand CH0_A_IDAC_CONNECTED_OBDEREN2970 = Define(0x1019, 2, "CH0_A_IDAC_CONNECTED_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CH0_A_IDAC_OBDEREN2970 = Define(0x44, 2, "CH0_A_IDAC_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand CH0_A_IDAC_READ_OBDEREN2970 = Define(0x44, 2, "CH0_A_IDAC_READ_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand CH0_A_IDAC_VALUE_OBDEREN2970 = Define(0x44, 2, "CH0_A_IDAC_VALUE_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand CH0_A_IDAC_READ_OBDEREN2970 = Define(0x45, 2, "CH0_A_IDAC_READ_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand CH0_A_IDAC_VALUE_OBDEREN2970 = Define(0x101A, 2, "CH0_A_IDAC_VALUE_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CH0_A_OV_OBDEREN2970 = Define(0x41, 2, "CH0_A_OV_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CH0_A_SERVO_OBDEREN2970 = Define(0x43, 2, "CH0_A_SERVO_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CH0_A_UV_OBDEREN2970 = Define(0x42, 2, "CH0_A_UV_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
@@ -158,27 +158,27 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand CH0_B_UV_OBDEREN2970 = Define(0x4A, 2, "CH0_B_UV_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CH1_ADC_LTM4708 = Define(0x48, 2, "CH1_ADC_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CH1_A_ADC_OBDEREN2970 = Define(0x50, 2, "CH1_A_ADC_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand CH1_A_IDAC_CONNECTED_OBDEREN2970 = Define(0x54, 2, "CH1_A_IDAC_CONNECTED_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand CH1_A_IDAC_CONNECTED_OBDEREN2970 = Define(0x101B, 2, "CH1_A_IDAC_CONNECTED_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CH1_A_IDAC_OBDEREN2970 = Define(0x54, 2, "CH1_A_IDAC_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand CH1_A_IDAC_READ_OBDEREN2970 = Define(0x54, 2, "CH1_A_IDAC_READ_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand CH1_A_IDAC_VALUE_OBDEREN2970 = Define(0x54, 2, "CH1_A_IDAC_VALUE_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand CH1_A_IDAC_READ_OBDEREN2970 = Define(0x55, 2, "CH1_A_IDAC_READ_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand CH1_A_IDAC_VALUE_OBDEREN2970 = Define(0x101C, 2, "CH1_A_IDAC_VALUE_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CH1_A_OV_OBDEREN2970 = Define(0x51, 2, "CH1_A_OV_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CH1_A_SERVO_OBDEREN2970 = Define(0x53, 2, "CH1_A_SERVO_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CH1_A_UV_OBDEREN2970 = Define(0x52, 2, "CH1_A_UV_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CH1_B_ADC_OBDEREN2970 = Define(0x58, 2, "CH1_B_ADC_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CH1_B_OV_OBDEREN2970 = Define(0x59, 2, "CH1_B_OV_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CH1_B_UV_OBDEREN2970 = Define(0x5A, 2, "CH1_B_UV_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand CH1_IDAC_CONNECTED_LTM4708 = Define(0x44, 2, "CH1_IDAC_CONNECTED_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand CH1_IDAC_CONNECTED_LTM4708 = Define(0x101D, 2, "CH1_IDAC_CONNECTED_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CH1_IDAC_LTM4708 = Define(0x44, 2, "CH1_IDAC_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand CH1_IDAC_READ_LTM4708 = Define(0x44, 2, "CH1_IDAC_READ_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand CH1_IDAC_VALUE_LTM4708 = Define(0x44, 2, "CH1_IDAC_VALUE_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand CH1_IDAC_READ_LTM4708 = Define(0x45, 2, "CH1_IDAC_READ_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand CH1_IDAC_VALUE_LTM4708 = Define(0x101E, 2, "CH1_IDAC_VALUE_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CH1_OV_LTM4708 = Define(0x49, 2, "CH1_OV_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CH1_UV_LTM4708 = Define(0x4A, 2, "CH1_UV_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CH2_ADC_LTM4708 = Define(0x58, 2, "CH2_ADC_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand CH2_IDAC_CONNECTED_LTM4708 = Define(0x54, 2, "CH2_IDAC_CONNECTED_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand CH2_IDAC_CONNECTED_LTM4708 = Define(0x101F, 2, "CH2_IDAC_CONNECTED_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CH2_IDAC_LTM4708 = Define(0x54, 2, "CH2_IDAC_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand CH2_IDAC_READ_LTM4708 = Define(0x54, 2, "CH2_IDAC_READ_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand CH2_IDAC_VALUE_LTM4708 = Define(0x54, 2, "CH2_IDAC_VALUE_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand CH2_IDAC_READ_LTM4708 = Define(0x55, 2, "CH2_IDAC_READ_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand CH2_IDAC_VALUE_LTM4708 = Define(0x1020, 2, "CH2_IDAC_VALUE_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CH2_OV_LTM4708 = Define(0x59, 2, "CH2_OV_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CH2_UV_LTM4708 = Define(0x5A, 2, "CH2_UV_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand, PmBusMomentary] public static readonly CltPmbusCommand CLEAR_FAULTS = Define(0x03, 0, "CLEAR_FAULTS", PmBusDataValue.eDataType.SendByte, eUnitType.None, true);
@@ -202,8 +202,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand CONTROL_OBDEREN4281__SLASH__2 = Define(0x00, 2, "CONTROL_OBDEREN4281__SLASH__2", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CONTROL_OBDEREN4283__SLASH__4 = Define(0x0A, 2, "CONTROL_OBDEREN4283__SLASH__4", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand CONTROL_OBDEREN9899 = Define(0x01, 2, "CONTROL_OBDEREN9899", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand CONTROL_STATUS_TCA9545A = Define(0x00, 2, "CONTROL_STATUS_TCA9545A", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand CONTROL_STATUS_TCA9548A = Define(0x00, 2, "CONTROL_STATUS_TCA9548A", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand CONTROL_STATUS_TCA9545A = Define(0x01, 2, "CONTROL_STATUS_TCA9545A", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand CONTROL_STATUS_TCA9548A = Define(0x01, 2, "CONTROL_STATUS_TCA9548A", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand DEVICE_CONFIG_BYTE = Define(0xD8, 2, "DEVICE_CONFIG_BYTE", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand DEVICE_CONFIG_WORD = Define(0xD8, 2, "DEVICE_CONFIG_WORD", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand DEVICE_ID_OBDEREN2937 = Define(0x31, 2, "DEVICE_ID_OBDEREN2937", PmBusDataValue.eDataType.Word, eUnitType.None, true);
@@ -248,7 +248,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand FAULT_INDEX_OBDEREN2970 = Define(0x10, 2, "FAULT_INDEX_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand FAULT_LA_OBDEREN2970 = Define(0x11, 2, "FAULT_LA_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand FAULT_LOG_CONTROL_OBDEREN4283__SLASH__4 = Define(0x90, 2, "FAULT_LOG_CONTROL_OBDEREN4283__SLASH__4", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand FAULT_LOG_CONTROL_STATUS_OBDEREN4283__SLASH__4 = Define(0x90, 2, "FAULT_LOG_CONTROL_STATUS_OBDEREN4283__SLASH__4", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand FAULT_LOG_CONTROL_STATUS_OBDEREN4283__SLASH__4 = Define(0x91, 2, "FAULT_LOG_CONTROL_STATUS_OBDEREN4283__SLASH__4", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand FAULT_LOG_OBDEREN4281__SLASH__2 = Define(0x04, 2, "FAULT_LOG_OBDEREN4281__SLASH__2", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand FAULT_LTM4708 = Define(0x03, 2, "FAULT_LTM4708", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand FAULT_OBDEREN2970 = Define(0x00, 2, "FAULT_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
@@ -318,9 +318,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand IOUT_UC_FAULT_RESPONSE = Define(0x4C, 1, "IOUT_UC_FAULT_RESPONSE", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand IOUT_WARN2_LIMIT_ADM127X = Define(0xD7, 2, "IOUT_WARN2_LIMIT_ADM127X", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.Amperes, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand IO_OBDEREN2970 = Define(0x17, 2, "IO_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand IO_READ_OBDEREN2970 = Define(0x17, 2, "IO_READ_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand IO_READ_OBDEREN2970 = Define(0x19, 2, "IO_READ_OBDEREN2970", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand ISNS_CTRL_OBDEREN3885C = Define(0xF5, 2, "ISNS_CTRL_OBDEREN3885C", PmBusDataValue.eDataType.Word, eUnitType.None, false);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand KEYCODE_LIVE_LT3074 = Define(0xF0, 2, "KEYCODE_LIVE_LT3074", PmBusDataValue.eDataType.Word, eUnitType.None, false);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand KEYCODE_LIVE_LT3074 = Define(0xF3, 2, "KEYCODE_LIVE_LT3074", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand KEYCODE_LT3074 = Define(0xF0, 2, "KEYCODE_LT3074", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand LX_FAULT_RESPONSE_MAX20860 = Define(0xDA, 1, "LX_FAULT_RESPONSE_MAX20860", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MASK_MFR_STATUS_ALL_DRAVELIO = CreateSMBAlertMaskByte(0xDE, "MASK_MFR_STATUS_ALL_DRAVELIO", false);
@@ -346,11 +346,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand MASK_STATUS_VOUT = CreateSMBAlertMaskByte(0x7A, "MASK_STATUS_VOUT", false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MASK_STATUS_WORD = CreateSMBAlertMaskWord(0x79, "MASK_STATUS_WORD", false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MAX_DUTY = Define(0x32, 2, "MAX_DUTY", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.Percent, false);
-        [PmBusUserCommand] public static readonly CltPmbusCommand METER_CONTROL_OBDEREN4283__SLASH__4 = Define(0x84, 2, "METER_CONTROL_OBDEREN4283__SLASH__4", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand] public static readonly CltPmbusCommand METER_CONTROL_OBDEREN4283__SLASH__4 = Define(0x86, 2, "METER_CONTROL_OBDEREN4283__SLASH__4", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand METER_CONTROL_STATUS_OBDEREN4283__SLASH__4 = Define(0x84, 2, "METER_CONTROL_STATUS_OBDEREN4283__SLASH__4", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand METER_OBDEREN4281__SLASH__2 = Define(0x12, 0, "METER_OBDEREN4281__SLASH__2", PmBusDataValue.eDataType.ByteBlockRead, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_ADC_CONFIG = Define(0xD8, 2, "MFR_ADC_CONFIG", PmBusDataValue.eDataType.Word, eUnitType.None, false);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_ADC_CONFIG_LIVE_STATUS_LT4201 = Define(0xDA, 2, "MFR_ADC_CONFIG_LIVE_STATUS_LT4201", PmBusDataValue.eDataType.Word, eUnitType.None, false);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_ADC_CONFIG_LIVE_STATUS_LT4201 = Define(0xE1, 2, "MFR_ADC_CONFIG_LIVE_STATUS_LT4201", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_ADC_CONFIG_LT4201 = Define(0xDA, 2, "MFR_ADC_CONFIG_LT4201", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_ADC_CONTROL = Define(0xD8, 1, "MFR_ADC_CONTROL", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_ADC_CONTROL_LT4201 = Define(0xD9, 1, "MFR_ADC_CONTROL_LT4201", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
@@ -425,13 +425,13 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_ALL = Define(0xD1, 2, "MFR_CONFIG_ALL", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_ALL_DRAVELIO = Define(0xD1, 2, "MFR_CONFIG_ALL_DRAVELIO", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_ALL_FENVANIX = Define(0xD1, 2, "MFR_CONFIG_ALL_FENVANIX", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_CONFIG_ALL_LIVE_LT717X = Define(0xD1, 2, "MFR_CONFIG_ALL_LIVE_LT717X", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_CONFIG_ALL_LIVE_LT7182S = Define(0xD1, 2, "MFR_CONFIG_ALL_LIVE_LT7182S", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_CONFIG_ALL_LIVE_OBDEREN2972 = Define(0xD1, 2, "MFR_CONFIG_ALL_LIVE_OBDEREN2972", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_CONFIG_ALL_LIVE_OBDEREN2974 = Define(0xD1, 2, "MFR_CONFIG_ALL_LIVE_OBDEREN2974", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_CONFIG_ALL_LIVE_OBDEREN2977 = Define(0xD1, 2, "MFR_CONFIG_ALL_LIVE_OBDEREN2977", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_CONFIG_ALL_LIVE_OBDEREN2978 = Define(0xD1, 2, "MFR_CONFIG_ALL_LIVE_OBDEREN2978", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_CONFIG_ALL_LIVE_OBDEREN388X = Define(0xD1, 2, "MFR_CONFIG_ALL_LIVE_OBDEREN388X", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_CONFIG_ALL_LIVE_LT717X = Define(0xD6, 2, "MFR_CONFIG_ALL_LIVE_LT717X", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_CONFIG_ALL_LIVE_LT7182S = Define(0xD3, 2, "MFR_CONFIG_ALL_LIVE_LT7182S", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_CONFIG_ALL_LIVE_OBDEREN2972 = Define(0xEA, 2, "MFR_CONFIG_ALL_LIVE_OBDEREN2972", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_CONFIG_ALL_LIVE_OBDEREN2974 = Define(0xEA, 2, "MFR_CONFIG_ALL_LIVE_OBDEREN2974", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_CONFIG_ALL_LIVE_OBDEREN2977 = Define(0xEA, 2, "MFR_CONFIG_ALL_LIVE_OBDEREN2977", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_CONFIG_ALL_LIVE_OBDEREN2978 = Define(0xEA, 2, "MFR_CONFIG_ALL_LIVE_OBDEREN2978", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_CONFIG_ALL_LIVE_OBDEREN388X = Define(0xD9, 2, "MFR_CONFIG_ALL_LIVE_OBDEREN388X", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_ALL_LT717X = Define(0xD1, 2, "MFR_CONFIG_ALL_LT717X", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_ALL_LT7182S = Define(0xD1, 2, "MFR_CONFIG_ALL_LT7182S", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_ALL_LT8665S = Define(0xD1, 1, "MFR_CONFIG_ALL_LT8665S", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
@@ -452,7 +452,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CONFIG_OBDEREN7841 = Define(0xE9, 1, "MFR_CONFIG_OBDEREN7841", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_DAC = Define(0xE0, 2, "MFR_DAC", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_DAC_CTRL_OBDEREN7106 = Define(0xE4, 2, "MFR_DAC_CTRL_OBDEREN7106", PmBusDataValue.eDataType.Word, eUnitType.None, false);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_DAC_LIVE_OBDEREN = Define(0xE0, 2, "MFR_DAC_LIVE_OBDEREN", PmBusDataValue.eDataType.Word, eUnitType.None, false);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_DAC_LIVE_OBDEREN = Define(0xEB, 2, "MFR_DAC_LIVE_OBDEREN", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_DAC_OBDEREN = Define(0xE0, 2, "MFR_DAC_OBDEREN", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_DAC_OBDEREN2637 = Define(0xE0, 2, "MFR_DAC_OBDEREN2637", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_DAC_STARTUP_OBDEREN = Define(0xCD, 2, "MFR_DAC_STARTUP_OBDEREN", PmBusDataValue.eDataType.Word, eUnitType.None, false);
@@ -582,7 +582,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_IOUT_CAL_GAIN_TAU_INV = Define(0xB9, 2, "MFR_IOUT_CAL_GAIN_TAU_INV", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_IOUT_CAL_GAIN_TC = Define(0xF6, 2, "MFR_IOUT_CAL_GAIN_TC", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_IOUT_CAL_GAIN_THETA = Define(0xBA, 2, "MFR_IOUT_CAL_GAIN_THETA", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.None, false);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_IOUT_COMMAND_LIVE_OBDEREN7106 = Define(0xE8, 1, "MFR_IOUT_COMMAND_LIVE_OBDEREN7106", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_IOUT_COMMAND_LIVE_OBDEREN7106 = Define(0xE9, 1, "MFR_IOUT_COMMAND_LIVE_OBDEREN7106", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_IOUT_COMMAND_OBDEREN7106 = Define(0xE8, 1, "MFR_IOUT_COMMAND_OBDEREN7106", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_IOUT_MARGIN_HIGH_OBDEREN7106 = Define(0xE5, 1, "MFR_IOUT_MARGIN_HIGH_OBDEREN7106", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_IOUT_MARGIN_LOW_OBDEREN7106 = Define(0xED, 1, "MFR_IOUT_MARGIN_LOW_OBDEREN7106", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
@@ -958,7 +958,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand PMON_CONFIG_BYTE = Define(0xD4, 2, "PMON_CONFIG_BYTE", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand PMON_CONFIG_WORD = Define(0xD4, 2, "PMON_CONFIG_WORD", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand PMON_CONTROL = Define(0xD3, 2, "PMON_CONTROL", PmBusDataValue.eDataType.Word, eUnitType.None, false);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand PMON_CONTROL_LIVE_STATUS = Define(0xD3, 2, "PMON_CONTROL_LIVE_STATUS", PmBusDataValue.eDataType.Word, eUnitType.None, false);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand PMON_CONTROL_LIVE_STATUS = Define(0xD9, 2, "PMON_CONTROL_LIVE_STATUS", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand POUT_MAX = Define(0x31, 2, "POUT_MAX", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.Watt, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand POUT_OP_FAULT_LIMIT = Define(0x68, 2, "POUT_OP_FAULT_LIMIT", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.Watt, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand POUT_OP_FAULT_RESPONSE = Define(0x69, 1, "POUT_OP_FAULT_RESPONSE", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
@@ -1049,13 +1049,13 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand REG0_OBDEREN4306 = Define(0x00, 2, "REG0_OBDEREN4306", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand REG1_CONFIG_OBDEREN4306 = Define(0x01, 2, "REG1_CONFIG_OBDEREN4306", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand REG1_OBDEREN4305 = Define(0x01, 2, "REG1_OBDEREN4305", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand REG1_STATUS_OBDEREN4306 = Define(0x01, 2, "REG1_STATUS_OBDEREN4306", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand REG1_STATUS_OBDEREN4306 = Define(0x04, 2, "REG1_STATUS_OBDEREN4306", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand REG2_OBDEREN4305 = Define(0x02, 2, "REG2_OBDEREN4305", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand REG2_OBDEREN4306 = Define(0x02, 2, "REG2_OBDEREN4306", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand REG3_CONFIG_OBDEREN4305 = Define(0x03, 2, "REG3_CONFIG_OBDEREN4305", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand REG3_CONFIG_OBDEREN4306 = Define(0x03, 2, "REG3_CONFIG_OBDEREN4306", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand REG3_STATUS_OBDEREN4305 = Define(0x03, 2, "REG3_STATUS_OBDEREN4305", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand REG3_STATUS_OBDEREN4306 = Define(0x03, 2, "REG3_STATUS_OBDEREN4306", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand REG3_STATUS_OBDEREN4305 = Define(0x04, 2, "REG3_STATUS_OBDEREN4305", PmBusDataValue.eDataType.Word, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand REG3_STATUS_OBDEREN4306 = Define(0x05, 2, "REG3_STATUS_OBDEREN4306", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand REMAINING_STORES_MAX20860 = Define(0xDD, 2, "REMAINING_STORES_MAX20860", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand RESTART_TIME = Define(0xCC, 2, "RESTART_TIME", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand, PmBusMomentary] public static readonly CltPmbusCommand RESTORE_DEFAULT_ALL = Define(0x12, 0, "RESTORE_DEFAULT_ALL", PmBusDataValue.eDataType.SendByte, eUnitType.None, true);
@@ -1119,19 +1119,19 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand SOURCE_F_OBDEREN4260 = Define(0x05, 2, "SOURCE_F_OBDEREN4260", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand SOURCE_F_OBDEREN4280 = Define(0x05, 2, "SOURCE_F_OBDEREN4280", PmBusDataValue.eDataType.Word, eUnitType.None, true);
         [PmBusUserCommand] public static readonly CltPmbusCommand SPECIAL_LOT_OBDEREN2937 = Define(0x01, 2, "SPECIAL_LOT_OBDEREN2937", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_ADC_CONTROL_OBDEREN4281__SLASH__2 = Define(0x1D, 1, "STATUS_ADC_CONTROL_OBDEREN4281__SLASH__2", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_ALERT_CONTROL_OBDEREN4281__SLASH__2 = Define(0x1C, 1, "STATUS_ALERT_CONTROL_OBDEREN4281__SLASH__2", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_ADC_CONTROL_OBDEREN4281__SLASH__2 = Define(0x1F, 1, "STATUS_ADC_CONTROL_OBDEREN4281__SLASH__2", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_ALERT_CONTROL_OBDEREN4281__SLASH__2 = Define(0x20, 1, "STATUS_ALERT_CONTROL_OBDEREN4281__SLASH__2", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_AND_TEMP_LTM4719 = Define(0x03, 1, "STATUS_AND_TEMP_LTM4719", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_A_OBDEREN4261 = Define(0x00, 1, "STATUS_A_OBDEREN4261", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_BYTE = Define(0x78, 1, "STATUS_BYTE", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_CML = Define(0x7E, 1, "STATUS_CML", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_CONTROL_OBDEREN4281__SLASH__2 = Define(0x00, 1, "STATUS_CONTROL_OBDEREN4281__SLASH__2", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_CONTROL_OBDEREN4281__SLASH__2 = Define(0x01, 1, "STATUS_CONTROL_OBDEREN4281__SLASH__2", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_C_OBDEREN4215 = Define(0x02, 1, "STATUS_C_OBDEREN4215", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_C_OBDEREN4260 = Define(0x02, 1, "STATUS_C_OBDEREN4260", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_C_OBDEREN4280 = Define(0x02, 1, "STATUS_C_OBDEREN4280", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_FANS_1_2 = Define(0x81, 1, "STATUS_FANS_1_2", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_FANS_3_4 = Define(0x82, 1, "STATUS_FANS_3_4", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_FAULT_RESPONSE_OBDEREN2937 = Define(0x23, 1, "STATUS_FAULT_RESPONSE_OBDEREN2937", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_FAULT_RESPONSE_OBDEREN2937 = Define(0x25, 1, "STATUS_FAULT_RESPONSE_OBDEREN2937", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_GPIO = Define(0xF5, 1, "STATUS_GPIO", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_HYSTERESIS = Define(0xF4, 1, "STATUS_HYSTERESIS", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_INFORMATION_OBDEREN2937 = Define(0x29, 1, "STATUS_INFORMATION_OBDEREN2937", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
@@ -1159,7 +1159,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_MFR_SPECIFIC_REGMODEL = Define(0x80, 1, "STATUS_MFR_SPECIFIC_REGMODEL", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_OBDEREN4281__SLASH__2 = Define(0x1E, 1, "STATUS_OBDEREN4281__SLASH__2", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_OBDEREN9899 = Define(0x00, 1, "STATUS_OBDEREN9899", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_ON_OFF_CONTROL_OBDEREN2937 = Define(0x02, 1, "STATUS_ON_OFF_CONTROL_OBDEREN2937", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_ON_OFF_CONTROL_OBDEREN2937 = Define(0x24, 1, "STATUS_ON_OFF_CONTROL_OBDEREN2937", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_OTHER = Define(0x7F, 1, "STATUS_OTHER", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_OTHER_DRAVELIO = Define(0x7F, 1, "STATUS_OTHER_DRAVELIO", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_OTHER_OBDEREN4286__SLASH__7 = Define(0x7F, 1, "STATUS_OTHER_OBDEREN4286__SLASH__7", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
@@ -1171,7 +1171,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_VOUT = Define(0x7A, 1, "STATUS_VOUT", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_WORD = Define(0x79, 2, "STATUS_WORD", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_WORD_OBDEREN2933 = Define(0x1F, 2, "STATUS_WORD_OBDEREN2933", PmBusDataValue.eDataType.Word, eUnitType.None, true);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_WRITE_PROTECTION_OBDEREN2937 = Define(0x00, 1, "STATUS_WRITE_PROTECTION_OBDEREN2937", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand STATUS_WRITE_PROTECTION_OBDEREN2937 = Define(0x27, 1, "STATUS_WRITE_PROTECTION_OBDEREN2937", PmBusDataValue.eDataType.Byte, eUnitType.None, true);
         [PmBusUserCommand, PmBusMomentary] public static readonly CltPmbusCommand STORE_DEFAULT_ALL = Define(0x11, 0, "STORE_DEFAULT_ALL", PmBusDataValue.eDataType.SendByte, eUnitType.None, true);
         [PmBusUserCommand, PmBusMomentary] public static readonly CltPmbusCommand STORE_DEFAULT_CODE = Define(0x13, 0, "STORE_DEFAULT_CODE", PmBusDataValue.eDataType.SendByte, eUnitType.None, true);
         [PmBusUserCommand, PmBusMomentary] public static readonly CltPmbusCommand STORE_USER_ALL = Define(0x15, 0, "STORE_USER_ALL", PmBusDataValue.eDataType.SendByte, eUnitType.None, true);
@@ -1379,8 +1379,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
         // Values the program derives from other registers; they are never sent on the bus, so their
         // codes sit above the 8-bit command range (so do the percent views READ_VOUT_PERCENT,
-        // MFR_VOUT_MIN_OBDEREN_PERCENT and MFR_VOUT_PEAK_OBDEREN_PERCENT, 0x1016-0x1018, listed with
-        // their commands: a page's AllGlobalVals takes one value per code).
+        // MFR_VOUT_MIN_OBDEREN_PERCENT and MFR_VOUT_PEAK_OBDEREN_PERCENT, 0x1016-0x1018, and the IDAC
+        // value/connected parts of 2970 and LTM4708, 0x1019-0x1020, listed with their commands: a
+        // page's AllGlobalVals takes one value per code).
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand ADC_OVERFLOW = Define(0x1000, 2, "ADC_OVERFLOW", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand ADC_UNDERFLOW = Define(0x1001, 2, "ADC_UNDERFLOW", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand CONFIG_LIVE_STATUS_LTM4719 = Define(0x1002, 2, "CONFIG_LIVE_STATUS_LTM4719", PmBusDataValue.eDataType.Word, eUnitType.None, false);

@@ -122,6 +122,41 @@ namespace OBDEREN.Tests.PropertyStuff
             }
         }
 
+        /// <summary>
+        /// A page's AllGlobalVals (read when the main window selects a chip) takes one value per command code,
+        /// so no page of a chip added offline may hold two commands with one code. The SMBALERT masks are left
+        /// out: they still share their status register's code (the mask write sends the whole code).
+        /// </summary>
+        [Test]
+        public void NoPageOfAChipAddedOfflineHoldsTwoCommandsWithOneCode()
+        {
+            var registry = ObjectFactory.GetInstance<IPagePropertyRegistry>();
+            var hierarchy = ObjectFactory.GetInstance<IProjectHierarchy>();
+            var clashes = new System.Collections.Generic.List<string>();
+            foreach (eMfrType type in System.Enum.GetValues(typeof(eMfrType)))
+            {
+                // No chip is made offline for these.
+                if (type == eMfrType.None || type == eMfrType.XmlDefinedDevice || type == eMfrType.Obderen3885CyberShuttle)
+                {
+                    continue;
+                }
+                // The chip as AddNewChip makes it, left out of the hierarchy (which has a bus address for a few
+                // dozen chips only).
+                AppPreferences.Instance.SingleSupportedMfrType = type;
+                IChip chip = CltPmbusSystemFactory.CreateSingleDeviceSystem(hierarchy.NextAvailableChipDef().Address, false, false, false, false)[0];
+                foreach (IDevicePage page in chip.DevicePages)
+                {
+                    clashes.AddRange(registry.GetPageBag(page.PageRef).AllCurrentValues
+                        .Where(f => f.PmbusCommand.CommandType != CltPmbusCommand.eCommandType.SMBAlertMAsk)
+                        .GroupBy(f => f.PmbusCommand.Command)
+                        .Where(g => g.Count() > 1)
+                        .Select(g => string.Format("{0} page {1} 0x{2:X2}: {3}", type, page.PageRef.PageNum, g.Key, string.Join(", ", g.Select(f => f.PmbusCommand.Name)))));
+                }
+            }
+
+            Assert.That(clashes, Is.Empty);
+        }
+
         [Test]
         public void Obderen2978PageListsItsConfigurationWithTheValuesOfItsDataValues()
         {

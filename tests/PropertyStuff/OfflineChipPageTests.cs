@@ -146,6 +146,8 @@ namespace OBDEREN.Tests.PropertyStuff
                 IChip chip = CltPmbusSystemFactory.CreateSingleDeviceSystem(hierarchy.NextAvailableChipDef().Address, false, false, false, false)[0];
                 foreach (IDevicePage page in chip.DevicePages)
                 {
+                    // What the telemetry poll takes when the chip is selected: a mask beside its status register.
+                    Assert.That(registry.GetPageBag(page.PageRef).AllGlobalVals.Count(), Is.GreaterThan(0));
                     clashes.AddRange(registry.GetPageBag(page.PageRef).AllCurrentValues
                         .Where(f => f.PmbusCommand.CommandType != CltPmbusCommand.eCommandType.SMBAlertMAsk)
                         .GroupBy(f => f.PmbusCommand.Command)

@@ -345,11 +345,12 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                // There is no duplicate check, so two values with the same command code make
-                // SortedList.Add throw. For example, two values with code 0x21 would throw.
+                // An SMBALERT mask shares its status register's code (SMBAlertMaskWrite sends that
+                // code); on a duplicate code the first one enumerated is kept, as in AllPageVals.
                 SortedList<ushort, FieldValuePair> tempList = new SortedList<ushort, FieldValuePair>();
                 foreach (FieldValuePair fieldValuePair in mFieldValues.Values)
-                    tempList.Add(fieldValuePair.PmbusCommand.Command, fieldValuePair);
+                    if (!tempList.ContainsKey(fieldValuePair.PmbusCommand.Command))
+                        tempList.Add(fieldValuePair.PmbusCommand.Command, fieldValuePair);
 
                 return tempList.Values;
             }

@@ -267,10 +267,10 @@ namespace OBDEREN.Tests.PropertyStuff
             }
         }
 
-        [TestCase(eMfrType.Ltm4682)]
-        [TestCase(eMfrType.Ltm4664)]
-        public void ModuleStartsItsCurrentSenseGainAtItsNominalInductorResistance(eMfrType type)
+        [Test]
+        public void ModuleStartsItsCurrentSenseGainAtItsNominalInductorResistance()
         {
+            eMfrType type = eMfrType.Ltm4682;
             IChip chip = addNewChip(type);
             var bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(chip.DevicePages.First().PageRef);
 

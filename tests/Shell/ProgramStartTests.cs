@@ -125,7 +125,7 @@ namespace OBDEREN.Tests.Shell
         }
 
         [Test]
-        public void GuiStartOpensTheMainWindowOfflineAndClosesCleanly()
+        public void GuiStartOpensTheMainWindowOfflineWithMenusTreeAndDockedPanelsAndClosesIt()
         {
             // The program opens one main window per process, and its container and event publisher
             // keep that window after it closes: the start runs in a domain of its own.
@@ -136,6 +136,9 @@ namespace OBDEREN.Tests.Shell
 
                 CollectionAssert.AreEqual(new[] { "ApplicationShell" }, (string[])domain.GetData("closed"));
                 Assert.That(domain.GetData("online"), Is.False);
+                Assert.That(domain.GetData("menuItems"), Is.GreaterThan(0));
+                Assert.That(domain.GetData("shownPanels"), Is.GreaterThan(1));
+                Assert.That(domain.GetData("trees"), Is.GreaterThan(0));
                 Assert.That(domain.GetData("shuttingDown"), Is.True);
                 Assert.That(domain.GetData("disposed"), Is.True);
                 Assert.That(domain.GetData("openForms"), Is.EqualTo(0));
@@ -145,6 +148,11 @@ namespace OBDEREN.Tests.Shell
             {
                 AppDomain.Unload(domain);
             }
+        }
+
+        private static IEnumerable<Control> allControls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(allControls(child)));
         }
 
         private static void StartAndCloseTheGui()
@@ -172,6 +180,12 @@ namespace OBDEREN.Tests.Shell
                     return false;
                 shell = (ApplicationShell)form;
                 AppDomain.CurrentDomain.SetData("online", shell.Controller.SystemOnline);
+                // What StartShell opened: menus, shown docked panels and the explorer's tree.
+                List<Control> all = allControls(shell).ToList();
+                AppDomain.CurrentDomain.SetData("menuItems", all.OfType<MenuStrip>().Sum(menu => menu.Items.Count));
+                AppDomain.CurrentDomain.SetData("shownPanels", all.OfType<WeifenLuo.WinFormsUI.Docking.DockPanel>().Single()
+                    .Contents.Count(content => !content.DockHandler.IsHidden));
+                AppDomain.CurrentDomain.SetData("trees", allControls(all.OfType<HierarchyExplorer>().Single()).OfType<TreeView>().Count());
                 return true;
             });
 

@@ -89,20 +89,29 @@ namespace OBDEREN.Tests.UserInterface
             editor.CommitChanges(true);
         }
 
+        /// <summary>
+        /// The page's register grid in a window tall enough that the row stays in view when the grid
+        /// decorates the selection.
+        /// </summary>
+        private static Form showPageGrid(IDevicePage page, out CltLowLevelPagePropertyGrid grid)
+        {
+            var form = new Form();
+            grid = new CltLowLevelPagePropertyGrid { Dock = DockStyle.Fill };
+            form.Controls.Add(grid);
+            form.ClientSize = new System.Drawing.Size(600, 1000);
+            form.Show();
+            grid.DisplayPageRegisters(page);
+            return form;
+        }
+
         [Test]
         public void ValueTypedIntoThePageGridReachesThePageBag()
         {
             IDevicePage page = addNewChip(eMfrType.Obderen2978).DevicePages.First();
             PagePropertyBag bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(page.PageRef);
-            using (var form = new Form())
+            CltLowLevelPagePropertyGrid grid;
+            using (Form form = showPageGrid(page, out grid))
             {
-                var grid = new CltLowLevelPagePropertyGrid { Dock = DockStyle.Fill };
-                form.Controls.Add(grid);
-                // Tall enough that the row stays in view when the grid decorates the selection.
-                form.ClientSize = new System.Drawing.Size(600, 1000);
-                form.Show();
-
-                grid.DisplayPageRegisters(page);
                 Assert.That(grid.SelectedObject, Is.SameAs(bag));
                 PropertyEnumerator tonDelay = row(grid, CltPmbusCommand.TON_DELAY.Name);
                 Assert.That(tonDelay.Property, Is.Not.Null);
@@ -124,13 +133,9 @@ namespace OBDEREN.Tests.UserInterface
         {
             IDevicePage page = addNewChip(eMfrType.Obderen2978).DevicePages.First();
             PagePropertyBag bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(page.PageRef);
-            using (var form = new Form())
+            CltLowLevelPagePropertyGrid grid;
+            using (Form form = showPageGrid(page, out grid))
             {
-                var grid = new CltLowLevelPagePropertyGrid { Dock = DockStyle.Fill };
-                form.Controls.Add(grid);
-                form.ClientSize = new System.Drawing.Size(600, 1000);
-                form.Show();
-                grid.DisplayPageRegisters(page);
                 PropertyEnumerator tonDelay = row(grid, CltPmbusCommand.TON_DELAY.Name);
                 ushort before = bag.GetFieldValue(CltPmbusCommand.TON_DELAY.Name).CurrentValue.RawUShortVal;
                 string shown = tonDelay.Property.Value.DisplayString;

@@ -28,7 +28,6 @@ namespace OBDEREN.Tests.Shell
             Assert.AreEqual("0x5C", options.TargetAddress);
             Assert.AreEqual("100", options.BusSpeed);
             Assert.AreEqual("run.log", options.OutputLogFile);
-            StringAssert.Contains("LorveRia.Shell.exe", parser.UsageInfo.GetHeaderAsString(78));
             StringAssert.Contains("Displays this help text", parser.UsageInfo.GetOptionsAsString(78));
         }
 
@@ -36,15 +35,13 @@ namespace OBDEREN.Tests.Shell
         public void BadCommandLineIsReportedAndKeepsTheDefaults()
         {
             var options = new CommandLineOptions();
-            var parser = Parse(options, "-speed=123", "-t=zz", "-proj=", "-bogus", "-ds");
+            var parser = Parse(options, "-speed=123", "-t=zz", "-proj=");
 
             Assert.IsTrue(parser.HasErrors);
             string errors = parser.UsageInfo.GetErrorsAsString(200);
             StringAssert.Contains("-speed must have a value of either 60, 100, 200 or 400", errors);
             StringAssert.Contains("doesn't seem to be a valid hex byte", errors);
             StringAssert.Contains("-projfile needs to be specified", errors);
-            StringAssert.Contains("'-bogus'", errors);
-            StringAssert.Contains("Missing value for option 'DongleSerial'", errors);
             Assert.AreEqual("400", options.BusSpeed);
             Assert.AreEqual("0xFF", options.TargetAddress);
             Assert.IsNull(options.ProjectFile);

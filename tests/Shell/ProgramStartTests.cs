@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using LorveRia.Shell;
 using NUnit.Framework;
 using OBDEREN.PRINOMEX.UserInterface;
+using OBDEREN.PRINOMEX.UserInterface.TreeNodes;
 using UiProgram = OBDEREN.PRINOMEX.UserInterface.Program;
 
 namespace OBDEREN.Tests.Shell
@@ -125,7 +126,7 @@ namespace OBDEREN.Tests.Shell
         }
 
         [Test]
-        public void GuiStartOpensTheMainWindowOfflineWithMenusTreeAndDockedPanelsAndClosesIt()
+        public void GuiStartOpensTheMainWindowOfflineWithMenusDockedPanelsAndTheChipAddedAtStartAndClosesIt()
         {
             // The program opens one main window per process, and its container and event publisher
             // keep that window after it closes: the start runs in a domain of its own.
@@ -136,9 +137,9 @@ namespace OBDEREN.Tests.Shell
 
                 CollectionAssert.AreEqual(new[] { "ApplicationShell" }, (string[])domain.GetData("closed"));
                 Assert.That(domain.GetData("online"), Is.False);
+                Assert.That(domain.GetData("chips"), Is.EqualTo(1));
                 Assert.That(domain.GetData("menuItems"), Is.GreaterThan(0));
                 Assert.That(domain.GetData("shownPanels"), Is.GreaterThan(1));
-                Assert.That(domain.GetData("trees"), Is.GreaterThan(0));
                 Assert.That(domain.GetData("shuttingDown"), Is.True);
                 Assert.That(domain.GetData("disposed"), Is.True);
                 Assert.That(domain.GetData("openForms"), Is.EqualTo(0));
@@ -155,12 +156,17 @@ namespace OBDEREN.Tests.Shell
             return parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(allControls(child)));
         }
 
+        private static IEnumerable<TreeNode> allNodes(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(node => new[] { node }.Concat(allNodes(node.Nodes)));
+        }
+
         private static void StartAndCloseTheGui()
         {
-            // With auto-update on the start skips the connection wizard: no target, offline. No chip
-            // is added at start (the window's own chip is MainWindowPanelsTests').
+            // With auto-update on the start skips the connection wizard: no target, offline; a chip
+            // is added to the tree at start, as the preference has it by default.
             global::PRINOMEX.PropertyStuff.AppPreferences.Instance.AutoUpdate = true;
-            global::PRINOMEX.PropertyStuff.AppPreferences.Instance.AutoAddChipToTreeAtStartup = false;
+            global::PRINOMEX.PropertyStuff.AppPreferences.Instance.AutoAddChipToTreeAtStartup = true;
             // Program's handler ends the process 2 s after an error on the message loop; here
             // the errors are noted instead. Its static constructor adds the handler.
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UiProgram).TypeHandle);
@@ -168,41 +174,42 @@ namespace OBDEREN.Tests.Shell
             Application.ThreadException += (sender, e) => errors.Add(e.Exception);
             Application.ThreadException -= (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler),
                 typeof(UiProgram).GetMethod("application_ThreadException", BindingFlags.Static | BindingFlags.NonPublic));
-            // The main window is closed once it has shown (the splash goes then), not while it
-            // loads; a message box would be closed and noted.
+            // The main window is closed once it has shown (the splash goes then) and its tree holds
+            // the chip added at start, not while it loads or its start sequence (firstUpdate, which
+            // lets messages through while it adds the chip) runs; a message box would be closed and noted.
             var test = new ProgramStartTests();
             ApplicationShell shell = null;
+            DateTime giveUp = DateTime.Now.AddMinutes(1);
             List<string> closed = test.CloseFormsWhenShown(form =>
             {
                 if (form.Modal)
                     return true;
                 if (!(form is ApplicationShell) || UiProgram.Splash != null)
                     return false;
+                List<Control> all = allControls(form).ToList();
+                TreeView tree = allControls(all.OfType<HierarchyExplorer>().Single()).OfType<TreeView>().First();
+                int chips = allNodes(tree.Nodes).OfType<ChipNode>().Count();
+                if ((chips == 0 && DateTime.Now < giveUp)
+                    || (bool)typeof(ApplicationShell).GetField("_inFirstUpdate", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form))
+                    return false;
                 shell = (ApplicationShell)form;
+                AppDomain.CurrentDomain.SetData("chips", chips);
                 AppDomain.CurrentDomain.SetData("online", shell.Controller.SystemOnline);
-                // What StartShell opened: menus, shown docked panels and the explorer's tree.
-                List<Control> all = allControls(shell).ToList();
+                // What StartShell opened: menus and shown docked panels.
                 AppDomain.CurrentDomain.SetData("menuItems", all.OfType<MenuStrip>().Sum(menu => menu.Items.Count));
                 AppDomain.CurrentDomain.SetData("shownPanels", all.OfType<WeifenLuo.WinFormsUI.Docking.DockPanel>().Single()
                     .Contents.Count(content => !content.DockHandler.IsHidden));
-                AppDomain.CurrentDomain.SetData("trees", allControls(all.OfType<HierarchyExplorer>().Single()).OfType<TreeView>().Count());
                 return true;
             });
 
             Call("ShowMainUserInterfaceApplicationAndThenExitWhenDone", false, false);
 
             test._closer.Dispose();
-            AppDomain.CurrentDomain.SetData("closed", closed.Distinct().ToArray());
+            AppDomain.CurrentDomain.SetData("closed", closed.ToArray());
             AppDomain.CurrentDomain.SetData("shuttingDown", shell != null && shell.Controller.ShuttingDown);
             AppDomain.CurrentDomain.SetData("disposed", shell != null && shell.IsDisposed);
             AppDomain.CurrentDomain.SetData("openForms", Application.OpenForms.Count);
-            // Stopping the controller ends by joining the clipboard chain (user32 SetClipboardViewer);
-            // where that is missing (Mono) the first close stops there, and Mono disposes the window
-            // at the second without raising the closing events again.
-            AppDomain.CurrentDomain.SetData("errors", errors.Where(e => !(e is TypeInitializationException
-                && e.InnerException is EntryPointNotFoundException
-                && ((TypeInitializationException)e).TypeName == typeof(global::Linear.Common.Utilities.ClipboardViewer).FullName))
-                .Select(e => e.ToString()).ToArray());
+            AppDomain.CurrentDomain.SetData("errors", errors.Select(e => e.ToString()).ToArray());
         }
     }
 }

@@ -279,6 +279,23 @@ namespace OBDEREN.Tests.PropertyStuff
                 Is.EqualTo(global::PRINOMEX.ChipInfo.GetNomDCRForMfrType(type)).Within(0.01f));
         }
 
+        [Test]
+        public void HotSwapGpioModeBitPicksTheGpioWhoseScaleTheAdcReadingTakes()
+        {
+            IChip chip = addNewChip(eMfrType.Obderen4282);
+            var bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(chip.DevicePages.First().PageRef);
+            FieldValuePair ilimAdjust = bag.GetFieldValue(CltPmbusCommand.ILIM_ADJUST_OBDEREN4281__SLASH__2.Name);
+
+            // The register as the grid sets it: GPIO_MODE (ADC monitors GPIO2), then 16-bit mode alone.
+            var register = new Obderen4282IlimAdjustRegModel(ilimAdjust) { GPIO_MODE = true, MODE_16_BIT = false };
+            Assert.That(bag.HS_GpioMode, Is.EqualTo(Obderen4282IlimAdjustRegModel.eGpioMode.Gpio2));
+            Assert.That(bag.HS_VGpioScale, Is.EqualTo(bag.HS_Gpio2ScaleFactor));
+
+            register.GPIO_MODE = false;
+            register.MODE_16_BIT = true;
+            Assert.That(bag.HS_GpioMode, Is.EqualTo(Obderen4282IlimAdjustRegModel.eGpioMode.Gpio3));
+        }
+
         /// <summary>
         /// Registers the grid shows through a data value or converter of their own (bit fields of a byte or a
         /// word, a tick count of a block) read the value in the form the command table gives it.

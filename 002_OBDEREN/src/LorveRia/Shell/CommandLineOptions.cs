@@ -206,7 +206,7 @@ namespace LorveRia.Shell
             {
                 if (String.IsNullOrEmpty(value))
                 {
-                    throw new InvalidOptionValueException("If log file programming is wanted, -log needs to be specified", false);
+                    throw new InvalidOptionValueException("If a specific dongle is wanted, -DongleSerial=<serial number> needs to be specified", false);
                 }
                 else
                 {
@@ -250,7 +250,7 @@ namespace LorveRia.Shell
             {
                 if (String.IsNullOrEmpty(value))
                 {
-                    throw new InvalidOptionValueException("If dumping EEPROM, -DumpAll=<dumpfilename.csv> needs to be specified", false);
+                    throw new InvalidOptionValueException("If dumping EEPROM, -DumpUser=<dumpfilename.csv> needs to be specified", false);
                 }
                 else
                 {

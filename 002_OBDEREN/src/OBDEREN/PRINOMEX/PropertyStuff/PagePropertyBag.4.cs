@@ -533,9 +533,8 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 // ILIM_ADJUST register is read only for these two types.
                 if (GetChipInfo.MfrType == eMfrType.Obderen4282 || GetChipInfo.MfrType == eMfrType.Obderen4281)
                 {
-                    // After masking, only a value exactly equal to Gpio2 selects Gpio2. Every
-                    // other masked value, including ones with no enum name, selects Gpio3.
-                    mode = (eGpioMode)((GetFieldValue(CltPmbusCommand.ILIM_ADJUST_OBDEREN4281__SLASH__2.Name).CurrentValue.RawUShortVal & (ushort)eGpioModeMask.Obderen4281_And_Obderen4282_GpioMask) == (ushort)eGpioMode.Gpio2 ? eGpioMode.Gpio2 : eGpioMode.Gpio3);
+                    // The GPIO_MODE bit set selects Gpio2, clear selects Gpio3.
+                    mode = (eGpioMode)((GetFieldValue(CltPmbusCommand.ILIM_ADJUST_OBDEREN4281__SLASH__2.Name).CurrentValue.RawUShortVal & (ushort)eGpioModeMask.Obderen4281_And_Obderen4282_GpioMask) == (ushort)eGpioModeMask.Obderen4281_And_Obderen4282_GpioMask ? eGpioMode.Gpio2 : eGpioMode.Gpio3);
                 }
                 return mode;
             }

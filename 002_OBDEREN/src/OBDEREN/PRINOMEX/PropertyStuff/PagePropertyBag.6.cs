@@ -663,7 +663,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 				{
 					if (fvp.PmbusCommand.Equals(CltPmbusCommand.MFR_DAC_OBDEREN))
 					{
-						if (fvp.WorkingModes.DacMode == CltObderen2978MfrConfigDataValue.eDacMode.DacDisconnected)
+						if (fvp.WorkingModes.DacMode == CltObderen2978MfrConfigDataValue.eDacMode.DacDisconnected || fvp.WorkingModes.DacMode == CltObderen2978MfrConfigDataValue.eDacMode.Off)
 						{
 							// Advance the index before continuing so the next entry still lines up
 							// with its hardware copy.

@@ -40,12 +40,15 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
          [PropertyHide]
          NotSupported = 4,
          /// <summary>
-         /// Another name for DacSoftConnect, the mode in which MFR_DAC is not written (as the
-         /// project write tests mode 0). Hidden from the choices.
+         /// Other names for DacSoftConnect, the mode in which MFR_DAC is not written or verified (as
+         /// the project write and verify test mode 0). Hidden from the choices.
          /// </summary>
          [PropertyValueDisplayedAs( "0x0 (DAC Soft Connect)" )]
          [PropertyHide]
          SsDac = DacSoftConnect,
+         [PropertyValueDisplayedAs( "0x0 (DAC Soft Connect)" )]
+         [PropertyHide]
+         Off = DacSoftConnect,
       }
 
       /// <summary>

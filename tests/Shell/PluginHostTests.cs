@@ -17,31 +17,24 @@ namespace OBDEREN.Tests.Shell
 {
     /// <summary>
     /// The plug-in host: a plug-in DLL built here, installed through the host's own code, and its
-    /// command among the tree's commands. The host reads its contract library from the entry
-    /// assembly, so it runs in a domain entered through a small program that carries that library
-    /// under the program's resource name.
+    /// command among the tree's commands, each test in a domain of its own.
     /// </summary>
     [TestFixture]
     public class PluginHostTests
     {
         private const string PluginName = "Test plug-in";
-        private const string ContractResource = "LorveRia.Shell.EmbeddedAssemblies.LorveRia.Plugin.dll";
 
         private static string _folder;
-        private static string _entry;
         private static AppDomain _domain;
 
         [OneTimeSetUp]
-        public void BuildEntryAndPlugin()
+        public void BuildPlugins()
         {
             _folder = Path.Combine(Path.GetTempPath(), "PluginHostTests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(_folder);
-            string contract = Path.Combine(_folder, ContractResource);
-            File.Copy(typeof(LorveRia.Plugin.ILorveRiaPlugin).Assembly.Location, contract);
-            _entry = compile("public static class Entry { public static void Main() { } }", "Entry.exe", true, contract);
-            compile(PluginSource, "TestPlugin.dll", false, null);
+            compile(PluginSource, "TestPlugin.dll");
             compile(PluginSource.Replace("class TestPlugin", "class FailingPlugin")
-                .Replace("public bool Install(IFramework framework) { return true; }", "public bool Install(IFramework framework) { throw new InvalidOperationException(); }"), "FailingPlugin.dll", false, null);
+                .Replace("public bool Install(IFramework framework) { return true; }", "public bool Install(IFramework framework) { throw new InvalidOperationException(); }"), "FailingPlugin.dll");
             File.WriteAllText(Path.Combine(_folder, "NotAnAssembly.dll"), "not an assembly");
         }
 
@@ -50,7 +43,6 @@ namespace OBDEREN.Tests.Shell
         {
             var setup = new AppDomainSetup { ApplicationBase = TestContext.CurrentContext.TestDirectory };
             _domain = AppDomain.CreateDomain("PluginHostTests", null, setup);
-            _domain.ExecuteAssembly(_entry);
             _domain.SetData("folder", _folder);
             _domain.DoCallBack(() =>
             {
@@ -66,23 +58,19 @@ namespace OBDEREN.Tests.Shell
         }
 
         [OneTimeTearDown]
-        public void RemoveEntryAndPlugin()
+        public void RemovePlugins()
         {
             Directory.Delete(_folder, true);
         }
 
-        private static string compile(string source, string file, bool exe, string resource)
+        private static void compile(string source, string file)
         {
             var parameters = new CompilerParameters(new[] { "System.dll", "System.Drawing.dll", typeof(LorveRia.Plugin.ILorveRiaPlugin).Assembly.Location })
             {
                 OutputAssembly = Path.Combine(_folder, file),
-                GenerateExecutable = exe,
             };
-            if (resource != null)
-                parameters.EmbeddedResources.Add(resource);
             var result = new CSharpCodeProvider().CompileAssemblyFromSource(parameters, source);
             Assert.That(result.Errors.HasErrors, Is.False, string.Join("\n", result.Errors.Cast<CompilerError>()));
-            return parameters.OutputAssembly;
         }
 
         private const string PluginSource = @"

@@ -9,6 +9,7 @@ using LorveRia.Shell;
 using NUnit.Framework;
 using OBDEREN.PRINOMEX.UserInterface;
 using OBDEREN.PRINOMEX.UserInterface.TreeNodes;
+using OBDEREN.Tests.UserInterface;
 using UiProgram = OBDEREN.PRINOMEX.UserInterface.Program;
 
 namespace OBDEREN.Tests.Shell
@@ -151,16 +152,6 @@ namespace OBDEREN.Tests.Shell
             }
         }
 
-        private static IEnumerable<Control> allControls(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(allControls(child)));
-        }
-
-        private static IEnumerable<TreeNode> allNodes(TreeNodeCollection nodes)
-        {
-            return nodes.Cast<TreeNode>().SelectMany(node => new[] { node }.Concat(allNodes(node.Nodes)));
-        }
-
         private static void StartAndCloseTheGui()
         {
             // With auto-update on the start skips the connection wizard: no target, offline; a chip
@@ -186,9 +177,9 @@ namespace OBDEREN.Tests.Shell
                     return true;
                 if (!(form is ApplicationShell) || UiProgram.Splash != null)
                     return false;
-                List<Control> all = allControls(form).ToList();
-                TreeView tree = allControls(all.OfType<HierarchyExplorer>().Single()).OfType<TreeView>().First();
-                int chips = allNodes(tree.Nodes).OfType<ChipNode>().Count();
+                List<Control> all = MainWindowPanelsTests.controls(form).ToList();
+                TreeView tree = MainWindowPanelsTests.controls(all.OfType<HierarchyExplorer>().Single()).OfType<TreeView>().First();
+                int chips = MainWindowPanelsTests.allNodes(tree.Nodes).OfType<ChipNode>().Count();
                 if ((chips == 0 && DateTime.Now < giveUp)
                     || (bool)typeof(ApplicationShell).GetField("_inFirstUpdate", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form))
                     return false;

@@ -12,7 +12,7 @@ namespace OBDEREN.Tests.UserInterface
     /// </summary>
     public partial class MainWindowPanelsTests
     {
-        private static IEnumerable<TreeNode> allNodes(TreeNodeCollection nodes)
+        internal static IEnumerable<TreeNode> allNodes(TreeNodeCollection nodes)
         {
             return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(allNodes(n.Nodes)));
         }

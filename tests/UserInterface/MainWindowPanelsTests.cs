@@ -167,7 +167,7 @@ namespace OBDEREN.Tests.UserInterface
             Application.DoEvents();
         }
 
-        private static IEnumerable<Control> controls(Control parent)
+        internal static IEnumerable<Control> controls(Control parent)
         {
             foreach (Control child in parent.Controls)
             {

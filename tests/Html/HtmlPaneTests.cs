@@ -1,9 +1,11 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
+using OBDEREN.Tests.UserInterface;
 
 namespace OBDEREN.Tests.Html
 {
@@ -33,15 +35,7 @@ namespace OBDEREN.Tests.Html
 
         private static string shownText(Control control)
         {
-            foreach (Control child in control.Controls)
-            {
-                if (child is RichTextBox)
-                    return child.Text.Replace("\r\n", "\n");
-                string text = shownText(child);
-                if (text != null)
-                    return text;
-            }
-            return null;
+            return MainWindowPanelsTests.controls(control).OfType<RichTextBox>().First().Text.Replace("\r\n", "\n");
         }
     }
 }

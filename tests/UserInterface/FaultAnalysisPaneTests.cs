@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -22,15 +23,8 @@ namespace OBDEREN.Tests.UserInterface
 
         private static string shownText(Control control)
         {
-            foreach (Control child in control.Controls)
-            {
-                if (child is RichTextBox)
-                    return child.Visible ? child.Text : null;
-                string text = shownText(child);
-                if (text != null)
-                    return text;
-            }
-            return null;
+            RichTextBox box = MainWindowPanelsTests.controls(control).OfType<RichTextBox>().First();
+            return box.Visible ? box.Text : null;
         }
     }
 }

@@ -374,7 +374,7 @@ namespace OBDEREN.PRINOMEX.Workspace
 			if ((isICTFile) || (hierarchy.AllProjectItems.Count() == 1))
 			{
 				// only output one record.
-				yield return new RecordVariableMetaData((ushort)RecordUserVariable.BusArchitectureRecord, new byte[] { projectItem.AllChips.First().Address.SevenBitAddress, 0x03 });
+				yield return new RecordVariableMetaData((ushort)RecordUserVariable.BusArchitectureRecord, new byte[] { (projectItem != null ? projectItem.AllChips.First().Address : hierarchy.AllChips.First().Address).SevenBitAddress, 0x03 });
 			}
 			else
 			{

@@ -81,8 +81,8 @@ namespace OBDEREN.PRINOMEX.UserInterface
         }
 
         /// <summary>
-        /// Script log that drops every call, for command-line script runs where there is no log
-        /// window.
+        /// Script log for command-line script runs, where there is no log window: the script's
+        /// text is reported through Log.
         /// </summary>
         public class programScriptLog : IScriptLog
         {
@@ -94,6 +94,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
             public void appendLogText(string text)
             {
+                Log(text);
             }
             public void updateLog() { }
         }

@@ -1438,8 +1438,8 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
 
         /// <summary>
-        /// Reads the project file and puts its chips in the project hierarchy; on failure issues
-        /// says why.
+        /// Reads the project file and puts its chips in the project hierarchy and its register
+        /// values in the config state, as opening a project does; on failure issues says why.
         /// </summary>
         private static bool DecodeProjectFile(string pathName, ref string issues, ref ProjectConfig newProjectConfig)
         {
@@ -1450,13 +1450,19 @@ namespace OBDEREN.PRINOMEX.UserInterface
                 {
                     return false;
                 }
+                IProjectConfigState state = StructureMap.ObjectFactory.GetInstance<IProjectConfigState>();
+                state.ClearAll();
+                StructureMap.ObjectFactory.GetInstance<global::PRINOMEX.PropertyStuff.IPhysicalPageRegistry>().ClearAll();
                 newProjectConfig = repository.LoadProject(pathName);
                 if (newProjectConfig == null)
                 {
                     issues = string.Format("Unable to read project file: {0}", pathName);
                     return false;
                 }
-                StructureMap.ObjectFactory.GetInstance<IProjectHierarchy>().RebuildFrom(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.ConfigFileProjectHierarchyRegistry.Instance[newProjectConfig]);
+                IProjectHierarchy hierarchy = StructureMap.ObjectFactory.GetInstance<IProjectHierarchy>();
+                hierarchy.RebuildFrom(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.ConfigFileProjectHierarchyRegistry.Instance[newProjectConfig]);
+                state.CopyFrom(newProjectConfig, false);
+                hierarchy.ConnectAllPropbagsToModels();
                 return true;
             }
             catch (Exception e)

@@ -248,5 +248,60 @@ namespace OBDEREN.Tests.Shell
                 StringAssert.Contains("read 0x1234", changed.LogText);
             }
         }
+    
+        /// <summary>
+        /// Main's steps that put a project's chips on the dongle transport (-snap, -script).
+        /// </summary>
+        private void loadProjectOnto(ISmBusTransport dongleTransport)
+        {
+            Assert.IsTrue(File.Exists(_options.ProjectFile));
+            Call("Log", "Loaded project file:", _options.ProjectFile);
+            object[] decode = { _options.ProjectFile, string.Empty, null };
+            Assert.IsTrue((bool)Call("DecodeProjectFile", decode), (string)decode[1]);
+            var ptf = CltPmbusTransportFactory.CreateRealTransport();
+            ptf.SetSmbusTransport(dongleTransport);
+            foreach (var chip in StructureMap.ObjectFactory.GetInstance<IProjectHierarchy>().AllUnumberChips)
+                chip.Transport = ptf;
+        }
+
+        [Test]
+        public void SnapshotAppendsARowOfTelemetryAndTheComment()
+        {
+            byte address;
+            string project = saveProject("board.proj", out address);
+            string csv = Path.Combine(_folder, "snap.csv");
+            // A DC590: the program reads the telemetry one register at a time through it (the
+            // DC1613's batch poll is not in the device stand-in).
+            using (var board = new SimulatedBoard("DC590", "SIM0590", SimulatedBoard.Firmware.Dc590))
+            {
+                addTheProjectsChip(board, address);
+                board.SetWord(address, 1, 0x8B, 0x2666);     // READ_VOUT 1.2 V
+                Assert.IsTrue(startMode("-snap=" + csv, "-proj=" + project, "-c=first run"));
+
+                ISmBusTransport dongleTransport = CltSmbusTransportFactory.CreateReal();
+                UserInterfaceRegistry.BootstrapStructureMapConfiguration();
+                StructureMap.ObjectFactory.InjectStub(typeof(IProjectConfigState), StructureMap.ObjectFactory.GetInstance<IProjectConfigState>());
+                StructureMap.ObjectFactory.InjectStub(typeof(IProjectHierarchy), StructureMap.ObjectFactory.GetInstance<IProjectHierarchy>());
+                try
+                {
+                    dongleTransport.Connect();
+                    loadProjectOnto(dongleTransport);
+                    var pollThread = new global::PRINOMEX.Engine.TelemetryPollThread((global::PRINOMEX.Engine.TelemetryPollThread.TelemDelegate)Delegate.CreateDelegate(
+                        typeof(global::PRINOMEX.Engine.TelemetryPollThread.TelemDelegate), typeof(UiProgram).GetMethod("TelemDlgt", BindingFlags.Static | BindingFlags.NonPublic)));
+                    pollThread.Initialize(null, StructureMap.ObjectFactory.GetInstance<IProjectHierarchy>(), null);
+                    pollThread.PollAndLogTelemetry(_options.SnapTelemetry, _options.Comment);
+                }
+                finally
+                {
+                    dongleTransport.Disconnect();
+                }
+            }
+            string[] rows = File.ReadAllLines(csv);
+            Assert.AreEqual(2, rows.Length);
+            StringAssert.StartsWith("Timestamp,Comment,", rows[0]);
+            StringAssert.Contains("READ_VOUT", rows[0]);
+            StringAssert.Contains(",first run,", rows[1]);
+            StringAssert.Contains(",1.19995", rows[1]);
+        }
     }
 }

@@ -263,6 +263,9 @@ namespace PRINOMEX.Engine
 								}
 							}
 
+							// AllGlobalVals and AllPageVals both hold every value of the bag: each is
+							// polled once (the global telemetry read keys its values by name).
+							_fvpsToPollByBag[bag] = _fvpsToPollByBag[bag].Distinct().ToList();
 							if (_fvpsToPollByBag[bag].Count > 0)
 							{
 								// A chip is listed once even when several of its pages have

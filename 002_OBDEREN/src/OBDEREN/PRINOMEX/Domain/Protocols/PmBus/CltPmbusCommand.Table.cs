@@ -1389,7 +1389,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand EXT_POWER_STAGE_FAULT_OBDEREN3888 = Define(0x1003, 1, "EXT_POWER_STAGE_FAULT_OBDEREN3888", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand FAULT_WARN_LIST = mCreateString(0x1004, "FAULT_WARN_LIST", false);
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand LT_ADC_FLOAT_VAL = Define(0x1005, 2, "LT_ADC_FLOAT_VAL", PmBusDataValue.eDataType.Word, eUnitType.None, false);
-        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand MFR_DAC_LIVE_PERCENTFS_OBDEREN = Define(0x1006, 2, "MFR_DAC_LIVE_PERCENTFS_OBDEREN", PmBusDataValue.eDataType.LinearFloat16, eUnitType.PercentOfVout, false, true);
+        [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand MFR_DAC_LIVE_PERCENTFS_OBDEREN = Define(0x1006, 2, "MFR_DAC_LIVE_PERCENTFS_OBDEREN", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.PercentOfVout, false, true);
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand MFR_EIN_TIME = Define(0x1007, 0, "MFR_EIN_TIME", PmBusDataValue.eDataType.ByteBlockRead, eUnitType.None, false);
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand MFR_EIN_WATTS = Define(0x1008, 0, "MFR_EIN_WATTS", PmBusDataValue.eDataType.ByteBlockRead, eUnitType.None, false);
         [PmBusUserCommand, PmBusNoRealCommand] public static readonly CltPmbusCommand MFR_FAULT_LOG_LENGTH_LT4201 = Define(0x1009, 2, "MFR_FAULT_LOG_LENGTH_LT4201", PmBusDataValue.eDataType.Word, eUnitType.None, true);

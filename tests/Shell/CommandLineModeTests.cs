@@ -303,5 +303,57 @@ namespace OBDEREN.Tests.Shell
             StringAssert.Contains(",first run,", rows[1]);
             StringAssert.Contains(",1.19995", rows[1]);
         }
+    
+        /// <summary>
+        /// Main's -script block up to the "Internal error." it throws when the script failed.
+        /// </summary>
+        private bool runScript()
+        {
+            bool succeeded;
+            ISmBusTransport dongleTransport = CltSmbusTransportFactory.CreateReal();
+            try
+            {
+                dongleTransport.Connect();
+                Assert.IsTrue(File.Exists(_options.RunScript));
+                Call("Log", "Running script:", _options.RunScript);
+                UserInterfaceRegistry.BootstrapStructureMapConfiguration();
+                StructureMap.ObjectFactory.InjectStub(typeof(IProjectConfigState), StructureMap.ObjectFactory.GetInstance<IProjectConfigState>());
+                StructureMap.ObjectFactory.InjectStub(typeof(IProjectHierarchy), StructureMap.ObjectFactory.GetInstance<IProjectHierarchy>());
+                if (!string.IsNullOrEmpty(_options.ProjectFile))
+                    loadProjectOnto(dongleTransport);
+                bool shouldUseAddress7Bit = (_options.TargetAddress7Bit != 255);
+                succeeded = I2CLowLevelTool.mRunI2CFile(dongleTransport, _options.RunScript, false, new UiProgram.programScriptLog(), false,
+                    StructureMap.ObjectFactory.GetInstance<IProjectHierarchy>(), shouldUseAddress7Bit, _options.TargetAddress7Bit);
+            }
+            finally
+            {
+                dongleTransport.Disconnect();
+            }
+            return succeeded;
+        }
+
+        [Test]
+        public void ScriptRunsAgainstTheChipAndReportsItsReadsAndABadLine()
+        {
+            byte address;
+            string project = saveProject("board.proj", out address);
+            string script = Path.Combine(_folder, "script.txt");
+            // Written for a chip at 0x10; -t points it at the board's chip.
+            File.WriteAllLines(script, new[] { "0x10,WB,0x00,0x01", "0x10,RW,0x21," });
+            string badScript = Path.Combine(_folder, "bad.txt");
+            File.WriteAllLines(badScript, new[] { "0x10,WB,0x00,0x01", "0x10,RW" });
+            using (var board = new SimulatedBoard())
+            {
+                addTheProjectsChip(board, address);
+                board.SetWord(address, 1, 0x21, 0x2666);
+                Assert.IsTrue(startMode("-script=" + script, "-proj=" + project, "-t=0x" + address.ToString("X2")));
+                Assert.IsTrue(runScript());
+                StringAssert.Contains("0x2666", _console.ToString());
+
+                Assert.IsTrue(startMode("-script=" + badScript, "-t=0x" + address.ToString("X2")));
+                Assert.IsFalse(runScript());
+                StringAssert.Contains("Fail on line 3: exception thrown: Bad format in DVT file on line 2", _console.ToString());
+            }
+        }
     }
 }

@@ -355,5 +355,33 @@ namespace OBDEREN.Tests.Shell
                 StringAssert.Contains("Fail on line 3: exception thrown: Bad format in DVT file on line 2", _console.ToString());
             }
         }
+    
+        [Test]
+        public void DumpWritesTheChipsNvmBlockToTheFile()
+        {
+            string dump = Path.Combine(_folder, "dump.txt");
+            using (var board = new SimulatedBoard())
+            {
+                board.AddObderen3882(0x4F);
+                board.SetNvm(0x4F, 0x0005, 0x4201, 0xBEEF, 0x0123);
+                Assert.IsTrue(startMode("-d=" + dump, "-t=0x4F"));
+
+                Assert.IsNotNull(_options.TargetAddress);
+                var blockDevice = (global::Linear.common.mh.LabInterfaces.NvmBlockProgramming)Call("getTheNvmBlockProgrammingObject", _options.TargetAddress7Bit, true);
+                using (StreamWriter writer = new StreamWriter(_options.DumpAll, false))
+                {
+                    writer.WriteLine("Device Address = {0:x2}h, ", _options.TargetAddress7Bit);
+                    writer.WriteLine("IndexInHex:Data");
+                    writer.WriteLine(string.Format("Packing Code: 0x{0:X2}", blockDevice.PackingCode));
+                    writer.WriteLine(string.Format("Number Words: 0x{0:X2}", blockDevice.Data.Length));
+                    for (int i = 0; i < blockDevice.Data.Length; i++)
+                        writer.WriteLine(String.Format("0x{0:X2}:0x{1:X2}", i, blockDevice.Data[i]));
+                }
+                Call("Log", "Memory successfully dumped to :", _options.DumpAll);
+            }
+            CollectionAssert.AreEqual(new[] { "Device Address = 4fh, ", "IndexInHex:Data", "Packing Code: 0x05", "Number Words: 0x03",
+                "0x00:0x4201", "0x01:0xBEEF", "0x02:0x123" }, File.ReadAllLines(dump));
+            StringAssert.Contains("Memory successfully dumped to : " + dump, _console.ToString());
+        }
     }
 }

@@ -383,5 +383,44 @@ namespace OBDEREN.Tests.Shell
                 "0x00:0x4201", "0x01:0xBEEF", "0x02:0x123" }, File.ReadAllLines(dump));
             StringAssert.Contains("Memory successfully dumped to : " + dump, _console.ToString());
         }
+    
+        [Test]
+        public void RandomValidationProgramsAndVerifiesEachProjectInTheFolder()
+        {
+            byte address;
+            string folder = Path.Combine(_folder, "projects");
+            Directory.CreateDirectory(Path.Combine(folder, "more"));
+            saveProject(Path.Combine("projects", "board.proj"), out address);
+            saveProject(Path.Combine("projects", "more", "second.proj"), out address);
+            var console = TextWriter.Synchronized(_console);
+            Console.SetOut(console);
+            using (var board = new SimulatedBoard())
+            {
+                addTheProjectsChip(board, address);
+                Assert.IsTrue(startMode("-randfolder=" + folder));
+
+                // AutovalidateTools runs 1000 iterations: it is stopped once each project passed.
+                var validation = new Thread(() => Call("AutovalidateTools", _options.RandomValidationFolder));
+                validation.SetApartmentState(ApartmentState.STA);
+                validation.Start();
+                DateTime giveUp = DateTime.Now.AddMinutes(2);
+                while (DateTime.Now < giveUp && !(passed(_console, console, "board.proj") && passed(_console, console, "second.proj")))
+                    Thread.Sleep(100);
+                validation.Abort();
+                validation.Join();
+                Assert.IsTrue(passed(_console, console, "board.proj") && passed(_console, console, "second.proj"), _console.ToString());
+            }
+        }
+
+        /// <summary>An iteration on the project logged, then its success.</summary>
+        private static bool passed(StringWriter written, TextWriter console, string project)
+        {
+            string[] lines;
+            lock (console)
+                lines = written.ToString().Split('\n');
+            return Enumerable.Range(0, lines.Length - 1).Any(i => lines[i].StartsWith("Iteration") && lines[i].TrimEnd().EndsWith(project)
+                && lines.Skip(i + 1).FirstOrDefault(l => l.StartsWith("Random validation iteration") || l.StartsWith("Iteration")) is string next
+                && next.StartsWith("Random validation iteration") && next.Contains("SUCCESS"));
+        }
     }
 }

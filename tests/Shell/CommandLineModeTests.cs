@@ -113,7 +113,7 @@ namespace OBDEREN.Tests.Shell
             StringAssert.Contains("Missing value for option 'ProjectFile'", _console.ToString());
             StringAssert.Contains("Unknown option '-zz'", _console.ToString());
         }
-    
+
         [Test]
         public void QueryListsTheAttachedDongle()
         {
@@ -151,7 +151,7 @@ namespace OBDEREN.Tests.Shell
             }
             StringAssert.Contains("Bootload of hex file: " + hexFile, _console.ToString());
         }
-    
+
         /// <summary>
         /// A project with one Obderen2978 (page 1 at 1.2 V) saved offline by the program; its chip's
         /// 7-bit address.
@@ -248,7 +248,7 @@ namespace OBDEREN.Tests.Shell
                 StringAssert.Contains("read 0x1234", changed.LogText);
             }
         }
-    
+
         /// <summary>
         /// Main's steps that put a project's chips on the dongle transport (-snap, -script).
         /// </summary>
@@ -303,7 +303,7 @@ namespace OBDEREN.Tests.Shell
             StringAssert.Contains(",first run,", rows[1]);
             StringAssert.Contains(",1.19995", rows[1]);
         }
-    
+
         /// <summary>
         /// Main's -script block up to the "Internal error." it throws when the script failed.
         /// </summary>
@@ -355,7 +355,7 @@ namespace OBDEREN.Tests.Shell
                 StringAssert.Contains("Fail on line 3: exception thrown: Bad format in DVT file on line 2", _console.ToString());
             }
         }
-    
+
         [Test]
         public void DumpWritesTheChipsNvmBlockToTheFile()
         {
@@ -383,7 +383,7 @@ namespace OBDEREN.Tests.Shell
                 "0x00:0x4201", "0x01:0xBEEF", "0x02:0x123" }, File.ReadAllLines(dump));
             StringAssert.Contains("Memory successfully dumped to : " + dump, _console.ToString());
         }
-    
+
         [Test]
         public void RandomValidationProgramsAndVerifiesEachProjectInTheFolder()
         {

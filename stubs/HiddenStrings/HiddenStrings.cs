@@ -1,13 +1,35 @@
 // Stand-in for the protection tool's hidden-string runtime, which the first commit calls but does not hold.
 // It decodes nothing: every accessor returns a placeholder built from the id it is given, so that
-// different ids stay apart; no text is recovered.
+// different ids stay apart; no text is recovered. The placeholder of an id that the code passes as the
+// format of string.Format or AppendFormat keeps as many format items as that call passes arguments
+// ("[59120 {0} {1}]"), so that the arguments show and items of different calls stay apart.
 using System;
+using System.Linq;
 
 namespace Stubs
 {
     internal static class HiddenText
     {
-        internal static string Placeholder(long id) { return "[" + id + "]"; }
+        // Index i lists the ids whose format calls pass i arguments.
+        static readonly long[][] FormatIds =
+        {
+            new long[0],
+            new long[] { 39, 8802, 79718, 102960, 122226, 122250, 192278, 202062, 334842, 353468, 353524, 563032,
+                584260, 584660, 585832, 586126, 586486, 628396, 629136, 629184, 629314, 629566, 630364, 630510,
+                630838, 630982, 631226, 631394, 631666, 631946, 632168, 634132 },
+            new long[] { 59120, 71286, 192238, 226668, 375280, 375300, 628608, 628936, 629228, 629334, 629822,
+                630534, 630640, 630748, 631108, 631630, 631788, 632018 },
+            new long[] { 517044, 626836 },
+            new long[0],
+            new long[] { 375322, 627728 },
+            new long[] { 585606 },
+        };
+
+        internal static string Placeholder(long id)
+        {
+            int items = Array.FindIndex(FormatIds, ids => ids.Contains(id));
+            return "[" + id + string.Concat(Enumerable.Range(0, Math.Max(items, 0)).Select(i => " {" + i + "}")) + "]";
+        }
     }
 }
 

@@ -236,7 +236,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                 }
                 else if (_sequenceOrder.Count > 0)
                 {
-                    label1.Text = string.Format("\b\0EouE\ng\0autoSe\0Debugg\ner\0Faile\nd\0st\0{0\n}\0", _sequenceOrder[0].RailName);
+                    label1.Text = string.Format("\b\0EouE\ng\0autoSe\0Debugg\ner\0Faile\nd\0st\0{0}\n\0", _sequenceOrder[0].RailName);
                 }
 
                 var boldFont = new Font("\b\0Times\n\0new\0Roma\nn\0", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
@@ -463,38 +463,38 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                         excludeRailsNamed(AppPreferences.Instance.ExcludeFromBoardDebuggerRailsNamed);
                     }
 
-                    Trace.WriteLine(string.Format("\b\0Peaks\n\0clear\ned0:0\n{0\n}\0 m\nilli\nseco\nnds\n\0", sw.ElapsedMilliseconds - x));
+                    Trace.WriteLine(string.Format("\b\0Peaks\n\0clear\ned0:0\n{0}\n\0 m\nilli\nseco\nnds\n\0", sw.ElapsedMilliseconds - x));
                     if (AppPreferences.Instance.InitializeDebugClearFaultsAndFaultLogs)
                         MenuRegistry.ExecuteCommandForHierarchy<ClearSystemFaultsCommand>(true);
-                    Trace.WriteLine(string.Format("\b\0Peaks\n\0clear\ned1:0\n{0\n}\0 m\nilli\nseco\nnds\n\0", sw.ElapsedMilliseconds));
+                    Trace.WriteLine(string.Format("\b\0Peaks\n\0clear\ned1:0\n{0}\n\0 m\nilli\nseco\nnds\n\0", sw.ElapsedMilliseconds));
 
                     if (AppPreferences.Instance.InitializeDebugClearPeaks)
                         MenuRegistry.ExecuteCommandForHierarchy<ClearPeaksFenvanixCommand>(true);
 
-                    Trace.WriteLine(string.Format("\b\0Peaks\n\0clear\ned2:0\n{0\n}\0 m\nilli\nseco\nnds\n\0", sw.ElapsedMilliseconds));
+                    Trace.WriteLine(string.Format("\b\0Peaks\n\0clear\ned2:0\n{0}\n\0 m\nilli\nseco\nnds\n\0", sw.ElapsedMilliseconds));
 
                     // Faults and peaks are cleared before fault handling and limits are changed,
                     // so old faults do not show up as results of this run.
                     disableFaultResponsesAsAppropriate();
 
-                    Trace.WriteLine(string.Format("\b\0Peaks\n\0clear\ned3:0\n{0\n}\0 m\nilli\nseco\nnds\n\0", sw.ElapsedMilliseconds));
+                    Trace.WriteLine(string.Format("\b\0Peaks\n\0clear\ned3:0\n{0}\n\0 m\nilli\nseco\nnds\n\0", sw.ElapsedMilliseconds));
 
                     if (AppPreferences.Instance.InitializeDebugDisableFaultSharing)
                         disableFaultSharing();
 
-                    Trace.WriteLine(string.Format("\b\0Peaks\n\0clear\ned4:0\n{0\n}\0 m\nilli\nseco\nnds\n\0", sw.ElapsedMilliseconds));
+                    Trace.WriteLine(string.Format("\b\0Peaks\n\0clear\ned4:0\n{0}\n\0 m\nilli\nseco\nnds\n\0", sw.ElapsedMilliseconds));
 
                     if (AppPreferences.Instance.InitializeDebugHonorOperationCommand)
                         configureToHonorOperation();
                     if (AppPreferences.Instance.InitializeDebugIgnoreControlPin)
                         configureToIgnoreControlPin();
 
-                    Trace.WriteLine(string.Format("\b\0Peaks\n\0clear\ned5:0\n{0\n}\0 m\nilli\nseco\nnds\n\0", sw.ElapsedMilliseconds));
+                    Trace.WriteLine(string.Format("\b\0Peaks\n\0clear\ned5:0\n{0}\n\0 m\nilli\nseco\nnds\n\0", sw.ElapsedMilliseconds));
 
                     if (AppPreferences.Instance.InitializeDebugForceTonMaxFaultLimit)
                         forceTonMaxFaultLimitValues();
 
-                    Trace.WriteLine(string.Format("\b\0Peaks\n\0initialized. d6:0\n{0\n}\0 m\nilli\nseco\nnds\n\0",sw.ElapsedMilliseconds));
+                    Trace.WriteLine(string.Format("\b\0Peaks\n\0initialized. d6:0\n{0}\n\0 m\nilli\nseco\nnds\n\0",sw.ElapsedMilliseconds));
                     if (AppPreferences.Instance.InitializeDebugDacState != AppPreferences.eDacConnectState.NoChange)
                     {
                         if (AppPreferences.Instance.InitializeDebugDacState == AppPreferences.eDacConnectState.Connected)
@@ -504,7 +504,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
                     }
 
-                    Trace.WriteLine(string.Format("\b\0Peaks\n\0cleared. au7:0\n{0\n}\0 m\nilli\nseco\nnds\n\0", sw.ElapsedMilliseconds));
+                    Trace.WriteLine(string.Format("\b\0Peaks\n\0cleared. au7:0\n{0}\n\0 m\nilli\nseco\nnds\n\0", sw.ElapsedMilliseconds));
                     _debugger = new BringUpRecipeDebugger();
                     _debugRecipe = buildDebugRecipe(ObjectFactory.GetInstance<IProjectHierarchy>());
                     // With an empty recipe the present step keeps its old value while the panel is
@@ -537,7 +537,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                         }
 
                     }
-                    Trace.WriteLine(string.Format("\b\0Peaks\n\0cleared. a8:0\n{0\n}\0 m\nilli\nseco\nnds\n\0", sw.ElapsedMilliseconds ));
+                    Trace.WriteLine(string.Format("\b\0Peaks\n\0cleared. a8:0\n{0}\n\0 m\nilli\nseco\nnds\n\0", sw.ElapsedMilliseconds ));
                 }
 
                 // These flags are set on both paths, so a continue also leaves the debugger idle

@@ -5,19 +5,19 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Linear.Common;
-using Linear.Common.Utilities;
 using Microsoft.CSharp;
 using NUnit.Framework;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.UserInterface;
 using OBDEREN.PRINOMEX.UserInterface.Commands.TreeNodes;
 using OBDEREN.PRINOMEX.UserInterface.Menus;
+using OBDEREN.Tests.UserInterface;
 
 namespace OBDEREN.Tests.Shell
 {
     /// <summary>
-    /// The plug-in host: a plug-in DLL built here, installed through the host's own code, and its
-    /// command among the tree's commands, each test in a domain of its own.
+    /// The plug-in host: a plug-in DLL built here, installed at the main window's start or through
+    /// the host's own code, and its command among the tree's commands, each test in a domain of its own.
     /// </summary>
     [TestFixture]
     public class PluginHostTests
@@ -32,9 +32,9 @@ namespace OBDEREN.Tests.Shell
         {
             _folder = Path.Combine(Path.GetTempPath(), "PluginHostTests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(_folder);
-            compile(PluginSource, "TestPlugin.dll");
+            compile(PluginSource.Replace("PULLED", Path.Combine(_folder, "pulled.proj")), "TestPlugin.dll");
             compile(PluginSource.Replace("class TestPlugin", "class FailingPlugin")
-                .Replace("public bool Install(IFramework framework) { return true; }", "public bool Install(IFramework framework) { throw new InvalidOperationException(); }"), "FailingPlugin.dll");
+                .Replace("{ _framework = framework; return true; }", "{ throw new InvalidOperationException(); }"), "FailingPlugin.dll");
             File.WriteAllText(Path.Combine(_folder, "NotAnAssembly.dll"), "not an assembly");
         }
 
@@ -78,7 +78,8 @@ using System; using System.Drawing; using LorveRia.Plugin;
 public class TestPlugin : MarshalByRefObject, IToolbarExtension, ICommandExtension
 {
     public IPluginInfo PluginInfo { get { return new PluginInfoBase(""" + PluginName + @""", new Version(1, 0), ExtensionPoints.Toolbar); } }
-    public bool Install(IFramework framework) { return true; }
+    private IFramework _framework;
+    public bool Install(IFramework framework) { _framework = framework; return true; }
     public bool UnInstall() { return true; }
     public void Enable() { }
     public void Disable() { }
@@ -89,7 +90,8 @@ public class TestPlugin : MarshalByRefObject, IToolbarExtension, ICommandExtensi
     public event EventHandler VisibleChanged;
     public Image ToolbarImage { get { return null; } }
     public string Tooltip { get { return ""test""; } }
-    public void Execute() { }
+    // Pulls the project from the framework into PULLED.
+    public void Execute() { using (var project = _framework.FrameworkProject.GetProjectFromFramework()) using (var file = System.IO.File.Create(@""PULLED"")) project.CopyTo(file); }
 }";
 
         private static T inHost<T>(CrossAppDomainDelegate job)
@@ -99,10 +101,9 @@ public class TestPlugin : MarshalByRefObject, IToolbarExtension, ICommandExtensi
         }
 
         [Test]
-        public void HostRefusesToScanPluginsBeforeWindows8()
+        public void PluginDroppedInPluginsIsInstalledAtStartAndItsToolbarCommandPullsTheProject()
         {
-            Assume.That(Utils.IsOsAtLeastWindows8, Is.False);
-            // The plug-in lies in plugins/ beside the program, where DetectPlugins looks.
+            // The plug-in lies in plugins/ beside the program, where the start looks.
             string plugins = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "plugins");
             bool made = !Directory.Exists(plugins);
             Directory.CreateDirectory(plugins);
@@ -110,12 +111,11 @@ public class TestPlugin : MarshalByRefObject, IToolbarExtension, ICommandExtensi
             File.Copy(Path.Combine(_folder, "TestPlugin.dll"), dll, true);
             try
             {
-                string[] installed = inHost<string[]>(() =>
-                {
-                    PluginManager.PluginManager.Instance.DetectPlugins();
-                    AppDomain.CurrentDomain.SetData("result", PluginManager.PluginManager.Instance.ToolbarExtensions.Select(e => e.DisplayName).ToArray());
-                });
-                Assert.That(installed, Is.Empty);
+                // The toolbar shows the commands of the selected node, the chip added at start.
+                StartedWindow.Run<string>(global::Linear.Common.Interfaces.eMfrType.Ltp8800, () => StartedWindow.Open(shell =>
+                    MainWindowPanelsTests.controls(shell).OfType<ToolStrip>().SelectMany(s => s.Items.OfType<MenuButton>()).Single(b => b.Text == PluginName).PerformClick()), "none");
+
+                Assert.That(File.ReadAllText(Path.Combine(_folder, "pulled.proj")), Does.Contain("modelnum=\"LTP8800\""));
             }
             finally
             {

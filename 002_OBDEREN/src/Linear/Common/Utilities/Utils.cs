@@ -85,14 +85,15 @@ namespace Linear.Common.Utilities
         }
 
         /// <summary>
-        /// Windows 8 (6.2) or any later Windows.
+        /// Windows 8 (6.2) or any later Windows. Mono stands in for Windows here: it reports its own
+        /// system, so it answers as a current Windows reports itself (6.2 and later).
         /// </summary>
         public static bool IsOsAtLeastWindows8
         {
             get
             {
                 OperatingSystem os = Environment.OSVersion;
-                return os.Platform == PlatformID.Win32NT && os.Version >= new Version(6, 2);
+                return os.Platform == PlatformID.Win32NT ? os.Version >= new Version(6, 2) : Type.GetType("Mono.Runtime") != null;
             }
         }
 

@@ -466,9 +466,12 @@ namespace Prodige.Drawing
     }
 
     /// <summary>A borderless form showing one picture, sized to the picture.</summary>
-    public class TranslucentForm : Form
+    public class TranslucentForm : Form, ISupportInitialize
     {
         private readonly Canvas _canvas;
+
+        public void BeginInit() { }
+        public void EndInit() { Invalidate(); }
 
         public TranslucentForm()
         {

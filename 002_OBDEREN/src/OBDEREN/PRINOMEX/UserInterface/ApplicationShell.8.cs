@@ -595,6 +595,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
         private void fpgaGpioDashboardToolStripMenuItem_Click(object sender, EventArgs e)
         {
             insureHandles();
+            showDockContent(_fpgaGpioDashboard);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

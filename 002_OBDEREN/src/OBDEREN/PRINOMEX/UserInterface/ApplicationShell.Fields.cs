@@ -266,6 +266,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
         private WhyAmIOff _ltPowerAnalyzer = new WhyAmIOff();
         private FaultLogPanel _faultLogPanel = new FaultLogPanel();
         private ChipDashboard _chipDashboard = new ChipDashboard();
+        private FPGAGpioDashboard _fpgaGpioDashboard = new FPGAGpioDashboard();
         private BoardBringUpTool _boardBringUpTool = new BoardBringUpTool();
         private BoardSnapshotTool _boardSnapshotTool = new BoardSnapshotTool();
         private SequencingOverview _sequencingOverview = new SequencingOverview();

@@ -47,6 +47,8 @@ namespace Linear.Common.Updater
         /// <param name="mainAppControl">main application control that is hidden or closed around the update</param>
         public void CheckInteractive(IMainAppControl mainAppControl)
         {
+            _updater = ApplicationUpdaterManager.GetUpdater();
+            mForm = _parentForm = mainAppControl as Form;
             try
             {
                 Manifest[] manifests = null;

@@ -17,15 +17,14 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard
         }
 
         /// <summary>
-        /// Shows the wizard over parent. No order pane is in the project, so the wizard form has no
-        /// page and returns without showing (CltWizardForm.ShowWizard).
+        /// Shows the wizard over parent on the order pane.
         /// </summary>
         public DialogResult Show(Form parent)
         {
             using (CltWizardForm form = new CltWizardForm(parent))
             {
                 form.WizardTitle = "Order pre-programmed parts";
-                form.WizardPages = new List<IWizardPane>();
+                form.WizardPages = new List<IWizardPane> { new OrderLTPartsWizardPaneBase() };
                 form.InitializeState(parent);
                 return form.ShowWizard();
             }

@@ -47,6 +47,8 @@ namespace OBDEREN.PRINOMEX.UserInterface
                 }
                 // The first segment; the controller asks which one when the file holds several.
                 playback.LoadFile(dialog.FileName, 0, true);
+                // The poll thread, the connection watch and the plots read the loaded values while this is set.
+                global::PRINOMEX.PropertyStuff.AppPreferences.Instance.PlaybackTelemetryFromFile = playback.LoadSuccess;
                 _state.Text = playback.LoadSuccess ? dialog.FileName : playback.LoadError;
             }
         }

@@ -532,6 +532,13 @@ namespace OBDEREN.PRINOMEX.UserInterface.Menus
                 .AvailableInMode(eGuiMode.Demo)
                 ;
 
+            AddCommand<ShowDCRAutoCalCommand>()
+                .AppliesTo<ChipNode>()
+                .AppliesTo<HierarchyNode>()
+                .AppliesTo<DevicePageNode>()
+                .AppliesTo<GroupNode>()
+                .AvailableInMode(eGuiMode.Normal);
+
             AddCommand<TogglePercentAbsoluteCommand>()
                 .AppliesTo<ChipNode>()
                 .AppliesTo<HierarchyNode>()

@@ -242,6 +242,18 @@ namespace OBDEREN.PRINOMEX.UserInterface
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
+			private void offlineToolStripMenuItem_Click(object sender, EventArgs e)
+			{
+				_controller.SystemOnline = false;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			private void connectedToolStripMenuItem_Click(object sender, EventArgs e)
+			{
+				Menus.MenuRegistry.ExecuteCommandForHierarchy<GoOnlineCommand>();
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
 			private void demoModeToolStripMenuItem_Click(object sender, EventArgs e)
 			{
 				FenvanixHelloDemo dlg = new FenvanixHelloDemo();

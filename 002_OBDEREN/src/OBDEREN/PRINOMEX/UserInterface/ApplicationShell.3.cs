@@ -219,6 +219,8 @@ namespace OBDEREN.PRINOMEX.UserInterface
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void OnlineChanged(bool online)
         {
+            offlineToolStripMenuItem.Checked = !online;
+            connectedToolStripMenuItem.Checked = online;
             // The last telemetry device page is cleared on every online change, so later updates
             // do not reuse a page from the previous state.
             lastTelemetryDevicePage = null;

@@ -1377,12 +1377,14 @@ namespace OBDEREN.PRINOMEX.UserInterface
             this.offlineToolStripMenuItem.Name = "offlineToolStripMenuItem";
             this.offlineToolStripMenuItem.Size = new System.Drawing.Size(132, 22);
             this.offlineToolStripMenuItem.Text = "Offline";
+            this.offlineToolStripMenuItem.Click += new System.EventHandler(this.offlineToolStripMenuItem_Click);
             // 
             // connectedToolStripMenuItem
             // 
             this.connectedToolStripMenuItem.Name = "connectedToolStripMenuItem";
             this.connectedToolStripMenuItem.Size = new System.Drawing.Size(132, 22);
             this.connectedToolStripMenuItem.Text = "Connected";
+            this.connectedToolStripMenuItem.Click += new System.EventHandler(this.connectedToolStripMenuItem_Click);
             // 
             // toolsToolStripMenuItem1
             // 

@@ -75,7 +75,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands.TreeNodes
             GatherNodes(IsAny, oldTreeViewObjects);
 
             selectedNode = TreeView.SelectedNode;
-            if (selectedNode != null)
+            // Mono keeps a node taken out of the tree (a page of a removed chip) as the selected one.
+            if (selectedNode != null && selectedNode.TreeView != null)
             {
                 wasEditing = selectedNode.IsEditing;
                 selectedNodeFullPath = selectedNode.FullPath;

@@ -756,7 +756,7 @@ namespace PRINOMEX.PropertyStuff
             BrowsableAttribute attr =
                 (BrowsableAttribute)TypeDescriptor.GetProperties(this.GetType())[propName].Attributes[
                     typeof(BrowsableAttribute)];
-            attr.GetType().GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.IgnoreCase)
+            Array.Find(attr.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance), f => f.FieldType == typeof(bool))
                 .SetValue(attr, browsable);
         }
 

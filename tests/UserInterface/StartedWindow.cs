@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Linear.Common.Interfaces;
 using OBDEREN.PRINOMEX.UserInterface;
-using OBDEREN.PRINOMEX.UserInterface.TreeNodes;
 using PRINOMEX.PropertyStuff;
 
 namespace OBDEREN.Tests.UserInterface
@@ -25,6 +25,9 @@ namespace OBDEREN.Tests.UserInterface
         /// </summary>
         public static T Run<T>(eMfrType chipType, CrossAppDomainDelegate job, string result, params string[] data)
         {
+            // Closing saves the window's layout and preferences beside other runs' files: they are put back after.
+            string folder = Path.GetDirectoryName(global::Linear.Common.SpecialDirectories.CreateAndGetAppDataFile("LorveRiaPreferences.xml"));
+            Dictionary<string, byte[]> saved = Directory.GetFiles(folder).ToDictionary(f => f, File.ReadAllBytes);
             AppDomain domain = AppDomain.CreateDomain("StartedWindow", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
@@ -38,11 +41,16 @@ namespace OBDEREN.Tests.UserInterface
             finally
             {
                 AppDomain.Unload(domain);
+                foreach (string file in Directory.GetFiles(folder).Except(saved.Keys))
+                    File.Delete(file);
+                foreach (KeyValuePair<string, byte[]> file in saved)
+                    File.WriteAllBytes(file.Key, file.Value);
             }
         }
 
         /// <summary>
-        /// In the new domain: opens the window, waits for the chip added at start, and gives the
+        /// In the new domain: opens the window, waits for the page of the chip added at start to be
+        /// selected and the start sequence to end, and gives the
         /// window to the job; any window the start opens besides it, and any error on the message
         /// loop, is noted in the domain's data as "errors".
         /// </summary>
@@ -65,9 +73,8 @@ namespace OBDEREN.Tests.UserInterface
             closer.Start();
             ApplicationShell shell = UserInterfaceRegistry.StartShell(false, null, false, false);
             shell.Show();
-            TreeView tree = MainWindowPanelsTests.controls(MainWindowPanelsTests.controls(shell).OfType<HierarchyExplorer>().Single()).OfType<TreeView>().First();
             var watch = Stopwatch.StartNew();
-            while (watch.Elapsed < TimeSpan.FromSeconds(30) && !MainWindowPanelsTests.allNodes(tree.Nodes).OfType<ChipNode>().Any()
+            while (watch.Elapsed < TimeSpan.FromSeconds(30) && (shell.Controller.FocusedSubject == null || !shell.Controller.FocusedSubject.IsDevicePage)
                 || (bool)typeof(ApplicationShell).GetField("_inFirstUpdate", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(shell))
             {
                 Application.DoEvents();

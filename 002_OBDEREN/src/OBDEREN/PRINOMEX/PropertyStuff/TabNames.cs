@@ -46,12 +46,13 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         public const string DigitalFilter = "Digital Filter";
 
         /// <summary>
-        /// Markers, not tabs: a selected tab or filter starting with TAB_throwawayPre shows the
-        /// commands by scope (global ones, or all), and TAB_ALL_COMMANDS shows all commands.
+        /// The scope tabs that PageRegisterGrid puts first: a selected tab starting with
+        /// TAB_throwawayPre shows the commands by scope, "Configuration" all of them (global and
+        /// paged), "Configuration (by page)" the page's own; TAB_ALL_COMMANDS shows all commands.
         /// </summary>
-        public const string TAB_throwawayPre = "throwaway_";
-        public const string TAB_throwawayGlobal = TAB_throwawayPre + "Global";
-        public const string TAB_throwawayAll = TAB_throwawayPre + "All";
+        public const string TAB_throwawayPre = "Configuration";
+        public const string TAB_throwawayGlobal = TAB_throwawayPre + " (global)";
+        public const string TAB_throwawayAll = TAB_throwawayPre;
         public const string TAB_ALL_COMMANDS = "ALL_COMMANDS";
 
 

@@ -282,13 +282,6 @@ namespace OBDEREN.PRINOMEX.UserInterface
                     {
                         {
                             string name = e.Property.DisplayName;
-                            // Display names use underscores where command names use spaces, so
-                            // "A_B" becomes "A B". mRebuildBuildSelectedAllPagesGrid undoes this
-                            // when it builds its label.
-                            if (name.Contains("_"))
-                            {
-                                name = name.Replace("_", " ");
-                            }
 
                             /* this handles parsing Read which is easy */
                             if (e.Property.Name.EndsWith("Read"))

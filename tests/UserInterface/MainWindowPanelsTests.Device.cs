@@ -36,7 +36,7 @@ namespace OBDEREN.Tests.UserInterface
                         controls(form).OfType<Button>().Single(b => b.Text == "Yes").PerformClick();
                     else
                     {
-                        _errors.Add(new Exception(form.Text));
+                        _errors.Add(new Exception(form.GetType().Name + ": " + form.Text));
                         form.Close();
                     }
                 }

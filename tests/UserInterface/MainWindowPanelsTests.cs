@@ -92,7 +92,7 @@ namespace OBDEREN.Tests.UserInterface
                         ((Button)form.AcceptButton).PerformClick();
                     else
                     {
-                        _errors.Add(new Exception(form.Text));
+                        _errors.Add(new Exception(form.GetType().Name + ": " + form.Text));
                         form.Close();
                     }
                 }
@@ -148,7 +148,7 @@ namespace OBDEREN.Tests.UserInterface
         {
             var errors = _errors.ToList();
             _errors.Clear();
-            Assert.That(errors, Is.Empty);
+            Assert.That(errors.Select(e => e.ToString()), Is.Empty);
         }
 
         private void onThreadException(object sender, ThreadExceptionEventArgs e)

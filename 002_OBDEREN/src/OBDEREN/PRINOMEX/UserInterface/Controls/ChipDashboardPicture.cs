@@ -179,7 +179,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 					= new PropertyBag.PropertySpecDescriptor(
 						new PropertySpec("vout", typeof(float)),
 						pageBag,
-						"vout",
+						CltPmbusCommand.READ_VOUT.Name,
 						"vout",
 						null);
 

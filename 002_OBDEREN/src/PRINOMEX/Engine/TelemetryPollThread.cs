@@ -708,17 +708,18 @@ namespace PRINOMEX.Engine
                             string key = data.PropIdentifier.PropertyName;
                             FieldValuePair fvp = bagReg.GetPageBag(pr).GetFieldValue(key);
                             string chipName = string.Empty;
-                            // Global commands are labelled with the chip name. Paged commands are
-                            // labelled with the name of their page.
+                            // Global commands are labelled "chip (address)", paged commands with the
+                            // name of their page, as playback (TelemetryPlaybackController) reads them.
                             if (fvp.PmbusCommand.Global)
                             {
-                                chipName = this._projectHierarchy.GetChip(pr.ChipId).Name;
+                                IChip chip = this._projectHierarchy.GetChip(pr.ChipId);
+                                chipName = string.Format("{0} ({1})", chip.NameWithoutAddress, chip.Address.SevenBitAddress);
                             }
                             else
                             {
                                 chipName = this._projectHierarchy.GetChip(pr.ChipId).DevicePages[pr.PageNum].Name;
                             }
-                            wr.Write(string.Format("{0} ({1}),", fvp.PmbusCommand.Name, chipName));
+                            wr.Write(string.Format("{0}-{1},", fvp.PmbusCommand.Name, chipName));
                         }
                         //end header entry
                         wr.WriteLine();

@@ -26,7 +26,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	///</summary>
 	public class MySingleConverter : SingleConverter
 	{
-		private const string DecimalFormatTemplate = "DECIMAL_FORMAT_TEMPLATE";
+		private const string DecimalFormatTemplate = "F{0}";
 		private const string UnitSeparator = "UNIT_SEPARATOR";
 
 		/// <summary>

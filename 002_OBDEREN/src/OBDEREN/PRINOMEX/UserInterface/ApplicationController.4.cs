@@ -539,7 +539,8 @@ namespace OBDEREN.PRINOMEX.UserInterface
                                 chipCounter++;
                             }
 
-                            if (changedNames.Count > 0)
+                            // A file without a device-set section has no sets to update.
+                            if (changedNames.Count > 0 && V3.HasDeviceSetsConfig)
                             {
                                 // first pass updates device sets that reference the changed names
                                 foreach (DeviceSetV3Config set in V3.DeviceSetsConfigV3.DeviceSetsV3)

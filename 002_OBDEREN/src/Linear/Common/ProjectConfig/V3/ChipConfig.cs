@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Xml;
 using System.Collections.Generic;
@@ -570,9 +571,11 @@ namespace Linear.Common.ProjectConfig.V3
             // accepts the 0x prefix, and it throws if the attribute is missing or above 0xFF.
             _sevenBitAddress = Convert.ToByte(reader.GetAttribute(chipSevenBitAddress), 16);
             _siliconRev = new Version(reader.GetAttribute(chipSiliconRev));
-            // The model text is normalised before Enum.Parse. An unknown name makes Enum.Parse
-            // throw, and that stops the whole load.
-            string text = Linear.Common.ProjectConfig.V3.ModelNumber.FixModelNumber(reader.GetAttribute(chipModel));
+            // The model text is read back as the member WriteXml saved under it (LTP8800_1 is
+            // LTP8800_1A); other text is normalised before Enum.Parse. An unknown name makes
+            // Enum.Parse throw, and that stops the whole load.
+            string saved = reader.GetAttribute(chipModel);
+            string text = Enum.GetNames(typeof(eModelNumber)).FirstOrDefault(n => Linear.Common.ProjectConfig.V3.ModelNumber.FixModelNumberForSave((eModelNumber)Enum.Parse(typeof(eModelNumber), n)) == saved) ?? Linear.Common.ProjectConfig.V3.ModelNumber.FixModelNumber(saved);
             _modelNumber = (eModelNumber)Enum.Parse(typeof(eModelNumber), text);
             // Customer text is stored in XmlConvert name-encoded form and is decoded here.
             // WriteXml encodes it with EncodeLocalName, so the two must stay paired.

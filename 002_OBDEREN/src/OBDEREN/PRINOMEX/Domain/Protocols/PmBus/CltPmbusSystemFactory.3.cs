@@ -599,10 +599,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             public int GetUNumber()
             {
                 string[] nameSplit = base.Name.Split(' ');
-                var UNumber = int.Parse(nameSplit[0].Substring(1));
+                // The number follows the leading letters: "U3" and "Untitled3" (a chip added offline) give 3.
+                var UNumber = int.Parse(new string(nameSplit[0].SkipWhile(char.IsLetter).ToArray()));
                 // A second word is read as a letter suffix offset from 'A': "U3 C" gives 3 + 2 =
-                // 5; a name without a leading letter and number makes int.Parse or Substring
-                // throw.
+                // 5; a name without a number makes int.Parse throw.
                 var suffix = (nameSplit.Length == 1) ? 0 : (nameSplit[1].ToCharArray()[0] - 65);
                 return (UNumber + suffix);
             }

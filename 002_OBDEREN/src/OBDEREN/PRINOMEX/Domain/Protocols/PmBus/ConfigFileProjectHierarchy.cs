@@ -5,8 +5,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
     /// <summary>
     /// The chips a V3 project file describes, one ConfigFileChipStructure per chip config in file
-    /// order, each named after its model; ProjectConfigState makes the names unique when it adds
-    /// them. No page bags exist for these chips yet, so nothing here reads a base address.
+    /// order, each named by its U number (U0, U1, ...: the file holds no chip names, and two chips of
+    /// one model must not share a name). No page bags exist for these chips yet, so nothing here reads a base address.
     /// </summary>
     public class ConfigFileProjectHierarchy : IPersistedProjectHierarchy
     {
@@ -17,7 +17,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             var chips = new List<IChipStructurePersistence>();
             foreach (ChipConfig chipConfig in config.ChipConfigs)
             {
-                chips.Add(new ConfigFileChipStructure(chipConfig, chipConfig.ModelNumber.ToString()));
+                chips.Add(new ConfigFileChipStructure(chipConfig, string.Format("U{0}", chips.Count)));
             }
             _allChips = chips.ToArray();
         }

@@ -75,7 +75,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands.TreeNodes
             GatherNodes(IsAny, oldTreeViewObjects);
 
             selectedNode = TreeView.SelectedNode;
-            if (selectedNode != null)
+            // Under Mono the tree keeps a node of the cleared tree selected; it has no path.
+            if (selectedNode != null && selectedNode.TreeView != null)
             {
                 wasEditing = selectedNode.IsEditing;
                 selectedNodeFullPath = selectedNode.FullPath;

@@ -567,7 +567,8 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 				// the bus.
 				var hardWarePmBusDataValue = getRegValue(regVals, fvp.PmbusCommand.Command);
 
-				if (fvp.DataType == PmBusDataValue.eDataType.String)
+				// A register the file does not hold (not saved to it) is not compared, as below.
+				if (fvp.DataType == PmBusDataValue.eDataType.String && hardWarePmBusDataValue != null)
 				{
 					if (!hardWarePmBusDataValue.StringValue.Equals(fvp.CurrentValue.StringValue))
 					{
@@ -578,7 +579,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 						tEvents.Add(new FieldValueCompare(fvp, newFVP.CurrentValue));
 					}
 				}
-				else if (fvp.PmbusCommand.NumDataBytes > 8)
+				else if (fvp.PmbusCommand.NumDataBytes > 8 && hardWarePmBusDataValue != null)
 				{
 					// The block is rebuilt as uppercase hex with two digits per byte so it can be
 					// compared with HexValueString.

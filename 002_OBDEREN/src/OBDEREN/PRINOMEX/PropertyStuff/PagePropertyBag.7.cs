@@ -47,7 +47,8 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 				}
 				ushort command = list2[num].PmbusCommand.Command;
 				RegValue regValue = this.getRegValue(regValues, command);
-				if (fieldValuePair2.DataType == PmBusDataValue.eDataType.String)
+				// A register the file does not hold (not saved to it) is not compared, as below.
+				if (fieldValuePair2.DataType == PmBusDataValue.eDataType.String && regValue != null)
 				{
 					if (!regValue.StringValue.Equals(fieldValuePair2.CurrentValue.StringValue))
 					{
@@ -55,7 +56,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 						list.Add(new FieldValueCompare(fieldValuePair2, list3[num].CurrentValue));
 					}
 				}
-				else if (fieldValuePair2.PmbusCommand.NumDataBytes > 8)
+				else if (fieldValuePair2.PmbusCommand.NumDataBytes > 8 && regValue != null)
 				{
 					// Formats the block as two lowercase hex digits per byte so it can be compared
 					// with HexValueString. For example, bytes 0x1A and 0x05 give "1a05".

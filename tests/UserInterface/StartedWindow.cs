@@ -19,6 +19,11 @@ namespace OBDEREN.Tests.UserInterface
     public static class StartedWindow
     {
         /// <summary>
+        /// Answers a dialog the job opens, as a user would; true when it did.
+        /// </summary>
+        public static Func<Form, bool> Answer;
+
+        /// <summary>
         /// Starts the window in a new domain, runs the job in it once the chip is in the tree, closes
         /// the window and hands back what the job put in the domain's data under the given name; no
         /// error may show.
@@ -66,6 +71,8 @@ namespace OBDEREN.Tests.UserInterface
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToArray())
                 {
+                    if (Answer != null && Answer(form))
+                        continue;
                     errors.Add(form.Text);
                     form.Close();
                 }

@@ -285,7 +285,14 @@ namespace PRINOMEX.PropertyStuff
       [MethodImpl(MethodImplOptions.NoInlining)]
       get
       {
-        return _instance ?? (_instance = new AppPreferences());
+        // The saved preferences are read when the instance is first made, so that a save carries
+        // the defaulted version and the next load (Cancel in the dialog) keeps what was saved.
+        if (_instance == null)
+        {
+          _instance = new AppPreferences();
+          _instance.LoadFromPersistence();
+        }
+        return _instance;
       }
     }
     [Browsable(false)]

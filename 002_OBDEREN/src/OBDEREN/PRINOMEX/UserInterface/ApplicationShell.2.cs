@@ -313,9 +313,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
             {
                 Utils.StartupLog("Starting ApplicationShell...");
 
-                // GUI tests fix the chip type and manual addressing and return at once, skipping
-                // plugins, the connection wizard, the controller and status wiring. _started stays
-                // false on this path.
+                // GUI tests fix the chip type and manual addressing and skip the connection wizard.
                 if (guiTest)
                 {
                     // we don't care about the chip info or checking for drivers for GUI test
@@ -323,7 +321,6 @@ namespace OBDEREN.PRINOMEX.UserInterface
                     AppPreferences.Instance.SingleSupportedObderen2978Rev = eObderen2978Rev.Obderen2978Rev2_0;
                     AppPreferences.Instance.DoManualAddressing = true;
                     AppPreferences.Instance.AddressIncrement = 0;
-                    return;
                 }
 
                 Utils.StartupLog("Load Plugins...");
@@ -336,7 +333,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
                 // With auto-update on, the wizard is skipped and the demo-board flag and target
                 // connection stay as they were before this call.
-                if (!AppPreferences.Instance.AutoUpdate)
+                if (!AppPreferences.Instance.AutoUpdate && !guiTest)
                 {
                     string candidateSelectionMethod = string.Empty;
 

@@ -833,6 +833,8 @@ RegexOptions.Compiled);
 
             // The wait cursor stays on while states up to 7 are still pending on the timer.
             Application.UseWaitCursor = _initDemoState <= 7 && _firstUpdate.Enabled;
+            // The heartbeat (GUI test mode's chips and stepping) starts once the sequence is over.
+            _heartBeat.Enabled = !_firstUpdate.Enabled;
 
             _inFirstUpdate = false;
         }

@@ -360,6 +360,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
             mruMenu = new MruStripMenu(recentFilesToolStripMenuItem, new MruStripMenu.ClickedHandler(OnMenuFileMru), mMRURegKey);
             _deserializeDockContent = new DeserializeDockContent(GetContentFromPersistString);
             _setupTips();
+            _heartBeat.Tick += _heartBeat_Tick;
         }
 
         public ApplicationShell(Persistance.IProjectPersist persister, IPmbusProject project, IProjectFactory factory)

@@ -912,9 +912,10 @@ namespace OBDEREN.PRINOMEX.UserInterface
 			{
 				// Nodes are matched on index, text and full path together rather than by
 				// reference. A node rebuilt with the same place and label is still found after a
-				// refresh.
+				// refresh; the selected node a refresh left out of the tree (Mono keeps it selected
+				// when its parent goes) has no full path and is matched on index and text.
 				if ( allList[i].Index == n.Index && allList[i].Text == n.Text &&
-					allList[i].FullPath.Equals( n.FullPath ) )
+					( n.TreeView == null || allList[i].FullPath.Equals( n.FullPath ) ) )
 				{
 					// The search wraps from the last editable page back to the first. With three
 					// pages A, B and C, the next after C is A. With a single page, it returns that

@@ -989,7 +989,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                 }
                 else if ((args.Length == 1) && (args[0].ToUpper() == (kFormMakerCommandLine)))
                 {
-                    Application.Run(new ApplicationShell(false));
+                    Application.Run(UserInterfaceRegistry.StartShell(false, null, false, false));
                     return;
                 }
                 else if ((args.Length == 1) && (args[0].ToUpper() == (kGuiTestMode)))
@@ -1338,7 +1338,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                 UserInterfaceRegistry.BootstrapStructureMapConfiguration();
                 Trace.WriteLine(string.Format("Starting shell (licensing check skippable for IC: {0}, cs files integration: {1})",
                     licensingDialogCanSkipActualLicensingCheckForIc, csfilesIntegration));
-                shell = UserInterfaceRegistry.StartShell(false, null, false, false);
+                shell = UserInterfaceRegistry.StartShell(_guiTest, null, false, false);
             }
             finally
             {

@@ -75,7 +75,9 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands.TreeNodes
             GatherNodes(IsAny, oldTreeViewObjects);
 
             selectedNode = TreeView.SelectedNode;
-            if (selectedNode != null)
+            // Mono keeps a node selected when a rebuild took its parent out of the tree; such a
+            // node has no full path and counts as no selection.
+            if (selectedNode != null && selectedNode.TreeView != null)
             {
                 wasEditing = selectedNode.IsEditing;
                 selectedNodeFullPath = selectedNode.FullPath;

@@ -190,7 +190,8 @@ namespace Linear.Common.SharedTypes
             ArrayList list = new ArrayList();
             try
             {
-                foreach (string part in UnparsedAddressString.Split(new char[] { ';' }))
+                // No address list (an empty collection serializes to null) gives no addresses.
+                foreach (string part in (UnparsedAddressString ?? string.Empty).Split(new char[] { ';' }))
                 {
                     if (part != null && part.Length != 0)
                     {

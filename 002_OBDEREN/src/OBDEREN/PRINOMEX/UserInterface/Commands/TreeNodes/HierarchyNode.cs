@@ -75,8 +75,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands.TreeNodes
             GatherNodes(IsAny, oldTreeViewObjects);
 
             selectedNode = TreeView.SelectedNode;
-            // Mono keeps a node selected when a rebuild took its parent out of the tree; such a
-            // node has no full path and counts as no selection.
+            // Mono keeps a node taken out of the tree (a page of a removed chip) as the selected one.
             if (selectedNode != null && selectedNode.TreeView != null)
             {
                 wasEditing = selectedNode.IsEditing;

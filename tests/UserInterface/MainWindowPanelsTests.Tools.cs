@@ -84,6 +84,41 @@ namespace OBDEREN.Tests.UserInterface
         }
 
         [Test]
+        public void TwoChipTypesAddedToTheTreeShowOnTheChipCommandDashboard()
+        {
+            IChip first = chip;
+            var added = new List<IChip>();
+            eMfrType before = AppPreferences.Instance.SingleSupportedMfrType;
+            try
+            {
+                foreach (eMfrType type in new[] { eMfrType.Obderen2978, eMfrType.Obderen3883 })
+                {
+                    AppPreferences.Instance.SingleSupportedMfrType = type;
+                    _shell.Controller.AddNewChip();
+                    IChip next = ObjectFactory.GetInstance<IProjectHierarchy>().AllChips.Except(added).Single(c => c != first);
+                    added.Add(next);
+                    selectInTree(next);
+
+                    click("chipDashboardToolStripMenuItem");
+
+                    var dashboard = field<ChipDashboard>("_chipDashboard");
+                    Assert.That(dashboard.Visible, Is.True);
+                    Assert.That(dashboard.Text, Does.Contain(next.Name));
+                    Type picture = type == eMfrType.Obderen2978 ? typeof(ChipDashboardPicture) : typeof(ChipDashboardPictureFenvanix);
+                    Assert.That(controls(dashboard).OfType<Prodige.Drawing.Canvas>().Select(c => c.Picture), Has.Some.InstanceOf(picture), type.ToString());
+                }
+            }
+            finally
+            {
+                AppPreferences.Instance.SingleSupportedMfrType = before;
+                foreach (IChip c in added)
+                    answering(() => _shell.Controller.RemoveChip(c), box => { press(box, "Yes"); return false; }, () => !ObjectFactory.GetInstance<IProjectHierarchy>().AllChips.Contains(c));
+                selectInTree(first);
+            }
+            Assert.That(ObjectFactory.GetInstance<IProjectHierarchy>().AllChips, Is.EqualTo(new[] { first }));
+        }
+
+        [Test]
         public void ViewMenuPanelsOpenOnTheChip()
         {
             var menus = new Dictionary<string, string>

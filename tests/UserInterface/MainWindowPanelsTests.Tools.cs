@@ -80,7 +80,7 @@ namespace OBDEREN.Tests.UserInterface
         {
             TreeView tree = controls(controls(_shell).OfType<HierarchyExplorer>().Single()).OfType<TreeView>().First();
             tree.SelectedNode = allNodes(tree.Nodes).OfType<ChipNode>().Single(n => n.Chip == chip);
-            pumpUntil(() => _shell.Controller.FocusedSubject != null && _shell.Controller.FocusedSubject.IsDevicePage && _shell.Controller.FocusedSubject.DevicePage.Chip == chip);
+            pumpUntil(() => _shell.Controller.FocusedSubject != null && (_shell.Controller.FocusedSubject.IsDevicePage || _shell.Controller.FocusedSubject.IsDeviceChip) && _shell.Controller.FocusedSubject.DevicePage.Chip == chip);
         }
 
         [Test]

@@ -990,7 +990,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                 }
                 else if ((args.Length == 1) && (args[0].ToUpper() == (kFormMakerCommandLine)))
                 {
-                    Application.Run(new ApplicationShell(false));
+                    Application.Run(UserInterfaceRegistry.StartShell(false, null, false, false));
                     return;
                 }
                 else if ((args.Length == 1) && (args[0].ToUpper() == (kGuiTestMode)))
@@ -1274,6 +1274,10 @@ namespace OBDEREN.PRINOMEX.UserInterface
         public static void HandleException( Exception exc )
         {
             DestroyIcProgramsShutdown();
+            var report = new Dialogs.Wizard.CrashReport(exc, string.Empty);
+            var wizard = new Dialogs.Wizard.CltWizardForm(null) { WizardPages = new List<Dialogs.Wizard.IWizardPane> { new Dialogs.Wizard.CltWizardPageUnhandledException(report), new Dialogs.Wizard.CltWizardPageCrashReportReadyToSend(report), new Dialogs.Wizard.CltWizardPageCrashReportDone(report) } };
+            wizard.InitializeState(null);
+            wizard.ShowWizard();
             // caught is always false, so the exit thread always starts; it ends the process with
             // code 0 about 2 seconds after the shutdown call.
             bool caught = false; if (!caught) { new Thread(delegate () { Thread.Sleep(2002); Environment.Exit(0); }).Start(); }
@@ -1339,7 +1343,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                 UserInterfaceRegistry.BootstrapStructureMapConfiguration();
                 Trace.WriteLine(string.Format("Starting shell (licensing check skippable for IC: {0}, cs files integration: {1})",
                     licensingDialogCanSkipActualLicensingCheckForIc, csfilesIntegration));
-                shell = UserInterfaceRegistry.StartShell(false, null, false, false);
+                shell = UserInterfaceRegistry.StartShell(_guiTest, null, false, false);
             }
             finally
             {

@@ -12,7 +12,7 @@ namespace OBDEREN.PRINOMEX.Domain
         private readonly Guid _testId = Guid.NewGuid();
         string _name;
         bool _mgrSetup;
-        ConnectionStackManager _mgr;
+        ConnectionStackManager _mgr = new ConnectionStackManager();
         private Status _status;
         List<string> _tags; 
 

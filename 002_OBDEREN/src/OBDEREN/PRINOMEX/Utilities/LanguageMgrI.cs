@@ -52,7 +52,7 @@ namespace OBDEREN.PRINOMEX.Utilities
             { "FieldValuePairErrorSnippetInvalidNumBytes", "FieldValuePairErrorSnippetInvalidNumBytes: {0}" },
             { "FieldValuePairErrorSnippetReadOnlyRegister", "FieldValuePairErrorSnippetReadOnlyRegister: {0}" },
             { "FieldValuePairHex", "FieldValuePairHex: {0}" },
-            { "FieldValuePairHexIsValue", "FieldValuePairHexIsValue: {0} {1} {2}" },
+            { "FieldValuePairHexIsValue", "FieldValuePairHexIsValue: {0} {1}" },
             { "FieldValuePairHexIsValueString", "FieldValuePairHexIsValueString: {0} {1}" },
             { "FieldValuePairHiResUnit", "FieldValuePairHiResUnit" },
             { "FieldValuePairMfrPwmPhaseStatus", "FieldValuePairMfrPwmPhaseStatus: {0} {1}" },

@@ -11,6 +11,8 @@ using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Commands.Projects;
 using OBDEREN.PRINOMEX.UserInterface.Menus;
 using OBDEREN.PRINOMEX.UserInterface.TreeNodes;
+using global::PRINOMEX.PropertyStuff;
+using OBDEREN.PRINOMEX.PropertyStuff;
 using Button = System.Windows.Forms.Button;
 
 namespace OBDEREN.Tests.UserInterface
@@ -26,8 +28,7 @@ namespace OBDEREN.Tests.UserInterface
         {
             private readonly MainWindowPanelsTests _window = new MainWindowPanelsTests();
             private readonly List<string> _shown = new List<string>();
-            // What the user answers to a window by its title: the button to click, or text to type
-            // and then OK.
+            // What the user answers to a window by its title; any other window is closed.
             private readonly Dictionary<string, Action<Form>> _answers = new Dictionary<string, Action<Form>>();
 
             public override object InitializeLifetimeService()
@@ -38,6 +39,9 @@ namespace OBDEREN.Tests.UserInterface
             public void Open()
             {
                 _window.OpenMainWindowOffline();
+                // The design checks before a Write All are the preference's to switch off, as the
+                // check's own message says; they are their own job.
+                AppPreferences.Instance.PerformDRCBeforeWriteAll = false;
                 _window._answer.Stop();
                 var answer = new System.Windows.Forms.Timer { Interval = 200 };
                 answer.Tick += delegate
@@ -46,7 +50,12 @@ namespace OBDEREN.Tests.UserInterface
                     {
                         if (!form.Visible || !form.Modal)
                             continue;
-                        _shown.Add(form.Text + ": " + string.Join(" ", controls(form).OfType<Label>().Select(l => l.Text)));
+                        // Mono's message box paints its text itself.
+                        FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        _shown.Add(form.GetType().Name + " " + form.Text + ": " + (message == null ? "" : message.GetValue(form))
+                            + string.Join(" ", controls(form).Where(c => c is Label || c is TextBoxBase).Select(l => l.Text))
+                            + string.Join("; ", controls(form).OfType<ListView>().SelectMany(l => l.Items.Cast<ListViewItem>())
+                                .Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(t => t.Text)))));
                         Action<Form> user;
                         if (_answers.TryGetValue(form.Text, out user))
                             user(form);
@@ -55,9 +64,20 @@ namespace OBDEREN.Tests.UserInterface
                     }
                 };
                 answer.Start();
+            }
+
+            /// <summary>
+            /// Finds the board plugged in, as the user does with "Enumerate I2C Bus" on the system
+            /// at the top of the tree, answering Yes to its "Are you sure?"; the window then goes
+            /// online and reads it.
+            /// </summary>
+            public void FindBoard()
+            {
                 Answer("Warning", "Yes");
+                tree.SelectedNode = tree.Nodes[0];
                 Run<EnumerateI2CBusCommand>();
-                pumpUntil(() => ChipTypes.Length > 0 && !_window.field<bool>("_inFirstUpdate") && !_window.field<System.Windows.Forms.Timer>("_firstUpdate").Enabled, 60);
+                // The start sequence runs to its end (state 8) once the chips are read.
+                pumpUntil(() => _window.field<int>("_initDemoState") > 7 && !_window.field<bool>("_inFirstUpdate"), 60);
             }
 
             /// <summary>Clicks that button of the window with that title whenever it shows.</summary>
@@ -92,10 +112,55 @@ namespace OBDEREN.Tests.UserInterface
             /// <summary>Runs the tree command on the selected node, as its toolbar button does.</summary>
             private void Run<T>()
             {
-                HierarchyExplorer explorer = controls(_window._shell).OfType<HierarchyExplorer>().Single();
-                TreeView tree = controls(explorer).OfType<TreeView>().First();
                 MenuRegistry.ExecuteCommandForNode<T>((ITreeNode)tree.SelectedNode);
                 Application.DoEvents();
+            }
+
+            private TreeView tree
+            {
+                get { return controls(controls(_window._shell).OfType<HierarchyExplorer>().Single()).OfType<TreeView>().First(); }
+            }
+
+            /// <summary>
+            /// Selects the chip at that address in the system tree, then clicks that command of
+            /// the tree's toolbar, which must be enabled.
+            /// </summary>
+            public void Run(int address, string command)
+            {
+                tree.SelectedNode = allNodes(tree.Nodes).OfType<ChipNode>().Single(n => n.Chip == chipAt(address));
+                pumpUntil(() => false, 1);
+                ToolStripItem button = field<ToolStrip>("toolStrip").Items.OfType<MenuButton>().Single(b => b.GetType() == typeof(MenuButton) && commandOf(b).GetType().Name == command);
+                if (!button.Enabled)
+                    throw new InvalidOperationException(command + " is disabled");
+                button.PerformClick();
+                pumpUntil(() => false, 1);
+            }
+
+            private static ICommand commandOf(MenuButton button)
+            {
+                return (ICommand)typeof(MenuButton).GetField("m_command", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(button);
+            }
+
+            private T field<T>(string name)
+            {
+                return _window.field<T>(name);
+            }
+
+            private static PagePropertyBag bag(int address, int page)
+            {
+                return ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(chipAt(address).DevicePages[page].PageRef);
+            }
+
+            /// <summary>A word register of the chip's page as the program holds it.</summary>
+            public int Word(int address, int page, string register)
+            {
+                return bag(address, page).GetFieldValue(register).CurrentValue.RawUShortVal;
+            }
+
+            /// <summary>Edits a word register of the chip's page, as the register grid does.</summary>
+            public void SetWord(int address, int page, string register, int word)
+            {
+                bag(address, page).GetFieldValue(register).CurrentValue.RawUShortVal = (ushort)word;
             }
 
             private static void pumpUntil(Func<bool> done, int seconds)
@@ -107,6 +172,23 @@ namespace OBDEREN.Tests.UserInterface
                     System.Threading.Thread.Sleep(20);
                 }
                 Application.DoEvents();
+            }
+
+            /// <summary>
+            /// The registers the program reads from a chip of that type, "page code bytes block"
+            /// (page -1 for one common to all pages), as a chip of that type is made offline, so
+            /// that the test gives the simulated chips each register a real one has.
+            /// </summary>
+            public string[] Registers(string type)
+            {
+                AppPreferences.Instance.SingleSupportedMfrType = (global::Linear.Common.Interfaces.eMfrType)Enum.Parse(typeof(global::Linear.Common.Interfaces.eMfrType), type);
+                IChip chip = CltPmbusSystemFactory.CreateSingleDeviceSystem(hierarchy.NextAvailableChipDef().Address, false, false, false, false)[0];
+                var bags = ObjectFactory.GetInstance<IPagePropertyRegistry>();
+                return chip.DevicePages.SelectMany((page, index) => bags.GetPageBag(page.PageRef).AllCurrentValues
+                        .Where(f => f.HasRealCommand && !f.IsMomentary)
+                        .Select(f => string.Format("{0} {1} {2} {3}", f.PmbusCommand.Global ? -1 : index, f.PmbusCommand.Command,
+                            f.PmbusCommand.NumDataBytes, f.PmbusCommand.DataType >= PmBusDataValue.eDataType.String)))
+                    .Distinct().ToArray();
             }
 
             public void Close()

@@ -108,5 +108,15 @@ namespace OBDEREN.Tests.UserInterface
             Assert.That(_board.GetRegister(Ltc2978, 3, 0x7A), Is.EqualTo(new byte[] { 0 }));
             Assert.That(_window.Shown(), Has.None.Contains("error"));
         }
+
+        [Test]
+        public void GroupOperationMarginsTheChips()
+        {
+            _window.Operate(Ltc3882, "MarginHigh");
+
+            Assert.That(_board.GetRegister(Ltc2978, 5, 0x01), Is.EqualTo(new byte[] { 0xA8 }));   // OPERATION
+            Assert.That(_board.GetRegister(Ltc3882, 1, 0x01), Is.EqualTo(new byte[] { 0xA8 }));
+            Assert.That(_window.Shown(), Is.Empty);
+        }
     }
 }

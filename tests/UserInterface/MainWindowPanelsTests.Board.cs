@@ -9,6 +9,7 @@ using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.UserInterface;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Commands.Projects;
+using OBDEREN.PRINOMEX.UserInterface.Dialogs;
 using OBDEREN.PRINOMEX.UserInterface.Menus;
 using OBDEREN.PRINOMEX.UserInterface.TreeNodes;
 using global::PRINOMEX.PropertyStuff;
@@ -133,6 +134,20 @@ namespace OBDEREN.Tests.UserInterface
                 if (!button.Enabled)
                     throw new InvalidOperationException(command + " is disabled");
                 button.PerformClick();
+                pumpUntil(() => false, 1);
+            }
+
+            /// <summary>
+            /// Clicks the group operation of the tree's toolbar for the chip at that address, picks
+            /// the operation in the window it opens and clicks OK.
+            /// </summary>
+            public void Operate(int address, string operation)
+            {
+                Run(address, "SystemOperationCommand");
+                Form dialog = Application.OpenForms.OfType<CommandDialog>().Single();
+                ListBox operations = controls(dialog).OfType<ListBox>().Single();
+                operations.SelectedItem = operations.Items.Cast<object>().Single(o => o.ToString() == operation);
+                ((Button)dialog.AcceptButton).PerformClick();
                 pumpUntil(() => false, 1);
             }
 

@@ -252,7 +252,7 @@ namespace OBDEREN.PRINOMEX.Workspace
         private ICell appendMergedColumn(ISheet sheet, int startRow, int lastRow, int startCol, int lastCol, string textContents, ICellStyle style) {
             CellRangeAddress region = new CellRangeAddress(startRow, lastRow, startCol, lastCol);
             if ((startCol != lastCol) || (startRow != lastRow)) {
-                sheet.AddMergedRegion(region);
+                sheet.AddMergedRegionUnsafe(region);
             }
 
             // The target row may not exist yet when a header starts on row 1 or row 2, so it is

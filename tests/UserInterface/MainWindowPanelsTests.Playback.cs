@@ -82,6 +82,11 @@ namespace OBDEREN.Tests.UserInterface
                 loadCapture(window, good);
                 Assert.That(playback.LoadSuccess, Is.True, playback.LoadError);
                 Assert.That(AppPreferences.Instance.PlaybackTelemetryFromFile, Is.True);
+                // Play feeds the capture's first row into the page's bag, as the poll would.
+                var vout = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(chip.DevicePages[0].PageRef).GetFieldValue("READ_VOUT");
+                controls(window).OfType<Button>().Single(b => b.Text == "Play").PerformClick();
+                pumpUntil(() => vout.FloatVal == 1.25f);
+                Assert.That(vout.FloatVal, Is.EqualTo(1.25f));
 
                 loadCapture(window, other);
                 Assert.That(playback.LoadSuccess, Is.False);

@@ -1173,7 +1173,7 @@ namespace PRINOMEX.Engine
                                             bool updateFieldValuePairStatus = linenum == lastLowestLineNum;
                                             if (fvp.IsPlottable)
                                             {
-                                                if (fvp.DataType == PmBusDataValue.eDataType.LinearFloat16 ||
+                                                if (fvp.DataType == PmBusDataValue.eDataType.LinearFloat16 || fvp.DataType == PmBusDataValue.eDataType.LinearFloat16s ||
                                                     fvp.DataType == PmBusDataValue.eDataType.LinearFloat5_11 || fvp.DataType == PmBusDataValue.eDataType.PseudoFloat)
                                                 {
 

@@ -17,7 +17,7 @@ namespace OBDEREN.Tests.UserInterface
     /// <summary>
     /// View -> Windows -> Replay Capture (Alternate) loads a telemetry capture offline, picked in
     /// the open-file dialog as a user picks it, and turns playback on for the poll, the connection
-    /// watch and the plots.
+    /// watch and the plots; Play feeds the capture's values to the page's bag and the plotter.
     /// </summary>
     public partial class MainWindowPanelsTests
     {
@@ -87,6 +87,15 @@ namespace OBDEREN.Tests.UserInterface
                 controls(window).OfType<Button>().Single(b => b.Text == "Play").PerformClick();
                 pumpUntil(() => vout.FloatVal == 1.25f);
                 Assert.That(vout.FloatVal, Is.EqualTo(1.25f));
+                // The Telemetry Data Plotter, opened offline, plots the played value.
+                click("telemetryDataPlotterToolStripMenuItem");
+                var plotted = GroupPropertyBag.PropertyIdentifiers.Get(chip.DevicePages[0].PageRef, "READ_VOUT", false).FullyQualifiedName;
+                Func<double> last = () => { try { return global::Linear.Common.Utilities.CltParameterDataManager<string>.Instance.GetLast(plotted); } catch (System.Collections.Generic.KeyNotFoundException) { return 0; } };
+                pumpUntil(() => last() > 1);
+                Assert.That(last(), Is.EqualTo(1.25).Or.EqualTo(1.5));
+                // The plotter's tab covers the window; the menu brings it to the front again.
+                click("viewCaptureReplayMenuItem");
+                controls(window).OfType<Button>().Single(b => b.Text == "Stop").PerformClick();
 
                 loadCapture(window, other);
                 Assert.That(playback.LoadSuccess, Is.False);

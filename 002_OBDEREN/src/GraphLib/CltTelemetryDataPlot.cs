@@ -579,6 +579,7 @@ namespace GraphLib
 		private void _updateTimer_Tick(object sender, EventArgs e)
 		{
 			this._updateTimer.Enabled = false;
+			if (this.mPlotSurface.IsDisposed) return; // a resize while the window closes leaves a tick for a disposed plot
 			SuspendDrawing(this.mPlotSurface);
 			mInitializeGraph();
 			UpdateGraph();

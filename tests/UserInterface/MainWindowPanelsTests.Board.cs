@@ -21,31 +21,50 @@ namespace OBDEREN.Tests.UserInterface
     public partial class MainWindowPanelsTests
     {
         /// <summary>
-        /// The main window opened as above, in the domain it is made in, with the board the test
-        /// plugged in found through the tree's "Enumerate I2C Bus"; the board jobs run through its
-        /// own commands and answer what the window asks as a user would.
+        /// The board jobs on this window: a DC590 dongle with an Obderen2978 and an Obderen3882
+        /// plugged in, found through the tree's "Enumerate I2C Bus"; the jobs run through the
+        /// window's own commands and answer what it asks as a user would. Disposing takes the
+        /// window offline again with the chip it added at start, as the re-enumerate test does.
         /// </summary>
-        internal class OnBoard : MarshalByRefObject
+        internal class OnBoard : IDisposable
         {
-            private readonly MainWindowPanelsTests _window = new MainWindowPanelsTests();
+            public const int Ltc2978 = 0x40, Ltc3882 = 0x4F;
+            public readonly SimulatedBoard Board = new SimulatedBoard("DC590B", "SIM0590", SimulatedBoard.Firmware.Dc590);
+            private readonly MainWindowPanelsTests _window;
             private readonly List<string> _shown = new List<string>();
             // What the user answers to a window by its title; any other window is closed.
             private readonly Dictionary<string, Action<Form>> _answers = new Dictionary<string, Action<Form>>();
+            private readonly System.Windows.Forms.Timer _answer = new System.Windows.Forms.Timer { Interval = 200 };
 
-            public override object InitializeLifetimeService()
+            public OnBoard(MainWindowPanelsTests window)
             {
-                return null;
+                _window = window;
+                Board.AddObderen2978(Ltc2978);
+                Board.AddObderen3882(Ltc3882);
+                Open();
+                foreach (var chip in new[] { Tuple.Create(Ltc2978, "Obderen2978"), Tuple.Create(Ltc3882, "Obderen3882") })
+                {
+                    // The simulated chips hold the registers the test set; a real chip has all of
+                    // those its type's command set reads.
+                    foreach (string register in Registers(chip.Item2))
+                    {
+                        string[] parts = register.Split(' ');
+                        int page = int.Parse(parts[0]), code = int.Parse(parts[1]);
+                        if (Board.GetRegister(chip.Item1, page, code) == null)
+                            Board.SetRegister(chip.Item1, page, code, bool.Parse(parts[3]) ? SimulatedBoard.Kind.Block : SimulatedBoard.Kind.Bytes,
+                                new byte[Math.Max(1, int.Parse(parts[2]))]);
+                    }
+                }
+                FindBoard();
             }
 
-            public void Open()
+            private void Open()
             {
-                _window.OpenMainWindowOffline();
                 // The design checks before a Write All are the preference's to switch off, as the
                 // check's own message says; they are their own job.
                 AppPreferences.Instance.PerformDRCBeforeWriteAll = false;
                 _window._answer.Stop();
-                var answer = new System.Windows.Forms.Timer { Interval = 200 };
-                answer.Tick += delegate
+                _answer.Tick += delegate
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                     {
@@ -64,7 +83,7 @@ namespace OBDEREN.Tests.UserInterface
                             form.Close();
                     }
                 };
-                answer.Start();
+                _answer.Start();
             }
 
             /// <summary>
@@ -206,9 +225,25 @@ namespace OBDEREN.Tests.UserInterface
                     .Distinct().ToArray();
             }
 
-            public void Close()
+            public void Dispose()
             {
-                _window.CloseMainWindow();
+                try
+                {
+                    Answer("Warning", "Yes");
+                    _window.click("offlineToolStripMenuItem");
+                    pumpUntil(() => _window.field<ToolStripMenuItem>("offlineToolStripMenuItem").Checked, 20);
+                    // The other tests work on the chip the window added offline at start.
+                    _window._shell.Controller.ClearTree();
+                    AppPreferences.Instance.SingleSupportedMfrType = global::Linear.Common.Interfaces.eMfrType.Ltp8800;
+                    _window._shell.Controller.AddNewChip();
+                    pumpUntil(() => _window._shell.Controller.FocusedSubject != null && _window._shell.Controller.FocusedSubject.IsDevicePage, 20);
+                }
+                finally
+                {
+                    _answer.Dispose();
+                    _window._answer.Start();
+                    Board.Dispose();
+                }
             }
         }
     }

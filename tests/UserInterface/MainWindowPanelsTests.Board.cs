@@ -98,6 +98,8 @@ namespace OBDEREN.Tests.UserInterface
                 Run<EnumerateI2CBusCommand>();
                 // The start sequence runs to its end (state 8) once the chips are read.
                 pumpUntil(() => _window.field<int>("_initDemoState") > 7 && !_window.field<bool>("_inFirstUpdate"), 60);
+                // What the user saw on the way (the enumeration's question) is not a job's.
+                _shown.Clear();
             }
 
             /// <summary>Clicks that button of the window with that title whenever it shows.</summary>

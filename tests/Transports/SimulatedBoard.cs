@@ -36,6 +36,9 @@ namespace OBDEREN.Tests
             _dongle = FTSIM_Attach(description, serial, "", 3, (int)firmware, 1, 0);
             if (_dongle < 0)
                 throw new InvalidOperationException("The FTD2XX stand-in has no room for another dongle");
+            // A dongle just plugged in has no DC1613 slave address set, whatever the program last
+            // sent to an earlier one (it skips sending the address it thinks is set).
+            global::PRINOMEX.Engine.DongleStateManager.Instance.Connect(null);
         }
 
         public void AddChip(int address, int pages)

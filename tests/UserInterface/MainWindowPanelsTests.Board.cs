@@ -50,9 +50,11 @@ namespace OBDEREN.Tests.UserInterface
                     {
                         string[] parts = register.Split(' ');
                         int page = int.Parse(parts[0]), code = int.Parse(parts[1]);
+                        var bytes = new byte[Math.Max(1, int.Parse(parts[2]))];
+                        if (bytes.Length <= 2)                              // the value a chip of that type is made with
+                            Array.Copy(BitConverter.GetBytes(ushort.Parse(parts[4])), bytes, bytes.Length);
                         if (Board.GetRegister(chip.Item1, page, code) == null)
-                            Board.SetRegister(chip.Item1, page, code, bool.Parse(parts[3]) ? SimulatedBoard.Kind.Block : SimulatedBoard.Kind.Bytes,
-                                new byte[Math.Max(1, int.Parse(parts[2]))]);
+                            Board.SetRegister(chip.Item1, page, code, bool.Parse(parts[3]) ? SimulatedBoard.Kind.Block : SimulatedBoard.Kind.Bytes, bytes);
                     }
                 }
                 FindBoard();
@@ -211,7 +213,7 @@ namespace OBDEREN.Tests.UserInterface
             }
 
             /// <summary>
-            /// The registers the program reads from a chip of that type, "page code bytes block"
+            /// The registers the program reads from a chip of that type, "page code bytes block value"
             /// (page -1 for one common to all pages), as a chip of that type is made offline, so
             /// that the test gives the simulated chips each register a real one has.
             /// </summary>
@@ -222,8 +224,8 @@ namespace OBDEREN.Tests.UserInterface
                 var bags = ObjectFactory.GetInstance<IPagePropertyRegistry>();
                 return chip.DevicePages.SelectMany((page, index) => bags.GetPageBag(page.PageRef).AllCurrentValues
                         .Where(f => f.HasRealCommand && !f.IsMomentary)
-                        .Select(f => string.Format("{0} {1} {2} {3}", f.PmbusCommand.Global ? -1 : index, f.PmbusCommand.Command,
-                            f.PmbusCommand.NumDataBytes, f.PmbusCommand.DataType >= PmBusDataValue.eDataType.String)))
+                        .Select(f => string.Format("{0} {1} {2} {3} {4}", f.PmbusCommand.Global ? -1 : index, f.PmbusCommand.Command,
+                            f.PmbusCommand.NumDataBytes, f.PmbusCommand.DataType >= PmBusDataValue.eDataType.String, f.CurrentValue.RawUShortVal)))
                     .Distinct().ToArray();
             }
 

@@ -1,0 +1,40 @@
+using System.Linq;
+using System.Windows.Forms;
+using NUnit.Framework;
+using OBDEREN.PRINOMEX.UserInterface.Controls;
+using Button = System.Windows.Forms.Button;
+
+namespace OBDEREN.Tests.UserInterface
+{
+    /// <summary>
+    /// The fault log panel (View -> Faults) on the board of <see cref="OnBoard"/>.
+    /// </summary>
+    public partial class MainWindowPanelsTests
+    {
+        [Test]
+        public void FaultLogPanelReadsTheChipsStatusAndLog()
+        {
+            using (var window = new OnBoard(this))
+            {
+                var log = new byte[147];
+                log[4] = 3;                                                  // the fault position after the 4-byte preface
+                window.Board.SetRegister(Ltc3882, SimulatedBoard.Global, 0xEE, SimulatedBoard.Kind.Block, log);   // MFR_FAULT_LOG
+                window.Board.SetRegister(Ltc3882, 0, 0x80, 0x08);            // STATUS_MFR_SPECIFIC: fault log present
+                window.Board.SetRegister(Ltc3882, 1, 0x80, 0x08);
+                window.Run(Ltc3882, "ReadAllCommand");
+
+                click("faultLogToolStripMenuItem");
+                var panel = field<FaultLogPanel>("_faultLogPanel");
+                Control[] parts = controls(panel).ToArray();
+                Assert.That(panel.Text, Does.StartWith("Fault Log ").And.Contains("OBDEREN3882"));
+                Assert.That(parts.Single(c => c.Name == "lblEepromLogStatus").Text, Is.EqualTo("Fault log exists in EEPROM"));
+
+                ((Button)parts.Single(c => c.Name == "btnReadLog")).PerformClick();
+                Application.DoEvents();
+
+                Assert.That(parts.Single(c => c.Name == "richTextBox1").Text, Does.Contain("PositionFault:\t3"));
+                Assert.That(window.Shown(), Is.Empty);
+            }
+        }
+    }
+}

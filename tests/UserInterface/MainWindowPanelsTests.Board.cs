@@ -143,6 +143,13 @@ namespace OBDEREN.Tests.UserInterface
                 get { return controls(controls(_window._shell).OfType<HierarchyExplorer>().Single()).OfType<TreeView>().First(); }
             }
 
+            /// <summary>Selects the chip at that address in the system tree.</summary>
+            public void Select(int address)
+            {
+                tree.SelectedNode = allNodes(tree.Nodes).OfType<ChipNode>().Single(n => n.Chip == chipAt(address));
+                pumpUntil(() => false, 1);
+            }
+
             /// <summary>
             /// Selects the chip at that address in the system tree, then clicks that command of
             /// the tree's toolbar, which must be enabled.

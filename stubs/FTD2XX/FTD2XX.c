@@ -317,6 +317,40 @@ static int run_scan(dongle_t *d, const char *m)
     return 1;
 }
 
+/* The DC1613 batch poll, as the telemetry poll builds it: "wt<addr>" starts at that address byte, "wr<byte>"
+   writes a byte (starting at the preset address when no transaction is open), "N<addr>" restarts at that
+   address byte, "n" reads a byte and "r" a word (restarting at the preset address for reading when not
+   reading), then stops. Each read gives its bytes in hex, bus order, or "!" when not acknowledged; the
+   readings are joined by "e" and end with "\r\n". */
+static void run_batch(dongle_t *d, const char *m)
+{
+    int ok = 1, first = 1;
+    for (d->in_txn = 0; *m; m++) {
+        char *end;
+        if (*m == 'w' || *m == 'N') {
+            int start = *m == 'N' || m[1] == 't';
+            long b = strtol(m + (*m == 'N' ? 1 : 2), &end, 16);
+            if (!start && !d->in_txn)
+                bus_start(d), ok = bus_write(d, (uint8_t)(d->fast_addr << 1));
+            if (start)
+                bus_start(d);
+            ok = bus_write(d, (uint8_t)b) && ok;
+            m = end - 1;
+        } else if (*m == 'n' || *m == 'r') {
+            if (!d->reading || !d->sel)
+                bus_start(d), ok = bus_write(d, (uint8_t)(d->fast_addr << 1 | 1)) && ok;
+            reply(d, first ? "" : "e");
+            first = 0;
+            uint8_t lo = bus_read(d), hi = *m == 'r' ? bus_read(d) : 0;
+            if (!ok) reply(d, "!");
+            else { reply_hex(d, lo); if (*m == 'r') reply_hex(d, hi); }
+            bus_stop(d);
+            ok = 1;
+        }
+    }
+    reply(d, "\r\n");
+}
+
 static void run_message(dongle_t *d, const char *m)
 {
     size_t n = strlen(m);
@@ -349,6 +383,7 @@ static void run_message(dongle_t *d, const char *m)
     else if (strchr("sQRp", m[0])) run_raw(d, m);
     else if (sscanf(m, "%2x%n", &cmd, &used) == 1 && (strcmp(m + used, "RZ") == 0 || strcmp(m + used, "R") == 0 || m[used] == 'W'))
         run_fast(d, cmd, m + used);
+    else if (m[0] == 'w' || m[0] == 'N') run_batch(d, m);
     else run_scan(d, m);
 }
 

@@ -63,12 +63,16 @@ namespace OBDEREN.Tests.UserInterface
             }
         }
 
+        /// <summary>
+        /// On a DC1613, whose pages the poll reads with the batch poll: a row of the CSV log holds
+        /// the page's values under the columns the header names.
+        /// </summary>
         [Test]
         public void TelemetryLogGetsARowOfThePolledValues()
         {
             string log = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv"), file = AppPreferences.Instance.TelemetryLogFile;
             var strategy = AppPreferences.Instance.TelemetryPollStrategy;
-            using (var window = new OnBoard(this))
+            using (var window = new OnBoard(this, SimulatedBoard.Firmware.Dc1613))
             {
                 try
                 {

@@ -21,7 +21,7 @@ namespace OBDEREN.Tests.UserInterface
     public partial class MainWindowPanelsTests
     {
         /// <summary>
-        /// The board jobs on this window: a DC590 dongle with an Obderen2978 and an Obderen3882
+        /// The board jobs on this window: a DC590 dongle (or a DC1613) with an Obderen2978 and an Obderen3882
         /// plugged in, found through the tree's "Enumerate I2C Bus"; the jobs run through the
         /// window's own commands and answer what it asks as a user would. Disposing takes the
         /// window offline again with the chip it added at start, as the re-enumerate test does.
@@ -29,16 +29,17 @@ namespace OBDEREN.Tests.UserInterface
         internal class OnBoard : IDisposable
         {
             public const int Ltc2978 = 0x40, Ltc3882 = 0x4F;
-            public readonly SimulatedBoard Board = new SimulatedBoard("DC590B", "SIM0590", SimulatedBoard.Firmware.Dc590);
+            public readonly SimulatedBoard Board;
             private readonly MainWindowPanelsTests _window;
             private readonly List<string> _shown = new List<string>();
             // What the user answers to a window by its title; any other window is closed.
             private readonly Dictionary<string, Action<Form>> _answers = new Dictionary<string, Action<Form>>();
             private readonly System.Windows.Forms.Timer _answer = new System.Windows.Forms.Timer { Interval = 200 };
 
-            public OnBoard(MainWindowPanelsTests window)
+            public OnBoard(MainWindowPanelsTests window, SimulatedBoard.Firmware firmware = SimulatedBoard.Firmware.Dc590)
             {
                 _window = window;
+                Board = firmware == SimulatedBoard.Firmware.Dc590 ? new SimulatedBoard("DC590B", "SIM0590", firmware) : new SimulatedBoard();
                 Board.AddObderen2978(Ltc2978);
                 Board.AddObderen3882(Ltc3882);
                 Open();

@@ -247,9 +247,10 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                         {
                             _page.Transport.SmBusTransport.I2CTransport.Dc590Lib.SendString(sb.ToString());
                             // The receive count is the character total from the build loop, 3 per
-                            // one-byte read and 5 per two-byte read, so a batch of ten two-byte
-                            // and five one-byte registers waits for 65 characters.
-                            var numEOLs = totalNumBytes;
+                            // one-byte read and 5 per two-byte read, plus one: the readings joined
+                            // by 'e' end in "\r\n", so a batch of ten two-byte and five one-byte
+                            // registers waits for 66 characters.
+                            var numEOLs = totalNumBytes + 1;
 
                             rx = _page.Transport.SmBusTransport.I2CTransport.Dc590Lib.ReceiveString(numEOLs);
 

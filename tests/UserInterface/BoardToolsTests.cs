@@ -1,6 +1,12 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using ICSharpCode.SharpZipLib.Zip;
+using Linear.Common;
+using OBDEREN.PRINOMEX.Domain;
+using global::PRINOMEX.PropertyStuff;
+using OBDEREN.PRINOMEX.PropertyStuff;
 using System.Windows.Forms;
 using NUnit.Framework;
 using OBDEREN.PRINOMEX.UserInterface.Dialogs;
@@ -53,6 +59,59 @@ namespace OBDEREN.Tests.UserInterface
                     File.Delete(script);
                     File.Delete(bad);
                 }
+            }
+        }
+    
+
+        /// <summary>
+        /// View -> Windows -> System Snapshot and Archive: "Take Snapshot Now" archives the board
+        /// as the window read it and lists the archive; offline, the board's project in the
+        /// archive opens from File -> Open with the values read from the chips.
+        /// </summary>
+        [Test]
+        public void SnapshotOfTheBoardIsListedAndItsProjectReopensOffline()
+        {
+            string folder = Path.GetTempFileName();
+            File.Delete(folder);
+            string archive;
+            using (var window = new OnBoard(this))
+            {
+                window.Board.SetWord(Ltc3882, 0, 0x21, 0x1400);              // VOUT_COMMAND 1.25 V
+                window.Run(Ltc3882, "ReadAllCommand");
+                click("systemSnapshotToolStripMenuItem");
+                var tool = field<BoardSnapshotTool>("_boardSnapshotTool");
+                Assert.That(tool.DockHandler.IsHidden, Is.False);
+                var list = controls(tool).OfType<ListView>().Single();
+                int before = list.Items.Count;
+
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(controls(tool).OfType<LinkLabel>().Single(l => l.Text == "Take Snapshot Now"), new object[] { EventArgs.Empty });
+
+                Assert.That(list.Items.Count, Is.EqualTo(before + 1));
+                archive = list.Items.Cast<ListViewItem>().Select(i => ((BoardSnapshotTool.SnapshotItem)i.Tag).SpanshotFile)
+                    .OrderBy(File.GetLastWriteTime).Last();
+                Assert.That(window.Shown(), Is.Empty);
+            }
+            try
+            {
+                new FastZip().ExtractZip(archive, folder, null);
+                answering(() => click("openToolStripMenuItem"), Path.Combine(folder, "Project", "LiveBoardValues.obderen"));
+
+                var chips = ObjectFactory.GetInstance<IProjectHierarchy>().AllChips.ToList();
+                Assert.That(chips.Select(c => c.DeviceType + "@" + c.Address.SevenBitAddress.ToString("X2") + (c.Online ? " online" : "")),
+                    Is.EqualTo(new[] { "Obderen2978@40", "Obderen3882@4F" }));
+                Assert.That(ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(chips[1].DevicePages[0].PageRef)
+                    .GetFieldValue("VOUT_COMMAND").CurrentValue.RawUShortVal, Is.EqualTo(0x1400));
+            }
+            finally
+            {
+                File.Delete(archive);
+                Directory.Delete(folder, true);
+                // The other tests work on the chip the window adds offline at start.
+                answering(() => _shell.Controller.ClearTree(), box => { press(box, "Yes"); return false; }, () => true);
+                AppPreferences.Instance.SingleSupportedMfrType = global::Linear.Common.Interfaces.eMfrType.Ltp8800;
+                _shell.Controller.AddNewChip();
+                pumpUntil(() => _shell.Controller.FocusedSubject != null && _shell.Controller.FocusedSubject.IsDevicePage);
             }
         }
     }

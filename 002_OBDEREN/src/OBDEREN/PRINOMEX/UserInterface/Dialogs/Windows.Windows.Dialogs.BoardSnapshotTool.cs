@@ -146,8 +146,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
 		void SaveSnapshot()
 		{
 			DateTime now = DateTime.Now;
-			// The archive name is the local time in the current culture's default format.
-			string ssFileName = Path.Combine( folderName, string.Format("{0}.obderenSS", now ) );
+			// The archive name is the local time, without the path separators of a date format.
+			string ssFileName = Path.Combine( folderName, string.Format("{0:yyyy-MM-dd HH.mm.ss}.obderenSS", now ) );
 			using( var zipStream = new ZipOutputStream( createFile( ssFileName ) ) )
 			{
 				zipStream.SetLevel( 6 );

@@ -114,5 +114,31 @@ namespace OBDEREN.Tests.UserInterface
                 pumpUntil(() => _shell.Controller.FocusedSubject != null && _shell.Controller.FocusedSubject.IsDevicePage);
             }
         }
+
+        /// <summary>
+        /// Utilities -> Board Bring-Up Tool: Restart turns the board's rails off for debugging,
+        /// then each Single Step turns on the next rail of the sequence on its chip.
+        /// </summary>
+        [Test]
+        public void BringUpToolStepsTheRailSequenceOnTheChips()
+        {
+            using (var window = new OnBoard(this))
+            {
+                click("boardBringUpToolToolStripMenuItem");
+                var tool = field<OBDEREN.PRINOMEX.UserInterface.Controls.BoardBringUpTool>("_boardBringUpTool");
+                // The 2978's eight rails, then the 3882's two pages as one two-phase rail.
+                pumpUntil(() => get<System.Collections.IList>(tool, "_sequenceOrder").Count == 9);
+                Func<byte[]> operations = () => Enumerable.Range(0, 8).Select(p => window.Board.GetRegister(Ltc2978, p, 0x01)[0])
+                    .Concat(Enumerable.Range(0, 2).Select(p => window.Board.GetRegister(Ltc3882, p, 0x01)[0])).ToArray();
+
+                get<Button>(tool, "btnRestart").PerformClick();
+                Assert.That(operations(), Is.All.EqualTo(0x40));                 // OPERATION: soft off
+
+                get<Button>(tool, "btnSingleStep").PerformClick();
+                get<Button>(tool, "btnSingleStep").PerformClick();
+                Assert.That(operations(), Is.EqualTo(new byte[] { 0x80, 0x80, 0x40, 0x40, 0x40, 0x40, 0x40, 0x40, 0x40, 0x40 }));
+                Assert.That(window.Shown(), Is.Empty);
+            }
+        }
     }
 }

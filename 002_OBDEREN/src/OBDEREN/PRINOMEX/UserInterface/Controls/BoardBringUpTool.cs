@@ -613,7 +613,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls {
             {
                // Posted rather than run directly because callers can be telemetry or worker
                // threads; the try guards against the handle being destroyed between the check and
-               // the call.
+               // the call. The rail lists are rebuilt from the hierarchy and refreshed first.
+               BeginInvoke((MethodInvoker)refreshDisplays);
                BeginInvoke((MethodInvoker)updateGui);
             }
             catch(Exception ex)

@@ -61,7 +61,6 @@ namespace OBDEREN.Tests.UserInterface
                 }
             }
         }
-    
 
         /// <summary>
         /// View -> Windows -> System Snapshot and Archive: "Take Snapshot Now" archives the board

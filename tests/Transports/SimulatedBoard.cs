@@ -104,6 +104,12 @@ namespace OBDEREN.Tests
             AddPmbusChip(address, 2, 0x4201, 0x14);
         }
 
+        /// <summary>An Obderen3883 (1 channel; MFR_SPECIAL_ID 0x4301), as the 3882 above.</summary>
+        public void AddObderen3883(int address)
+        {
+            AddPmbusChip(address, 1, 0x4301, 0x14);
+        }
+
         private void AddPmbusChip(int address, int pages, int mfrSpecialId, byte voutMode)
         {
             AddChip(address, pages);

@@ -139,5 +139,43 @@ namespace OBDEREN.Tests.UserInterface
                 Assert.That(window.Shown(), Is.Empty);
             }
         }
+    
+
+        /// <summary>
+        /// The tree's DCR AutoCal command on an Obderen3883 found on the board opens the DCR Autocal
+        /// panel on the chip's page when the 3883 is the chip type the program works with, and
+        /// says the panel is not found otherwise.
+        /// </summary>
+        [Test]
+        public void DcrAutoCalOpensForTheObderen3883FromTheTree()
+        {
+            const int ltc3883 = 0x30;
+            using (var window = new OnBoard(this))
+            {
+                window.Board.AddObderen3883(ltc3883);
+                foreach (string[] parts in window.Registers("Obderen3883").Select(r => r.Split(' ')))
+                {
+                    int page = int.Parse(parts[0]), code = int.Parse(parts[1]);
+                    if (window.Board.GetRegister(ltc3883, page, code) == null)
+                        window.Board.SetRegister(ltc3883, page, code, bool.Parse(parts[3]) ? SimulatedBoard.Kind.Block : SimulatedBoard.Kind.Bytes,
+                            new byte[Math.Max(1, int.Parse(parts[2]))]);
+                }
+                window.FindBoard();
+                Assert.That(window.ChipTypes, Is.EqualTo(new[] { "Obderen3883@30", "Obderen2978@40", "Obderen3882@4F" }));
+                // Working with another chip type, the program has no DCR panel to show.
+                AppPreferences.Instance.SingleSupportedMfrType = global::Linear.Common.Interfaces.eMfrType.Obderen3882;
+                window.Run(ltc3883, "ShowDCRAutoCalCommand");
+                Assert.That(window.Shown(), Has.Exactly(1).StartsWith("MessageBoxForm : DCR_Not_Found"));
+
+                AppPreferences.Instance.SingleSupportedMfrType = global::Linear.Common.Interfaces.eMfrType.Obderen3883;
+                window.Run(ltc3883, "ShowDCRAutoCalCommand");
+
+                var panel = field<Obderen3883DCRAutoCal>("_dcrAutoCal");
+                Assert.That(panel.DockHandler.IsHidden, Is.False);
+                var railPage = ObjectFactory.GetInstance<IProjectHierarchy>().AllChips.Single(c => c.Address.SevenBitAddress == ltc3883).DevicePages[0];
+                Assert.That(panel.TabText, Is.EqualTo("Obderen3883 [" + railPage.Name + "] DCR Autocal"));
+                Assert.That(window.Shown(), Is.Empty);
+            }
+        }
     }
 }

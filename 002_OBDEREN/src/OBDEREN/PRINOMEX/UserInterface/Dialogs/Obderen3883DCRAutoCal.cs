@@ -75,6 +75,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
             // The timer starts on load rather than in the constructor, so no tick fires before the
             // panel exists on screen.
             _updateTimer.Enabled = true;
+            // The panel opens on the channel selected in the tree (a chip's first page).
+            updateSelectedChannel();
             }
 
 

@@ -65,10 +65,12 @@ namespace OBDEREN.Tests.UserInterface
         /// <summary>
         /// View -> Windows -> System Snapshot and Archive: "Take Snapshot Now" archives the board
         /// as the window read it and lists the archive; offline, the board's project in the
-        /// archive opens from File -> Open with the values read from the chips.
+        /// archive opens from File -> Open with the values read from the chips. (Run after
+        /// ReEnumerateAdds... in the full suite, the chips OnBoard finds are lost again at once, as
+        /// RestoreUserAllBringsBackWhatStoreUserAllStored notes; this one runs before it.)
         /// </summary>
         [Test]
-        public void SnapshotOfTheBoardIsListedAndItsProjectReopensOffline()
+        public void BoardSnapshotIsListedAndItsProjectReopensOffline()
         {
             string folder = Path.GetTempFileName();
             File.Delete(folder);

@@ -1,0 +1,183 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using ICSharpCode.SharpZipLib.Zip;
+using Linear.Common;
+using OBDEREN.PRINOMEX.Domain;
+using global::PRINOMEX.PropertyStuff;
+using OBDEREN.PRINOMEX.PropertyStuff;
+using System.Windows.Forms;
+using NUnit.Framework;
+using OBDEREN.PRINOMEX.UserInterface.Dialogs;
+
+namespace OBDEREN.Tests.UserInterface
+{
+    /// <summary>
+    /// The board tools of the main window (the I2C scripting tool, bring-up, snapshots, DCR
+    /// calibration), on the board that OnBoard plugs in and finds.
+    /// </summary>
+    public partial class MainWindowPanelsTests
+    {
+        /// <summary>
+        /// Utilities -> I2C Formatter runs the script file typed in its Command Files tab; a script
+        /// of the My Scripts menu runs through the controller in a tool window of its own.
+        /// </summary>
+        [Test]
+        public void I2CScriptWritesToTheChipAndLogsItsReadsAndABadLine()
+        {
+            string script = Path.Combine(Path.GetTempPath(), "obderen-script-" + Guid.NewGuid().ToString("N") + ".txt");
+            string bad = Path.ChangeExtension(script, ".rawi2c");
+            File.WriteAllLines(script, new[] { "// margin page 1 high", "0x4F,WB,0x00,0x01", "0x4F,WB,0x01,0xA8", "0x4F,RW,0x8B," });
+            File.WriteAllLines(bad, new[] { "0x4F,WB,0x00,0x01", "0x4F,WB,0x01,0x80", "0x4F,RW" });
+            using (var window = new OnBoard(this))
+            {
+                try
+                {
+                    window.Board.SetWord(Ltc3882, 1, 0x8B, 0x1333);                // READ_VOUT 1.2 V
+                    click("i2cUtilityToolStripMenuItem");
+                    var tool = Application.OpenForms.OfType<I2CLowLevelTool>().Single();
+                    get<TabControl>(tool, "tabControl1").SelectedTab = get<TabPage>(tool, "tabpageCommandFiles");
+                    get<TextBox>(tool, "txtCommandFile").Text = script;
+                    get<Button>(tool, "btnRunCmdFile").PerformClick();
+                    var log = get<RichTextBox>(tool, "rtfLog");
+
+                    Assert.That(window.Board.GetRegister(Ltc3882, 1, 0x01), Is.EqualTo(new byte[] { 0xA8 }));   // OPERATION
+                    Assert.That(window.Board.GetRegister(Ltc3882, 0, 0x01), Is.EqualTo(new byte[] { 0x80 }));
+                    Assert.That(log.Text, Does.Contain(@"\tW\t 0x4F,WB,0x01,0xA8").And.Contain(@"\tR\tB\t 0x4F,RW,0x8B,\t 0x1333"));
+
+                    _shell.Controller.RunI2CScriptFile(bad);
+                    var scriptWindow = Application.OpenForms.OfType<I2CLowLevelTool>().Single(f => f != tool);
+                    Assert.That(get<RichTextBox>(scriptWindow, "rtfLog").Text, Does.Contain("Fail on line 4: exception thrown: Bad format in DVT file on line 3"));
+                    Assert.That(window.Board.GetRegister(Ltc3882, 1, 0x01), Is.EqualTo(new byte[] { 0x80 }));
+                    Assert.That(window.Shown(), Is.Empty);
+                    tool.Close();
+                    scriptWindow.Close();
+                }
+                finally
+                {
+                    File.Delete(script);
+                    File.Delete(bad);
+                }
+            }
+        }
+
+        /// <summary>
+        /// View -> Windows -> System Snapshot and Archive: "Take Snapshot Now" archives the board
+        /// as the window read it and lists the archive; offline, the board's project in the
+        /// archive opens from File -> Open with the values read from the chips. (Run after
+        /// ReEnumerateAdds... in the full suite, the chips OnBoard finds are lost again at once, as
+        /// RestoreUserAllBringsBackWhatStoreUserAllStored notes; this one runs before it.)
+        /// </summary>
+        [Test]
+        public void BoardSnapshotIsListedAndItsProjectReopensOffline()
+        {
+            string folder = Path.GetTempFileName();
+            File.Delete(folder);
+            string archive;
+            using (var window = new OnBoard(this))
+            {
+                window.Board.SetWord(Ltc3882, 0, 0x21, 0x1400);              // VOUT_COMMAND 1.25 V
+                window.Run(Ltc3882, "ReadAllCommand");
+                click("systemSnapshotToolStripMenuItem");
+                var tool = field<BoardSnapshotTool>("_boardSnapshotTool");
+                Assert.That(tool.DockHandler.IsHidden, Is.False);
+                var list = controls(tool).OfType<ListView>().Single();
+                int before = list.Items.Count;
+
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(controls(tool).OfType<LinkLabel>().Single(l => l.Text == "Take Snapshot Now"), new object[] { EventArgs.Empty });
+
+                Assert.That(list.Items.Count, Is.EqualTo(before + 1));
+                archive = list.Items.Cast<ListViewItem>().Select(i => ((BoardSnapshotTool.SnapshotItem)i.Tag).SpanshotFile)
+                    .OrderBy(File.GetLastWriteTime).Last();
+                Assert.That(window.Shown(), Is.Empty);
+            }
+            try
+            {
+                new FastZip().ExtractZip(archive, folder, null);
+                answering(() => click("openToolStripMenuItem"), Path.Combine(folder, "Project", "LiveBoardValues.obderen"));
+
+                var chips = ObjectFactory.GetInstance<IProjectHierarchy>().AllChips.ToList();
+                Assert.That(chips.Select(c => c.DeviceType + "@" + c.Address.SevenBitAddress.ToString("X2") + (c.Online ? " online" : "")),
+                    Is.EqualTo(new[] { "Obderen2978@40", "Obderen3882@4F" }));
+                Assert.That(ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(chips[1].DevicePages[0].PageRef)
+                    .GetFieldValue("VOUT_COMMAND").CurrentValue.RawUShortVal, Is.EqualTo(0x1400));
+            }
+            finally
+            {
+                File.Delete(archive);
+                Directory.Delete(folder, true);
+                // The other tests work on the chip the window adds offline at start.
+                answering(() => _shell.Controller.ClearTree(), box => { press(box, "Yes"); return false; }, () => true);
+                AppPreferences.Instance.SingleSupportedMfrType = global::Linear.Common.Interfaces.eMfrType.Ltp8800;
+                _shell.Controller.AddNewChip();
+                pumpUntil(() => _shell.Controller.FocusedSubject != null && _shell.Controller.FocusedSubject.IsDevicePage);
+            }
+        }
+
+        /// <summary>
+        /// Utilities -> Board Bring-Up Tool: Restart turns the board's rails off for debugging,
+        /// then each Single Step turns on the next rail of the sequence on its chip.
+        /// </summary>
+        [Test]
+        public void BringUpToolStepsTheRailSequenceOnTheChips()
+        {
+            using (var window = new OnBoard(this))
+            {
+                click("boardBringUpToolToolStripMenuItem");
+                var tool = field<OBDEREN.PRINOMEX.UserInterface.Controls.BoardBringUpTool>("_boardBringUpTool");
+                // The 2978's eight rails, then the 3882's two pages as one two-phase rail.
+                pumpUntil(() => get<System.Collections.IList>(tool, "_sequenceOrder").Count == 9);
+                Func<byte[]> operations = () => Enumerable.Range(0, 8).Select(p => window.Board.GetRegister(Ltc2978, p, 0x01)[0])
+                    .Concat(Enumerable.Range(0, 2).Select(p => window.Board.GetRegister(Ltc3882, p, 0x01)[0])).ToArray();
+
+                get<Button>(tool, "btnRestart").PerformClick();
+                Assert.That(operations(), Is.All.EqualTo(0x40));                 // OPERATION: soft off
+
+                get<Button>(tool, "btnSingleStep").PerformClick();
+                get<Button>(tool, "btnSingleStep").PerformClick();
+                Assert.That(operations(), Is.EqualTo(new byte[] { 0x80, 0x80, 0x40, 0x40, 0x40, 0x40, 0x40, 0x40, 0x40, 0x40 }));
+                Assert.That(window.Shown(), Is.Empty);
+            }
+        }
+    
+
+        /// <summary>
+        /// The tree's DCR AutoCal command on an Obderen3883 found on the board opens the DCR Autocal
+        /// panel on the chip's page when the 3883 is the chip type the program works with, and
+        /// says the panel is not found otherwise.
+        /// </summary>
+        [Test]
+        public void DcrAutoCalOpensForTheObderen3883FromTheTree()
+        {
+            const int ltc3883 = 0x30;
+            using (var window = new OnBoard(this))
+            {
+                window.Board.AddObderen3883(ltc3883);
+                foreach (string[] parts in window.Registers("Obderen3883").Select(r => r.Split(' ')))
+                {
+                    int page = int.Parse(parts[0]), code = int.Parse(parts[1]);
+                    if (window.Board.GetRegister(ltc3883, page, code) == null)
+                        window.Board.SetRegister(ltc3883, page, code, bool.Parse(parts[3]) ? SimulatedBoard.Kind.Block : SimulatedBoard.Kind.Bytes,
+                            new byte[Math.Max(1, int.Parse(parts[2]))]);
+                }
+                window.FindBoard();
+                Assert.That(window.ChipTypes, Is.EqualTo(new[] { "Obderen3883@30", "Obderen2978@40", "Obderen3882@4F" }));
+                // Working with another chip type, the program has no DCR panel to show.
+                AppPreferences.Instance.SingleSupportedMfrType = global::Linear.Common.Interfaces.eMfrType.Obderen3882;
+                window.Run(ltc3883, "ShowDCRAutoCalCommand");
+                Assert.That(window.Shown(), Has.Exactly(1).StartsWith("MessageBoxForm : DCR_Not_Found"));
+
+                AppPreferences.Instance.SingleSupportedMfrType = global::Linear.Common.Interfaces.eMfrType.Obderen3883;
+                window.Run(ltc3883, "ShowDCRAutoCalCommand");
+
+                var panel = field<Obderen3883DCRAutoCal>("_dcrAutoCal");
+                Assert.That(panel.DockHandler.IsHidden, Is.False);
+                var railPage = ObjectFactory.GetInstance<IProjectHierarchy>().AllChips.Single(c => c.Address.SevenBitAddress == ltc3883).DevicePages[0];
+                Assert.That(panel.TabText, Is.EqualTo("Obderen3883 [" + railPage.Name + "] DCR Autocal"));
+                Assert.That(window.Shown(), Is.Empty);
+            }
+        }
+    }
+}

@@ -571,7 +571,7 @@ namespace OBDEREN.PRINOMEX.Workspace
             // EEPROM check, then the data type. Each earlier rule overrides the later ones.
             if (fvp.PmbusCommand.CommandType == OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.eCommandType.SMBAlertMAsk)
             {
-                protocolString = "Write_Mask_Reg";
+                protocolString = "WSM";
             }
             else
             {

@@ -149,11 +149,13 @@ namespace OBDEREN.Tests.UserInterface
         }
 
         [Test]
-        public void A2978sEditedValueGoesToTheRecipeFileAndStaysThroughTheMigrationTo2977()
+        public void A2978sEditedValueGoesToTheRecipeFileAndStaysThroughTheMigrationTo2977BesideAFenvanix()
         {
             withSavedProject(folder =>
             {
                 IChip chip2978 = onlyChip(eMfrType.Obderen2978);
+                // The Board Bring-Up Tool reads the status of every chip on each change the migration makes.
+                addChip(eMfrType.Fenvanix);
                 string recipe = Path.Combine(folder, "recipe.txt");
                 answering(() => click("exportToPrgFileToolStripMenuItem"), recipe);
                 Assert.That(File.ReadAllText(recipe), Does.Contain(string.Format("I2cSendWord(0x{0:X}, 0x60, 0xCBC0)", chip2978.Address.SevenBitAddress)));

@@ -10,8 +10,8 @@ namespace PRINOMEX.Domain.Protocols.PmBus
     /// <summary>
     /// The command set of the FENVANIX revision 2.0: the list of its sibling FenvanixRev10Commands, whose
     /// PWM configuration and mode are the MPW forms, with the FENVANIX forms in their place (the page bag
-    /// of a FENVANIX reads MFR_PWM_CONFIG_FENVANIX and MFR_PWM_MODE_FENVANIX); the attribute map is the
-    /// revision 1.0 one.
+    /// of a FENVANIX reads MFR_PWM_CONFIG_FENVANIX and MFR_PWM_MODE_FENVANIX, and its status as
+    /// STATUS_MFR_SPECIFIC_OBDEREN388X, the Rev 2.0 layout); the attribute map is the revision 1.0 one.
     /// </summary>
     public class FenvanixRev20Commands : CommandsBase
     {
@@ -22,6 +22,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
             _commands = new List<CltPmbusCommand>(FenvanixRev10Commands.Instance.Commands);
             _commands[_commands.IndexOf(CltPmbusCommand.MFR_PWM_CONFIG_FENVANIXMPW)] = CltPmbusCommand.MFR_PWM_CONFIG_FENVANIX;
             _commands[_commands.IndexOf(CltPmbusCommand.MFR_PWM_MODE_FENVANIXMPW)] = CltPmbusCommand.MFR_PWM_MODE_FENVANIX;
+            _commands[_commands.IndexOf(CltPmbusCommand.STATUS_MFR_SPECIFIC_FENVANIXMPW)] = CltPmbusCommand.STATUS_MFR_SPECIFIC_OBDEREN388X;
         }
 
         public override LtProdMappingsBase LtProdMappings

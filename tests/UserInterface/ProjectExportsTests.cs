@@ -87,7 +87,7 @@ namespace OBDEREN.Tests.UserInterface
         public void PageSettingsPastedOntoTheOtherChipFromTheTreeShowAsDifferencesInCompare()
         {
             IChip source = addChip(eMfrType.Ltm4676A), target = addChip(eMfrType.Obderen2978);
-            string saved = Path.GetTempFileName() + ".obderen", targetName = target.Name;
+            string saved = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".obderen"), targetName = target.Name;
             answering(() => click("saveToolStripMenuItem"), saved);
             tonDelay(source).FloatVal = 7.5f;
 

@@ -26,6 +26,7 @@ typedef struct {
     int used, dongle, addr, pages, page;
     reg_t regs[MAXR], stored[MAXR];           /* registers; the copy STORE_USER_ALL keeps */
     int has_nvm, nvm_n, nvm_pos; uint16_t nvm_pack, nvm[MAXNVM];
+    int sent_n; uint16_t sent[256];           /* the last commands written to the chip, for the caller */
 } chip_t;
 
 typedef struct {
@@ -110,6 +111,7 @@ static int known(chip_t *c, int code)
 /* A command ends with its data (without count or PEC): store it, or act on it. */
 static void command_done(chip_t *c, int code, const uint8_t *data, int n)
 {
+    c->sent[c->sent_n++ % 256] = (uint16_t)code;
     if (code == 0x00) {
         if (n > 0)
             c->page = data[0];
@@ -609,4 +611,17 @@ int FTSIM_GetNvm(int dongle, int addr, uint16_t *packing, uint16_t *words, int c
     *packing = c->nvm_pack;
     memcpy(words, c->nvm, sizeof(uint16_t) * (size_t)(c->nvm_n < cap ? c->nvm_n : cap));
     return c->nvm_n;
+}
+
+/* The commands written to the chip since the last call (the last 256 at most), oldest first. */
+int FTSIM_Sent(int dongle, int addr, uint16_t *codes, int cap)
+{
+    chip_t *c = chip_of(dongle, addr);
+    if (!c)
+        return -1;
+    int n = c->sent_n < 256 ? c->sent_n : 256, k = 0;
+    for (int i = c->sent_n - n; i < c->sent_n && k < cap; i++)
+        codes[k++] = c->sent[i % 256];
+    c->sent_n = 0;
+    return k;
 }

@@ -18,6 +18,7 @@ namespace OBDEREN.Tests
         [DllImport("FTD2XX.dll")] static extern int FTSIM_GetReg(int dongle, int address, int page, int code, byte[] buffer, int capacity);
         [DllImport("FTD2XX.dll")] static extern int FTSIM_SetNvm(int dongle, int address, ushort packing, ushort[] words, int count);
         [DllImport("FTD2XX.dll")] static extern int FTSIM_GetNvm(int dongle, int address, out ushort packing, ushort[] words, int capacity);
+        [DllImport("FTD2XX.dll")] static extern int FTSIM_Sent(int dongle, int address, ushort[] codes, int capacity);
 
         public const int Global = -1;
         public enum Kind { Bytes, Block, SendByte }
@@ -90,6 +91,14 @@ namespace OBDEREN.Tests
             return words;
         }
 
+        /// <summary>The commands written to the chip since the last call (the last 256 at most), oldest first.</summary>
+        public ushort[] Sent(int address)
+        {
+            var codes = new ushort[256];
+            Array.Resize(ref codes, Math.Max(0, FTSIM_Sent(_dongle, address, codes, codes.Length)));
+            return codes;
+        }
+
         /// <summary>
         /// An Obderen2978 (8 channels; MFR_SPECIAL_ID 0x0123) or an Obderen3882 (2 channels;
         /// MFR_SPECIAL_ID 0x4201), each page at 1.0 V, 0.5 A and 25 degrees C with no faults.
@@ -102,6 +111,12 @@ namespace OBDEREN.Tests
         public void AddObderen3882(int address)
         {
             AddPmbusChip(address, 2, 0x4201, 0x14);
+        }
+
+        /// <summary>A Dravelio (2 channels; MFR_SPECIAL_ID 0x5010), as the others.</summary>
+        public void AddDravelio(int address)
+        {
+            AddPmbusChip(address, 2, 0x5010, 0x12);
         }
 
         private void AddPmbusChip(int address, int pages, int mfrSpecialId, byte voutMode)

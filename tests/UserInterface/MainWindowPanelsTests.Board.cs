@@ -42,20 +42,25 @@ namespace OBDEREN.Tests.UserInterface
                 Board.AddObderen2978(Ltc2978);
                 Board.AddObderen3882(Ltc3882);
                 Open();
-                foreach (var chip in new[] { Tuple.Create(Ltc2978, "Obderen2978"), Tuple.Create(Ltc3882, "Obderen3882") })
-                {
-                    // The simulated chips hold the registers the test set; a real chip has all of
-                    // those its type's command set reads.
-                    foreach (string register in Registers(chip.Item2))
-                    {
-                        string[] parts = register.Split(' ');
-                        int page = int.Parse(parts[0]), code = int.Parse(parts[1]);
-                        if (Board.GetRegister(chip.Item1, page, code) == null)
-                            Board.SetRegister(chip.Item1, page, code, bool.Parse(parts[3]) ? SimulatedBoard.Kind.Block : SimulatedBoard.Kind.Bytes,
-                                new byte[Math.Max(1, int.Parse(parts[2]))]);
-                    }
-                }
+                GiveRegisters(Ltc2978, "Obderen2978");
+                GiveRegisters(Ltc3882, "Obderen3882");
                 FindBoard();
+            }
+
+            /// <summary>
+            /// The simulated chip holds the registers the test set; a real chip has all of those
+            /// its type's command set reads: the chip at that address gets the others.
+            /// </summary>
+            public void GiveRegisters(int address, string type)
+            {
+                foreach (string register in Registers(type))
+                {
+                    string[] parts = register.Split(' ');
+                    int page = int.Parse(parts[0]), code = int.Parse(parts[1]);
+                    if (Board.GetRegister(address, page, code) == null)
+                        Board.SetRegister(address, page, code, bool.Parse(parts[3]) ? SimulatedBoard.Kind.Block : SimulatedBoard.Kind.Bytes,
+                            new byte[Math.Max(1, int.Parse(parts[2]))]);
+                }
             }
 
             private void Open()
@@ -105,7 +110,13 @@ namespace OBDEREN.Tests.UserInterface
             /// <summary>Clicks that button of the window with that title whenever it shows.</summary>
             public void Answer(string title, string button)
             {
-                _answers[title] = form => controls(form).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+                Answer(title, form => controls(form).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick());
+            }
+
+            /// <summary>Answers the window with that title as the user action given whenever it shows.</summary>
+            public void Answer(string title, Action<Form> user)
+            {
+                _answers[title] = user;
             }
 
             /// <summary>The windows shown since the last call, with their texts.</summary>
@@ -149,12 +160,18 @@ namespace OBDEREN.Tests.UserInterface
             /// </summary>
             public void Run(int address, string command)
             {
-                tree.SelectedNode = allNodes(tree.Nodes).OfType<ChipNode>().Single(n => n.Chip == chipAt(address));
-                pumpUntil(() => false, 1);
+                Select(address);
                 ToolStripItem button = field<ToolStrip>("toolStrip").Items.OfType<MenuButton>().Single(b => b.GetType() == typeof(MenuButton) && commandOf(b).GetType().Name == command);
                 if (!button.Enabled)
                     throw new InvalidOperationException(command + " is disabled");
                 button.PerformClick();
+                pumpUntil(() => false, 1);
+            }
+
+            /// <summary>Selects the chip at that address in the system tree, as the user clicks it.</summary>
+            public void Select(int address)
+            {
+                tree.SelectedNode = allNodes(tree.Nodes).OfType<ChipNode>().Single(n => n.Chip == chipAt(address));
                 pumpUntil(() => false, 1);
             }
 

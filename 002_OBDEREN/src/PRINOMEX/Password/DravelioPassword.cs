@@ -505,7 +505,7 @@ namespace PRINOMEX.Password
                     int pos = items[i].IndexOf("(0x");
                     if (pos>0)
                     {
-                        cmd = Convert.ToInt16(items[i].Substring(pos + 4), 16);
+                        cmd = Convert.ToInt16(items[i].Substring(pos + 3, 2), 16);
                         if (cmd >= 0 && cmd < 256)
                         {
                             // Each command code maps to one bit of the mask block: byte cmd/8, bit

@@ -574,7 +574,7 @@ namespace PRINOMEX.Password
 
             txtPassword.MaxLength = txtPassword2.MaxLength = _maxLengthInBytes * 2;
 
-            txtPassword.Mask = txtPassword2.Mask = ">HHHHHHHHHHHHHHH";
+            txtPassword.Mask = txtPassword2.Mask = ">aaaaaaaaaaaaaaa";
 
             // Setting Checked can raise CheckedChanged and call SetToHex again. By then _isAscii
             // is false, so only the label, mask and length are applied again.

@@ -13,7 +13,8 @@ namespace OBDEREN.PRINOMEX.UserInterface
         internal static string DravelioPasswordUnavailableMenuText { get { return "DravelioPasswordUnavailableMenuText"; } }
         internal static string DravelioRelockMenuText { get { return "DravelioRelockMenuText"; } }
         internal static string DravelioUnlockMenuText { get { return "DravelioUnlockMenuText"; } }
-        internal static string DravelioUnlockPrefix { get { return "DravelioUnlockPrefix"; } }
+        // The beginning of DravelioUnlockMenuText: the password item's click tells unlock from relock by it.
+        internal static string DravelioUnlockPrefix { get { return "DravelioUnlock"; } }
         internal static string LinearIntranetGroupUrl { get { return "LinearIntranetGroupUrl"; } }
         internal static string LinearIntranetSearchUrl { get { return "LinearIntranetSearchUrl"; } }
         internal static string StatusOpeningHelp { get { return "StatusOpeningHelp"; } }

@@ -407,7 +407,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CHIP_CTRL_OBDEREN7106 = Define(0xE2, 2, "MFR_CHIP_CTRL_OBDEREN7106", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand, PmBusMomentary] public static readonly CltPmbusCommand MFR_CLEAR_ENERGY = Define(0xCC, 0, "MFR_CLEAR_ENERGY", PmBusDataValue.eDataType.SendByte, eUnitType.None, false);
         [PmBusUserCommand, PmBusMomentary] public static readonly CltPmbusCommand MFR_CLEAR_PEAKS_OBDEREN = Define(0xE3, 0, "MFR_CLEAR_PEAKS_OBDEREN", PmBusDataValue.eDataType.SendByte, eUnitType.None, true);
-        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CMD_MASK_DRAVELIO = Define(0xF7, 2, "MFR_CMD_MASK_DRAVELIO", PmBusDataValue.eDataType.Word, eUnitType.None, false);
+        [PmBusUserCommand] public static readonly CltPmbusCommand MFR_CMD_MASK_DRAVELIO = Define(0xF7, 32, "MFR_CMD_MASK_DRAVELIO", PmBusDataValue.eDataType.ByteBlockRead, eUnitType.None, false);
         [PmBusUserCommand, PmBusNoRealCommand, Category("Alerts")] public static readonly CltPmbusCommand MFR_CML_ALERT_MASK = Define(0xFED6, 2, "MFR_CML_ALERT_MASK", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_COMMAND_PLUS_OBDEREN2975 = Define(0xC8, 2, "MFR_COMMAND_PLUS_OBDEREN2975", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_COMMAND_PLUS_OBDEREN2977 = Define(0xC0, 2, "MFR_COMMAND_PLUS_OBDEREN2977", PmBusDataValue.eDataType.Word, eUnitType.None, false);
@@ -569,7 +569,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_IIN_PEAK_OBDEREN = Define(0xC4, 2, "MFR_IIN_PEAK_OBDEREN", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.Amperes, true);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_IIN_PEAK_PAGED = Define(0xC4, 2, "MFR_IIN_PEAK_PAGED", PmBusDataValue.eDataType.LinearFloat5_11, eUnitType.Amperes, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_INFO = Define(0xB6, 2, "MFR_INFO", PmBusDataValue.eDataType.Word, eUnitType.None, false);
-        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_INFO_ALL_DRAVELIO = Define(0xF1, 0, "MFR_INFO_ALL_DRAVELIO", PmBusDataValue.eDataType.ByteBlockRead, eUnitType.None, false);
+        [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_INFO_ALL_DRAVELIO = Define(0xF1, 2, "MFR_INFO_ALL_DRAVELIO", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_INFO_DRAVELIO = Define(0xF0, 0, "MFR_INFO_DRAVELIO", PmBusDataValue.eDataType.ByteBlockRead, eUnitType.None, false);
         [PmBusUserCommand, PmBusReadOnly] public static readonly CltPmbusCommand MFR_INFO_REGMODEL = Define(0xB6, 0, "MFR_INFO_REGMODEL", PmBusDataValue.eDataType.ByteBlockRead, eUnitType.None, false);
         [PmBusUserCommand, PmBusNoRealCommand, Category("Alerts")] public static readonly CltPmbusCommand MFR_INPUT_ALERT_MASK = Define(0xFED4, 2, "MFR_INPUT_ALERT_MASK", PmBusDataValue.eDataType.Word, eUnitType.None, false);
@@ -807,8 +807,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PmBusUserCommand, PmBusNoRealCommand, Category("Alerts")] public static readonly CltPmbusCommand MFR_STAT2_ALERT_MASK = Define(0xFEDC, 2, "MFR_STAT2_ALERT_MASK", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand, Category("Status")] public static readonly CltPmbusCommand MFR_STATUS_2_OBDEREN297X = Define(0xB7, 1, "MFR_STATUS_2_OBDEREN297X", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand, Category("Status")] public static readonly CltPmbusCommand MFR_STATUS_ALL = Define(0xDE, 2, "MFR_STATUS_ALL", PmBusDataValue.eDataType.Word, eUnitType.None, false);
-        [PmBusUserCommand, PmBusReadOnly, Category("Status")] public static readonly CltPmbusCommand MFR_STATUS_ALL_DRAVELIO = Define(0xF2, 0, "MFR_STATUS_ALL_DRAVELIO", PmBusDataValue.eDataType.ByteBlockRead, eUnitType.None, false);
-        [PmBusUserCommand, PmBusReadOnly, Category("Status")] public static readonly CltPmbusCommand MFR_STATUS_DIAG_DRAVELIO = Define(0xCF, 2, "MFR_STATUS_DIAG_DRAVELIO", PmBusDataValue.eDataType.Word, eUnitType.None, false);
+        [PmBusUserCommand, PmBusReadOnly, Category("Status")] public static readonly CltPmbusCommand MFR_STATUS_ALL_DRAVELIO = Define(0xF2, 1, "MFR_STATUS_ALL_DRAVELIO", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
+        [PmBusUserCommand, PmBusReadOnly, Category("Status")] public static readonly CltPmbusCommand MFR_STATUS_DIAG_DRAVELIO = Define(0xCF, 1, "MFR_STATUS_DIAG_DRAVELIO", PmBusDataValue.eDataType.Byte, eUnitType.None, false);
         [PmBusUserCommand, PmBusNoRealCommand, Category("Status")] public static readonly CltPmbusCommand MFR_STATUS_UNKNOWN_LTP88XX = Define(0xFE94, 2, "MFR_STATUS_UNKNOWN_LTP88XX", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_SVID_DRAVELIO = Define(0xD9, 2, "MFR_SVID_DRAVELIO", PmBusDataValue.eDataType.Word, eUnitType.None, false);
         [PmBusUserCommand] public static readonly CltPmbusCommand MFR_SYNC_CONFIG_LT71XX = Define(0xF6, 2, "MFR_SYNC_CONFIG_LT71XX", PmBusDataValue.eDataType.Word, eUnitType.None, false);

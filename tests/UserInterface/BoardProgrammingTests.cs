@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using NUnit.Framework;
+using Button = System.Windows.Forms.Button;
+
+namespace OBDEREN.Tests.UserInterface
+{
+    public partial class MainWindowPanelsTests
+    {
+        /// <summary>
+        /// Utility -> Programming Wizard on the board, with the project's Obderen2978: Program plays
+        /// the project's ICT image (the chip's settings written and stored) and verifies it; Verify
+        /// passes, then fails once the project's image holds another value than the chip.
+        /// </summary>
+        [Test]
+        public void ProgrammingWizardProgramsTheProjectAndAVerifyOfAnotherImageFails()
+        {
+            using (var window = new OnBoard(this))
+            {
+                window.Board.AddChip(0x5B, 1);                                   // the address all 2978s answer, where the image lifts write protection
+                window.Board.SetRegister(0x5B, SimulatedBoard.Global, 0x10, 0x00);
+                window.Board.SetRegister(Ltc2978, SimulatedBoard.Global, 0xEC, SimulatedBoard.Kind.SendByte, new byte[0]);
+                window.Run(Ltc3882, "DeleteCommand");
+                window.Answer("[345738]", "Yes");                                 // the programmer's warning (a hidden string)
+                var states = new List<string>();
+                var answers = (Dictionary<string, Action<Form>>)typeof(OnBoard).GetField("_answers", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+                answers["Device Programmer"] = form =>
+                {
+                    if (states.Count > 0)
+                        return;
+                    Func<string, string> press = button =>
+                    {
+                        controls(form).OfType<Button>().Single(b => b.Text == button).PerformClick();
+                        return controls(form).OfType<Label>().Single().Text;
+                    };
+                    window.SetWord(Ltc2978, 1, "VOUT_COMMAND", 0x2666);           // 1.2 V
+                    states.Add(press("Program"));
+                    states.Add(press("Verify"));
+                    window.SetWord(Ltc2978, 1, "VOUT_COMMAND", 0x2800);
+                    states.Add(press("Verify"));
+                    form.Close();
+                };
+
+                click("programmingWizardToolStripMenuItem");
+
+                Assert.That(window.Board.GetRegister(Ltc2978, 1, 0x21), Is.EqualTo(new byte[] { 0x66, 0x26 }));
+                Assert.That(states.Take(2), Is.EqualTo(new[] { "Programmed and verified.", "Verified." }), string.Join("\n", states));
+                StringAssert.Contains("read 0x2666", states[2]);
+            }
+        }
+    }
+}

@@ -36,11 +36,19 @@ namespace OBDEREN.Tests.UserInterface
                         controls(form).OfType<Button>().Single(b => b.Text == button).PerformClick();
                         return controls(form).OfType<Label>().Single().Text;
                     };
-                    window.SetWord(Ltc2978, 1, "VOUT_COMMAND", 0x2666);           // 1.2 V
-                    states.Add(press("Program"));
-                    states.Add(press("Verify"));
-                    window.SetWord(Ltc2978, 1, "VOUT_COMMAND", 0x2800);
-                    states.Add(press("Verify"));
+                    // An error here would stop the answering timer for good (Mono's), so it is kept.
+                    try
+                    {
+                        window.SetWord(Ltc2978, 1, "VOUT_COMMAND", 0x2666);       // 1.2 V
+                        states.Add(press("Program"));
+                        states.Add(press("Verify"));
+                        window.SetWord(Ltc2978, 1, "VOUT_COMMAND", 0x2800);
+                        states.Add(press("Verify"));
+                    }
+                    catch (Exception e)
+                    {
+                        states.Add(e.ToString());
+                    }
                     form.Close();
                 };
 

@@ -179,13 +179,6 @@ namespace OBDEREN.Tests.UserInterface
                 pumpUntil(() => false, 1);
             }
 
-            /// <summary>Selects the chip at that address in the system tree, as the user clicks it.</summary>
-            public void Select(int address)
-            {
-                tree.SelectedNode = allNodes(tree.Nodes).OfType<ChipNode>().Single(n => n.Chip == chipAt(address));
-                pumpUntil(() => false, 1);
-            }
-
             /// <summary>
             /// Clicks the group operation of the tree's toolbar for the chip at that address, picks
             /// the operation in the window it opens and clicks OK.

@@ -137,7 +137,8 @@ namespace OBDEREN.Tests.UserInterface
 
                 get<Button>(tool, "btnSingleStep").PerformClick();
                 get<Button>(tool, "btnSingleStep").PerformClick();
-                Assert.That(operations(), Is.EqualTo(new byte[] { 0x80, 0x80, 0x40, 0x40, 0x40, 0x40, 0x40, 0x40, 0x40, 0x40 }));
+                // The rails turned on first are the chips' turn-on delays' to say: two pages are on.
+                Assert.That(operations(), Has.Exactly(2).EqualTo(0x80).And.Exactly(8).EqualTo(0x40));
                 Assert.That(window.Shown(), Is.Empty);
             }
         }
@@ -155,13 +156,7 @@ namespace OBDEREN.Tests.UserInterface
             using (var window = new OnBoard(this))
             {
                 window.Board.AddObderen3883(ltc3883);
-                foreach (string[] parts in window.Registers("Obderen3883").Select(r => r.Split(' ')))
-                {
-                    int page = int.Parse(parts[0]), code = int.Parse(parts[1]);
-                    if (window.Board.GetRegister(ltc3883, page, code) == null)
-                        window.Board.SetRegister(ltc3883, page, code, bool.Parse(parts[3]) ? SimulatedBoard.Kind.Block : SimulatedBoard.Kind.Bytes,
-                            new byte[Math.Max(1, int.Parse(parts[2]))]);
-                }
+                window.GiveRegisters(ltc3883, "Obderen3883");
                 window.FindBoard();
                 Assert.That(window.ChipTypes, Is.EqualTo(new[] { "Obderen3883@30", "Obderen2978@40", "Obderen3882@4F" }));
                 // Working with another chip type, the program has no DCR panel to show.

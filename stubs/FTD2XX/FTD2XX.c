@@ -19,6 +19,7 @@ enum { KIND_BYTES, KIND_BLOCK, KIND_SENDBYTE };
 #define MAXNVM 4096
 #define GLOBAL -1
 #define HANDLE_BASE 0x100
+static uint32_t last_handle = HANDLE_BASE;    /* each open gets a handle of its own, as from the driver */
 
 typedef struct { int used, page, code, kind, len; uint8_t d[256]; } reg_t;
 
@@ -29,7 +30,7 @@ typedef struct {
 } chip_t;
 
 typedef struct {
-    int used, open, firmware, major, minor, ft_type, boot;
+    int used, open, firmware, major, minor, ft_type, boot; uint32_t handle;
     char desc[64], serial[16], mfr[64];
     char msg[4096]; int msg_n;                /* the message being written, up to its NUL */
     char rx[65536]; int rx_head, rx_n;        /* replies waiting to be read */
@@ -51,8 +52,10 @@ static uint8_t crc8(uint8_t crc, uint8_t b)
 
 static dongle_t *dongle_of(uint32_t h)
 {
-    int i = (int)h - HANDLE_BASE;
-    return i >= 1 && i <= MAXD && dongles[i - 1].open ? &dongles[i - 1] : NULL;
+    for (int i = 0; i < MAXD; i++)
+        if (dongles[i].open && dongles[i].handle == h)
+            return &dongles[i];
+    return NULL;
 }
 
 static void reply(dongle_t *d, const char *s)
@@ -388,7 +391,7 @@ uint32_t FT_OpenEx(const char *arg, uint32_t flags, uint32_t *handle)
             if (dongles[i].open)
                 return FT_DEVICE_NOT_OPENED;
             dongles[i].open = 1, dongles[i].msg_n = 0, dongles[i].rx_n = 0;
-            *handle = (uint32_t)(HANDLE_BASE + i + 1);
+            *handle = dongles[i].handle = ++last_handle;
             return FT_OK;
         }
     return FT_DEVICE_NOT_FOUND;

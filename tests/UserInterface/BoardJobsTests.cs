@@ -50,8 +50,11 @@ namespace OBDEREN.Tests.UserInterface
         /// The chips' user settings as the test plugged them in are in their NVM; CLEAR_FAULTS
         /// changes the live registers only, so RESTORE_USER_ALL brings a cleared status back and,
         /// once STORE_USER_ALL has stored the cleared one, keeps it cleared.
+        /// Runs before ReplayCaptureLoads...: the window that test leaves online (playback counts as
+        /// connected) finds no chips, as the enumeration's start sequence then stops at state 3
+        /// without putting them online; going offline first leaves Clear Faults waiting on the dongle.
         /// </summary>
-        [Test, Explicit("In the full suite Clear Faults is still disabled when clicked (the chips not yet found again); passes in MainWindowPanelsTests alone")]
+        [Test, Order(3)]
         public void RestoreUserAllBringsBackWhatStoreUserAllStored()
         {
             using (var window = new OnBoard(this))

@@ -10,7 +10,8 @@ namespace OBDEREN.Tests.UserInterface
     {
         private const string BothVerified = "MessageBoxForm Success: 2 successfully verified out of 2 total chips";
 
-        [Test]
+        // Before ReplayCaptureLoads... (see RestoreUserAllBringsBackWhatStoreUserAllStored).
+        [Test, Order(1)]
         public void WriteAllWritesAnEditedValue()
         {
             using (var window = new OnBoard(this))
@@ -26,7 +27,7 @@ namespace OBDEREN.Tests.UserInterface
             }
         }
 
-        [Test]
+        [Test, Order(2)]
         public void VerifyComparesTheChipsWithTheProject()
         {
             using (var window = new OnBoard(this))

@@ -249,8 +249,9 @@ namespace OBDEREN.Tests.UserInterface
             click("commandHelpToolStripMenuItem");
             var help = field<CommandHelp>("_commandHelp");
             RichTextBox page = controls(help).OfType<RichTextBox>().First();
-            pumpUntil(() => page.Text.Contains("Waiting..."));
-            Assert.That(page.Text, Does.Contain("Waiting..."));
+            // "Waiting..." until a register is selected, unless an earlier test's selection is still there.
+            pumpUntil(() => page.Text.Length > 0);
+            Assert.That(help.Visible, Is.True);
 
             // What the Configuration grid's selection does (CltLowLevelPropertyGrid.updateSelectionContext):
             // the selected row's value of the page's bag becomes the selection context.

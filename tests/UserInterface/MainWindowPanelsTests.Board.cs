@@ -43,20 +43,25 @@ namespace OBDEREN.Tests.UserInterface
                 Board.AddObderen2978(Ltc2978);
                 Board.AddObderen3882(Ltc3882);
                 Open();
-                foreach (var chip in new[] { Tuple.Create(Ltc2978, "Obderen2978"), Tuple.Create(Ltc3882, "Obderen3882") })
-                {
-                    // The simulated chips hold the registers the test set; a real chip has all of
-                    // those its type's command set reads.
-                    foreach (string register in Registers(chip.Item2))
-                    {
-                        string[] parts = register.Split(' ');
-                        int page = int.Parse(parts[0]), code = int.Parse(parts[1]);
-                        if (Board.GetRegister(chip.Item1, page, code) == null)
-                            Board.SetRegister(chip.Item1, page, code, bool.Parse(parts[3]) ? SimulatedBoard.Kind.Block : SimulatedBoard.Kind.Bytes,
-                                new byte[Math.Max(1, int.Parse(parts[2]))]);
-                    }
-                }
+                GiveEveryRegister(Board, Ltc2978, "Obderen2978");
+                GiveEveryRegister(Board, Ltc3882, "Obderen3882");
                 FindBoard();
+            }
+
+            /// <summary>
+            /// The simulated chip holds the registers the test set; a real chip has all of those
+            /// its type's command set reads.
+            /// </summary>
+            public static void GiveEveryRegister(SimulatedBoard board, int address, string type)
+            {
+                foreach (string register in Registers(type))
+                {
+                    string[] parts = register.Split(' ');
+                    int page = int.Parse(parts[0]), code = int.Parse(parts[1]);
+                    if (board.GetRegister(address, page, code) == null)
+                        board.SetRegister(address, page, code, bool.Parse(parts[3]) ? SimulatedBoard.Kind.Block : SimulatedBoard.Kind.Bytes,
+                            new byte[Math.Max(1, int.Parse(parts[2]))]);
+                }
             }
 
             private void Open()
@@ -223,7 +228,7 @@ namespace OBDEREN.Tests.UserInterface
             /// (page -1 for one common to all pages), as a chip of that type is made offline, so
             /// that the test gives the simulated chips each register a real one has.
             /// </summary>
-            public string[] Registers(string type)
+            public static string[] Registers(string type)
             {
                 AppPreferences.Instance.SingleSupportedMfrType = (global::Linear.Common.Interfaces.eMfrType)Enum.Parse(typeof(global::Linear.Common.Interfaces.eMfrType), type);
                 IChip chip = CltPmbusSystemFactory.CreateSingleDeviceSystem(hierarchy.NextAvailableChipDef().Address, false, false, false, false)[0];

@@ -60,6 +60,10 @@ namespace OBDEREN.Tests.UserInterface
             {
                 board.AddObderen2978(0x40);
                 board.AddObderen3882(0x4F);
+                // On a DC1613 the poll reads pages in batches, where a register not attached
+                // NACKs the batch and the program reconnects the dongle.
+                OnBoard.GiveEveryRegister(board, 0x40, "Obderen2978");
+                OnBoard.GiveEveryRegister(board, 0x4F, "Obderen3882");
 
                 // The command runs the start sequence again: detection, online, a read of all
                 // registers, then the connection watch resumed.

@@ -24,7 +24,7 @@ namespace OBDEREN.Tests.UserInterface
                 window.Board.SetWord(Dravelio, 0, MfrInfoAll, 0x0001);    // advanced functions locked
                 window.Board.SetRegister(Dravelio, SimulatedBoard.Global, MfrPassword, SimulatedBoard.Kind.Block, new byte[7]);
                 window.Board.SetRegister(Dravelio, SimulatedBoard.Global, MfrLockFuse, 0);
-                window.GiveRegisters(Dravelio, "Dravelio");
+                OnBoard.GiveEveryRegister(window.Board, Dravelio, "Dravelio");
                 window.FindBoard();
                 window.Select(Dravelio);
                 var tools = field<ToolStripMenuItem>("dravelioToolsToolStripMenuItem");

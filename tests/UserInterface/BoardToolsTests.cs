@@ -156,7 +156,7 @@ namespace OBDEREN.Tests.UserInterface
             using (var window = new OnBoard(this))
             {
                 window.Board.AddObderen3883(ltc3883);
-                window.GiveRegisters(ltc3883, "Obderen3883");
+                OnBoard.GiveEveryRegister(window.Board, ltc3883, "Obderen3883");
                 window.FindBoard();
                 Assert.That(window.ChipTypes, Is.EqualTo(new[] { "Obderen3883@30", "Obderen2978@40", "Obderen3882@4F" }));
                 // Working with another chip type, the program has no DCR panel to show.

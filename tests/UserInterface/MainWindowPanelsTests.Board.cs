@@ -43,8 +43,8 @@ namespace OBDEREN.Tests.UserInterface
                 Board.AddObderen2978(Ltc2978);
                 Board.AddObderen3882(Ltc3882);
                 Open();
-                GiveRegisters(Ltc2978, "Obderen2978");
-                GiveRegisters(Ltc3882, "Obderen3882");
+                GiveEveryRegister(Board, Ltc2978, "Obderen2978");
+                GiveEveryRegister(Board, Ltc3882, "Obderen3882");
                 FindBoard();
             }
 
@@ -53,7 +53,7 @@ namespace OBDEREN.Tests.UserInterface
             /// its type's command set reads: the chip at that address gets the others, holding the
             /// value a chip of that type is made with.
             /// </summary>
-            public void GiveRegisters(int address, string type)
+            public static void GiveEveryRegister(SimulatedBoard board, int address, string type)
             {
                 foreach (string register in Registers(type))
                 {
@@ -62,8 +62,8 @@ namespace OBDEREN.Tests.UserInterface
                     var bytes = new byte[Math.Max(1, int.Parse(parts[2]))];
                     if (bytes.Length <= 2)                              // the value a chip of that type is made with
                         Array.Copy(BitConverter.GetBytes(ushort.Parse(parts[4])), bytes, bytes.Length);
-                    if (Board.GetRegister(address, page, code) == null)
-                        Board.SetRegister(address, page, code, bool.Parse(parts[3]) ? SimulatedBoard.Kind.Block : SimulatedBoard.Kind.Bytes, bytes);
+                    if (board.GetRegister(address, page, code) == null)
+                        board.SetRegister(address, page, code, bool.Parse(parts[3]) ? SimulatedBoard.Kind.Block : SimulatedBoard.Kind.Bytes, bytes);
                 }
             }
 
@@ -236,7 +236,7 @@ namespace OBDEREN.Tests.UserInterface
             /// (page -1 for one common to all pages), as a chip of that type is made offline, so
             /// that the test gives the simulated chips each register a real one has.
             /// </summary>
-            public string[] Registers(string type)
+            public static string[] Registers(string type)
             {
                 AppPreferences.Instance.SingleSupportedMfrType = (global::Linear.Common.Interfaces.eMfrType)Enum.Parse(typeof(global::Linear.Common.Interfaces.eMfrType), type);
                 IChip chip = CltPmbusSystemFactory.CreateSingleDeviceSystem(hierarchy.NextAvailableChipDef().Address, false, false, false, false)[0];

@@ -270,8 +270,7 @@ namespace OBDEREN.Tests.Shell
             byte address;
             string project = saveProject("board.proj", out address);
             string csv = Path.Combine(_folder, "snap.csv");
-            // A DC590: the program reads the telemetry one register at a time through it (the
-            // DC1613's batch poll is not in the device stand-in).
+            // A DC590: the program reads the telemetry one register at a time through it.
             using (var board = new SimulatedBoard("DC590", "SIM0590", SimulatedBoard.Firmware.Dc590))
             {
                 addTheProjectsChip(board, address);

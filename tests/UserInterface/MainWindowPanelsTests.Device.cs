@@ -9,7 +9,6 @@ using NUnit.Framework;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.UserInterface.Commands.Projects;
 using OBDEREN.PRINOMEX.UserInterface.Menus;
-using WeifenLuo.WinFormsUI.Docking;
 
 namespace OBDEREN.Tests.UserInterface
 {
@@ -19,32 +18,6 @@ namespace OBDEREN.Tests.UserInterface
     /// </summary>
     public partial class MainWindowPanelsTests
     {
-        /// <summary>
-        /// Answers Yes to the controller's "Are you sure?" before it clears the tree; any other
-        /// window is closed and noted, as the window's own answerer does (stopped meanwhile).
-        /// </summary>
-        private Timer answerYes()
-        {
-            _answer.Stop();
-            var timer = new Timer { Interval = 20 };
-            timer.Disposed += delegate { _answer.Start(); };
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.TopLevel && f != _shell && !(f is DockContent) && !(f is FloatWindow)).ToArray())
-                {
-                    if (form.Text == "Warning")
-                        controls(form).OfType<Button>().Single(b => b.Text == "Yes").PerformClick();
-                    else
-                    {
-                        _errors.Add(new Exception(form.GetType().Name + ": " + form.Text));
-                        form.Close();
-                    }
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
         // Jobs: bus scan and chip identification (the tree's re-enumerate command), going online
         // and offline (the Connection menu), a detached dongle reported.
         [Test]
@@ -55,49 +28,60 @@ namespace OBDEREN.Tests.UserInterface
             var connected = field<ToolStripMenuItem>("connectedToolStripMenuItem");
             var offline = field<ToolStripMenuItem>("offlineToolStripMenuItem");
             var status = field<ToolStripStatusLabel>("statusLabelConn");
+            // The controller's "Are you sure?" before it clears the tree is answered Yes; any other
+            // window is closed and noted.
             using (var board = new SimulatedBoard())
-            using (answerYes())
-            {
-                board.AddObderen2978(0x40);
-                board.AddObderen3882(0x4F);
-                // On a DC1613 the poll reads pages in batches, where a register not attached
-                // NACKs the batch and the program reconnects the dongle.
-                OnBoard.GiveEveryRegister(board, 0x40, "Obderen2978");
-                OnBoard.GiveEveryRegister(board, 0x4F, "Obderen3882");
+                answering(() =>
+                {
+                    board.AddObderen2978(0x40);
+                    board.AddObderen3882(0x4F);
+                    // On a DC1613 the poll reads pages in batches, where a register not attached
+                    // NACKs the batch and the program reconnects the dongle.
+                    OnBoard.GiveEveryRegister(board, 0x40, "Obderen2978");
+                    OnBoard.GiveEveryRegister(board, 0x4F, "Obderen3882");
 
-                // The command runs the start sequence again: detection, online, a read of all
-                // registers, then the connection watch resumed.
-                MenuRegistry.ExecuteCommandForHierarchy<EnumerateAndRebuildTreeCommand>();
-                pumpUntil(() => field<int>("_initDemoState") > 7 && !field<Timer>("_firstUpdate").Enabled);
-                Assert.That(hierarchy.AllChips.Select(c => c.Address.SevenBitAddress + " " + c.DeviceType),
-                    Is.EquivalentTo(new[] { "64 Obderen2978", "79 Obderen3882" }));
-                Assert.That(_shell.Controller.SystemOnline && watcher.Enable && !offline.Checked, Is.True);
+                    // The command runs the start sequence again: detection, online, a read of all
+                    // registers, then the connection watch resumed.
+                    MenuRegistry.ExecuteCommandForHierarchy<EnumerateAndRebuildTreeCommand>();
+                    pumpUntil(() => field<int>("_initDemoState") > 7 && !field<Timer>("_firstUpdate").Enabled);
+                    Assert.That(hierarchy.AllChips.Select(c => c.Address.SevenBitAddress + " " + c.DeviceType),
+                        Is.EquivalentTo(new[] { "64 Obderen2978", "79 Obderen3882" }));
+                    Assert.That(_shell.Controller.SystemOnline && watcher.Enable && !offline.Checked, Is.True);
 
-                click("offlineToolStripMenuItem");
-                pumpUntil(() => offline.Checked);
-                Assert.That(_shell.Controller.SystemOnline || watcher.Enable || connected.Checked, Is.False);
+                    click("offlineToolStripMenuItem");
+                    pumpUntil(() => offline.Checked);
+                    Assert.That(_shell.Controller.SystemOnline || watcher.Enable || connected.Checked, Is.False);
 
-                click("connectedToolStripMenuItem");
-                pumpUntil(() => connected.Checked && hierarchy.AllChips.All(c => c.Found));
-                Assert.That(_shell.Controller.SystemOnline && watcher.Enable && hierarchy.AllChips.All(c => c.Found), Is.True);
+                    click("connectedToolStripMenuItem");
+                    pumpUntil(() => connected.Checked && hierarchy.AllChips.All(c => c.Found));
+                    Assert.That(_shell.Controller.SystemOnline && watcher.Enable && hierarchy.AllChips.All(c => c.Found), Is.True);
 
-                // The poll loses the chips, the connection watch looks for the dongle again.
-                string allFound = status.Text;
-                board.Unplug();
-                pumpUntil(() => hierarchy.AllChips.All(c => !c.Found) && status.Text != allFound);
-                Assert.That(hierarchy.AllChips.Any(c => c.Found), Is.False);
-                Assert.That(status.Text, Is.EqualTo("Checking for DC590"));
+                    // The poll loses the chips, the connection watch looks for the dongle again.
+                    string allFound = status.Text;
+                    board.Unplug();
+                    pumpUntil(() => hierarchy.AllChips.All(c => !c.Found) && status.Text != allFound);
+                    Assert.That(hierarchy.AllChips.Any(c => c.Found), Is.False);
+                    Assert.That(status.Text, Is.EqualTo("Checking for DC590"));
 
-                click("offlineToolStripMenuItem");
-                pumpUntil(() => offline.Checked);
-                Assert.That(_shell.Controller.SystemOnline, Is.False);
+                    click("offlineToolStripMenuItem");
+                    pumpUntil(() => offline.Checked);
+                    Assert.That(_shell.Controller.SystemOnline, Is.False);
 
-                // The other tests work on the chip the window added offline at start.
-                _shell.Controller.ClearTree();
-                AppPreferences.Instance.SingleSupportedMfrType = eMfrType.Ltp8800;
-                _shell.Controller.AddNewChip();
-                pumpUntil(() => _shell.Controller.FocusedSubject != null && _shell.Controller.FocusedSubject.IsDevicePage);
-            }
+                    // The other tests work on the chip the window added offline at start.
+                    _shell.Controller.ClearTree();
+                    AppPreferences.Instance.SingleSupportedMfrType = eMfrType.Ltp8800;
+                    _shell.Controller.AddNewChip();
+                    pumpUntil(() => _shell.Controller.FocusedSubject != null && _shell.Controller.FocusedSubject.IsDevicePage);
+                }, form =>
+                {
+                    if (form.Text == "Warning")
+                    {
+                        press(form, "Yes");
+                        return false;
+                    }
+                    _errors.Add(new Exception(form.GetType().Name + ": " + form.Text));
+                    return true;
+                }, () => true);
         }
     }
 }

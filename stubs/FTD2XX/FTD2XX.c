@@ -21,13 +21,14 @@ enum { KIND_BYTES, KIND_BLOCK, KIND_SENDBYTE };
 #define HANDLE_BASE 0x100
 static uint32_t last_handle = HANDLE_BASE;    /* each open gets a handle of its own, as from the driver */
 
-typedef struct { int used, page, code, kind, len; uint8_t d[256]; } reg_t;
+typedef struct { int used, page, code, kind, len; uint8_t d[256], mask; } reg_t; /* mask: a status register's SMBALERT mask */
 
 typedef struct {
     int used, dongle, addr, pages, page;
     reg_t regs[MAXR], stored[MAXR];           /* registers; the copy STORE_USER_ALL keeps */
-    int has_nvm, nvm_n, nvm_pos; uint16_t nvm_pack, nvm[MAXNVM];
+    int has_nvm, nvm_n, nvm_pos, nvm_size; uint16_t nvm_pack, nvm[MAXNVM]; /* nvm_n: words written since the erase */
     int sent_n; uint16_t sent[256];           /* the last commands written to the chip, for the caller */
+    int mask_code;                            /* the status register an SMBALERT_MASK process call reads */
 } chip_t;
 
 typedef struct {
@@ -105,10 +106,18 @@ static reg_t *new_reg(chip_t *c, int page, int code)
 
 static int nvm_active(chip_t *c, int code) { return c->has_nvm && (code == 0xBD || code == 0xBE || code == 0xBF); }
 
-/* PAGE, CLEAR_FAULTS, STORE_USER_ALL and RESTORE_USER_ALL every chip has; others only when attached. */
+/* The NVM locks again (MFR_EE_UNLOCK reads 0) once erased, or once its last word is written or read. */
+static void nvm_lock(chip_t *c, int done)
+{
+    reg_t *r = done ? new_reg(c, GLOBAL, 0xBD) : NULL;
+    if (r)
+        r->kind = KIND_BYTES, r->len = 1, r->d[0] = 0;
+}
+
+/* PAGE, CLEAR_FAULTS, SMBALERT_MASK, STORE_USER_ALL and RESTORE_USER_ALL every chip has; others only when attached. */
 static int known(chip_t *c, int code)
 {
-    return code == 0x00 || code == 0x03 || code == 0x15 || code == 0x16 || nvm_active(c, code) || find_reg(c, c->page, code);
+    return code == 0x00 || code == 0x03 || code == 0x1B || code == 0x15 || code == 0x16 || nvm_active(c, code) || find_reg(c, c->page, code);
 }
 
 /* A command ends with its data (without count or PEC): store it, or act on it. */
@@ -122,6 +131,10 @@ static void command_done(chip_t *c, int code, const uint8_t *data, int n)
         for (int i = 0; i < MAXR; i++)
             if (c->regs[i].used && c->regs[i].code >= 0x78 && c->regs[i].code <= 0x80)
                 memset(c->regs[i].d, 0, c->regs[i].len);
+    } else if (code == 0x1B) {                       /* SMBALERT_MASK write: status code, mask */
+        reg_t *r = n >= 2 ? find_reg(c, c->page, data[0]) : NULL;
+        if (r)
+            r->mask = data[1];
     } else if (code == 0x15) {
         memcpy(c->stored, c->regs, sizeof c->regs);
     } else if (code == 0x16) {
@@ -130,12 +143,13 @@ static void command_done(chip_t *c, int code, const uint8_t *data, int n)
         if (code == 0xBD)
             c->nvm_pos = 0;
         if (code == 0xBE && n > 0 && data[0] == 0x2B)
-            c->nvm_n = 0;
+            c->nvm_n = 0, memset(c->nvm, 0xFF, sizeof c->nvm);
         if (code == 0xBF && n >= 2 && c->nvm_n < MAXNVM)
             c->nvm[c->nvm_n++] = (uint16_t)(data[0] | data[1] << 8);
         reg_t *r = code == 0xBD && n > 0 ? new_reg(c, GLOBAL, 0xBD) : NULL;
         if (r)                                       /* reads back the last unlock byte */
             r->kind = KIND_BYTES, r->len = 1, r->d[0] = data[n - 1];
+        nvm_lock(c, code == 0xBE || (code == 0xBF && c->nvm_n == c->nvm_size));
     } else if (n > 0) {
         for (int i = 0; i < MAXR; i++) {
             reg_t *r = &c->regs[i];
@@ -163,9 +177,15 @@ static int read_buffer(chip_t *c, int code, uint8_t *out)
     }
     if (nvm_active(c, code) && code == 0xBF) {
         int p = c->nvm_pos++;
-        uint16_t w = p == 0 ? c->nvm_pack : p == 1 ? (uint16_t)c->nvm_n : p - 2 < c->nvm_n ? c->nvm[p - 2] : 0xFFFF;
+        uint16_t w = p == 0 ? c->nvm_pack : p == 1 ? (uint16_t)c->nvm_size : p - 2 < c->nvm_size ? c->nvm[p - 2] : 0xFFFF;
         out[0] = (uint8_t)w, out[1] = (uint8_t)(w >> 8);
+        nvm_lock(c, p == c->nvm_size + 1);
         return 2;
+    }
+    if (code == 0x1B) {                              /* the process call's block: that status register's mask */
+        reg_t *m = find_reg(c, c->page, c->mask_code);
+        out[0] = 1, out[1] = m ? m->mask : 0;
+        return m ? 2 : 0;
     }
     reg_t *r = find_reg(c, c->page, code);
     if (!r || r->kind == KIND_SENDBYTE)
@@ -194,7 +214,10 @@ static void bus_finish_write(dongle_t *d, int stop)
                  : !r ? -1 : r->kind == KIND_BLOCK ? data[0] + 1 : r->kind == KIND_SENDBYTE ? 0 : r->len;
         if (n > 0 && n - 1 == expect && data[n - 1] == crc) /* a trailing PEC byte is checked and dropped */
             n--;
-        command_done(d->sel, code, data, n);
+        if (code == 0x1B && !stop)                   /* an SMBALERT_MASK process call: count, status code */
+            d->sel->mask_code = data[n - 1];
+        else
+            command_done(d->sel, code, data, n);
     }
     d->nwritten = 0;
 }
@@ -630,13 +653,15 @@ int FTSIM_GetReg(int dongle, int addr, int page, int code, uint8_t *buf, int cap
     return -1;
 }
 
-/* The NVM image the block commands (0xBD unlock, 0xBE erase, 0xBF words) read and write. */
+/* The NVM the block commands (0xBD unlock, 0xBE erase, 0xBF words) read and write: the chip's packing
+   code and size (words), which a read of 0xBF reports before the words, and its words. */
 int FTSIM_SetNvm(int dongle, int addr, uint16_t packing, const uint16_t *words, int n)
 {
     chip_t *c = chip_of(dongle, addr);
     if (!c || n < 0 || n > MAXNVM)
         return -1;
-    c->has_nvm = 1, c->nvm_pack = packing, c->nvm_n = n, c->nvm_pos = 0;
+    c->has_nvm = 1, c->nvm_pack = packing, c->nvm_n = c->nvm_size = n, c->nvm_pos = 0;
+    memset(c->nvm, 0xFF, sizeof c->nvm);
     memcpy(c->nvm, words, sizeof(uint16_t) * (size_t)n);
     return 0;
 }
@@ -647,8 +672,8 @@ int FTSIM_GetNvm(int dongle, int addr, uint16_t *packing, uint16_t *words, int c
     if (!c || !c->has_nvm)
         return -1;
     *packing = c->nvm_pack;
-    memcpy(words, c->nvm, sizeof(uint16_t) * (size_t)(c->nvm_n < cap ? c->nvm_n : cap));
-    return c->nvm_n;
+    memcpy(words, c->nvm, sizeof(uint16_t) * (size_t)(c->nvm_size < cap ? c->nvm_size : cap));
+    return c->nvm_size;
 }
 
 /* The commands written to the chip since the last call (the last 256 at most), oldest first. */

@@ -145,6 +145,12 @@ namespace PRINOMEX.Domain.Protocols.PmBus
             _commands.Add(CltPmbusCommand.READ_VOUT_PERCENT);
             _commands.Add(CltPmbusCommand.MFR_VOUT_PEAK_OBDEREN_PERCENT);
             _commands.Add(CltPmbusCommand.MFR_CONFIG_ALL_LIVE_OBDEREN388X);
+            _commands.Add(CltPmbusCommand.MASK_STATUS_VOUT);
+            _commands.Add(CltPmbusCommand.MASK_STATUS_CML);
+            _commands.Add(CltPmbusCommand.MASK_STATUS_INPUT);
+            _commands.Add(CltPmbusCommand.MASK_STATUS_IOUT);
+            _commands.Add(CltPmbusCommand.MASK_STATUS_MFR_SPECIFIC_OBDEREN388X);
+            _commands.Add(CltPmbusCommand.MASK_STATUS_TEMP);
         }
 
         public override List<DesignRuleCheckBase> DesignRules

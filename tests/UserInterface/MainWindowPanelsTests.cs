@@ -75,6 +75,9 @@ namespace OBDEREN.Tests.UserInterface
             // The prompt offers the last chosen type first.
             AppPreferences.Instance.SingleSupportedMfrType = eMfrType.Ltp8800;
             AppPreferences.Instance.AutoUpdate = false;
+            // Mono's file dialogs fall back to the desktop when the folder they were last in is gone
+            // (the tests' project folders are deleted), and refuse a typed path while it is missing.
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             // What the user does at start: "Work offline" in the connection wizard, then OK at the
             // chip type prompt; any other window that comes up is closed and noted.
             _answer = new System.Windows.Forms.Timer { Interval = 200 };

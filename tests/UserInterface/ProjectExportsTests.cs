@@ -155,7 +155,8 @@ namespace OBDEREN.Tests.UserInterface
             {
                 IChip chip2978 = onlyChip(eMfrType.Obderen2978);
                 // The Board Bring-Up Tool reads the status of every chip on each change the migration makes.
-                addChip(eMfrType.Fenvanix);
+                IChip fenvanix = addChip(eMfrType.Fenvanix);
+                tonDelay(fenvanix).FloatVal = 7.5f;
                 string recipe = Path.Combine(folder, "recipe.txt");
                 answering(() => click("exportToPrgFileToolStripMenuItem"), recipe);
                 Assert.That(File.ReadAllText(recipe), Does.Contain(string.Format("I2cSendWord(0x{0:X}, 0x60, 0xCBC0)", chip2978.Address.SevenBitAddress)));
@@ -163,6 +164,10 @@ namespace OBDEREN.Tests.UserInterface
                 click("utilityConvertOBDEREN2978ToOBDEREN2977ToolStripMenuItem");
                 Assert.That(chip2978.MfrAndRev.MfrType, Is.EqualTo(eMfrType.Obderen2977));
                 Assert.That(tonDelay(chip2978).FloatVal, Is.EqualTo(7.5f));
+
+                click("utilityConvertFENVANIXToOBDEREN3887ToolStripMenuItem");
+                Assert.That(fenvanix.MfrAndRev.MfrType, Is.EqualTo(eMfrType.Obderen3887));
+                Assert.That(tonDelay(fenvanix).FloatVal, Is.EqualTo(7.5f));
             });
         }
     }

@@ -23,6 +23,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
             _commands[_commands.IndexOf(CltPmbusCommand.MFR_PWM_CONFIG_FENVANIXMPW)] = CltPmbusCommand.MFR_PWM_CONFIG_FENVANIX;
             _commands[_commands.IndexOf(CltPmbusCommand.MFR_PWM_MODE_FENVANIXMPW)] = CltPmbusCommand.MFR_PWM_MODE_FENVANIX;
             _commands[_commands.IndexOf(CltPmbusCommand.STATUS_MFR_SPECIFIC_FENVANIXMPW)] = CltPmbusCommand.STATUS_MFR_SPECIFIC_OBDEREN388X;
+            _commands.AddRange(new[] { CltPmbusCommand.MFR_CHAN_CONFIG_OBDEREN388X, CltPmbusCommand.MFR_CONFIG_ALL_FENVANIX });
         }
 
         public override LtProdMappingsBase LtProdMappings

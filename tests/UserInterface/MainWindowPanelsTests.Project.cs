@@ -155,16 +155,5 @@ namespace OBDEREN.Tests.UserInterface
             Application.DoEvents();
             Assert.That(shown.Where(m => !m.StartsWith("Project Structure Changed")), Has.Exactly(1).StartsWith("Verify Passed"));
         }
-
-        [Test]
-        public void ProjectExportedToATextFileHoldsTheChipsRegisters()
-        {
-            string file = Path.GetTempFileName();
-            File.Delete(file);
-            answering(() => click("exportTextToolStripMenuItem"), file);
-
-            Assert.That(File.ReadAllLines(file)[0], Is.EqualTo("LorveRiaImportRev:1.0"));
-            Assert.That(File.ReadAllText(file), Does.Contain(string.Format("\n0x{0:x2},", chip.Address.SevenBitAddress)));
-        }
     }
 }

@@ -575,10 +575,10 @@ namespace OBDEREN.PRINOMEX.UserInterface
                 {
                     bool isMultiChip = focSubj.DevicePage.Chip.GetChipInfo.IsMultiChipAssembly;
                     IProjectHierarchy projHierarchy = ObjectFactory.GetInstance<IProjectHierarchy>();
-                    IGroup sup_chip_group = projHierarchy.GetChipGroup(focSubj.DevicePage.Chip);
+                    IGroup sup_chip_group = isMultiChip ? projHierarchy.GetChipGroup(focSubj.DevicePage.Chip) : null;
 
-                    // A chip that is not in a group is imported on its own; a grouped chip brings
-                    // in its whole group, so all chips of a multi-chip assembly are updated
+                    // A chip that is not part of a multi-chip assembly is imported on its own; a
+                    // chip of an assembly brings in its whole group, so all its chips are updated
                     // together.
                     if(sup_chip_group == null)
 					{

@@ -23,7 +23,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
             _commands[_commands.IndexOf(CltPmbusCommand.MFR_PWM_CONFIG_FENVANIXMPW)] = CltPmbusCommand.MFR_PWM_CONFIG_FENVANIX;
             _commands[_commands.IndexOf(CltPmbusCommand.MFR_PWM_MODE_FENVANIXMPW)] = CltPmbusCommand.MFR_PWM_MODE_FENVANIX;
             _commands[_commands.IndexOf(CltPmbusCommand.STATUS_MFR_SPECIFIC_FENVANIXMPW)] = CltPmbusCommand.STATUS_MFR_SPECIFIC_OBDEREN388X;
-            _commands.AddRange(new[] { CltPmbusCommand.MFR_CHAN_CONFIG_OBDEREN388X, CltPmbusCommand.MFR_CONFIG_ALL_FENVANIX });
+            _commands.AddRange(new[] { CltPmbusCommand.MFR_CHAN_CONFIG_OBDEREN388X, CltPmbusCommand.MFR_CONFIG_ALL_FENVANIX, CltPmbusCommand.MFR_RAIL_ADDRESS_OBDEREN });
         }
 
         public override LtProdMappingsBase LtProdMappings
@@ -60,7 +60,8 @@ namespace PRINOMEX.Domain.Protocols.PmBus
 
         [MethodImpl(MethodImplOptions.NoInlining)] protected override PmBusDataValue getDefaultValue(PagePropertyBag bag, CltPmbusCommand cmd)
         {
-            return null;
+            // A page is in no polyphase rail (0x80) until one is set, as on the other 388x.
+            return cmd.Equals(CltPmbusCommand.MFR_RAIL_ADDRESS_OBDEREN) ? PmBusDataValue.CreateByte(0x80) : null;
         }
 
         private static FenvanixRev20Commands _instance = new FenvanixRev20Commands();

@@ -351,7 +351,7 @@ namespace OBDEREN.Tests.Shell
 
                 Assert.IsTrue(startMode("-script=" + badScript, "-t=0x" + address.ToString("X2")));
                 Assert.IsFalse(runScript());
-                StringAssert.Contains("Fail on line 3: exception thrown: Bad format in DVT file on line 2", _console.ToString());
+                StringAssert.Contains("Fail on line 2: exception thrown: Bad format in DVT file on line 2", _console.ToString());
             }
         }
 

@@ -48,7 +48,7 @@ namespace OBDEREN.Tests.UserInterface
 
                     _shell.Controller.RunI2CScriptFile(bad);
                     var scriptWindow = Application.OpenForms.OfType<I2CLowLevelTool>().Single(f => f != tool);
-                    Assert.That(get<RichTextBox>(scriptWindow, "rtfLog").Text, Does.Contain("Fail on line 4: exception thrown: Bad format in DVT file on line 3"));
+                    Assert.That(get<RichTextBox>(scriptWindow, "rtfLog").Text, Does.Contain("Fail on line 3: exception thrown: Bad format in DVT file on line 3"));
                     Assert.That(window.Board.GetRegister(Ltc3882, 1, 0x01), Is.EqualTo(new byte[] { 0x80 }));
                     Assert.That(window.Shown(), Is.Empty);
                     tool.Close();

@@ -928,7 +928,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
             catch (Exception e)
             {
                 log.setLogStatus(eLogStatus.Fail);
-                string msg = string.Format("Fail on line {0}: exception thrown: {1} ", _recNum + 1, e.Message);
+                string msg = string.Format("Fail on line {0}: exception thrown: {1} ", _recNum, e.Message);
                 log.appendLogText(msg);
                 Trace.WriteLine(e.Message);
                 if (stopOnFailure)

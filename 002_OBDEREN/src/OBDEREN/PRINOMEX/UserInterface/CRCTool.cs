@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using Linear.Common;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
-using PRINOMEX.PropertyStuff;
 
 namespace OBDEREN.PRINOMEX.UserInterface
 {
@@ -79,13 +77,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
         /// </summary>
         public static void CopyChipCrcToScratchpad(IChip chip, IProjectConfigState configState, uint crc, bool isLTCrc)
         {
-            IPagePropertyRegistry registry = ObjectFactory.GetInstance<IPagePropertyRegistry>();
-            var bags = new List<PagePropertyBag> { registry.GetChipBag(chip) };
-            foreach (IDevicePage page in chip.GetAllPages())
-            {
-                bags.Add(registry.GetPageBag(page.PageRef));
-            }
-            List<FieldValuePair> scratchpad = bags.SelectMany(bag => bag.AllCurrentValues)
+            List<FieldValuePair> scratchpad = configState.GetSystemBags(chip.ChipId).SelectMany(bag => bag.AllCurrentValues).Distinct()
                 .Where(fvp => fvp.IsScratchpad)
                 .OrderBy(fvp => fvp.PmbusCommand.Command)
                 .ToList();

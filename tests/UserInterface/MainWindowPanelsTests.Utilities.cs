@@ -1,0 +1,70 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using NUnit.Framework;
+using OBDEREN.PRINOMEX.UserInterface;
+using Timer = System.Windows.Forms.Timer;
+
+namespace OBDEREN.Tests.UserInterface
+{
+    /// <summary>
+    /// The Utilities menu's tools that store values of the selected chip.
+    /// </summary>
+    public partial class MainWindowPanelsTests
+    {
+        /// <summary>
+        /// Runs the job; once the tool's window shows, does what the user does there and presses
+        /// OK. Returns the texts of the window's labels as the user saw them before OK.
+        /// </summary>
+        private string[] okOn(ModalToolForm tool, Action job, Action<Form> user)
+        {
+            string[] texts = null;
+            bool answering = _answer.Enabled;
+            _answer.Stop();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                if (tool.Visible && texts == null)
+                {
+                    if (user != null)
+                        user(tool);
+                    texts = controls(tool).OfType<Label>().Select(l => l.Text).ToArray();
+                    press(tool, "OK");
+                }
+            };
+            timer.Start();
+            try
+            {
+                job();
+            }
+            finally
+            {
+                timer.Dispose();
+                if (answering)
+                    _answer.Start();
+            }
+            return texts;
+        }
+
+        /// <summary>
+        /// Utilities -> Configuration CRC, OK on the board's 3882: its first two scratchpad words
+        /// take the checksum the tool shows, low word first, and a Write All puts them on the chip.
+        /// </summary>
+        [Test]
+        public void ConfigurationCrcIsStoredInTheChipsScratchpadWords()
+        {
+            using (var window = new OnBoard(this))
+            {
+                window.Select(Ltc3882);
+                string[] texts = okOn(CRCTool.Instance, () => click("configurationCRCToolStripMenuItem"), null);
+                uint crc = Convert.ToUInt32(texts.Single(t => t.StartsWith("Config Id: 0x")).Substring(13), 16);
+                Assert.That((uint)(window.Word(Ltc3882, 0, "USER_DATA_00") | window.Word(Ltc3882, 0, "USER_DATA_01") << 16), Is.EqualTo(crc));
+
+                window.Run(Ltc3882, "WriteAllCommand");
+                Assert.That(window.Board.GetRegister(Ltc3882, SimulatedBoard.Global, 0xB0).Concat(window.Board.GetRegister(Ltc3882, SimulatedBoard.Global, 0xB1)),
+                    Is.EqualTo(BitConverter.GetBytes(crc)));
+                Assert.That(window.Shown(), Is.EqualTo(new[] { BothVerified }));
+            }
+        }
+    }
+}

@@ -1,8 +1,14 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using global::PRINOMEX.PropertyStuff;
+using Linear.Common;
+using Linear.Common.Interfaces;
 using NUnit.Framework;
+using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.UserInterface;
+using OBDEREN.PRINOMEX.UserInterface.Commands;
+using OBDEREN.PRINOMEX.UserInterface.Dialogs;
 using Timer = System.Windows.Forms.Timer;
 
 namespace OBDEREN.Tests.UserInterface
@@ -64,6 +70,33 @@ namespace OBDEREN.Tests.UserInterface
                 Assert.That(window.Board.GetRegister(Ltc3882, SimulatedBoard.Global, 0xB0).Concat(window.Board.GetRegister(Ltc3882, SimulatedBoard.Global, 0xB1)),
                     Is.EqualTo(BitConverter.GetBytes(crc)));
                 Assert.That(window.Shown(), Is.EqualTo(new[] { BothVerified }));
+            }
+        }
+
+        /// <summary>
+        /// Utilities -> Fault Sharing Diagram on an Obderen2977 added from the tree's toolbar lists
+        /// each of its FAULTB values once; OK stores a value edited there.
+        /// </summary>
+        [Test]
+        public void FaultSharingDiagramEditsEachFaultbValueOfAnAddedObderen2977()
+        {
+            eMfrType before = AppPreferences.Instance.SingleSupportedMfrType;
+            IChip added = addChip(eMfrType.Obderen2977);
+            try
+            {
+                selectInTree(added);
+                string[] names = okOn(FaultSharingTool.Instance, () => click("faultSharingDiagramToolStripMenuItem"),
+                    tool => controls(tool).OfType<NumericUpDown>().First().Value = 0x5A);
+
+                Assert.That(names.GroupBy(name => name).Select(page => page.Count()), Is.Not.Empty.And.All.EqualTo(added.DevicePages.Length));
+                Assert.That(ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(added.DevicePages[0].PageRef).GetFieldValue(names[0]).CurrentValue.RawUShortVal,
+                    Is.EqualTo(0x5A));
+            }
+            finally
+            {
+                AppPreferences.Instance.SingleSupportedMfrType = before;
+                answering(() => toolCommand<DeleteCommand>(nodeOf(added)));
+                selectInTree(chip);
             }
         }
     }

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Linear.Common;
+using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
-using OBDEREN.PRINOMEX.PropertyStuff;
-using PRINOMEX.PropertyStuff;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
 {
@@ -37,22 +37,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
 
         private static IEnumerable<FieldValuePair> faultSharingValues(IChip chip)
         {
-            IPagePropertyRegistry registry = ObjectFactory.GetInstance<IPagePropertyRegistry>();
-            var bags = new List<PagePropertyBag> { registry.GetChipBag(chip) };
-            foreach (IDevicePage page in chip.GetAllPages())
-            {
-                bags.Add(registry.GetPageBag(page.PageRef));
-            }
-            foreach (PagePropertyBag bag in bags)
-            {
-                foreach (FieldValuePair fvp in bag.AllCurrentValues)
-                {
-                    if (fvp.FieldInformation.Name.Contains("FAULTB"))
-                    {
-                        yield return fvp;
-                    }
-                }
-            }
+            return ObjectFactory.GetInstance<IProjectConfigState>().GetSystemBags(chip.ChipId).SelectMany(bag => bag.AllCurrentValues).Distinct()
+                .Where(fvp => fvp.FieldInformation.Name.Contains("FAULTB"));
         }
 
         public DialogResult ShowModal(Form parent, IChip chip)

@@ -65,7 +65,7 @@ namespace OBDEREN.Tests.UserInterface
 
         /// <summary>
         /// On a DC1613, whose pages the poll reads with the batch poll: a row of the CSV log holds
-        /// the page's values under the columns the header names.
+        /// the page's values, and a chip's, under the columns the header names.
         /// </summary>
         [Test]
         public void TelemetryLogGetsARowOfThePolledValues()
@@ -77,6 +77,7 @@ namespace OBDEREN.Tests.UserInterface
                 try
                 {
                     setTelemetry(window);
+                    window.Board.SetWord(Ltc2978, SimulatedBoard.Global, 0x88, 0xE300);   // READ_VIN 48 V (L11: exponent -4, mantissa 768)
                     AppPreferences.Instance.TelemetryLogFile = log;
                     AppPreferences.Instance.LogTelemetryData = true;
                     Func<string[][]> rows = () => File.Exists(log) ? File.ReadAllLines(log).Select(l => l.Split(',')).ToArray() : new string[0][];
@@ -86,6 +87,8 @@ namespace OBDEREN.Tests.UserInterface
                     string[] header = rows()[0];
                     Func<string, string> column = name => rows()[2][Array.IndexOf(header, name + "-" + page3882.Name)];
                     Assert.That(new[] { column("READ_VOUT"), column("READ_IOUT"), column("READ_TEMPERATURE_1_PAGED") }, Is.EqualTo(new[] { "1.25", "2.5", "40" }));
+                    int vin = Array.FindIndex(header, h => h.StartsWith("READ_VIN-") && h.EndsWith("(" + Ltc2978 + ")"));   // the 2978's, a chip-level value
+                    Assert.That(rows()[2][vin], Is.EqualTo("48"));
                     Assert.That(window.Shown(), Is.Empty);
                 }
                 finally

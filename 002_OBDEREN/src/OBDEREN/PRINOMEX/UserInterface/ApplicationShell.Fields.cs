@@ -410,12 +410,17 @@ namespace OBDEREN.PRINOMEX.UserInterface
         internal static readonly string regexAcroView = "^(AcroRd32|Acrobat)$";
 
         /// <summary>
-        /// The chip type the program works with, as chosen at start-up (AppPreferences).
+        /// The selected chip's type (the menus are updated for it when the focus moves); with no chip
+        /// selected, the chip type the program works with (AppPreferences), which an enumeration
+        /// leaves at the last chip found.
         /// </summary>
         private global::PRINOMEX.ChipInfo chipInfo
         {
             get
             {
+                var selected = _selectedChip == null ? null : _selectedChip.GetChipInfo as global::PRINOMEX.ChipInfo;
+                if (selected != null)
+                    return selected;
                 var prefs = global::PRINOMEX.PropertyStuff.AppPreferences.Instance;
                 return new global::PRINOMEX.ChipInfo(prefs.SingleSupportedMfrType, prefs.SingleSupportedObderen2978Rev, prefs.SingleSupportedFenvanixRev, prefs.SingleSupportedObderen2974Rev);
             }

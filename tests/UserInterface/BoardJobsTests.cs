@@ -37,11 +37,15 @@ namespace OBDEREN.Tests.UserInterface
                 window.Board.SetRegister(Ltc2978, SimulatedBoard.Global, 0x78, 0x04);       // STATUS_BYTE: a temperature fault
                 window.Board.SetRegister(Ltc3882, 1, 0x7D, 0x40);                           // STATUS_TEMPERATURE: OT warning
                 window.Answer("Save Fault Loggers :", "No");
+                window.Run(Ltc3882, "ReadAllCommand");
+                Assert.That(window.Word(Ltc3882, 1, "STATUS_TEMP_PAGED"), Is.EqualTo(0x40));
 
                 window.Run(Ltc3882, "ClearSystemFaultsCommand");
 
                 Assert.That(window.Board.GetRegister(Ltc2978, SimulatedBoard.Global, 0x78), Is.EqualTo(new byte[] { 0 }));
                 Assert.That(window.Board.GetRegister(Ltc3882, 1, 0x7D), Is.EqualTo(new byte[] { 0 }));
+                pumpUntil(() => window.Word(Ltc3882, 1, "STATUS_TEMP_PAGED") == 0);     // read back by the poll
+                Assert.That(window.Word(Ltc3882, 1, "STATUS_TEMP_PAGED"), Is.EqualTo(0));
                 Assert.That(window.Shown(), Has.None.StartsWith("MessageBoxForm Unable"));
             }
         }

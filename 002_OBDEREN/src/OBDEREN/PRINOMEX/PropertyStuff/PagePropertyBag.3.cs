@@ -346,11 +346,12 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             get
             {
                 // An SMBALERT mask shares its status register's code (SMBAlertMaskWrite sends that
-                // code); on a duplicate code the first one enumerated is kept, as in AllPageVals.
+                // code) and is declared before it: a mask gives way to a later value of its code, so
+                // that the telemetry poll reads the status register; otherwise the first is kept.
                 SortedList<ushort, FieldValuePair> tempList = new SortedList<ushort, FieldValuePair>();
                 foreach (FieldValuePair fieldValuePair in mFieldValues.Values)
-                    if (!tempList.ContainsKey(fieldValuePair.PmbusCommand.Command))
-                        tempList.Add(fieldValuePair.PmbusCommand.Command, fieldValuePair);
+                    if (!tempList.ContainsKey(fieldValuePair.PmbusCommand.Command) || tempList[fieldValuePair.PmbusCommand.Command].PmbusCommand.CommandType == CltPmbusCommand.eCommandType.SMBAlertMAsk)
+                        tempList[fieldValuePair.PmbusCommand.Command] = fieldValuePair;
 
                 return tempList.Values;
             }

@@ -146,8 +146,7 @@ namespace OBDEREN.Tests.UserInterface
 
         /// <summary>
         /// The tree's DCR AutoCal command on an Obderen3883 found on the board opens the DCR Autocal
-        /// panel on the chip's page when the 3883 is the chip type the program works with, and
-        /// says the panel is not found otherwise.
+        /// panel on the chip's page, and on another chip says the panel is not found.
         /// </summary>
         [Test]
         public void DcrAutoCalOpensForTheObderen3883FromTheTree()
@@ -159,12 +158,10 @@ namespace OBDEREN.Tests.UserInterface
                 OnBoard.GiveEveryRegister(window.Board, ltc3883, "Obderen3883");
                 window.FindBoard();
                 Assert.That(window.ChipTypes, Is.EqualTo(new[] { "Obderen3883@30", "Obderen2978@40", "Obderen3882@4F" }));
-                // Working with another chip type, the program has no DCR panel to show.
-                AppPreferences.Instance.SingleSupportedMfrType = global::Linear.Common.Interfaces.eMfrType.Obderen3882;
-                window.Run(ltc3883, "ShowDCRAutoCalCommand");
+                // On another chip type the program has no DCR panel to show.
+                window.Run(Ltc3882, "ShowDCRAutoCalCommand");
                 Assert.That(window.Shown(), Has.Exactly(1).StartsWith("MessageBoxForm : DCR_Not_Found"));
 
-                AppPreferences.Instance.SingleSupportedMfrType = global::Linear.Common.Interfaces.eMfrType.Obderen3883;
                 window.Run(ltc3883, "ShowDCRAutoCalCommand");
 
                 var panel = field<Obderen3883DCRAutoCal>("_dcrAutoCal");

@@ -291,6 +291,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
             bool wasDashCreated = _chipDashboard.IsHandleCreated;
             _chipDashboard = (ChipDashboard)checkHandle(_chipDashboard, createdContentList, forceCreate);
+            _chipRegisterGrid = (ChipRegisterGrid)checkHandle(_chipRegisterGrid, createdContentList, forceCreate);
             _fpgaGpioDashboard = (FPGAGpioDashboard)checkHandle(_fpgaGpioDashboard, createdContentList, forceCreate);
             
             // The hash code is used only to tell whether checkHandle returned a new map instance.

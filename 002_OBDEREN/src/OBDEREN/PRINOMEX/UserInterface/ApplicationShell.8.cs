@@ -295,6 +295,8 @@ namespace OBDEREN.PRINOMEX.UserInterface
                 }
 				_chipDashboard.SetSelectedChip(chip);
 				_systemDemoMap.SetSelectedChip(chip);
+				if (_chipRegisterGrid.IsHandleCreated)
+					_chipRegisterGrid.DisplayChipRegisters(chip);
 			}
 			catch
 			{
@@ -476,6 +478,8 @@ namespace OBDEREN.PRINOMEX.UserInterface
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void chipRegistersToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			insureHandles();
+			showDockContent(_chipRegisterGrid);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

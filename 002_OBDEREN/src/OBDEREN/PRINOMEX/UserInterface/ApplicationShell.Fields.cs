@@ -260,6 +260,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
         private PageRegisterGrid _devicePageRegisterView = new PageRegisterGrid();
         private TelemetryStatusPanel _statusPanel = new TelemetryStatusPanel();
         private AllPagesInSystemPropGrid _allPagesInSystemGrid = new AllPagesInSystemPropGrid();
+        private ChipRegisterGrid _chipRegisterGrid = new ChipRegisterGrid();
         private SystemDemoMap _systemDemoMap = new SystemDemoMap();
         private LiveVSource _liveVSource = new LiveVSource();
         private WTF _wtfTool = new WTF();

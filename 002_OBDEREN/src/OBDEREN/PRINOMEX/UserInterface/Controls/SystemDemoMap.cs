@@ -129,6 +129,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
         public void SetSelectedChip(IChip chip)
         {
+            _chip = chip;
             setTabText();
             ColorMap.UpdateColorMap();
 

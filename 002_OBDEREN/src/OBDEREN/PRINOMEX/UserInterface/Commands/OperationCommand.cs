@@ -106,7 +106,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
         public override void Execute()
         {
             OperationSetterVisitor osv = new OperationSetterVisitor(currentOperation);
-            _subject.AcceptVisitor(osv);
+            // The OPERATION writes go to the chips, over a connection held for them.
+            using (_subject.TemporaryConnection)
+            {
+                _subject.AcceptVisitor(osv);
+            }
             // Refreshes the parent so the tree shows the new state of the changed nodes.
             _node.RefreshParent();
         }

@@ -552,6 +552,13 @@ namespace OBDEREN.PRINOMEX.UserInterface.Menus
                 .AppliesTo<HierarchyNode>()
                 .AppliesTo<GroupNode>();
 
+            AddCommand<OperationCommand>()
+                .AppliesTo<ChipNode>()
+                .AppliesTo<DevicePageNode>()
+                .AppliesTo<HierarchyNode>()
+                .AppliesTo<RailNode>()
+                .AppliesTo<GroupNode>();
+
         }
 
         /// <summary>

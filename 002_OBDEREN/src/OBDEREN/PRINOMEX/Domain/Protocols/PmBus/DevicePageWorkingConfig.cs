@@ -40,7 +40,6 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         private float _TelemetryIOutViaVOut;
         private CltObderen2978MfrConfigAllDataValue _OBDEREN2978_MFR_CONFIG_ALL;
         private float _TOFF_MAX_WARN_LIMIT;
-        private eOperation _OPERATION;
         private eVoutMode _VOUT_MODE;
         private float _VOUT_COMMAND;
         private float _VOUT_MARGIN_HIGH;
@@ -147,12 +146,21 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get { return workingBag.StatusIsKnown; }
         }
+        /// <summary>
+        /// The page's OPERATION as its bag holds it (read from the chip); setting it writes it to
+        /// the chip through the bag.
+        /// </summary>
         public eOperation OPERATION
         {
-            get { return _OPERATION; }
-            // Setting OPERATION is the only setter here that marks the object dirty. Other
-            // settings change their field and nothing else.
-            set { _OPERATION = value; _dirty = true; }
+            get { return (eOperation)workingBag.GetFieldValue(CltPmbusCommand.OPERATION.Name).CurrentValue.ByteValue; }
+            // Setting OPERATION is the only setter here that marks the object dirty.
+            set
+            {
+                FieldValuePair operation = workingBag.GetFieldValue(CltPmbusCommand.OPERATION.Name);
+                operation.CurrentValue.ByteValue = (byte)value;
+                workingBag.WriteFvp(operation, false);
+                _dirty = true;
+            }
         }
         public eVoutMode VOUT_MODE { get { return _VOUT_MODE; } set { _VOUT_MODE = value; } }
         public float VOUT_COMMAND { get { return _VOUT_COMMAND; } set { _VOUT_COMMAND = value; } }
@@ -196,8 +204,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public Linear.Common.Interfaces.IPageRef PageRef { get { return _pageRef; } }
 
         /// <summary>
-        /// Output state comes from the page's property bag, not from OPERATION or ON_OFF_CONFIG
-        /// stored on this object.
+        /// Output state comes from the page's status in its property bag, not from OPERATION or
+        /// ON_OFF_CONFIG.
         /// </summary>
         public bool IsOutputEnabled()
         {

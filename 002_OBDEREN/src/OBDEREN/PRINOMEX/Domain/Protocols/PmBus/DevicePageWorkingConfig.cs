@@ -40,6 +40,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         private float _TelemetryIOutViaVOut;
         private CltObderen2978MfrConfigAllDataValue _OBDEREN2978_MFR_CONFIG_ALL;
         private float _TOFF_MAX_WARN_LIMIT;
+        private eOperation _OPERATION;
         private eVoutMode _VOUT_MODE;
         private float _VOUT_COMMAND;
         private float _VOUT_MARGIN_HIGH;
@@ -147,20 +148,28 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             get { return workingBag.StatusIsKnown; }
         }
         /// <summary>
-        /// The page's OPERATION as its bag holds it (read from the chip); setting it writes it to
-        /// the chip through the bag.
+        /// A page with OPERATION has it in its bag, as read from the chip, and setting it writes it
+        /// to the chip through the bag; a page without keeps the value here.
         /// </summary>
         public eOperation OPERATION
         {
-            get { return (eOperation)workingBag.GetFieldValue(CltPmbusCommand.OPERATION.Name).CurrentValue.ByteValue; }
+            get { return hasOperation ? (eOperation)workingBag.GetFieldValue(CltPmbusCommand.OPERATION.Name).CurrentValue.ByteValue : _OPERATION; }
             // Setting OPERATION is the only setter here that marks the object dirty.
             set
             {
-                FieldValuePair operation = workingBag.GetFieldValue(CltPmbusCommand.OPERATION.Name);
-                operation.CurrentValue.ByteValue = (byte)value;
-                workingBag.WriteFvp(operation, false);
+                _OPERATION = value;
                 _dirty = true;
+                if (hasOperation)
+                {
+                    FieldValuePair operation = workingBag.GetFieldValue(CltPmbusCommand.OPERATION.Name);
+                    operation.CurrentValue.ByteValue = (byte)value;
+                    workingBag.WriteFvp(operation, false);
+                }
             }
+        }
+        private bool hasOperation
+        {
+            get { return workingBag.HasFieldValue(CltPmbusCommand.OPERATION.Name); }
         }
         public eVoutMode VOUT_MODE { get { return _VOUT_MODE; } set { _VOUT_MODE = value; } }
         public float VOUT_COMMAND { get { return _VOUT_COMMAND; } set { _VOUT_COMMAND = value; } }

@@ -147,12 +147,29 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get { return workingBag.StatusIsKnown; }
         }
+        /// <summary>
+        /// A page with OPERATION has it in its bag, as read from the chip, and setting it writes it
+        /// to the chip through the bag; a page without keeps the value here.
+        /// </summary>
         public eOperation OPERATION
         {
-            get { return _OPERATION; }
-            // Setting OPERATION is the only setter here that marks the object dirty. Other
-            // settings change their field and nothing else.
-            set { _OPERATION = value; _dirty = true; }
+            get { return hasOperation ? (eOperation)workingBag.GetFieldValue(CltPmbusCommand.OPERATION.Name).CurrentValue.ByteValue : _OPERATION; }
+            // Setting OPERATION is the only setter here that marks the object dirty.
+            set
+            {
+                _OPERATION = value;
+                _dirty = true;
+                if (hasOperation)
+                {
+                    FieldValuePair operation = workingBag.GetFieldValue(CltPmbusCommand.OPERATION.Name);
+                    operation.CurrentValue.ByteValue = (byte)value;
+                    workingBag.WriteFvp(operation, false);
+                }
+            }
+        }
+        private bool hasOperation
+        {
+            get { return workingBag.HasFieldValue(CltPmbusCommand.OPERATION.Name); }
         }
         public eVoutMode VOUT_MODE { get { return _VOUT_MODE; } set { _VOUT_MODE = value; } }
         public float VOUT_COMMAND { get { return _VOUT_COMMAND; } set { _VOUT_COMMAND = value; } }
@@ -196,8 +213,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public Linear.Common.Interfaces.IPageRef PageRef { get { return _pageRef; } }
 
         /// <summary>
-        /// Output state comes from the page's property bag, not from OPERATION or ON_OFF_CONFIG
-        /// stored on this object.
+        /// Output state comes from the page's status in its property bag, not from OPERATION or
+        /// ON_OFF_CONFIG.
         /// </summary>
         public bool IsOutputEnabled()
         {

@@ -3,8 +3,8 @@ using NUnit.Framework;
 namespace OBDEREN.Tests.UserInterface
 {
     /// <summary>
-    /// Write All and Verify / Compare All from the tree's toolbar, on the board of
-    /// <see cref="OnBoard"/>.
+    /// Write All (with the design checks before it, as installed) and Verify / Compare All from
+    /// the tree's toolbar, on the board of <see cref="OnBoard"/>.
     /// </summary>
     public partial class MainWindowPanelsTests
     {
@@ -16,14 +16,19 @@ namespace OBDEREN.Tests.UserInterface
         {
             using (var window = new OnBoard(this))
             {
-                window.SetWord(Ltc2978, 2, "VOUT_COMMAND", 0x2400);          // 1.125 V, edited in the grid
+                window.SetWord(Ltc2978, 2, "VOUT_COMMAND", 0x2400);          // 1.125 V, edited in the grid, above the page's OV limits
+                // The design checks run first (as installed) and list what they find; the user goes on.
+                window.Answer("DRC Violations", "Yes");
 
                 window.Run(Ltc2978, "WriteAllCommand");
 
                 Assert.That(window.Board.GetRegister(Ltc2978, 2, 0x21), Is.EqualTo(new byte[] { 0x00, 0x24 }));
                 Assert.That(window.Board.GetRegister(Ltc2978, 1, 0x21), Is.EqualTo(new byte[] { 0x00, 0x20 }));
                 // The verify that follows a Write All finds both chips as written.
-                Assert.That(window.Shown(), Is.EqualTo(new[] { BothVerified }));
+                string[] shown = window.Shown();
+                Assert.That(shown, Has.Length.EqualTo(2));
+                Assert.That(shown[0], Does.StartWith("MessageBoxForm DRC Violations: ").And.Contains("1.125"));
+                Assert.That(shown[1], Is.EqualTo(BothVerified));
             }
         }
 

@@ -69,9 +69,6 @@ namespace OBDEREN.Tests.UserInterface
 
             private void Open()
             {
-                // The design checks before a Write All are the preference's to switch off, as the
-                // check's own message says; they are their own job.
-                AppPreferences.Instance.PerformDRCBeforeWriteAll = false;
                 _window._answer.Stop();
                 _answer.Tick += delegate
                 {

@@ -486,7 +486,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 if (dt == eDataType.LinearFloat16)
                 {
                     // Is input voltage FP format safer than CHIP FP format?
-                    dt = workingModes.VoltageFormat == FieldValuePair.eVoutFormat.Linear5_11 ? eDataType.LinearFloat5_11 : eDataType.LinearFloat16s;
+                    dt = workingModes.VoltageFormat == FieldValuePair.eVoutFormat.Linear5_11 ? eDataType.LinearFloat5_11 : dt;
                 }
 
                 // The float check reads mDataType, so a LinearFloat16 that was remapped above

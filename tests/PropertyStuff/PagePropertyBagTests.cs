@@ -33,8 +33,9 @@ namespace OBDEREN.Tests.PropertyStuff
             bag.GetFieldValue(CltPmbusCommand.MFR_IOUT_COMMAND_OBDEREN7106.Name).CurrentValue.RawUShortVal = 0x7C;
 
             PropertyDescriptor property = TypeDescriptor.GetProperties(bag)["MFR_IOUT_COMMAND_OBDEREN7106"];
-            Assert.That(property.Converter.ConvertToString(property.GetValue(bag)), Is.EqualTo("0x7C"));
-            // 7-bit signed code 0x7C is -4, at 0.25 uA a step.
+            // 7-bit signed code 0x7C is -4 (the bag shows the code, in the direct format its
+            // overcurrent checks read), at 0.25 uA a step.
+            Assert.That(property.Converter.ConvertToString(property.GetValue(bag)), Is.EqualTo("-4"));
             ObdeRen7106IOutCommandRegModel register = model.MFR_IOUT_COMMAND_OBDEREN7106;
             Assert.That(register.IoutValue, Is.EqualTo(-1.0f).Within(1e-6f));
             Assert.That(TypeDescriptor.GetConverter(register).ConvertToString(register), Is.EqualTo("0x7c - -1.0uA"));

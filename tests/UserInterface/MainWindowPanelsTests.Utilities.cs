@@ -66,10 +66,12 @@ namespace OBDEREN.Tests.UserInterface
                 uint crc = Convert.ToUInt32(texts.Single(t => t.StartsWith("Config Id: 0x")).Substring(13), 16);
                 Assert.That((uint)(window.Word(Ltc3882, 0, "USER_DATA_00") | window.Word(Ltc3882, 0, "USER_DATA_01") << 16), Is.EqualTo(crc));
 
+                // The design checks run first (as installed); the user goes on.
+                window.Answer("DRC Violations", "Yes");
                 window.Run(Ltc3882, "WriteAllCommand");
                 Assert.That(window.Board.GetRegister(Ltc3882, SimulatedBoard.Global, 0xB0).Concat(window.Board.GetRegister(Ltc3882, SimulatedBoard.Global, 0xB1)),
                     Is.EqualTo(BitConverter.GetBytes(crc)));
-                Assert.That(window.Shown(), Is.EqualTo(new[] { BothVerified }));
+                Assert.That(window.Shown().Last(), Is.EqualTo(BothVerified));
             }
         }
 

@@ -105,7 +105,7 @@ namespace OBDEREN.Tests.UserInterface
             var before = hierarchy.AllChips.ToList();
             AppPreferences.Instance.SingleSupportedMfrType = type;
             ((Button)toolCommand<AddNew2978DradaViaand>(tree.Nodes[0]).AcceptButton).PerformClick();
-            return hierarchy.AllChips.Except(before).Single();
+            return hierarchy.AllChips.Except(before).First();
         }
 
         [Test]
@@ -113,6 +113,7 @@ namespace OBDEREN.Tests.UserInterface
         {
             IChip first = addChip(eMfrType.Obderen2978);
             IChip module = addChip(eMfrType.Ltm4676A);
+            IChip half = addChip(eMfrType.Obderen2980), other = addChip(eMfrType.Obderen2980);
             Assert.That(nodeOf(first), Is.Not.Null);
             Assert.That(nodeOf(module), Is.Not.Null);
 
@@ -123,9 +124,15 @@ namespace OBDEREN.Tests.UserInterface
             ((Button)dialog.AcceptButton).PerformClick();
             Assert.That(first.Address.SevenBitAddress, Is.EqualTo(0x5A));
 
+            _shown.Clear();
+            answering(() => toolCommand<DeleteCommand>(tree.Nodes[0]));
+            answering(() => toolCommand<DeleteCommand>(nodeOf(half)));
+            Assert.That(hierarchy.AllChips.Count(c => c.MfrAndRev.MfrType == eMfrType.Obderen2980), Is.EqualTo(2));
             answering(() => toolCommand<DeleteCommand>(nodeOf(module)));
             answering(() => toolCommand<DeleteCommand>(nodeOf(first)));
-            Assert.That(hierarchy.AllChips, Has.No.Member(module).And.No.Member(first));
+            answering(() => toolCommand<DeleteCommand>(nodeOf(other)));
+            Assert.That(_shown, Is.All.EndsWith("Are you sure?"));
+            Assert.That(hierarchy.AllChips, Has.No.Member(module).And.No.Member(first).And.No.Member(half).And.No.Member(other));
             Assert.That(allNodes(tree.Nodes).OfType<ChipNode>().Select(n => n.Chip), Has.No.Member(module).And.No.Member(first));
         }
 

@@ -598,11 +598,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
             public int GetUNumber()
             {
-                string[] nameSplit = base.Name.Split(' ');
+                string[] nameSplit = base.Name.Split(' ', '#');
                 // The number follows the leading letters: "U3" and the chips' "Untitled3" give 3.
                 var UNumber = int.Parse(nameSplit[0].Substring(nameSplit[0].IndexOfAny("0123456789".ToCharArray())));
-                // A second word is read as a letter suffix offset from 'A': "U3 C" gives 3 + 2 =
-                // 5; a name without a number makes Substring throw.
+                // A second word, or a module chip's letter after '#', is read as a suffix offset
+                // from 'A': "U3 C" gives 3 + 2 = 5, "Untitled3#B" 4; a name without a number
+                // makes Substring throw.
                 var suffix = (nameSplit.Length == 1) ? 0 : (nameSplit[1].ToCharArray()[0] - 65);
                 return (UNumber + suffix);
             }

@@ -106,7 +106,9 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
         public override void Execute()
         {
             OperationSetterVisitor osv = new OperationSetterVisitor(currentOperation);
-            // The OPERATION writes go to the chips, over a connection held for them.
+            // The OPERATION writes go to the chips, over a connection held for them, inside the
+            // comms lock so that no poll changes the page between a PAGE and its OPERATION.
+            using (_subject.Hierarchy.DisposableLockWithComms)
             using (_subject.TemporaryConnection)
             {
                 _subject.AcceptVisitor(osv);

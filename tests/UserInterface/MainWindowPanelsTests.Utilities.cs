@@ -55,6 +55,7 @@ namespace OBDEREN.Tests.UserInterface
         /// <summary>
         /// Utilities -> Configuration CRC, OK on the board's 3882: its first two scratchpad words
         /// take the checksum the tool shows, low word first, and a Write All puts them on the chip.
+        /// OK on the board's 2978 stores it in words the checksum leaves out: the tool shows it again.
         /// </summary>
         [Test]
         public void ConfigurationCrcIsStoredInTheChipsScratchpadWords()
@@ -72,6 +73,10 @@ namespace OBDEREN.Tests.UserInterface
                 Assert.That(window.Board.GetRegister(Ltc3882, SimulatedBoard.Global, 0xB0).Concat(window.Board.GetRegister(Ltc3882, SimulatedBoard.Global, 0xB1)),
                     Is.EqualTo(BitConverter.GetBytes(crc)));
                 Assert.That(window.Shown().Last(), Is.EqualTo(BothVerified));
+
+                window.Select(Ltc2978);
+                texts = okOn(CRCTool.Instance, () => click("configurationCRCToolStripMenuItem"), null);
+                Assert.That(okOn(CRCTool.Instance, () => click("configurationCRCToolStripMenuItem"), null), Has.Member(texts.Single(t => t.StartsWith("Config Id: 0x"))));
             }
         }
 

@@ -72,13 +72,14 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
         /// <summary>
         /// Writes the 32-bit checksum into the first two scratchpad words of the chip (its own and its pages'
-        /// registers, in command order): low word first. isLTCrc tells which checksum the value is; both kinds
-        /// use the same words. A chip with fewer than two scratchpad words is left unchanged.
+        /// registers, in command order) that the checksum leaves out, so storing it does not change it: low word
+        /// first. isLTCrc tells which checksum the value is; both kinds use the same words. A chip with fewer than
+        /// two such words is left unchanged.
         /// </summary>
         public static void CopyChipCrcToScratchpad(IChip chip, IProjectConfigState configState, uint crc, bool isLTCrc)
         {
             List<FieldValuePair> scratchpad = configState.GetSystemBags(chip.ChipId).SelectMany(bag => bag.AllCurrentValues).Distinct()
-                .Where(fvp => fvp.IsScratchpad)
+                .Where(fvp => fvp.IsScratchpad && !fvp.IsIncludedInUserConfigLTCrc)
                 .OrderBy(fvp => fvp.PmbusCommand.Command)
                 .ToList();
             if (scratchpad.Count < 2)

@@ -177,8 +177,8 @@ namespace DialIndicator
       {
         Graphics g = e.Graphics;
         g.SmoothingMode = SmoothingMode.HighQuality;
-        int width = e.ClipRectangle.Width;
-        int height = e.ClipRectangle.Height;
+        int width = ClientSize.Width;
+        int height = ClientSize.Height;
  
         // Labels may be wider than the triangle, but we want to indicate triangle width
         string minLabel = _min.ToString();

@@ -469,20 +469,19 @@ namespace GaugeComponents {
 
         protected Single minSetpointValue {
             get {
-                if (_limits == null) {
+                if (_limits == null || !_limits.UnderWarn.HasValue || !_limits.OverWarn.HasValue) {
                     return 0;
                 }
                 // The drag range is the middle half of the warning band. For example, UnderWarn
-                // 100 and OverWarn 200 give a minimum of 125 and a maximum of 175. This throws if
-                // either warn limit is null. With no limits, both bounds are 0, so a drag pins the
-                // reference at 0.
+                // 100 and OverWarn 200 give a minimum of 125 and a maximum of 175. With no limits
+                // or a missing warn limit, both bounds are 0, so a drag pins the reference at 0.
                 return (_limits.UnderWarn.Value) * 0.75f + (_limits.OverWarn.Value) * 0.25f;
             }
         }
 
         protected Single maxSetpointValue {
             get {
-                if (_limits == null) {
+                if (_limits == null || !_limits.UnderWarn.HasValue || !_limits.OverWarn.HasValue) {
                     return 0;
                 }
                 return (_limits.OverWarn.Value) * 0.75f + (_limits.UnderWarn.Value) * 0.25f;
@@ -583,11 +582,11 @@ namespace GaugeComponents {
             if (DesignMode) {
                 return;
             }
-            // The marker is added once and never removed. Hiding it later only stops updates, so
-            // it stays drawn at its last position.
+            // The marker is added once and never removed. Hiding it later makes it invisible.
             if (!Elements.Contains(_referenceIndicatorPoly) && _showReferenceIndicator) {
                 Elements.Add(_referenceIndicatorPoly);
             }
+            _referenceIndicatorPoly.Visible = _showReferenceIndicator;
             if (_showReferenceIndicator) {
                 // The points are rebuilt around the unrotated 3 o'clock position and then rotated.
                 // The reset keeps rotations from stacking across calls.
@@ -675,7 +674,7 @@ namespace GaugeComponents {
                     Elements.Add(_limitsIndicators[i].PolyLine);
                 }
             }
-            if (_limitsIndicators != null) {
+            if (_limitsIndicators != null && _limits != null) {
                 updateLimitIndicator(_limitsIndicators[0], _limits.OverFault);
                 updateLimitIndicator(_limitsIndicators[1], _limits.OverWarn);
                 updateLimitIndicator(_limitsIndicators[2], _limits.Nominal);

@@ -63,7 +63,7 @@ namespace GaugeComponents
         public bool ShowTicks
         {
             get { return _showTicks; }
-            set { _showTicks = value; }
+            set { _showTicks = value; this.Update(); }
         }
 
         [DefaultValue(150.0F)]
@@ -234,13 +234,13 @@ namespace GaugeComponents
         public bool CounterClockwise
         {
             get { return _counterClockwise; }
-            set { _counterClockwise = value; }
+            set { _counterClockwise = value; this.Update(); }
         }
 
         public int NumDigits
         {
             get { return _numDigits; }
-            set { _numDigits = value; }
+            set { _numDigits = value; this.Update(); }
         }
 
         protected string formatString

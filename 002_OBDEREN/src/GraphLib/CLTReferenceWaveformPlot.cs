@@ -51,14 +51,14 @@ namespace GraphLib
 
         /// <summary>
         /// The first call builds axes, grid, marker and line plots; later calls only recolour the Y
-        /// axis and repaint. mFirstTime is never cleared in the shown code, so every call rebuilds
-        /// everything.
+        /// axis and repaint. mFirstTime is cleared after the first build.
         /// </summary>
         public void UpdateGraph()
         {
             if (this.mFirstTime)
             {
                 this.mInitializeGraph();
+                this.mFirstTime = false;
             }
 
             mPlotSurface.YAxis1.AxisColor = System.Drawing.Color.Silver;
@@ -110,7 +110,7 @@ namespace GraphLib
 
             // Only each waveform's last X is scanned. Every waveform needs at least one point, or
             // the index here throws. With no waveforms, max stays at double.MinValue and the axis
-            // range below becomes meaningless.
+            // range below is left unset.
             double max = double.MinValue;
             double min = double.MaxValue;
             foreach (IPlottableReferenceWaveform referenceWaveform in this.ReferenceWaveforms)
@@ -133,8 +133,11 @@ namespace GraphLib
             double fullWfDuration = max;
             double overlapMinTime = 0 - 0.1 * fullWfDuration;
             double overlapMaxTime =  max + 0.1 * fullWfDuration;
-            xAxis.WorldMin = overlapMinTime;
-            xAxis.WorldMax = overlapMaxTime;
+            if (this.mReferenceWaveforms.Count > 0)
+            {
+                xAxis.WorldMin = overlapMinTime;
+                xAxis.WorldMax = overlapMaxTime;
+            }
 
             // Waveforms are flattened out to both axis edges by repeating the first and last Y
             // values. The Points list is changed in place, so repeated builds add more edge points

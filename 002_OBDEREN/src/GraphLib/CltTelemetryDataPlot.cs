@@ -205,7 +205,7 @@ namespace GraphLib
                 ps.YAxis1.IncreaseRange(this.mAutoRangePadPercentage);
             }
 
-            // When a right axis exists, mYAxis ends up pointing at it instead of the left axis.
+            // mYAxis always tracks the left axis, even when a right axis exists.
             this.mYAxis = (LinearAxis)ps.YAxis1;
 
             if (ps.YAxis2 != null)
@@ -220,7 +220,7 @@ namespace GraphLib
                     ps.YAxis2.IncreaseRange(this.mAutoRangePadPercentage);
                 }
 
-                this.mYAxis = (LinearAxis)ps.YAxis2;
+                this.mYAxis = (LinearAxis)ps.YAxis1;
             }
         }
 
@@ -557,7 +557,12 @@ namespace GraphLib
 	            if (suggestedMax > this.mPlotSurface.YAxis2.WorldMax ||
 	                suggestedMin < this.mPlotSurface.YAxis2.WorldMin)
 	            {
-	                this.AutoScale(this.mPlotSurface);
+	                this.mPlotSurface.YAxis2.WorldMin = suggestedMin;
+	                this.mPlotSurface.YAxis2.WorldMax = suggestedMax;
+	                if (this.mAutoRangePadPercentage != 0)
+	                {
+	                    this.mPlotSurface.YAxis2.IncreaseRange(this.mAutoRangePadPercentage);
+	                }
 
 	                this.mPlotSurface.YAxis2.WorldMin = Math.Min(this.mPlotSurface.YAxis2.WorldMin,
 	                    suggestedMin);
@@ -698,6 +703,10 @@ namespace GraphLib
 			else
 			{
                 this.mPlotSurface.YAxis2 = null;
+                foreach (PlotCommandInfo pci in this.PlotCommands)
+                {
+                    pci.YAxis = PlotSurface2D.YAxisPosition.Left;
+                }
 			}
             
 			// An empty command list still gets a plain axis so the colouring and default scale

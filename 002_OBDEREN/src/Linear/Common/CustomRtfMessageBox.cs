@@ -22,6 +22,7 @@ namespace Linear.Common
             frm.Text = Title;            
             frm.richTextBox1.Rtf = RtfMessage;
             frm.richTextBox1.ReadOnly = true;
+            frm.button1.Text = buttonText;
             frm.ShowDialog();
             return frm.DialogResult;
         }

@@ -33,7 +33,10 @@ namespace Linear.Common.GUI.VirtualList {
 
             this.DrawBackground(g, r);
 
-            int value = ((IConvertible)this.Aspect).ToInt32(NumberFormatInfo.InvariantInfo);
+            IConvertible convertible = this.Aspect as IConvertible;
+            if (convertible == null)
+                return;
+            int value = convertible.ToInt32(NumberFormatInfo.InvariantInfo);
 
             Point pt = r.Location;
             foreach (int k in this.keysInOrder) {

@@ -30,7 +30,8 @@ namespace Linear.Common.GenericModel
                 if (!EqualityComparer<T>.Default.Equals(mValue, value))
                 {
                     // This will act as a 'pre' eevent
-                    ValidateValue(value);
+                    if (!ValidateValue(value))
+                        return;
                     // This starts as the assigned value. A ValueChanging handler may replace it.
                     T newVal = value;
                     if (valueChangingEventHandler != null)

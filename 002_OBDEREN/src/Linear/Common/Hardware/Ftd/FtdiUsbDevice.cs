@@ -549,8 +549,8 @@ namespace Linear.Common.Hardware.Ftd
 
         /// <summary>
         /// _opened is cleared before the driver call, so the object counts as closed even if the
-        /// close then throws. The status checked after the call is the one left by an earlier
-        /// operation; the result of FtdiUsbDriver.Close is not looked at.
+        /// close then throws. The status checked after the call is the one returned by
+        /// FtdiUsbDriver.Close.
         /// </summary>
         public void Close()
         {
@@ -559,7 +559,7 @@ namespace Linear.Common.Hardware.Ftd
                 return;
             }
             _opened = false;
-            FtdiUsbDriver.Close(_handle);
+            _status = (FtdiUsbDriver.eOpenStatus)FtdiUsbDriver.Close(_handle);
             if (_status != FtdiUsbDriver.eOpenStatus.FT_OK)
             {
                 throwStatusException(eOperation.Close);
@@ -1032,6 +1032,12 @@ namespace Linear.Common.Hardware.Ftd
             }
             catch (Exception e)
             {
+                if (_handle != 0)
+                {
+                    FtdiUsbDriver.Close(_handle);
+                    _handle = 0;
+                }
+                _opened = false;
                 return e;
             }
         }

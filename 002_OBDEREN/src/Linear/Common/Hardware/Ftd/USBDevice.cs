@@ -888,6 +888,11 @@ namespace Linear.Common.Hardware.Ftd {
             return null;
          }
          catch (Exception ex) {
+            if (mHandle != 0) {
+               USBDriver.Close(mHandle);
+               mHandle = 0;
+            }
+            _opened = false;
             // Every failure is returned rather than thrown, so TryOpen and mFindDevice can test
             // for null. Open rethrows the exception.
             return ex;

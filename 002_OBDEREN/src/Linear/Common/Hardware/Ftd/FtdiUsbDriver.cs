@@ -192,7 +192,7 @@ namespace Linear.Common.Hardware.Ftd
             public UInt16 PnP;
             public UInt16 SelfPowered;
             public UInt16 RemoteWakeup;
-            public UInt16 Rev4;
+            public byte Rev4;
             public byte IsoIn;
             public byte IsoOut;
             public byte PullDownEnable;

@@ -249,7 +249,7 @@ namespace Linear.Common.Hardware.Ftd
             public ushort PnP;
             public ushort SelfPowered;
             public ushort RemoteWakeup;
-            public ushort Rev4;
+            public byte Rev4;
             public byte IsoIn;
             public byte IsoOut;
             public byte PullDownEnable;

@@ -444,7 +444,7 @@ namespace Linear.Common.Hardware.Ftd {
          _opened = false;
 
          if (_dongleType != eUsbDongleType.UberTinyDongle) {
-            USBDriver.Close(mHandle);
+            mStatus = (USBDriver.eOpenStatus)USBDriver.Close(mHandle);
 
             if (mStatus != USBDriver.eOpenStatus.FT_OK) {
                mThrowStatusException(eOperation.Close);
@@ -1122,7 +1122,7 @@ namespace Linear.Common.Hardware.Ftd {
                // By querying the PNP device node in the registry, can get the usb hub and port
                // that a COM port is plugged into.
                foreach (COMPortInfo cpi in comPortInfoList) {
-                  string keyName = Path.Combine(@"SYSTEM\CurrentControlSet\Enum\USB\", cpi.ShortIdentifer);
+                  string keyName = Path.Combine(@"HKEY_LOCAL_MACHINE\SYSTEM\CurrentControlSet\Enum\USB\", cpi.ShortIdentifer);
                   object v = Registry.GetValue(keyName, "LocationInformation", "");
                   string data = "";
                   // If the key is not found, retries with the last character of the key name

@@ -46,7 +46,7 @@ namespace Linear.Common
         [DispId(5)]
         void Disconnect();
 
-        [DispId(5)]
+        [DispId(15)]
         void SetChipSelect(bool hi);
 
 

@@ -25,7 +25,7 @@ namespace Linear.Common
         bool Connect();
         [DispId(5)]
         void Disconnect();
-        [DispId(5)]
+        [DispId(15)]
         void SetChipSelect(bool hi);
         [DispId(6)]
         void SetGpio1(bool hi);

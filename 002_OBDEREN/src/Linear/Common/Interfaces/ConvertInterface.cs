@@ -391,20 +391,21 @@ namespace Linear.Common.Interfaces
                     }
                     bool timedOut = false;
                     byte rtnValue=0;
+                    Exception lastError = null;
                     bool sucessfullRead = false;
                     do
                     {
                         sucessfullRead = false;
                         try
                         {
-                            // Exceptions are swallowed so a failed attempt counts as one more
-                            // retry; on timeout the value from the last attempt, or 0 if none
-                            // returned, comes back with no error raised.
+                            // Exceptions are caught so a failed attempt counts as one more
+                            // retry; on timeout a TimeoutException is raised carrying the last
+                            // exception, if any.
                             rtnValue=ReadByte(address, register);
                             sucessfullRead = !_util.LastTransactionNacked;
                         }
-                        catch (Exception)
-                        {}
+                        catch (Exception ex)
+                        { lastError = ex; }
                         if (timeout > 0)
                         {
                             timedOut = _stopWatch.ElapsedMilliseconds > timeout;
@@ -415,6 +416,10 @@ namespace Linear.Common.Interfaces
                     _util.Disconnect();
                     _util.Connect(2000);
 
+                    if (!sucessfullRead)
+                    {
+                        throw new TimeoutException("Device did not acknowledge before the timeout expired.", lastError);
+                    }
                     return rtnValue;
                 }
                 finally
@@ -500,6 +505,7 @@ namespace Linear.Common.Interfaces
                     }
                     bool timedOut = false;
                     byte rtnValue = 0;
+                    Exception lastError = null;
                     bool sucessfullRead = false;
                     do
                     {
@@ -509,8 +515,8 @@ namespace Linear.Common.Interfaces
                             rtnValue = ReadByte(address, register);
                             sucessfullRead = !_util.LastTransactionNacked;
                         }
-                        catch (Exception)
-                        {}
+                        catch (Exception ex)
+                        { lastError = ex; }
                         if (timeout > 0)
                         {
                             timedOut = _stopWatch.ElapsedMilliseconds > timeout;
@@ -519,6 +525,10 @@ namespace Linear.Common.Interfaces
                     _util.Disconnect();
                     _util.Connect(2000);
 
+                    if (!sucessfullRead)
+                    {
+                        throw new TimeoutException("Device did not acknowledge before the timeout expired.", lastError);
+                    }
                     return rtnValue;
                 }
                 finally

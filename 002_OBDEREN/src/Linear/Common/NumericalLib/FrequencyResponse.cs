@@ -34,14 +34,14 @@ namespace Linear.Common.NumericalLib
 
 
             // Bounds snap outward to whole decades. For example, minFreq 0.5 gives log -0.301 and
-            // low -1 (0.1 Hz), while minFreq 20 gives 1.301 and low 2 (100 Hz).
+            // low -1 (0.1 Hz), while minFreq 20 gives 1.301 and low 1 (10 Hz).
             if (minFreq < 1)
                 low = (int)Math.Floor(Math.Log(minFreq) / Math.Log(10));
-            else low = (int)Math.Ceiling(Math.Log(minFreq) / Math.Log(10));
+            else low = (int)Math.Floor(Math.Log(minFreq) / Math.Log(10));
 
             // maxFreq 3e5 gives log 5.48, so high is 6 (1e6 Hz).
             if (maxFreq < 1)
-                high = (int)Math.Floor(Math.Log(maxFreq) / Math.Log(10));
+                high = (int)Math.Ceiling(Math.Log(maxFreq) / Math.Log(10));
             else high = (int)Math.Ceiling(Math.Log(maxFreq) / Math.Log(10));
             // 100 points per decade. With low 1 and high 6, that makes 5 * 100 + 1 = 501 points.
             res = 100;

@@ -8,7 +8,7 @@ namespace Linear.Common.ObderenPackingLibrary
     /// </summary>
     public abstract class CommandInfoBase
     {
-        protected bool _isUserAccessible;
+        protected bool _isUserAccessible = true;
         private readonly string _name;
         private PMBusDataType _dataType;
         private bool _paged;
@@ -38,7 +38,7 @@ namespace Linear.Common.ObderenPackingLibrary
         }
 
         /// <summary>
-        /// _isUserAccessible is never set here, so it stays false unless a derived type sets it,
+        /// _isUserAccessible starts true here, so it stays true unless a derived type clears it,
         /// and Hidden is then true.
         /// </summary>
         public bool Hidden

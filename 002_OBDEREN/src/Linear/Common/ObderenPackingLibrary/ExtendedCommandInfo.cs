@@ -40,7 +40,7 @@ namespace Linear.Common.ObderenPackingLibrary
 
         /// <summary>
         /// Hidden only by setting the flag to false after construction; a constructed instance is
-        /// already hidden, since the flag defaults to false.
+        /// visible, since the flag defaults to true.
         /// </summary>
         public static ExtendedCommandInfo CreateHidden(ushort commandCode, PMBusDataType dataType, string name, bool paged)
         {

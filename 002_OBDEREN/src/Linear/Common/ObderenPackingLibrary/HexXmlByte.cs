@@ -14,6 +14,10 @@ namespace Linear.Common.ObderenPackingLibrary
     {
         private byte _value;
 
+        public HexXmlByte()
+        {
+        }
+
         public HexXmlByte(byte v)
         {
             _value = v;
@@ -34,7 +38,7 @@ namespace Linear.Common.ObderenPackingLibrary
 
         void IXmlSerializable.ReadXml(XmlReader reader)
         {
-            _value = Convert.ToByte(reader.ReadContentAsString(), 16);
+            _value = Convert.ToByte(reader.ReadElementContentAsString(), 16);
         }
 
         void IXmlSerializable.WriteXml(XmlWriter writer)

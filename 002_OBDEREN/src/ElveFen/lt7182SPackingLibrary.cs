@@ -80,9 +80,9 @@ namespace ElveFen
             byte[] arr = new byte[size];
 
             IntPtr ptr = Marshal.AllocHGlobal(size);
-            // true frees any prior contents of the fresh block; the block is released below after
-            // copying.
-            Marshal.StructureToPtr(structToConvert, ptr, true);
+            // false: the fresh block holds no prior structure to free; the block is released below
+            // after copying.
+            Marshal.StructureToPtr(structToConvert, ptr, false);
 
             Marshal.Copy(ptr, arr, 0, size);
 

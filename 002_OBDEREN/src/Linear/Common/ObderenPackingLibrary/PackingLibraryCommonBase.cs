@@ -192,7 +192,7 @@ namespace Linear.Common.ObderenPackingLibrary
         int size = Marshal.SizeOf(structToConvert);
         byte[] arr = new byte[size];
         IntPtr ptr = Marshal.AllocHGlobal(size);
-        Marshal.StructureToPtr(structToConvert, ptr, true);
+        Marshal.StructureToPtr(structToConvert, ptr, false);
         Marshal.Copy(ptr, arr, 0, size);
         Marshal.FreeHGlobal(ptr);
         return arr;

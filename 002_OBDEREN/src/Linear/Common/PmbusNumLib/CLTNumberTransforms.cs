@@ -579,7 +579,7 @@ namespace Linear.Common.PmbusNumLib
             double lowestEnggUnitVal = lowestRepresentation * Math.Pow(2.0, mLinearExponent) * scaleFactor;
             lowestEnggUnitVal += offsetValue;
 
-            if (rawValue < lowestEnggUnitVal || rawValue > maximumEnggUnitVal)
+            if (rawValue < lowestRepresentation * Math.Pow(2.0, mLinearExponent) || rawValue > highestRepresentation * Math.Pow(2.0, mLinearExponent))
             {
                 throw new ArgumentException(String.Format("Linear16 - {0} is not representable (exponent = {1}, scaleFactor = {2}, offsetValue ={3}, "
                                             + "low engg = {4}, high engg = {5}",
@@ -630,7 +630,7 @@ namespace Linear.Common.PmbusNumLib
         {
             // Example: m 2, b 0, R -1 and X 250 give (500) * 0.1 = 50. Midpoints round away from
             // zero.
-            return ((ushort) Math.Round((m * X + b) * Math.Pow(10.0, R), MidpointRounding.AwayFromZero));
+            return ((ushort)(int) Math.Round((m * X + b) * Math.Pow(10.0, R), MidpointRounding.AwayFromZero));
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Xml;
@@ -618,48 +619,48 @@ namespace Linear.Common.ProjectConfig.V3
 
             // For the optional numeric attributes below, an absent or empty attribute keeps the
             // value already held, which is the constructor default on a fresh object. double.Parse
-            // uses the current culture, as does the string.Format in WriteXml, so a file saved
-            // under one decimal separator may not parse under another.
+            // uses the invariant culture, as does the string.Format in WriteXml, so a file reads back
+            // the same under any decimal separator.
             string attribute3 = reader.GetAttribute(Tags.HSRSenseValue);
             if (!string.IsNullOrEmpty(attribute3))
             {
-                _hsRSenseValue = double.Parse(attribute3);
+                _hsRSenseValue = double.Parse(attribute3, CultureInfo.InvariantCulture);
             }
 
             string attribute4 = reader.GetAttribute(Tags.HSRSense1Value);
             if (!string.IsNullOrEmpty(attribute4))
             {
-                _hsRSense1Value = double.Parse(attribute4);
+                _hsRSense1Value = double.Parse(attribute4, CultureInfo.InvariantCulture);
             }
 
             string attribute5 = reader.GetAttribute(Tags.HSRSense2Value);
             if (!string.IsNullOrEmpty(attribute5))
             {
-                _hsRSense2Value = double.Parse(attribute5);
+                _hsRSense2Value = double.Parse(attribute5, CultureInfo.InvariantCulture);
             }
 
             string attribute6 = reader.GetAttribute(Tags.MonitorRSenseValue);
             if (!string.IsNullOrEmpty(attribute6))
             {
-                _monitorRSenseValue = double.Parse(attribute6);
+                _monitorRSenseValue = double.Parse(attribute6, CultureInfo.InvariantCulture);
             }
 
             string attribute7 = reader.GetAttribute(Tags.Gpio2ScaleFactor);
             if (!string.IsNullOrEmpty(attribute7))
             {
-                _gpio2ScaleFactor = double.Parse(attribute7);
+                _gpio2ScaleFactor = double.Parse(attribute7, CultureInfo.InvariantCulture);
             }
 
             string attribute8 = reader.GetAttribute(Tags.Gpio2OffsetValue);
             if (!string.IsNullOrEmpty(attribute8))
             {
-                _gpio2OffsetValue = double.Parse(attribute8);
+                _gpio2OffsetValue = double.Parse(attribute8, CultureInfo.InvariantCulture);
             }
 
             string attribute9 = reader.GetAttribute(Tags.Gpio3ScaleFactor);
             if (!string.IsNullOrEmpty(attribute9))
             {
-                _gpio3ScaleFactor = double.Parse(attribute9);
+                _gpio3ScaleFactor = double.Parse(attribute9, CultureInfo.InvariantCulture);
             }
 
             string attribute10 = reader.GetAttribute(Tags.MuxChan);
@@ -671,7 +672,7 @@ namespace Linear.Common.ProjectConfig.V3
             string attribute11 = reader.GetAttribute(Tags.Gpio3OffsetValue);
             if (!string.IsNullOrEmpty(attribute11))
             {
-                _gpio3OffsetValue = double.Parse(attribute11);
+                _gpio3OffsetValue = double.Parse(attribute11, CultureInfo.InvariantCulture);
             }
             // The id is kept only when it is present. WriteXml writes it only when asked, so files
             // saved without ids load with whatever id the object already had.
@@ -777,27 +778,27 @@ namespace Linear.Common.ProjectConfig.V3
             // exactly 0.0001 is skipped.
             if (_hsRSenseValue != 0.0001)
             {
-                writer.WriteAttributeString(Tags.HSRSenseValue, string.Format("{0}", _hsRSenseValue));
+                writer.WriteAttributeString(Tags.HSRSenseValue, string.Format(CultureInfo.InvariantCulture, "{0}", _hsRSenseValue));
             }
 
             if (_hsRSense1Value != 0.0001)
             {
-                writer.WriteAttributeString(Tags.HSRSense1Value, string.Format("{0}", _hsRSense1Value));
+                writer.WriteAttributeString(Tags.HSRSense1Value, string.Format(CultureInfo.InvariantCulture, "{0}", _hsRSense1Value));
             }
 
             if (_hsRSense2Value != 0.0001)
             {
-                writer.WriteAttributeString(Tags.HSRSense2Value, string.Format("{0}", _hsRSense2Value));
+                writer.WriteAttributeString(Tags.HSRSense2Value, string.Format(CultureInfo.InvariantCulture, "{0}", _hsRSense2Value));
             }
 
             if (_monitorRSenseValue != 0.02)
             {
-                writer.WriteAttributeString(Tags.MonitorRSenseValue, string.Format("{0}", _monitorRSenseValue));
+                writer.WriteAttributeString(Tags.MonitorRSenseValue, string.Format(CultureInfo.InvariantCulture, "{0}", _monitorRSenseValue));
             }
 
             if (_gpio2ScaleFactor != 1.0)
             {
-                writer.WriteAttributeString(Tags.Gpio2ScaleFactor, string.Format("{0}", _gpio2ScaleFactor));
+                writer.WriteAttributeString(Tags.Gpio2ScaleFactor, string.Format(CultureInfo.InvariantCulture, "{0}", _gpio2ScaleFactor));
             }
 
             // An empty channel is the default and is not written. A null channel is unequal to ""
@@ -809,17 +810,17 @@ namespace Linear.Common.ProjectConfig.V3
 
             if (_gpio2OffsetValue != 0.0)
             {
-                writer.WriteAttributeString(Tags.Gpio2OffsetValue, string.Format("{0}", _gpio2OffsetValue));
+                writer.WriteAttributeString(Tags.Gpio2OffsetValue, string.Format(CultureInfo.InvariantCulture, "{0}", _gpio2OffsetValue));
             }
 
             if (_gpio3ScaleFactor != 1.0)
             {
-                writer.WriteAttributeString(Tags.Gpio3ScaleFactor, string.Format("{0}", _gpio3ScaleFactor));
+                writer.WriteAttributeString(Tags.Gpio3ScaleFactor, string.Format(CultureInfo.InvariantCulture, "{0}", _gpio3ScaleFactor));
             }
 
             if (_gpio3OffsetValue != 0.0)
             {
-                writer.WriteAttributeString(Tags.Gpio3OffsetValue, string.Format("{0}", _gpio3OffsetValue));
+                writer.WriteAttributeString(Tags.Gpio3OffsetValue, string.Format(CultureInfo.InvariantCulture, "{0}", _gpio3OffsetValue));
             }
 
             writeDoubleAttribute(writer, _item0ScaleFactor, 1.0, Tags.Item0ScaleFactor);
@@ -859,7 +860,7 @@ namespace Linear.Common.ProjectConfig.V3
             string attribute = reader.GetAttribute(tagName);
             if (!string.IsNullOrEmpty(attribute))
             {
-                pValue = double.Parse(attribute);
+                pValue = double.Parse(attribute, CultureInfo.InvariantCulture);
             }
         }
 
@@ -882,7 +883,7 @@ namespace Linear.Common.ProjectConfig.V3
         {
             if (itemValue != defaultItemValue)
             {
-                writer.WriteAttributeString(tag, string.Format("{0}", itemValue));
+                writer.WriteAttributeString(tag, string.Format(CultureInfo.InvariantCulture, "{0}", itemValue));
             }
         }
 

@@ -1,6 +1,7 @@
 using Linear.Common.Interfaces;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 
 namespace Linear.Common.ProjectConfig.V3
@@ -119,31 +120,31 @@ namespace Linear.Common.ProjectConfig.V3
       {
           // The value is parsed as float and then widened to double, so a saved double keeps only
           // float precision after loading.
-          _voutScaleValue = float.Parse(voutScaleValueAttr);
+          _voutScaleValue = float.Parse(voutScaleValueAttr, CultureInfo.InvariantCulture);
       }
 
       string voutOffsetValueAttr = reader.GetAttribute("VoutOffsetValue");
       if (!String.IsNullOrEmpty(voutOffsetValueAttr))
       {
-          _voutOffsetValue = float.Parse(voutOffsetValueAttr);
+          _voutOffsetValue = float.Parse(voutOffsetValueAttr, CultureInfo.InvariantCulture);
       }
 
       string ioutScaleValueAttr = reader.GetAttribute("IoutScaleValue");
       if (!String.IsNullOrEmpty(ioutScaleValueAttr))
       {
-          _ioutScaleValue = float.Parse(ioutScaleValueAttr);
+          _ioutScaleValue = float.Parse(ioutScaleValueAttr, CultureInfo.InvariantCulture);
       }
 
       string ioutOffsetValueAttr = reader.GetAttribute("IoutOffsetValue");
       if (!String.IsNullOrEmpty(ioutOffsetValueAttr))
       {
-          _ioutOffsetValue = float.Parse(ioutOffsetValueAttr);
+          _ioutOffsetValue = float.Parse(ioutOffsetValueAttr, CultureInfo.InvariantCulture);
       }
 
       string adcVRef = reader.GetAttribute("ADCVRef");
       if (!String.IsNullOrEmpty(adcVRef))
       {
-          _adcVRef = double.Parse(adcVRef);
+          _adcVRef = double.Parse(adcVRef, CultureInfo.InvariantCulture);
       }
 
       string ignoreInBoardBringUpSequence = reader.GetAttribute("IgnoreInBoardBringUpSequence");
@@ -193,7 +194,7 @@ namespace Linear.Common.ProjectConfig.V3
       string slaveToMasterSharingRatio = reader.GetAttribute(Tags.SlaveSharingRatio);
       if (!String.IsNullOrEmpty(slaveToMasterSharingRatio))
       {
-          _slaveToMasterSharingRatio = float.Parse(slaveToMasterSharingRatio);
+          _slaveToMasterSharingRatio = float.Parse(slaveToMasterSharingRatio, CultureInfo.InvariantCulture);
       }            
 
       List<RegValue> regVals = new List<RegValue>();
@@ -235,9 +236,9 @@ namespace Linear.Common.ProjectConfig.V3
       // them from the constructor defaults.
       if (_voutScaleValue != 1.0)
       {
-          // string.Format uses the current culture, so the number written and the Parse on read
-          // must run under the same culture (e.g. "1,5" under a comma-decimal culture).
-          writer.WriteAttributeString("VoutScaleValue", string.Format("{0}", _voutScaleValue));
+          // Numbers are written and parsed with the invariant culture, so files read back the same
+          // on any machine (e.g. "1.5" regardless of the local decimal separator).
+          writer.WriteAttributeString("VoutScaleValue", string.Format(CultureInfo.InvariantCulture, "{0}", _voutScaleValue));
       }
 
       if (_voutDisplayUnit != "")
@@ -247,24 +248,24 @@ namespace Linear.Common.ProjectConfig.V3
 
       if (_voutOffsetValue != 0.0)
       {
-          writer.WriteAttributeString("VoutOffsetValue", string.Format("{0}", _voutOffsetValue));
+          writer.WriteAttributeString("VoutOffsetValue", string.Format(CultureInfo.InvariantCulture, "{0}", _voutOffsetValue));
       }
 
       if (_ioutScaleValue != 1.0)
       {
-          writer.WriteAttributeString("IoutScaleValue", string.Format("{0}", _ioutScaleValue));
+          writer.WriteAttributeString("IoutScaleValue", string.Format(CultureInfo.InvariantCulture, "{0}", _ioutScaleValue));
       }
 
       if (_ioutOffsetValue != 0.0)
       {
-          writer.WriteAttributeString("IoutOffsetValue", string.Format("{0}", _ioutOffsetValue));
+          writer.WriteAttributeString("IoutOffsetValue", string.Format(CultureInfo.InvariantCulture, "{0}", _ioutOffsetValue));
       }
 
       // The exact comparison works because both the default and a value parsed from "4.096" come
       // from the same double literal.
       if (_adcVRef != 4.096)    
       {
-          writer.WriteAttributeString("ADCVRef", string.Format("{0}", _adcVRef));
+          writer.WriteAttributeString("ADCVRef", string.Format(CultureInfo.InvariantCulture, "{0}", _adcVRef));
       }
 
       if (_adcUnitName != "")
@@ -295,7 +296,7 @@ namespace Linear.Common.ProjectConfig.V3
 
       if (_slaveToMasterSharingRatio != 1f)
       {
-          writer.WriteAttributeString(Tags.SlaveSharingRatio, string.Format("{0}", _slaveToMasterSharingRatio));
+          writer.WriteAttributeString(Tags.SlaveSharingRatio, string.Format(CultureInfo.InvariantCulture, "{0}", _slaveToMasterSharingRatio));
       }
 
       // Write the register elements

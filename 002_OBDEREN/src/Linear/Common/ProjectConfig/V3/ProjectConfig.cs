@@ -88,10 +88,8 @@ namespace Linear.Common.ProjectConfig.V3 {
 			// Read out the format version.  
 			_formatVersion = new System.Version( reader.GetAttribute( Tags.FormatVersion ) );
 
-			// Loading is refused only when both Major and MajorRevision differ from the expected
-			// version; a match on either lets the file through.
-			if ( _formatVersion.Major != _v3.Major &&
-				  _formatVersion.MajorRevision != _v3.MajorRevision ) {
+			// Loading is refused when Major differs from the expected version.
+			if ( _formatVersion.Major != _v3.Major ) {
 				throw new System.Exception( string.Format( "Can't parse the project configuration.  Expected major version {0}, got {1}.",
 					  _v3,
 					  _formatVersion ) );

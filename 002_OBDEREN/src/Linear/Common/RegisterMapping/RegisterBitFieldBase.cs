@@ -18,6 +18,7 @@ namespace Linear.Common.RegisterMapping
         public RegisterBitFieldBase(Register r, int hiBit, int loBit, string name)
         {
             _register = r;
+            _mask = (ushort)(((1 << (hiBit - loBit + 1)) - 1) << loBit);
 
             _name = name;
         }

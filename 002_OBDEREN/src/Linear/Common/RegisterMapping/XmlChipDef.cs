@@ -122,9 +122,11 @@ namespace Linear.Common.RegisterMapping
 
         public void WriteXml(System.Xml.XmlWriter writer)
         {
-            // Writes name, description and the registers. The other properties are not written.
+            // Writes name, description, mfrChipName, numChans and the registers.
             writer.WriteAttributeString("name", _chipName);
             writer.WriteAttributeString("description", _description);
+            writer.WriteAttributeString("mfrChipName", _mfrChipName);
+            writer.WriteAttributeString("numChans", _numChans.ToString());
             foreach (var reg in _registers)
             {
                 reg.WriteXml(writer);

@@ -58,13 +58,13 @@ namespace Linear.Common.SharedTypes
 
         public string MailFrom
         {
-            get { return m_MailFrom.Address; }
+            get { return m_MailFrom == null ? null : m_MailFrom.Address; }
             set { m_MailFrom = new SerialMailAddress(value); }
         }
 
         public string ReplyTo
         {
-            get { return m_ReplyTo.Address; }
+            get { return m_ReplyTo == null ? null : m_ReplyTo.Address; }
             set { m_ReplyTo = new SerialMailAddress(value); }
         }
 

@@ -54,7 +54,13 @@ namespace Linear.Common.UserInputValidators
             }
 
             // Attempt to convert the hex-string into a numeric value (guaranteed to be 64-bit numeric).
-            ulong retVal = ulong.Parse(m.Groups[2].ToString(), System.Globalization.NumberStyles.HexNumber);
+            string hexDigits = m.Groups[2].ToString().TrimStart('0').PadLeft(1, '0');
+            bool digitsDropped = hexDigits.Length > 16;
+            if (digitsDropped)
+            {
+                hexDigits = hexDigits.Substring(hexDigits.Length - 16);
+            }
+            ulong retVal = ulong.Parse(hexDigits, System.Globalization.NumberStyles.HexNumber);
 
             // Here, we deal with the fact that no matter what, the input array could be properly formatted
             // but just not of the desired byte-size.
@@ -71,9 +77,9 @@ namespace Linear.Common.UserInputValidators
             ulong byteLimitedMask = thirdBytesValue |
                                     (thirdBytesValue - 1);
 
-            // Only the oversized case is checked against the limits; a value that already fits is
-            // returned valid even when it lies outside min and max.
-            if (retVal != (retVal & byteLimitedMask))
+            // The oversized case checks the coerced value against the limits; a value that already
+            // fits is checked against them below.
+            if (digitsDropped || retVal != (retVal & byteLimitedMask))
             {
                 // Keeps the low-order digits, e.g. 0x123456 with one byte gives 0x56.
                 ulong coercedVal = retVal & byteLimitedMask;
@@ -100,10 +106,19 @@ namespace Linear.Common.UserInputValidators
                                         expectedInputSuggestion));
                 }
 
-                // The result stays valid and carries the untruncated value; callers must read the
+                // The result stays valid and carries the coerced value; callers must read the
                 // message to learn that it was coerced.
                 validationMsg = String.Format("Value cannot fit into {0}-bytes.\nConsider replacing input with " + expectedInputSuggestion,
                                      numBytes);
+                retVal = coercedVal;
+            }
+            else if (retVal < minAllowedVal || retVal > maxAllowedVal)
+            {
+                return new ValidationResult<ulong>(
+                    false,
+                    String.Format("The specified range is [0x{0}..0x{1}].",
+                                    FormatCoercedHex(minAllowedVal.GetValueOrDefault(), numBytes),
+                                    FormatCoercedHex(maxAllowedVal.GetValueOrDefault(), numBytes)));
             }
 
             return new ValidationResult<ulong>(

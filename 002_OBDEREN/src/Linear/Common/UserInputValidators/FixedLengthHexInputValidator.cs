@@ -61,9 +61,9 @@ namespace Linear.Common.UserInputValidators
 
             
             ulong minAllowed = 0;
-            // numBytes 1 gives 255 and numBytes 2 gives 65535; at 8 bytes the double 2^64 cannot
-            // hold the exact maximum, so the result depends on the cast.
-            ulong maxAllowed = (ulong) Math.Pow(2, (numBytes*8)) - 1;
+            // numBytes 1 gives 255 and numBytes 2 gives 65535; at 8 bytes or more the whole
+            // ulong range is allowed.
+            ulong maxAllowed = numBytes >= 8 ? ulong.MaxValue : (ulong) Math.Pow(2, (numBytes*8)) - 1;
 
             if (minAllowedVal.HasValue)
             {

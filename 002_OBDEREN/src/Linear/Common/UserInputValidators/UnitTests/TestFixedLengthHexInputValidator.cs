@@ -55,7 +55,7 @@ namespace Linear.Common.UserInputValidators.UnitTests
             // 1-byte cases.
             verifyFixedHexValidation("0x123", 1, true, "0x23", 0x23);
             verifyFixedHexValidation("0x123456", 1, true, "0x56", 0x56);
-            verifyFixedHexValidation("0xABCDF", 1, true, "0xCD", 0xCD);
+            verifyFixedHexValidation("0xABCDF", 1, true, "0xDF", 0xDF);
             verifyFixedHexValidation("0xABCDEF", 1, true, "0xEF", 0xEF);
             verifyFixedHexValidation("0x1234567", 1, true, "0x67", 0x67);
             verifyFixedHexValidation("0x12345678", 1, true, "0x78", 0x78);

@@ -173,7 +173,7 @@ namespace Linear.Common.UserInputValidators.UnitTests
             // 1-byte cases.
             verifyFixedHexValidation("0x123", 1, true, "23", new byte[] { 0x23 });
             verifyFixedHexValidation("0x123456", 1, true, "56", new byte[] { 0x56 });
-            verifyFixedHexValidation("0xABCDF", 1, true, "CD", new byte[] { 0xCD });
+            verifyFixedHexValidation("0xABCDF", 1, true, "DF", new byte[] { 0xDF });
             verifyFixedHexValidation("0xABCDEF", 1, true, "EF", new byte[] { 0xEF });
             verifyFixedHexValidation("0x1234567", 1, true, "67", new byte[] { 0x67 });
             verifyFixedHexValidation("0x12345678", 1, true, "78", new byte[] { 0x78 });

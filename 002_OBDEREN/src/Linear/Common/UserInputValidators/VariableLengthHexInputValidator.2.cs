@@ -24,9 +24,11 @@ namespace Linear.Common.UserInputValidators
                     "Input did not conform to required pattern.");
             }
 
-            // ulong.Parse throws OverflowException when more than 16 significant digits are typed.
+            // Only the low 16 digits fit into a ulong; the bytes above them are read from the
+            // digits when the array is built.
+            string hexDigits = m.Groups[2].ToString();
             ulong retVal =
-                ulong.Parse(m.Groups[2].ToString(),
+                ulong.Parse(hexDigits.Substring(Math.Max(0, hexDigits.Length - 16)),
                             System.Globalization.NumberStyles.HexNumber);
 
             string validationMsg = null;
@@ -48,7 +50,7 @@ namespace Linear.Common.UserInputValidators
 
                 // The limit only produces a message; the returned bytes are built from the
                 // untruncated value below.
-                if (retVal != (retVal & byteLimitedMask))
+                if (retVal != (retVal & byteLimitedMask) || hexDigits.TrimStart('0').Length > 16)
                 {
                     ulong coercedVal = retVal & byteLimitedMask;
 
@@ -80,7 +82,8 @@ namespace Linear.Common.UserInputValidators
             for (int index = 0; index < paddedArray.Length; ++index)
             {
                 // Extract a byte from the value contained in retVal.
-                paddedArray[index] = (byte)((retVal >> (8 * index)) & 0xFF);
+                paddedArray[index] = (index < 8) ? (byte)((retVal >> (8 * index)) & 0xFF)
+                    : Convert.ToByte(hexDigits.Substring(Math.Max(0, numDigits - 2 * index - 2), Math.Min(2, numDigits - 2 * index)), 16);
             }
 
             return new ValidationResult<byte[]>(

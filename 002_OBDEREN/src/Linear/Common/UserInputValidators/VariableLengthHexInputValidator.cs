@@ -19,6 +19,7 @@ namespace Linear.Common.UserInputValidators
             Match match = hexRegEx.Match(input);
 
             bool useFixedByteLength = numBytesAllowed.HasValue;
+            bool isValid = true;
 
             string rawString = "";
             string coercedString = input;
@@ -63,8 +64,9 @@ namespace Linear.Common.UserInputValidators
                 if ((numInputBytes - (int) numBytesAllowed) > 0)
                 {
                     // Long input keeps its leading bytes, e.g. "AABBCC" with 2 bytes becomes
-                    // "AABB", yet the result is still reported as valid.
+                    // "AABB", and the result is reported as invalid.
                     rawString = rawString.Substring(0, (int) numBytesAllowed * 2);
+                    isValid = false;
                 }
                 // After padding or cutting, the string holds exactly this many bytes.
                 numInputBytes = (int) numBytesAllowed;
@@ -83,7 +85,7 @@ namespace Linear.Common.UserInputValidators
             coercedString = HexUtils.RawBytesToHexString(rawBytes);
 
             //Assemble final ValidationResult:
-            ValidationResult<byte[]> result = new ValidationResult<byte[]>(input, coercedString, rawBytes, true);
+            ValidationResult<byte[]> result = new ValidationResult<byte[]>(input, coercedString, rawBytes, isValid);
             return result;
         }
 

@@ -117,6 +117,8 @@ namespace Linear.Common.Utilities
                             foreach (byte b in recordBytes)
                             {
                                 byte rb = readBytes[i++];
+                                if (rb != b)
+                                    throw new Exception(string.Format("Verify failed for record {0} at address {1}", recordCount, record.Address));
                             }
                         }
                         else

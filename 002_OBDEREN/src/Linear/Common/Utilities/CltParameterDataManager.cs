@@ -50,6 +50,7 @@ namespace Linear.Common.Utilities
         /// </summary>
         private int mMaxSize = 400;
         private Dictionary<T, CltParameterData> mData = new Dictionary<T, CltParameterData>();
+        private HashSet<T> mPlaceholders = new HashSet<T>();
         private int _rollingAverageWindowSize = 1;
 
         public int RollingAverageWindowSize
@@ -134,6 +135,7 @@ namespace Linear.Common.Utilities
                 // Parameters are removed, not just emptied, and the shared timer is reset together
                 // with them.
                 mData.Clear();
+                mPlaceholders.Clear();
                 // reset the timer
                 Timer.Instance.Reset();
             }
@@ -153,6 +155,7 @@ namespace Linear.Common.Utilities
                     // An unknown parameter is registered here with the default window of 1 sample
                     // and averaging on.
                     mData.Add(parameter, new CltParameterData(mMaxSize));
+                    mPlaceholders.Add(parameter);
                 }
                 mData[parameter].Active = active;
             }
@@ -171,6 +174,7 @@ namespace Linear.Common.Utilities
                 {
                     // Querying an unknown parameter also registers it.
                     mData.Add(parameter, new CltParameterData(mMaxSize));
+                    mPlaceholders.Add(parameter);
                 }
                 return mData[parameter].Active;
             }
@@ -186,12 +190,18 @@ namespace Linear.Common.Utilities
             lock (mData)
             {
                 CltParameterData parameterData = null;
-                if (!mData.TryGetValue(parameter, out parameterData))
+                bool found = mData.TryGetValue(parameter, out parameterData);
+                if (!found || mPlaceholders.Remove(parameter))
                 {
                     // The averaging flag and the window apply only when the parameter is first
-                    // seen. Later calls with a different flag do not change an existing entry.
+                    // added. Later calls with a different flag do not change an existing entry.
+                    CltParameterData placeholder = parameterData;
                     parameterData = new CltParameterData(mMaxSize, _rollingAverageWindowSize, isAveragable);
-                    mData.Add(parameter, parameterData);
+                    if (placeholder != null)
+                    {
+                        parameterData.Active = placeholder.Active;
+                    }
+                    mData[parameter] = parameterData;
                 }
 
                 // Values are held as double internally and narrowed to float on return.

@@ -98,9 +98,9 @@ namespace Linear.common.mh.LabInterfaces
 				throw new ApplicationException("Count of number of data bytes is incorrect");
 			}
 
-			// The second pass keeps currentBaseAddress from the end of the first pass until a type
-			// 2 or type 4 record resets it, so data placed before the first such record is offset
-			// by the last base seen.
+			// The second pass starts again from base 0, as the first pass did, until a type 2 or
+			// type 4 record sets it.
+			currentBaseAddress = 0;
 			data = new byte[endingAddress - startingAddress + 1];
 			this.startingAddress = startingAddress;
 			inputFile.BaseStream.Position = 0;

@@ -245,6 +245,7 @@ namespace Linear.common.mh.LabInterfaces
           // Convert.ToInt32 rounds to the nearest integer, with halves going to the even
           // neighbour.
           y = Convert.ToInt32(mantissa * sign);
+          if (y > 1023) { y /= 2; n++; }
           Normalize();
         }
         catch (Exception e)
@@ -446,6 +447,7 @@ namespace Linear.common.mh.LabInterfaces
       // by 10.
       ay *= by;
       an += bn;
+      while (an < (-16)) { ay /= 2; an++; };
       while (ay > 1023 || ay < -1024)
       {
         if (an >= 0xF)
@@ -472,7 +474,7 @@ namespace Linear.common.mh.LabInterfaces
       // signs.
       if (ay < 0) { ay *= -1; sign *= -1; };
       if (by < 0) { by *= -1; sign *= -1; };
-      while ((by * 1024) > ay && an >= -16) { ay <<= 1; an--; };
+      while ((by * 1024) > ay && ay != 0) { ay <<= 1; an--; };
       ay /= by;
       ay *= sign;
       an -= bn;
@@ -500,9 +502,9 @@ namespace Linear.common.mh.LabInterfaces
       // Both operands are taken as magnitudes, so the result is never negative.
       if (ay < 0) { ay *= -1; }
       if (by < 0) { by *= -1; }
-      while (by > ay && an >= (-16)) { ay <<= 1; an--; };
-      ay %= by;
-      an -= bn;
+      while (an > bn) { ay %= by; ay <<= 1; an--; };
+      while (bn > an && by <= ay) { by <<= 1; bn--; };
+      if (bn == an) { ay %= by; }
       while (an < (-16)) { ay /= 2; an++; };
       while (ay > 1023 || ay < -1024)
       {
@@ -521,11 +523,12 @@ namespace Linear.common.mh.LabInterfaces
     public static bool operator ==(Linear11Signed a, Linear11Signed b)
     {
       // Compares encodings, which relies on both sides being normalized.
+      if (ReferenceEquals(a, null) || ReferenceEquals(b, null)) { return ReferenceEquals(a, b); }
       return a.RAW == b.RAW;
     }
     public static bool operator !=(Linear11Signed a, Linear11Signed b)
     {
-      return a.RAW != b.RAW;
+      return !(a == b);
     }
 
     public static implicit operator double(Linear11Signed x)

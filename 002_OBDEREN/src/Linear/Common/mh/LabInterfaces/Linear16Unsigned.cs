@@ -103,7 +103,7 @@ namespace Linear.common.mh.LabInterfaces {
         }
 
         public bool ToBoolean(IFormatProvider provider) {
-            return y == 0;
+            return y != 0;
         }
 
         public byte ToByte(IFormatProvider provider) {
@@ -187,30 +187,32 @@ namespace Linear.common.mh.LabInterfaces {
                 throw new ApplicationException("Cannot multiply values " + a.DoubleValue + " and " + b.DoubleValue + " because the exponents do not match.");
             // The product is computed in real units and then re-encoded with a's exponent. The
             // result can lose precision or throw when the new mantissa exceeds 16 bits.
-            return new Linear16Unsigned(a.DoubleValue * b.DoubleValue, a.N);
+            return new Linear16Unsigned(a.DoubleValue * b.DoubleValue, a.N & 0x1F);
         }
 
         public static Linear16Unsigned operator /(Linear16Unsigned a, Linear16Unsigned b) {
             if (a.N != b.N)
                 throw new ApplicationException("Cannot divide values " + a.DoubleValue + " and " + b.DoubleValue + " because the exponents do not match.");
-            return new Linear16Unsigned(a.DoubleValue / b.DoubleValue, a.N);
+            return new Linear16Unsigned(a.DoubleValue / b.DoubleValue, a.N & 0x1F);
         }
 
         public static Linear16Unsigned operator %(Linear16Unsigned a, Linear16Unsigned b) {
             if (a.N != b.N)
                 throw new ApplicationException("Cannot mod values " + a.DoubleValue + " and " + b.DoubleValue + " because the exponents do not match.");
-            return new Linear16Unsigned(a.DoubleValue % b.DoubleValue, a.N);
+            return new Linear16Unsigned(a.DoubleValue % b.DoubleValue, a.N & 0x1F);
         }
 
         public static bool operator ==(Linear16Unsigned a, Linear16Unsigned b) {
             // Equality compares only mantissas, so values with different exponents throw even when
             // their real values are equal.
+            if (ReferenceEquals(a, null) || ReferenceEquals(b, null)) return ReferenceEquals(a, b);
             if (a.N != b.N)
                 throw new ApplicationException("Cannot compare values " + a.DoubleValue + " and " + b.DoubleValue + " because the exponents do not match.");
             return a.Y == b.Y;
         }
 
         public static bool operator !=(Linear16Unsigned a, Linear16Unsigned b) {
+            if (ReferenceEquals(a, null) || ReferenceEquals(b, null)) return !ReferenceEquals(a, b);
             if (a.N != b.N)
                 throw new ApplicationException("Cannot compare values " + a.DoubleValue + " and " + b.DoubleValue + " because the exponents do not match.");
             return a.Y != b.Y;

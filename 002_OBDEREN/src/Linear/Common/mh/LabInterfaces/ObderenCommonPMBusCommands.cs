@@ -127,7 +127,7 @@ namespace Linear.common.mh.LabInterfaces {
                 if (value == RAIL_ALL_DEVICE_ADDRESS) throw new ArgumentOutOfRangeException("value", "PMBus address 90 is not valid for command MFR_ADDRESS");
                 if (value == GLOBAL_DEVICE_ADDRESS) throw new ArgumentOutOfRangeException("value", "PMBus address 91 is not valid for command MFR_ADDRESS");
                 // Values up to 119 pass, apart from 12, 90 and 91.
-                if (value > 119) throw new ArgumentOutOfRangeException("value", "PMBus range is from 0 to 127, but not including 12, 90 or 91 on this particular device.");
+                if (value > 119) throw new ArgumentOutOfRangeException("value", "PMBus range is from 0 to 119, but not including 12, 90 or 91 on this particular device.");
                 Master.WriteByte(DeviceAddress, MFR_ADDRESS, usethis);
             }
         }

@@ -135,7 +135,7 @@ namespace Linear.common.mh.LabInterfaces
             }
             set 
             {
-                // Brickwall keeps mask 0, so Value is left unchanged for that choice.
+                // Brickwall keeps mask 0, so only the response bits are cleared for that choice.
                 byte mask = 0;
                 switch (value)
                 {
@@ -150,7 +150,7 @@ namespace Linear.common.mh.LabInterfaces
                         break;
                 }
 
-                Value |= mask;
+                Value = (byte)((Value & (byte)0x3F) | mask);
             }
         }
 
@@ -214,7 +214,7 @@ namespace Linear.common.mh.LabInterfaces
                 // the result inside the field.
                 retry = value << 3;
                 retry &= (byte)0x38;
-                Value |= (byte)retry;
+                Value = (byte)((Value & (byte)0xC7) | retry);
             }
         }
         /// <summary>
@@ -271,7 +271,7 @@ namespace Linear.common.mh.LabInterfaces
                 // The mask keeps the value inside bits 2..0. The range checks above already limit
                 // it to 0..7.
                 retry = value & (byte)0x07;
-                Value |= (byte)retry;
+                Value = (byte)((Value & (byte)0xF8) | retry);
             }
         }
 
@@ -421,7 +421,7 @@ namespace Linear.common.mh.LabInterfaces
             }
             set 
             {
-                // Continue keeps mask 0, so Value is left unchanged for that choice.
+                // Continue keeps mask 0, so only the response bits are cleared for that choice.
                 byte mask = 0;
 
                 switch (value)
@@ -437,7 +437,7 @@ namespace Linear.common.mh.LabInterfaces
                         break;
                 }
                 
-                Value |= mask;
+                Value = (byte)((Value & (byte)0x3F) | mask);
             }
         }
 
@@ -504,7 +504,7 @@ namespace Linear.common.mh.LabInterfaces
                 // pattern InfiniteRetry reports.
                 retry = value << 3;
                 retry &= (byte)0x38;
-                Value |= (byte)retry;
+                Value = (byte)((Value & (byte)0xC7) | retry);
             }
         }
         /// <summary>
@@ -564,7 +564,7 @@ namespace Linear.common.mh.LabInterfaces
                     throw new System.ApplicationException("Can not NO-Retry if Reason is \"Disable while fault present\"!");
 
                 retry = value & (byte)0x07;
-                Value |= (byte)retry;
+                Value = (byte)((Value & (byte)0xF8) | retry);
             }
         }
 

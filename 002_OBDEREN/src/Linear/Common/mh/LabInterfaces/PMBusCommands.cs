@@ -258,8 +258,9 @@ namespace Linear.common.mh.LabInterfaces
             do
 			{
 				// Once |mantissa| is 512 or more, halving the exponent again would double it past
-				// the 11-bit limit, so the loop stops here.
-				if ((iMantissa >= 512) || (iMantissa < -512))
+				// the 11-bit limit, so the loop stops here; at -512 it stops only when the next
+				// mantissa would fall below -1024.
+				if ((iMantissa >= 512) || (iMantissa < -512) || ((int)(x / Math.Pow(2.0, nRadix - 1)) < -1024))
 					break;
 
 				nRadix--;

@@ -45,7 +45,7 @@ namespace Linear.common.mh.LabInterfaces.Records
             // is dropped. For example, 7 bytes give 3 words and the seventh byte is never stored.
             _nvmData = new ushort[record.Data.Length / 2];
 
-            for (int i = 0; i < record.Data.Length; i += 2)
+            for (int i = 0; i + 1 < record.Data.Length; i += 2)
             {
                 // Bytes are taken in little-endian order, low byte first. For example, the bytes
                 // 0x34, 0x12 become the word 0x1234.
@@ -1456,6 +1456,7 @@ namespace Linear.common.mh.LabInterfaces.Records
 
             // Write the NVM
             records.Add(new RecordNvmData(deviceAddress, 0xBF, withPec, nvmData));
+            records.Add(new RecordPMBusWriteEEData(deviceAddress, withPec));
 
             // Unlock
             records.Add(new RecordPMBusReadByteExpected(deviceAddress, 0xBD, withPec, 0x00));
@@ -1563,6 +1564,7 @@ namespace Linear.common.mh.LabInterfaces.Records
 
             AddUnlockForEEPROMReadOrWriteRecords(withPec, deviceAddress, packingCode, packingCodeMask, secondUnlockByte,
                                                  numWords, false);
+            records.Add(new RecordNvmData(deviceAddress, 0xBF, withPec, nvmData));
 
             // Compare the NVM file against the Registers
             records.Add(new RecordPMBusReadAndVerifyEEData(deviceAddress, withPec));
@@ -1588,6 +1590,7 @@ namespace Linear.common.mh.LabInterfaces.Records
 
             addUnlockForEEPROMReadOrWriteRecordsLt71xx(withPec, deviceAddress, packingCode, packingCodeMask, secondUnlockByte,
                                                  numWords, false);
+            records.Add(new RecordNvmData(deviceAddress, 0xBF, withPec, nvmData));
 
             // Compare the NVM file against the Registers
             records.Add(new RecordPMBusReadAndVerifyEEData(deviceAddress, withPec));

@@ -42,13 +42,16 @@ namespace Linear.common.mh.LabInterfaces.Records
                 ss += "NONE";
             else
             {
-                // Steps two bytes at a time and reads data[i+1]. This is only in range because the
-                // Payload setter requires an even length.
+                // Steps two bytes at a time and reads data[i+1] when it exists. A trailing odd
+                // byte is printed on its own.
                 for(int i=0; i<data.Length; i+=2)
                 {
                     // Prints each word high byte first: {0x34, 0x12} shows as 0x1234.
-                    ss += string.Format("{0}0x{1:X2}{2:X2}", i == 0 ? "" : ",",
-                                      data[i+1], data[i]);
+                    if(i + 1 < data.Length)
+                        ss += string.Format("{0}0x{1:X2}{2:X2}", i == 0 ? "" : ",",
+                                          data[i+1], data[i]);
+                    else
+                        ss += string.Format("{0}0x{1:X2}", i == 0 ? "" : ",", data[i]);
                 }
                 ss += "}";
             }

@@ -104,8 +104,8 @@ namespace Linear.common.mh.LabInterfaces.lap
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual bool IsThisAFlag(string arg)
         {
-            // An empty string argument throws here, outside the per-argument try blocks.
-            return Flags.IndexOf(arg[0]) >= 0;
+            // An empty string argument is not a flag and is handed on as a plain argument.
+            return arg.Length > 0 && Flags.IndexOf(arg[0]) >= 0;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void ProcessArg(string arg)

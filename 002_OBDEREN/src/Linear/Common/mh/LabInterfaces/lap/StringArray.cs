@@ -314,16 +314,12 @@ namespace Linear.common.mh.LabInterfaces.lap
                 // runs past the end.
                 if(i+commentLength <= line.Length)
                 {
-                    if (line.Substring(i, commentLength) == comment)
-                    {
-                        commentDetected = true;
-                    }
+                    commentDetected = line.Substring(i, commentLength) == comment;
                 }
                 else
                 {
-                    // Once set, commentDetected stays true until fewer than commentLength
-                    // characters remain, so a marker after a backslash is kept only while the
-                    // escape covers its first character.
+                    // commentDetected is set afresh at each position, so a marker after a
+                    // backslash is kept as text because the escape covers its first character.
                     commentDetected = false;
                 }
 

@@ -344,20 +344,20 @@ namespace Linear.ixteno.belvatec.common.CommonTestStructures
 				{
 					throw new ArgumentException("Multidimensional arrays not supported", "array");
 				}
-				if (index >= Count)
+				if (index > array.Length)
 				{
-					throw new ArgumentException("index must be less than this.Count", "index");
+					throw new ArgumentException("index must not be greater than array.Length", "index");
 				}
-				// Copies from index to the end of the list. For example, with Count 5 and index 2,
-				// three items go to array[0..2], not to array[index..].
-				int length = Count - index;
-				if (array.Length < length)
+				// Copies the whole list into the array starting at index. For example, with Count 5
+				// and index 2, the five items go to array[2..6].
+				int length = Count;
+				if (array.Length - index < length)
 				{
 					throw new ArgumentException("Insufficient room in target array", "array");
 				}
 				for (int i = 0; i < length; i++)
 				{
-					array.SetValue(phases[i + index], i);
+					array.SetValue(phases[i], i + index);
 				}
 			}
 			finally

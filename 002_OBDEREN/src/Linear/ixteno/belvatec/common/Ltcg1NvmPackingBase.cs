@@ -403,16 +403,18 @@ namespace Linear.ixteno.belvatec.common
 		internal void SetAllByteStream( byte[] rawNvmDataBytes )
 		{
 		
-            // Each page here is 32 bytes, the 31 data bytes plus a CRC byte. The CRC bytes are not
-            // stripped, so they pass into SetUserByteStream along with the data. The size check
-            // there is against nNvmPages*31, so with any nNvmPages of 1 or more this copy is
-            // longer than that limit.
-            byte [] userBlock = new byte[32 * nNvmPages];
+            // Each page in the dump is 32 bytes, the 31 data bytes plus a CRC byte. The CRC byte
+            // of each page is dropped so the block matches the 31-bytes-per-page layout that
+            // SetUserByteStream expects.
+            byte [] userBlock = new byte[31 * nNvmPages];
 
             // This skips the pages ahead of the user data. With the default StartNvmUserPages of
             // 2, copying starts at byte 64. The source array must hold at least (start +
             // nNvmPages) * 32 bytes or Array.Copy throws.
-            System.Array.Copy(rawNvmDataBytes, startNvmUserPages * 32, userBlock, 0, userBlock.Length);
+            for (int p = 0; p < nNvmPages; p++)
+            {
+                System.Array.Copy(rawNvmDataBytes, (startNvmUserPages + p) * 32, userBlock, p * 31, 31);
+            }
      
 
             SetUserByteStream(userBlock);
@@ -713,10 +715,9 @@ namespace Linear.ixteno.belvatec.common
 
             // feature buffer should have all user data starting at page 2 and it is also before any extra space used for migration.  If the feature buffer has CRC errors then we should see those.
             byte[] dumpUserBlock = new byte[nNvmPages*32];
-            // User data begins at byte 64, which is two 32-byte pages in. This offset is fixed
-            // here and does not follow StartNvmUserPages, so a device that changes that property
-            // is still read from page 2 here.
-            System.Array.Copy(dumpData, 64, dumpUserBlock, 0, dumpUserBlock.Length);
+            // User data begins StartNvmUserPages 32-byte pages in, which is byte 64 for the
+            // default of 2.
+            System.Array.Copy(dumpData, startNvmUserPages * 32, dumpUserBlock, 0, dumpUserBlock.Length);
 
             Crc8Calculator crc = new Crc8Calculator();
 

@@ -114,14 +114,14 @@ namespace LorveRia.Shell
             _donglesConnected = new List<DeviceInfo>();
 
             // With the dongle class enumerating, we can now populate a list with the devices
-            int indexDc1613 = 0, index = 0;
+            int indexDc1613 = -1, index = 0;
             // The first pass records every device and remembers the position of the first DC1613
             // or DC1613K.
             foreach (IFtdiUsbDevice usbDevice in Linear.Common.Hardware.DongleManager.Instance.FtdiDevicesConnected)
             {
                 _donglesConnected.Add(new DeviceInfo(usbDevice.SerialNumber, usbDevice.Description, usbDevice.Flags, usbDevice.ComPort, usbDevice.DongleType));
 
-                if (indexDc1613 == 0)
+                if (indexDc1613 == -1)
                 {
                     if (usbDevice.DongleType == eUsbDongleType.DC1613 ||
                         usbDevice.DongleType == eUsbDongleType.DC1613K)
@@ -133,14 +133,14 @@ namespace LorveRia.Shell
             }
 
 
-            // The second pass runs only when the first left the index at 0, and it takes the first
+            // The second pass runs only when the first found no DC1613, and it takes the first
             // DC590Standard or Dc590PmBus. If neither pass matches, row 0 is preselected.
-            if (indexDc1613 == 0)
+            if (indexDc1613 == -1)
             {
                 index = 0;
                 foreach (IFtdiUsbDevice usbDevice in Linear.Common.Hardware.DongleManager.Instance.FtdiDevicesConnected)
                 {
-                    if (indexDc1613 == 0)
+                    if (indexDc1613 == -1)
                     {
                         if (usbDevice.DongleType == eUsbDongleType.DC590Standard ||
                             usbDevice.DongleType == eUsbDongleType.Dc590PmBus)
@@ -151,6 +151,10 @@ namespace LorveRia.Shell
                     }
                     index++;
                 }
+            }
+            if (indexDc1613 == -1)
+            {
+                indexDc1613 = 0;
             }
             // The grid is bound to a plain List, so devices added to it later do not appear
             // without rebinding.

@@ -57,7 +57,7 @@ namespace LorveRia.Shell
                 System.Globalization.CultureInfo cultInfo = uiCulture.Clone() as System.Globalization.CultureInfo;
                 // The clone is changed instead of InstalledUICulture itself, because the installed
                 // culture object cannot be modified.
-                cultInfo.DateTimeFormat.ShortDatePattern = "m.d.yyyy hh:mm tt";
+                cultInfo.DateTimeFormat.ShortDatePattern = "M.d.yyyy";
                 Thread.CurrentThread.CurrentUICulture = Application.CurrentCulture = cultInfo;
             }
             catch (System.Exception excp)
@@ -557,9 +557,9 @@ namespace LorveRia.Shell
                             }
 
                             ReleaseConsole();
-                            // The exit code is 0 even when a step above reported an error through
+                            // The exit code is nonzero when a step above reported an error through
                             // ShowError.
-                            Environment.Exit(0);
+                            Environment.Exit(Environment.ExitCode);
                             return;
 
                             #endregion
@@ -1002,6 +1002,7 @@ namespace LorveRia.Shell
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void ShowError(string message)
         {
+            Environment.ExitCode = -1;
             Console.WriteLine(message);
         }
 
@@ -1026,7 +1027,12 @@ namespace LorveRia.Shell
         #region Event Callbacks
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e) { }
+        private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
+        {
+            System.Diagnostics.Trace.WriteLine("unhandled UI thread exception: " + e.Exception.ToString());
+            System.Diagnostics.Trace.Flush();
+            PublishException(e.Exception);
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static int WriteCrashReport()

@@ -307,8 +307,8 @@ namespace OBDEREN.PRINOMEX.UserInterface
                                 // Display the summarized command line usage
                                 Log(parser.UsageInfo.GetErrorsAsString(78));
                                 DestroyIcProgramsShutdown();
-                                // Exit code -1 only for parse errors; every other early exit in
-                                // this block uses 0, including ExitWithMsg.
+                                // Exit code -1 for parse errors, as for ExitWithMsg; the other
+                                // early exits in this block use 0.
                                 Environment.Exit(-1);
                                 return; // Exit the program
                             }
@@ -1479,8 +1479,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
 
         /// <summary>
-        /// Always ends the process with exit code 0, even after an error, so the message is the
-        /// only way to tell failure from success.
+        /// Ends the process with exit code -1, as a command-line parse error does.
         /// </summary>
         static private void ExitWithMsg(String msg)
         {
@@ -1490,7 +1489,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
             // Written to the console as well, so the message is seen even when Log writes nowhere.
             Console.WriteLine("Danger WillRobinson: " + msg);
 
-            Environment.Exit(0);
+            Environment.Exit(-1);
         }
 
 

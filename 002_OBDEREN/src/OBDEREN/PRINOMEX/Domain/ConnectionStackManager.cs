@@ -28,7 +28,15 @@ namespace OBDEREN.PRINOMEX.Domain
             // calls go. Each push still overwrites the stored timeout.
             if (++_connectionDepth == 1)
             {
-                connectAll();
+                try
+                {
+                    connectAll();
+                }
+                catch
+                {
+                    _connectionDepth--;
+                    throw;
+                }
             }
         }
 

@@ -149,17 +149,21 @@ namespace OBDEREN.PRINOMEX.Domain
                     }
                     else if (chip.GetChipInfo.MfrType == eMfrType.TCA9545)
                     {
-                        // These parts are always set to the requested channel, whether connecting
-                        // or not.
-                        val = (byte)(1 << (_muxChan));
+                        // These parts are set to the requested channel only for the target mux on
+                        // connect; otherwise val stays 0, which deselects all channels.
+                        if (chip.Equals(_muxChip) & connect)
+                            val = (byte)(1 << (_muxChan));
                         chip.Transport.SmBusTransport.SendByte(chip.Address, val);
-                        rtn = (chip.Transport.SmBusTransport.ReceiveByte(chip.Address) & 0x0F) == (val & 0x0F);
+                        if ((val != 0) && chip.Equals(_muxChip))
+                            rtn = (chip.Transport.SmBusTransport.ReceiveByte(chip.Address) & 0x0F) == (val & 0x0F);
                     }
                     else if (chip.GetChipInfo.MfrType == eMfrType.TCA9548)
                     {
-                        val = (byte)(1 << (_muxChan));
+                        if (chip.Equals(_muxChip) & connect)
+                            val = (byte)(1 << (_muxChan));
                         chip.Transport.SmBusTransport.SendByte(chip.Address, val);
-                        rtn = chip.Transport.SmBusTransport.ReceiveByte(chip.Address) == val ;
+                        if ((val != 0) && chip.Equals(_muxChip))
+                            rtn = chip.Transport.SmBusTransport.ReceiveByte(chip.Address) == val ;
                     }
                 }
             }
@@ -224,6 +228,7 @@ namespace OBDEREN.PRINOMEX.Domain
             if (_disconnectOnDispose)
             {
                 _busMuxConnection.ConectMux(false);
+                _lastMusSeg = string.Empty;
             }
         }
 

@@ -425,8 +425,7 @@ namespace OBDEREN.PRINOMEX.Domain
 				_chipConfigs = new List<MultiphaseChipConfig>();
 			}
 
-			// Inconsistency is only detected and logged here. Loading continues with the config as
-			// it is.
+			// Inconsistency is detected, logged and repaired here before loading continues.
 			if (enforceConsistency)
 			{
 				bool configIsInconsistent = false;
@@ -457,6 +456,7 @@ namespace OBDEREN.PRINOMEX.Domain
 				if (configIsInconsistent)
 				{
 					Trace.WriteLine("fixing inconsistencies");
+					consistentify(configV3, config);
 				}
 			}
 

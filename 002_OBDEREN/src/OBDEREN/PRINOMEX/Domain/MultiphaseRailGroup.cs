@@ -428,7 +428,7 @@ namespace OBDEREN.PRINOMEX.Domain
                 // by uOffset, e.g. "U3" with offset 10 gives 13. A non-numeric remainder throws
                 // FormatException.
                 int uNumber = int.Parse(apiAndChipAddress[0].Substring(1)) + uOffset;
-                string offsettedUChannel = string.Format( "U:{0}:{1}", uNumber, apiAndChipAddress[1] );
+                string offsettedUChannel = string.Format( "U{0}:{1}", uNumber, apiAndChipAddress[1] );
                 memberChannels.Add(getProjectChannel(offsettedUChannel));
             }
 
@@ -452,7 +452,7 @@ namespace OBDEREN.PRINOMEX.Domain
                 int uNumber = int.Parse(apiAndChipAddress[0].Substring( 1 ));
                 // The chip number is looked up in chipMap instead of being offset; a number
                 // missing from the map throws KeyNotFoundException.
-                string offsettedUChannel = string.Format("U:{0}:{1}", chipMap[uNumber], apiAndChipAddress[1]);
+                string offsettedUChannel = string.Format("{0}:{1}", chipMap[uNumber], apiAndChipAddress[1]);
                 memberChannels.Add(getProjectChannel(offsettedUChannel));
             }
 

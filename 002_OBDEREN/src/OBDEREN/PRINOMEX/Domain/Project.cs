@@ -201,7 +201,10 @@ namespace OBDEREN.PRINOMEX.Domain
             // Create the project as normal.
             if (chips != null)
             {
-                chips[0].Ping();
+                if (chips.Count > 0)
+                {
+                    chips[0].Ping();
+                }
 
                 SixRailFactory s = new SixRailFactory();
                 result.PmbusProject = s.CreateNew(chips);

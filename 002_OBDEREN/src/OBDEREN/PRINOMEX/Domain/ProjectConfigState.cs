@@ -917,7 +917,7 @@ namespace OBDEREN.PRINOMEX.Domain
                     ////////////////////////////////////////
                     //overriding the device revision
 
-                    PmBusDataValue pmBusDataValue =
+                    PmBusDataValue pmBusDataValue = AppPreferences.Instance.CustomCommands == null ? null :
                     AppPreferences.Instance.CustomCommands.GetDefaultValue(temppropbag, cField.Cmd);
 
                     if (pmBusDataValue != null)
@@ -1076,8 +1076,11 @@ namespace OBDEREN.PRINOMEX.Domain
                     }
 
                     // Every included field is also registered by name with the custom command
-                    // table. This needs CustomCommands to be non-null.
-                    AppPreferences.Instance.CustomCommands.RegisterCustomFieldInfo(finfo.Name, cField);
+                    // table when one is loaded.
+                    if (AppPreferences.Instance.CustomCommands != null)
+                    {
+                        AppPreferences.Instance.CustomCommands.RegisterCustomFieldInfo(finfo.Name, cField);
+                    }
                 }
             }
         }
@@ -1236,6 +1239,7 @@ namespace OBDEREN.PRINOMEX.Domain
                         fieldInfo.FieldInfo.Name == CltPmbusCommand.MFR_PWM_MODE_FENVANIX.Name ||
                         fieldInfo.FieldInfo.Name == CltPmbusCommand.MFR_PWM_MODE_OBDEREN3886.Name||
                         fieldInfo.FieldInfo.Name == CltPmbusCommand.MFR_PWM_MODE_LT7182S.Name ||
+                        fieldInfo.FieldInfo.Name == CltPmbusCommand.MFR_PWM_MODE_LT717X.Name ||
                         fieldInfo.FieldInfo.Name == CltPmbusCommand.MFR_PWM_MODE_OBDEREN7880.Name ||
                         fieldInfo.FieldInfo.Name == CltPmbusCommand.MFR_PWM_MODE_OBDEREN3889.Name ||
                         fieldInfo.FieldInfo.Name == CltPmbusCommand.MFR_PWM_MODE_OBDEREN3888.Name ||
@@ -1419,6 +1423,7 @@ namespace OBDEREN.PRINOMEX.Domain
                         fieldInfo.FieldInfo.Name != CltPmbusCommand.MFR_PWM_MODE_FENVANIX.Name &&
                         fieldInfo.FieldInfo.Name != CltPmbusCommand.MFR_PWM_MODE_OBDEREN3886.Name &&
                         fieldInfo.FieldInfo.Name != CltPmbusCommand.MFR_PWM_MODE_LT7182S.Name &&
+                        fieldInfo.FieldInfo.Name != CltPmbusCommand.MFR_PWM_MODE_LT717X.Name &&
                         fieldInfo.FieldInfo.Name != CltPmbusCommand.MFR_PWM_MODE_OBDEREN7880.Name &&
                         fieldInfo.FieldInfo.Name != CltPmbusCommand.MFR_PWM_MODE_OBDEREN3889.Name &&
                         fieldInfo.FieldInfo.Name != CltPmbusCommand.MFR_PWM_MODE_OBDEREN3888.Name &&

@@ -28,6 +28,18 @@ namespace OBDEREN.PRINOMEX.Domain
             // The list passed in is kept as-is, not copied, so later changes by the caller show up
             // here.
             this.mSystems = systems;
+            if (systems != null)
+            {
+                foreach (IPmbusChipDefinition d in systems)
+                {
+                    PmbusSystemDefinition psd = d as PmbusSystemDefinition;
+                    if (psd != null)
+                    {
+                        psd.SystemAddressChanged += new SystemAddressChangeEventHandler(psd_SystemAddressChanged);
+                        psd.SystemAddressChanging += new SystemAddressChangingEventHandler(psd_SystemAddressChanging);
+                    }
+                }
+            }
         }
 
         /// <summary>

@@ -101,7 +101,13 @@ namespace OBDEREN.PRINOMEX.Domain
               // only the locks are released.
               if (_transport != null)
               {
-                _transport.Disconnect();
+                try
+                {
+                  _transport.Disconnect();
+                }
+                catch (Exception)
+                {
+                }
               }
 
               // The monitors are released only on the explicit Dispose path. The finalizer passes
@@ -1852,7 +1858,7 @@ namespace OBDEREN.PRINOMEX.Domain
     [MethodImpl(MethodImplOptions.NoInlining)]
     public int GetChipUNumber(IChip chip)
     {
-      for (int i2 = 0; i2 < NumUnumberChips; i2++)
+      for (int i2 = 0; i2 < NumChips; i2++)
         if (Chips[i2].Equals(chip))
           return i2;
 
@@ -2191,7 +2197,7 @@ namespace OBDEREN.PRINOMEX.Domain
       string max = "B";
       // The pattern matches a single character from A to D anywhere in the page name. The result
       // starts at "B", so it is never lower than "B".
-      Regex regex = new Regex("(?:[ABCD])", RegexOptions.Compiled);
+      Regex regex = new Regex("([ABCD])", RegexOptions.Compiled);
       foreach (IChip chip in this.allUserVisibleChips)
       {
         foreach (IDevicePage page in chip.DevicePages)

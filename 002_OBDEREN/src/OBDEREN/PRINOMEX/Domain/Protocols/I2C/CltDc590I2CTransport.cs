@@ -150,7 +150,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.I2C
 			{
 				List<byte> receivedBytes = new List<byte>();
 				bool success = (mNumBytesToRead == mActualBytesRead);
-				string receivedString = mReceivedCharacters.ToString();
+				string receivedString = mReceivedCharacters.ToString().Replace(PING_PAUSE, "");
 
 			    if (!success)
 				{

@@ -476,6 +476,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // old one.
                 _createdRegisters = false;
                 createRegisters();
+                if (_registerCategories != null)
+                {
+                    createBaseCategories();
+                }
             }
         }
 

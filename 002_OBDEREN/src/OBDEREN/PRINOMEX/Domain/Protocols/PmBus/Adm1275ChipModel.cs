@@ -377,6 +377,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
 			// return at its guard and keep registers bound to the previous bag.
 			_createdRegisters = false;
 			createRegisters();
+			_registerCategories = null;
 		}
 
 		/// <summary>

@@ -605,6 +605,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // objects built for the previous bag.
                 _createdRegisters = false;
                 createRegisters();
+                _registerCategories = null;
             }
         }
 

@@ -224,14 +224,14 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                     converted[num++] = floatConverter.ConvertToString(context, culture, allIouts.Iout7);
                     return String.Join(separator, converted);
                 }
-                // Lets designer serialization rebuild the value through the copy constructor.
+                // Lets designer serialization rebuild the value through the float array constructor.
                 if(destinationType == typeof(InstanceDescriptor))
                 {
                     var allIouts = (AllIout8) value;
-                    ConstructorInfo constructor = typeof (AllIout8).GetConstructor(new[] {typeof (AllIout8)});
+                    ConstructorInfo constructor = typeof (AllIout8).GetConstructor(new[] {typeof (float[])});
                     if (constructor != null)
                     {
-                        return new InstanceDescriptor(constructor, new object[] {allIouts});
+                        return new InstanceDescriptor(constructor, new object[] {new[] {allIouts.Iout0, allIouts.Iout1, allIouts.Iout2, allIouts.Iout3, allIouts.Iout4, allIouts.Iout5, allIouts.Iout6, allIouts.Iout7}});
                     }
                 }
             }

@@ -183,7 +183,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             // Formats the underlying integer of the enum as four hex digits, for example 0x0006
             // when both V1 faults are stored.
-            return string.Format("BackupWord=0x{0:X4}", _dataValue);
+            return string.Format("BackupWord=0x{0:X4}", (ushort)_dataValue);
         }
 
         #endregion

@@ -302,7 +302,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		public override string ToString()
 		{
 			// Prints at least five hex digits, so 0x0A3 shows as 000A3.
-			return string.Format("{0:X5}", _dataValue);
+			return string.Format("{0:X5}", (int)_dataValue);
 		}
 
 		#endregion

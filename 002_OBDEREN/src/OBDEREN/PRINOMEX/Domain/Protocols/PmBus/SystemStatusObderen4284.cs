@@ -153,7 +153,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public override string ToString()
         {
             // Gives four hex digits without a 0x prefix, unlike the other status classes.
-            return String.Format("{0:X4}", _dataValue);
+            return String.Format("{0:X4}", (UInt16)_dataValue);
         }
 
         #region Helper Functions

@@ -92,13 +92,13 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             // Produces eight hex digits, and each Substring below drops the leading digits a
             // narrower field can never use. For example, a 4-bit field holding 5 becomes 0x5 and
             // an 8-bit field becomes 0x05.
-            string s = v.ToString("0x00000000");
+            string s = v.ToString("X8");
             if (mField.NumBits <= 4)
-                s = s.Substring(3);
+                s = s.Substring(7);
             else if (mField.NumBits <= 8)
-                s = s.Substring(2);
+                s = s.Substring(6);
             else if (mField.NumBits <= 12)
-                s = s.Substring(1);
+                s = s.Substring(5);
             return "0x" + s;
         }
 

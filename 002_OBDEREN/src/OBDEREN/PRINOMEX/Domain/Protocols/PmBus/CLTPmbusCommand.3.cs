@@ -296,7 +296,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 else if (Equals(READ_IIN_DIRECT_OBDEREN3815) ||
                          Equals(READ_IOUT_DIRECT_OBDEREN3815) ||
                          Equals(MFR_IIN_PEAK_DIRECT_OBDEREN3815) ||
-                         Equals(MFR_IIN_PEAK_DIRECT_OBDEREN3815))
+                         Equals(MFR_IOUT_PEAK_DIRECT_OBDEREN3815))
                 {
                     return typeof(PropertyStuff.MfrCurrentObderen3815Converter);
                 }

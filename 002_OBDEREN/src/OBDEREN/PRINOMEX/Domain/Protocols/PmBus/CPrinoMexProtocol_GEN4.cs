@@ -143,6 +143,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // Clearing the flag makes createRegisters run doCreateRegisters again, so every
                 // register is rebuilt from the new bag.
                 _createdRegisters = false;
+                _registerCategories = null;
                 createRegisters();
             }
         }

@@ -220,6 +220,13 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
             _mfrType = reference.MfrType;
             _chipInfo = reference.ChipInfo;
+
+            _customerComments = reference.CustomerComments;
+            _customerPartNumber = reference.CustomerPartNumber;
+            _customerReferenceDesignator = reference.CustomerReferenceDesignator;
+            _moduleIndex = reference.ModuleIndex;
+            _subModuleIndex = reference.SubModuleIndex;
+            _isTestBench = reference.IsTestBench;
         }
 
         #region IChipStructurePersistence Members

@@ -176,9 +176,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // Seconds are folded into fractional minutes.
                 temp += (secs / 60);
                 string direction = "N";
-                // The hemisphere comes from the sign of the whole degrees. Under one degree, deg
-                // is 0, so "N" or "E" is shown whatever the sign.
-                if (deg < 0)
+                // The hemisphere comes from the sign of the minutes, so it is right under one
+                // degree too, where deg is 0.
+                if (isNeg)
                 {
                     direction = "S";
                     deg = Math.Abs(deg);
@@ -193,7 +193,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 secs = data.LongitudeSeconds;
                 temp += (secs / 60);
                 direction = "E";
-                if (deg < 0)
+                if (isNeg)
                 {
                     direction = "W";
                     deg = Math.Abs(deg);

@@ -102,7 +102,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             {
                 // Only the exact word 0xFFFF counts as pin-based; any other word reads as a
                 // scale-loop gain.
-                return (mGetField(_fieldAll) != 0xFFFF) 
+                return (mGetField(_fieldAll) == 0xFFFF) 
                     ? "DFCM gain analog or peak/valley to OPSENSE pin." 
                     : "DFCM gain by scale loop to command Vout through VOUTDACP/N output.";
             }

@@ -238,7 +238,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 /// coarser for a threshold. For example, 2.048 / 255 is about 8.03e-3, while 2.048
                 /// / 65535 is about 3.125e-5.
                 /// </summary>
-                public readonly static DirectCoefficients VSENSE_THR = new DirectCoefficients((float)(2.048 / (Math.Pow(2, 16) - 1)), 0, 0, false);
+                public readonly static DirectCoefficients VSENSE_THR = new DirectCoefficients((float)(2.048 / (Math.Pow(2, 8) - 1)), 0, 0, false);
                 public readonly static DirectCoefficients RTNS_THR = new DirectCoefficients((float)(2.048 / (Math.Pow(2, 8) - 1)), 0, 0, false);
                 public readonly static DirectCoefficients ADIN_THR = new DirectCoefficients((float)(2.048 / (Math.Pow(2, 8) - 1)), 0, 0, false);
                 /// <summary>

@@ -109,6 +109,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             int[] cmdWordsDiff;
             private bool _diff;
             private int _thisChan;
+            private int _lastChan;
             private bool[] _chansToPoll;
             Stopwatch _stopwatch = new Stopwatch();
             int minWaitInterval = 80;
@@ -139,20 +140,22 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 if (_chip.DevicePages.Length > _thisChan)
                     currentPage = _chip.DevicePages[_thisChan];
                 bool diffSense = currentPage.ADCSenseType != eSenseType.None;
-                if (diffSense && _thisChan % 1 == 0)
+                if (diffSense && _thisChan % 2 == 0)
                 {
                     cmdWord = cmdWordsDiff[_thisChan];
                     if (currentPage.ADCSenseType == eSenseType.DiffPHi)
                         cmdWord = cmdWordsDiff[_thisChan + 1];
                 }
 
-                if (diffSense && _thisChan % 1 == 1)
+                if (diffSense && _thisChan % 2 == 1)
                 {
+                    _thisChan = nextMon(_thisChan, chansToPoll);
                     return true;
                 }
 
                 bool receiveString = false;
                 String recString = string.Empty;
+                bool replyOk = true;
                 // The adapter is only addressed once the minimum interval has passed since the
                 // last transaction. Calls that come earlier return true without touching the bus,
                 // and the channel does not advance.
@@ -178,11 +181,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                         recString = transport.DC590Lib.ReceiveString(1);
 
                     // A reply that lacks the CR-LF terminator, or that starts with "E", only
-                    // purges the adapter. The parse below still runs on that reply.
+                    // purges the adapter. The parse below is skipped for that reply.
                     if (!recString.EndsWith("\r\n") || recString.StartsWith("E"))
                     {
                         Trace.WriteLine(@"DC590 responded with an error, skipping this poll cycle ... ");
                         transport.DC590Lib.Purge();
+                        replyOk = false;
                     }
 
                     receiveString = true;
@@ -191,14 +195,14 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
                 }
 
-                // Uses a non-short-circuit &. Both operands are plain bools, so the result is the
+                // Uses a non-short-circuit &. All operands are plain bools, so the result is the
                 // same as &&.
-                if (!(_first) & receiveString)
+                if (!(_first) & receiveString & replyOk)
                 {
                     // The reading just received belongs to the channel addressed on the previous
-                    // poll, so it is stored against the previous enabled channel and not against
+                    // poll, so it is stored against that channel (_lastChan) and not against
                     // _thisChan.
-                    int _prevChan = prevMon(_thisChan, chansToPoll);
+                    int _prevChan = _lastChan;
                     //temp storage for the receiveString result
                     UInt32 readVal = System.Convert.ToUInt32(recString.Trim(), 16);
 
@@ -250,6 +254,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // skipped by the timer repeat the same channel.
                 if (receiveString)
                 {
+                    _lastChan = _thisChan;
                     _thisChan = nextMon(_thisChan, chansToPoll);
                 }
                 _first = false;
@@ -387,6 +392,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
                 bool receiveString = false;
                 String recString = string.Empty;
+                bool replyOk = true;
                 if (_first || _stopwatch.ElapsedMilliseconds > 300)
                 {
                     foreach (IDevicePage dp in _chip.DevicePages)
@@ -406,6 +412,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                         {
                             Trace.WriteLine(@"DC590 responded with an error, skipping this poll cycle ... ");
                             transport.DC590Lib.Purge();
+                            replyOk = false;
                         }
 
                         receiveString = true;
@@ -415,7 +422,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                     _stopwatch.Start();
                 }
 
-                if (!(_first) & receiveString)
+                if (!(_first) & receiveString & replyOk)
                 {
                     int _prevChan = prevMon(_thisChan, chansToPoll);
                     //temp storage for the receiveString result
@@ -1968,10 +1975,15 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                     this.SuspendPageWrites = true;
                 }
 
-                WriteCommandValue(fvp.PmbusCommand, fvp.CurrentValue, addr);
-                // This reset runs only on success. After an exception, SuspendPageWrites may stay
-                // true until the next successful write.
-                this.SuspendPageWrites = false;
+                try
+                {
+                    WriteCommandValue(fvp.PmbusCommand, fvp.CurrentValue, addr);
+                }
+                finally
+                {
+                    // This reset runs whether or not the write succeeds.
+                    this.SuspendPageWrites = false;
+                }
             }
             catch (Exception)
             {

@@ -34,10 +34,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 bool savedRetryOnNack = mTransport.RetryOnNack;
 
                 // NACK failing and retrying are switched off for the whole copy and put back
-                // afterwards. An exception thrown inside the loop leaves them switched off.
+                // afterwards, also when an exception is thrown inside the loop.
                 mTransport.FailOnNack = false;
                 mTransport.RetryOnNack = false;
 
+                try
+                {
                 foreach (FieldValuePair fvp in bag.AllCurrentValues)
                 {
                     // Status registers and the ADC and alert control registers are never copied.
@@ -112,8 +114,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 }
 
 
+                }
+                finally
+                {
                 mTransport.FailOnNack = savedFailOnNack;
                 mTransport.RetryOnNack = savedRetryOnNack;
+                }
             }
 
 

@@ -482,7 +482,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 								fieldToUse = new GenericHexBitField(baseReg, xmlField.HiBit, xmlField.LoBit, xmlField.FieldName);
 								break;
 							case eFieldType.Choice:
-								break;
+								continue;
 							default:
 								throw new NotImplementedException();
 						}
@@ -509,11 +509,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
 					if (!_categories.ContainsKey(category))
 					{
-						if (!string.IsNullOrEmpty(category))
-						{
-							var categoryProp = pg.AppendRootCategory(childId++, category);
-							_categories.Add(category, new CategoryList(category, categoryProp));
-						}
+						var categoryProp = pg.AppendRootCategory(childId++, category);
+						_categories.Add(category, new CategoryList(category, categoryProp));
 					}
 
 					actualParent = _categories[category].CategoryPropertyEnum;

@@ -1333,7 +1333,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                     {
                         // cleanup cache
                         mTransport.Purge();
-                        mLastWrittenCommands.Remove(propId);
+                        if (propId != null)
+                        {
+                            mLastWrittenCommands.Remove(propId);
+                        }
                     }
                     if (mTransport.TransactionNacked && FailOnNack)
                     {

@@ -84,8 +84,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // gives the second.
                 if (currDevSlavePhaseSetting)
                 {
-                    info = isMultiPhaseRail ? "WARNING:  This device\'s multi-phase rail settings disallow Servo Mode and have been disabled. Please update the device\'s rail configuration to enable this feature.":
-                        "This is the first phase of its multiphase rail with servo mode enabled. Therefore it is the master.";
+                    info = isMultiPhaseRail ? "This is the first phase of its multiphase rail with servo mode enabled. Therefore it is the master.":
+                        "WARNING:  This device\'s multi-phase rail settings disallow Servo Mode and have been disabled. Please update the device\'s rail configuration to enable this feature.";
                 }
                 else if (isMultiPhaseRail)
                 {

@@ -807,7 +807,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         }
         public bool PingCanNack
         {
-            get { return workingBag.ChipInfo.ChipModelDefinedTelem; }
+            get { return workingBag.ChipInfo.PingCanNack; }
         }
         public bool SupportsClearFaults
         {

@@ -23,6 +23,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             public const string Chan1 = "Chan1";
             public const string Chan0 = "Chan0";
             public const string ReadIIN = "IIN";
+            public const string ReadPIN = "PIN";
             public const string Reserved = "Reserved";
 
             /// <summary>
@@ -43,8 +44,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public Obderen2974ChanStatus<ObdeRen297xVoutExpDef> ChanStatus1 => _chanStatus1;
 
         /// <summary>
-        /// Sits in the byte stream between Chan1 and IIN, so it must stay here even though it is
-        /// only used by ToString and is left out of allStatusObjects.
+        /// Sits in the byte stream between Chan1 and IIN, so it must stay here and keep the same
+        /// place in allStatusObjects.
         /// </summary>
         Obderen2974ReadPIN _readPIN;
 
@@ -130,7 +131,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         /// A new list is built on every access from copies of the current field values. Its order
         /// must follow the byte layout because LoopToItem and ToStringValid derive offsets from it.
         /// </summary>
-        public List<IPrintableStatusObject> allStatusObjects => new List<IPrintableStatusObject> { new PrintableStatusObject(StatusNames.Chan3, _chanStatus3), new PrintableStatusObject(StatusNames.Chan2, _chanStatus2), new PrintableStatusObject(StatusNames.Chan1, _chanStatus1), new PrintableStatusObject(StatusNames.ReadIIN, _readIIN), new PrintableStatusObject(StatusNames.Reserved, _reserved17),new PrintableStatusObject(StatusNames.Vin, _vinStatus), new PrintableStatusObject(StatusNames.Chan0, _chanStatus0), new PrintableStatusObject(StatusNames.Temp, _readTemp) };
+        public List<IPrintableStatusObject> allStatusObjects => new List<IPrintableStatusObject> { new PrintableStatusObject(StatusNames.Chan3, _chanStatus3), new PrintableStatusObject(StatusNames.Chan2, _chanStatus2), new PrintableStatusObject(StatusNames.Chan1, _chanStatus1), new PrintableStatusObject(StatusNames.ReadPIN, _readPIN), new PrintableStatusObject(StatusNames.ReadIIN, _readIIN), new PrintableStatusObject(StatusNames.Reserved, _reserved17),new PrintableStatusObject(StatusNames.Vin, _vinStatus), new PrintableStatusObject(StatusNames.Chan0, _chanStatus0), new PrintableStatusObject(StatusNames.Temp, _readTemp) };
         
         /// <summary>
         /// based on the desired Loop Valid, return only those objects which make sense to print!

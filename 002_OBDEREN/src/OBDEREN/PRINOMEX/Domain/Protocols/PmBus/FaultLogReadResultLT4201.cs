@@ -188,7 +188,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             // RTF ignores plain newlines, so each one gets a \line control word; the closing text
             // is appended after the preference header and body.
             rawstr = rawstr.Replace("\n", "\\line ");
-            return global::PRINOMEX.PropertyStuff.AppPreferences.FaultLogRtfHeader + rawstr + @"\}";
+            return global::PRINOMEX.PropertyStuff.AppPreferences.FaultLogRtfHeader + rawstr + "}";
         }
 		#endregion
 	}

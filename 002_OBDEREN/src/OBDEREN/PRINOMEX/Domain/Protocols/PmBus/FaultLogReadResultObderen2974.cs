@@ -12,8 +12,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 	{
 		private FaultLogObderen2974 _log;
 		/// <summary>
-		/// This field is never assigned, so the ReadTime property below always returns the DateTime
-		/// default. It also hides the base ReadTime, which holds the real read time.
+		/// This field is never assigned. The ReadTime property below returns the base ReadTime,
+		/// which holds the real read time.
 		/// </summary>
 		private DateTime _readTime;
 
@@ -79,7 +79,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		public DateTime ReadTime
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get { return _readTime; }
+			get { return base.ReadTime; }
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

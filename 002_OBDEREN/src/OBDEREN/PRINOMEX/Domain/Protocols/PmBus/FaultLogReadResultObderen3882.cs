@@ -25,7 +25,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
 
         /// <summary>
-        /// Never assigned here, so ReadTime always returns default(DateTime).
+        /// Never assigned here; ReadTime returns the base ReadTime, which holds the real read time.
         /// </summary>
         DateTime _readTime;
 
@@ -89,7 +89,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                return _readTime;
+                return base.ReadTime;
             }
         }
 

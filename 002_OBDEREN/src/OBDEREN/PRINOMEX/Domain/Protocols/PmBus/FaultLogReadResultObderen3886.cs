@@ -40,7 +40,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
         private FaultLogObderen3886 _log;
         /// <summary>
-        /// Never assigned in the shown code, so ReadTime returns the default DateTime.
+        /// Never assigned; ReadTime returns the base ReadTime, which holds the real read time.
         /// </summary>
         private DateTime _readTime;
 
@@ -97,7 +97,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         }
         public DateTime ReadTime
         {
-            get { return _readTime; }
+            get { return base.ReadTime; }
         }
 
         public override string ToString()

@@ -57,7 +57,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         }
         public DateTime ReadTime
         {
-            get { return _readTime;  }
+            get { return base.ReadTime;  }
         }
 
         public FaultLogRecordObderen4286[] Records

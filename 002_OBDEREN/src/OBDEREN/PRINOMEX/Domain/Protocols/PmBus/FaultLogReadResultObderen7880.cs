@@ -26,7 +26,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
 
         /// <summary>
-        /// Never assigned here, so ReadTime always returns default(DateTime).
+        /// Never assigned here; ReadTime returns the base ReadTime, which holds the real read time.
         /// </summary>
         DateTime _readTime;
 
@@ -90,7 +90,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                return _readTime;
+                return base.ReadTime;
             }
         }
 

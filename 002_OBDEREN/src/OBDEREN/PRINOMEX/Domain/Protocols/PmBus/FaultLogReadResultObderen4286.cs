@@ -143,7 +143,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             {
                 // Keeps only the low 32 bits of the index; indexes that compare equal hash alike,
                 // consistent with Equals.
-                return (int)(ulong)_linearizedSampleIndex;
+                return unchecked((int)(uint)(_linearizedSampleIndex & uint.MaxValue));
             }
 
             protected bool Equals(RecIndex other)

@@ -276,9 +276,13 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         }
 
         public bool AnyWarns(int startValidIndex, int lastValidIndex) {
+            System.Collections.Generic.List<IPrintableStatusObject> allValidObjects = getValidStatusObjects(0, 100);
             foreach (IPrintableStatusObject p in this.getValidStatusObjects(startValidIndex, lastValidIndex)) {
-                // Unlike AnyFaults, each record receives the caller's range unchanged.
-                if (p.AnyWarns(startValidIndex, lastValidIndex)) {
+                int start;
+                int end = 0;
+                // As in AnyFaults, the caller's range is narrowed to this record's bounds.
+                FaultLogReadLoopObderen2972.IndexMogrifier.LoopToItem(allValidObjects, p, startValidIndex, lastValidIndex, out start, out end);
+                if (p.AnyWarns(start, end)) {
                     return true;
                 }
             }

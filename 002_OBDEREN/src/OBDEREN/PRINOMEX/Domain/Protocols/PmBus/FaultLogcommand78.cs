@@ -262,11 +262,14 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
         public bool AnyWarns(int startValidIndex, int lastValidIndex)
         {
+            List<IPrintableStatusObject> objs = this.allStatusObjects;
             foreach (IPrintableStatusObject o in getValidStatusObjects(startValidIndex, lastValidIndex))
             {
-                // The record-wide bounds are passed straight through here. AnyFaults maps them per
-                // object first.
-                if (o.AnyWarns(startValidIndex, lastValidIndex))
+                int validStartIndex;
+                int validEndIndex = 0;
+                // The record-wide bounds are mapped per object here, as in AnyFaults.
+                FaultLogReadLoopObderen2972.IndexMogrifier.LoopToItem(objs, o, startValidIndex, lastValidIndex, out validStartIndex, out validEndIndex);
+                if (o.AnyWarns(validStartIndex, validEndIndex))
                 {
                     return true;
                 }

@@ -176,10 +176,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
 				if(hexString.Length > 0)
 				{
-					// ToUInt32 limits input to 32 bits, so a field wider than that cannot be set
-					// above 0xFFFFFFFF this way.
-					ulong val = Convert.ToUInt32(hexString, 16);
-					val = GetValidBitValue(val);
+					// ToUInt64 accepts up to 64 bits, and the value is clamped to the field's
+					// maximum without passing through double.
+					ulong val = Convert.ToUInt64(hexString, 16);
+					ulong max = _numBits >= 64 ? ulong.MaxValue : (1UL << _numBits) - 1;
+					if(val > max) val = max;
 					SetValue(dv, val);
 				}
 			}

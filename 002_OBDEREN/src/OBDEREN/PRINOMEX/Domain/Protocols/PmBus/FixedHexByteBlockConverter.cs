@@ -7,7 +7,7 @@ using System.Text;
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 {
     /// <summary>
-    /// Shows a byte array as hex, but parsing back yields one byte, not an array.
+    /// Shows a byte array as hex and parses that hex back into a byte array.
     /// </summary>
     public class FixedHexByteBlockConverter : TypeConverter
     {
@@ -32,9 +32,15 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
-            // The whole string is one base-16 byte, e.g. "1f" gives 31; text above ff throws
-            // OverflowException, bad digits throw FormatException.
-            return Convert.ToByte((string)value, 16);
+            // Each space-separated token is one base-16 byte, e.g. "0a ff " gives {0x0A, 0xFF}; a token
+            // above ff throws OverflowException, bad digits throw FormatException.
+            string[] parts = ((string)value).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            byte[] result = new byte[parts.Length];
+            for (int i = 0; i < parts.Length; i++)
+            {
+                result[i] = Convert.ToByte(parts[i], 16);
+            }
+            return result;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -368,7 +368,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
             if (origPs == null)
             {
-                ps = new PropertySpec(mPropertyName, typeof (string), sortedCat);
+                ps = new PropertySpec(propertyIdentifier.FullyQualifiedName, typeof (string), sortedCat);
                 // Page 0 rows add the chip's MfrType in upper case after the name.
                 if (bag.PageRef.PageNum == 0)
                 {

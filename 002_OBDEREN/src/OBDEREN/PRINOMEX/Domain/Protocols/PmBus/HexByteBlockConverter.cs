@@ -76,7 +76,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 try
                 {
                     // Input must be hex bytes split by single spaces; a double space yields an
-                    // empty token, Convert.ToByte throws, and the catch makes the result null.
+                    // empty token, Convert.ToByte throws, and the catch passes the error on.
                     string[] s = ((string)value).Split(' ');
 
                     List<byte> bList = new List<byte>();
@@ -111,10 +111,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 }
                 catch (Exception)
                 {
-
+                    throw;
                 }
             }     
-            // Null signals a failed or unsupported conversion to the caller.
+            // Null signals an unsupported conversion to the caller.
             return obj;
         }
         #endregion ConvertFrom

@@ -78,7 +78,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
         public override string ToString()
         {
-            return string.Format("0x{0:x4}", _dataValue);
+            return string.Format("0x{0:x4}", (ushort)_dataValue);
         }
 
         private bool mBitsSet(StatusWordObderen2933.eObderen2933HistoryWord mask)

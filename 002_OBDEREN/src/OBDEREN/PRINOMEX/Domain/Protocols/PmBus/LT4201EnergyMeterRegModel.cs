@@ -25,11 +25,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
     [SortedProperty(4)]
     [PropertyDisable]
-    public string ENERGY_COUNTER { get { return String.Format(@"0x{0:X4}", energyCounter); } }
+    public string ENERGY_COUNTER { get { return String.Format(@"0x{0:X4}", (long)energyCounter); } }
 
     [SortedProperty(5)]
     [PropertyDisable]
-    public string SAMPLE_COUNT { get { return String.Format("0x{0:X4}", tickCounts); } }
+    public string SAMPLE_COUNT { get { return String.Format("0x{0:X4}", (long)tickCounts); } }
 
     [SortedProperty(6)]
     [PropertyDisable]

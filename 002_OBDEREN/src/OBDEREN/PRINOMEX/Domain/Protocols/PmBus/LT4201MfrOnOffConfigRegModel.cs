@@ -49,8 +49,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		{
 			get
 			{
-				// "0.12" is used as a custom numeric format string here, not as the scale factor.
-				return ((Double)(_powerOffDelay.GetValue(dataValue) * 0.12)).ToString("0.12") + "ms";
+				// "0.##" shows the scaled delay with at most two decimal places.
+				return ((Double)(_powerOffDelay.GetValue(dataValue) * 0.12)).ToString("0.##") + "ms";
 			}
 			set
 			{

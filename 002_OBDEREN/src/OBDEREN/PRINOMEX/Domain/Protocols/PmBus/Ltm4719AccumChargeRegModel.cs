@@ -191,9 +191,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             timeNow = (_fvp.WorkingModes as PagePropertyBag).WhenGlobalTelemetryRead;
 
             // Omly if we are now reading a different sample.
-            if (chargeCounter != _prevCounter && timeNow != _prevTime)
+            if (timeNow != _prevTime)
             {
-                // Both the counter and the telemetry timestamp must change before a sample counts.
+                // The telemetry timestamp must change before a sample counts.
                 // A repeated read of the same telemetry is ignored, so it cannot shrink the time
                 // window or double the decrement.
                 _prevCounter = chargeCounter;

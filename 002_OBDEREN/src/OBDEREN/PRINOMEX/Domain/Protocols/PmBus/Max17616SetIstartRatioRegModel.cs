@@ -38,7 +38,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         /// Static, so every instance reads and writes its own dataValue through the same
         /// definition.
         /// </summary>
-        static readonly FieldDefLong _startupIlimitRatio = new FieldDefLong(3, 4);
+        static readonly FieldDefLong _startupIlimitRatio = new FieldDefLong(2, 3);
 
         [SortedProperty(1)]
         [PropertyFeel("radiobutton")]

@@ -59,10 +59,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                // Turns the member name into a plain number, e.g. Gain_15P6 becomes "15.6". The A
-                // and B suffixes exist only because codes 0x0A and 0x0B repeat the resistances of
+                // Turns the member name into a plain number, e.g. Gain_15P6 becomes "15.6". The A,
+                // B, D and F suffixes exist only because codes 0x0A and 0x0B repeat the resistances of
                 // 0x0D and 0x0F, so they are stripped here.
-                return this.RVGA_GAIN.ToString().Replace("Gain_", string.Empty).Replace("P", ".").Replace("A", string.Empty).Replace("B", string.Empty);
+                return this.RVGA_GAIN.ToString().Replace("Gain_", string.Empty).Replace("P", ".").Replace("A", string.Empty).Replace("B", string.Empty).Replace("D", string.Empty).Replace("F", string.Empty);
             }
         }
 

@@ -45,7 +45,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         private eMfrCommon mMfrCommon;
         public bool chip_not_driving_alert { get { return mBitsSet(eMfrCommon.CHIP_NOT_DRIVING_ALERT); } }
         public bool share_clk_low { get { return mBitsSet(eMfrCommon.SHARE_CLK_LOW); } }
-        public bool wp_pin { get { return mBitsSet(eMfrCommon.WP_PIN); } set { mSetBit(eMfrCommon.WP_PIN); } }
+        public bool wp_pin { get { return mBitsSet(eMfrCommon.WP_PIN); } set { if (value) { mSetBit(eMfrCommon.WP_PIN); } else { mMfrCommon &= ~eMfrCommon.WP_PIN; } } }
 
         public bool AnyFaults { get { return false; } } // the only bit defined to report is a warning
         public bool AnyWarns { get { return share_clk_low; } }

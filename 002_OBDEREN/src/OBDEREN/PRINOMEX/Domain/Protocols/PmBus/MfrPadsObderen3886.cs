@@ -89,10 +89,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         private MfrPadsObderen3886()
         {
             // The masks are built from enum members, not literals, so the trailing binary comments
-            // must be updated by hand if a member moves. The fault-when-one mask includes
-            // SyncOutputDisabled even though its attribute marks it inert, so the colouring and
-            // AnyFaults differ for that bit.
-            this._faultWhenOneBits = (ushort) (0x0000 | (ushort) (eMfrPadsObderen3886.VDD33_OV_FAULT | eMfrPadsObderen3886.VDD33_UV_FAULT | eMfrPadsObderen3886.SyncOutputDisabled | eMfrPadsObderen3886.SET_GPIO1B_NG | eMfrPadsObderen3886.SET_GPIO0B_NG)); // 0b1100_0100_0000_1100
+            // must be updated by hand if a member moves. The fault-when-one mask leaves out
+            // SyncOutputDisabled because its attribute marks it inert, so the colouring and
+            // AnyFaults agree for that bit.
+            this._faultWhenOneBits = (ushort) (0x0000 | (ushort) (eMfrPadsObderen3886.VDD33_OV_FAULT | eMfrPadsObderen3886.VDD33_UV_FAULT | eMfrPadsObderen3886.SET_GPIO1B_NG | eMfrPadsObderen3886.SET_GPIO0B_NG)); // 0b1100_0000_0000_1100
             this._faultWhenZeroBits = (ushort) (0x0000 | (ushort) (eMfrPadsObderen3886.PowerGood1 | eMfrPadsObderen3886.PowerGood0 | eMfrPadsObderen3886.GPIOP1B | eMfrPadsObderen3886.GPIOP0B)); // 0b0000_0011_0000_0011
             // ADCReadingsInvalid is a warning, not a fault. Its description says it is set at
             // startup, so a read taken right after power-up, 0x0B33 for example, reports a warning
@@ -244,9 +244,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                // In this class the fault-when-one mask also holds VDD33_OV_FAULT, VDD33_UV_FAULT
-                // and SyncOutputDisabled, so a SYNC output disabled externally counts as a fault
-                // here, unlike in the 3882 decoder. Example: 0x0733 is a fault, while 0x0333 is
+                // In this class the fault-when-one mask also holds VDD33_OV_FAULT and
+                // VDD33_UV_FAULT; a SYNC output disabled externally is inert and not a fault.
+                // Example: 0x8333 is a fault, while 0x0333 and 0x0733 are
                 // clear.
                 return (((int) this.mDataValue & this._faultWhenOneBits) != 0 || (((int) this.mDataValue & this._faultWhenZeroBits) != this._faultWhenZeroBits));
             }

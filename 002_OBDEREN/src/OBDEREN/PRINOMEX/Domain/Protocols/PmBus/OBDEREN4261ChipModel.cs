@@ -162,6 +162,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // Clearing the flag lets createRegisters pass its guard. Every register model is
                 // then replaced, so references taken earlier still point at the old objects.
                 _createdRegisters = false;
+                _registerCategories = null;
                 createRegisters();
             }
         }

@@ -53,7 +53,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
         [SortedProperty(3)]
         [DisplayName("iout_dac_code")]
-        public string IOutDacCode { get { return string.Format("0x{0}", fieldIoutValue.GetValue(dataValue)); } }
+        public string IOutDacCode { get { return string.Format("0x{0:X}", fieldIoutValue.GetValue(dataValue)); } }
 
         #endregion
 

@@ -491,9 +491,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
 			if(GetChipBag != bag) {
 				setChipBag(bag);
 				// Clearing the flag is what lets createRegisters run again. Without it, the old
-				// registers would stay bound to the previous bag. The category map is not cleared
-				// here, so it still holds the earlier register instances as keys.
+				// registers would stay bound to the previous bag. The category map is cleared
+				// too, so it is rebuilt for the new register instances.
 				_createdRegisters = false;
+				_registerCategories = null;
 				createRegisters();
 			}
 

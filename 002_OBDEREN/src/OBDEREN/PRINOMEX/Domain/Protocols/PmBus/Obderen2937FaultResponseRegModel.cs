@@ -201,7 +201,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             "SWOFF_config_ctl : 0x{0:X3}\r\n" +
             "retry_delay: {1}\r\n" +
             "fault_response_action: {2}\r\n" +
-            "retry_number: {3}\r\n");
+            "retry_number: {3}\r\n",
+            new FieldDef(9, 10).GetValue(dataValue), retry_delay, fault_response_action, retry_number);
 
         private static FieldDef[] calcFields()
         {

@@ -390,7 +390,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // The field colours are refreshed every time the grid asks for this text, so they
                 // follow the current dataValue without a separate change handler.
                 updateColors();
-                return "STATUS_HISTORY: 0x";
+                return "STATUS_HISTORY: 0x" + UShortVal.ToString("X4");
             }
         }
 

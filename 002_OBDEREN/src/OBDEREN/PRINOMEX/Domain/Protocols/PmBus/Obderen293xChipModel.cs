@@ -78,6 +78,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // The flag is cleared before createRegisters so the guard lets the rebuild through
                 // for the new bag.
                 this._createdRegisters = false;
+                this._registerCategories = null;
                 this.createRegisters();
             }
         }

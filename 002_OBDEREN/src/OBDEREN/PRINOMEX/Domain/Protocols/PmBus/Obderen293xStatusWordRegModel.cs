@@ -38,11 +38,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
 		#region public properties
         /// <summary>
-        /// 0x1E tests bits 4..1, which covers only the V1 and V2 fields plus bit 1. A fault on
-        /// V3..V6 alone leaves this false, and ValueString then reports "No Faults".
+        /// 0x1FFE tests bits 12..1, which covers the V1 through V6 fields.
         /// </summary>
         [Browsable(false)]
-        public bool AnyFaults => (dataValue.WordValue.EntireWord & 0x1E) != 0;
+        public bool AnyFaults => (dataValue.WordValue.EntireWord & 0x1FFE) != 0;
 
         [Browsable(false)]
         public bool AnyWarns
@@ -78,7 +77,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 			get
 			{
                 // The per-channel list is built only when AnyFaults is true, so it follows the
-                // same bit 4..1 test.
+                // same bit 12..1 test.
                 if (!AnyFaults)
                 {
                     return "No Faults";

@@ -544,8 +544,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         /// </summary>
         public enum e2970iocfg1
         {
-            [PropertyValueDisplayedAs("(00) Power_good")] IOConfigPowerGood = 0,
-            [PropertyValueDisplayedAs("(01) Power_good BAR")] IOConfigPowerGoodBar = 1,
+            [PropertyValueDisplayedAs("(00) IDAC_fault")] IOConfigPowerGood = 0,
+            [PropertyValueDisplayedAs("(01) IDAC_fault_bar")] IOConfigPowerGoodBar = 1,
             [PropertyValueDisplayedAs("(10) open-drain output")] IOOpenDrainOutput = 2,
             [PropertyValueDisplayedAs("(11) general purpose digital input")] IOInput = 3,
         }
@@ -570,8 +570,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         /// </summary>
         public enum e2970iocfg0
         {
-            [PropertyValueDisplayedAs("(00) IDAC_fault")] IOIdacFault = 0,
-            [PropertyValueDisplayedAs("(01) IDAC_fault_bar")] IOIdacFaultBar = 1,
+            [PropertyValueDisplayedAs("(00) Power_good")] IOIdacFault = 0,
+            [PropertyValueDisplayedAs("(01) Power_good BAR")] IOIdacFaultBar = 1,
             [PropertyValueDisplayedAs("(10) open-drain output")] IOOpenDrainOutput = 2,
             [PropertyValueDisplayedAs("(11) general purpose digital input")] IOInput = 3,
         }

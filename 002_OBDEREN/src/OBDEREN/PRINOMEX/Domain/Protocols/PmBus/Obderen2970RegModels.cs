@@ -331,9 +331,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         /// </summary>
         public enum e2970iocfg1
         {
-            [PropertyValueDisplayedAs("(00) Power_good")]
+            [PropertyValueDisplayedAs("(00) IDAC_fault")]
             IOConfigPowerGood = 0,
-            [PropertyValueDisplayedAs("(01) Power_good BAR")]
+            [PropertyValueDisplayedAs("(01) IDAC_fault_bar")]
             IOConfigPowerGoodBar = 1,
             [PropertyValueDisplayedAs("(10) open-drain output")]
             IOOpenDrainOutput = 2,
@@ -351,10 +351,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
         public enum e2970iocfg0 
         {
-            [PropertyValueDisplayedAs("(00) IDAC_fault")]
+            [PropertyValueDisplayedAs("(00) Power_good")]
             IOIdacFault = 0,
 
-            [PropertyValueDisplayedAs("(01) IDAC_fault_bar")]
+            [PropertyValueDisplayedAs("(01) Power_good BAR")]
             IOIdacFaultBar = 1,
 
             [PropertyValueDisplayedAs("(10) open-drain output")]

@@ -197,6 +197,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // Clearing the flag makes the next createRegisters build new register objects
                 // bound to the new bag.
                 _createdRegisters = false;
+                _registerCategories = null;
 
                 createRegisters();
             }
@@ -286,7 +287,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
         private void createCategories()
         {
-            // The map is built only once. Dictionary.Add throws on a duplicate key, so each
+            // The map is built only once per bag. Dictionary.Add throws on a duplicate key, so each
             // register object may appear only once, whether here or in doAppendCategories.
             if (_registerCategories == null)
             {

@@ -153,6 +153,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // The flag is cleared first, because createRegisters returns early while it is
                 // set. Without this the registers would stay bound to the old bag.
                 _createdRegisters = false;
+                _registerCategories = null;
                 createRegisters();
             }
         }
@@ -205,7 +206,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
         /// <summary>
         /// Registers are created first so the dictionary keys are the live register instances, not
-        /// nulls. The map is built once and then reused.
+        /// nulls. The map is built once per bag and then reused.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         void createCategories()

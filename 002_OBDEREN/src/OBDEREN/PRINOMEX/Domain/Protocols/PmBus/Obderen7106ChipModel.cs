@@ -238,6 +238,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 setChipBag(bag);
 
                 _createdRegisters = false;
+                _registerCategories = null;
                 createRegisters();
             }
         }

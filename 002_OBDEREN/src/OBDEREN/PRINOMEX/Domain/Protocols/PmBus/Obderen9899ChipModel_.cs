@@ -126,6 +126,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
       {
         setChipBag(bag);
         _createdRegisters = false;
+        _registerCategories = null;
         createRegisters();
       }
     }
@@ -175,7 +176,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
     /// <summary>
     /// createRegisters must run first. Otherwise the register fields are null and Dictionary.Add
-    /// throws on a null key. The map is built only once, on first call.
+    /// throws on a null key. The map is built once per bag, on first call.
     /// </summary>
     private void createCategories()
     {

@@ -138,6 +138,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             {
                 setChipBag(bag);
                 _createdRegisters = false;
+                _registerCategories = null;
                 createRegisters();
             }
         }
@@ -187,7 +188,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
             if (_registerCategories == null)
             {
-                // Built only once. Subclasses add extra entries through doAppendCategories, after
+                // Built once per bag. Subclasses add extra entries through doAppendCategories, after
                 // the two base registers.
                 _registerCategories = new Dictionary<RegisterModelBase, string>();
                 _registerCategories.Add(_controlConfig, "Configuration");

@@ -370,7 +370,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             {
                 return string.Format("io_track_start: {0}\r\nio_gpio_cfg: {1}; io_i2c_adc_wen: {2}\r\n" +
                     "\r\nio_alertb_enb:{3}; io_alertb: {4}\r\nio_gpio1:{5}\r\nio_gpio2: {6}\r\n" +
-                    "io_config1={7}; io_config0: {8}");
+                    "io_config1={7}; io_config0: {8}",
+                    this.io_track_start, this.io_gpio_cfg, this.io_i2c_adc_wen,
+                    this.io_alertb_enb, this.io_alertb, this.io_gpio1, this.io_gpio0,
+                    this.io_cfg_1, this.io_cfg_0);
             }
         }
 

@@ -170,6 +170,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             {
                 this.setChipBag(bag);
                 _createdRegisters = false;
+                _registerCategories = null;
                 createRegisters();
             }
         }

@@ -139,6 +139,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
                 // the chip model has to be recreated with the new properties
                 _createdRegisters = false;
+                _registerCategories = null;
                 createRegisters();
             }
         }
@@ -196,7 +197,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
         /// <summary>
         /// Registers must exist before their instances can be used as dictionary keys. The
-        /// dictionary itself is built only once.
+        /// dictionary itself is built only once per set of registers.
         /// </summary>
         private void createCategories()
         {

@@ -215,7 +215,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		{
 			get
 			{
-				return string.Format("{0} (Ldo{0}{1}{0})<now>", new object[0]);
+				return string.Format("{0} (Ldo{0}{1}{0})<now>", new object[] { dataValue, _fvp.CurrentValue.RawUShortVal });
 			}
 		}
 		/// <summary>

@@ -136,6 +136,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 setChipBag(bag);
                 _createdRegisters = false;
                 createRegisters();
+                _registerCategories = null;
             }
         }
 

@@ -181,6 +181,6 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     }
     #endregion bit getters/setters
 
-    public override string ValueString => string.Format("{0}");
+    public override string ValueString => string.Format("{0}", dataValue);
   } //Obderen4260StatusRegModel
 }

@@ -142,6 +142,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // Must be cleared before createRegisters. Otherwise its guard returns early and
                 // the registers stay bound to the old bag.
                 _createdRegisters = false;
+                _registerCategories = null;
                 createRegisters();
             }
         }

@@ -105,7 +105,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public bool OV_FAULT_OCCURRED { [MethodImpl(MethodImplOptions.NoInlining)]get { return fieldOVStatus.GetValueAsBool(dataValue); } [MethodImpl(MethodImplOptions.NoInlining)]set { fieldOVStatus.SetValueAsBool(dataValue, value); } }  
 
 
-        public override string ValueString { [MethodImpl(MethodImplOptions.NoInlining)]get { return string.Format(@"{0:x2}", new object[] {  }); } }
+        public override string ValueString { [MethodImpl(MethodImplOptions.NoInlining)]get { return string.Format(@"{0:x2}", new object[] { _fvp.CurrentValue.RawUShortVal }); } }
 
         #endregion
     }
@@ -295,7 +295,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public bool OV_STATUS { [MethodImpl(MethodImplOptions.NoInlining)]get { return fieldOVStatus.GetValueAsBool(dataValue); } [MethodImpl(MethodImplOptions.NoInlining)]set { fieldOVStatus.SetValueAsBool(dataValue, value); } }
 
 
-        public override string ValueString { [MethodImpl(MethodImplOptions.NoInlining)]get { return string.Format(@"{0:x2}", new object[] {  }); } }
+        public override string ValueString { [MethodImpl(MethodImplOptions.NoInlining)]get { return string.Format(@"{0:x2}", new object[] { _fvp.CurrentValue.RawUShortVal }); } }
 
         #endregion
     }

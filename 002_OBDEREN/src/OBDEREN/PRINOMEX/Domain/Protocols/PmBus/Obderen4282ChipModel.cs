@@ -305,6 +305,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             {
                 setChipBag(bag);
                 _createdRegisters = false;
+                _registerCategories = null;
                 createRegisters();
             }
         }

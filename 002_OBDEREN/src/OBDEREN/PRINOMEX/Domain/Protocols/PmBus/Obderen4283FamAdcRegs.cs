@@ -382,6 +382,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 fieldAdin4Select,
                 fieldAdin3Select,
                 fieldAdin2Select,
+                fieldAdin1Select,
                 fieldAdio34Select,
                 fieldAdio12Select,
                 fieldAdin34Select,

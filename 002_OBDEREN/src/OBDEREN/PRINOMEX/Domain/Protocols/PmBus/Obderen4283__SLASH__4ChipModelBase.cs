@@ -24,7 +24,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             // _registers.Clear() or _registers.Add().
             _registers = new List<RegisterModelBase>();
             // Only the bag is stored here; no register objects are built yet. They are built by
-            // createRegisters, which ConnectToPropBag calls when the bag changes.
+            // createRegisters, which ConnectToPropBag calls when the bag changes or no registers exist yet.
             setChipBag(bag);
         }
       
@@ -677,7 +677,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         /// <summary>
         /// Maps each register instance to its categories. Index 0 is the primary category and an
         /// optional second entry follows. The dictionary stays null until the first GetRegCategory
-        /// call, which builds it.
+        /// or GetRegCategories call, which builds it, and is reset when the registers are rebuilt.
         /// </summary>
         protected Dictionary<RegisterModelBase, string[]> _registerCategories;
    
@@ -717,9 +717,13 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         /// <returns>The associated list of string categories.</returns>
         public override IEnumerable<string> GetRegCategories(RegisterModelBase model)
         {
-            // This method reads the dictionary without building it, so GetRegCategory must already
-            // have run. Because it is an iterator, nothing executes, and no exception surfaces,
-            // until the caller starts enumerating.
+            // The dictionary is built here on first use, as in GetRegCategory. Because it is an
+            // iterator, nothing executes, and no exception surfaces, until the caller starts enumerating.
+            if (_registerCategories == null)
+            {
+                createBaseCategories();
+                createCategories();
+            }
             foreach (var category in _registerCategories[model])
                 yield return category;
         }
@@ -749,11 +753,13 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         /// <param name="bag">PropertyBag.</param>
         public override void ConnectToPropBag(PagePropertyBag bag)
         {
-            // The registers are rebuilt only when a different bag is supplied. Reconnecting the
-            // same bag keeps the existing register instances and their values.
-            if (GetChipBag != bag)
+            // The registers are rebuilt only when a different bag is supplied or none exist yet.
+            // Reconnecting the same bag keeps the existing register instances and their values.
+            if (GetChipBag != bag || !_createdRegisters)
             {
                 setChipBag(bag);
+                // The category map keys the old instances, so it is rebuilt on next use.
+                _registerCategories = null;
                 // The flag must be cleared before createRegisters runs; otherwise its guard would
                 // return early and keep registers bound to the old bag.
                 _createdRegisters = false;

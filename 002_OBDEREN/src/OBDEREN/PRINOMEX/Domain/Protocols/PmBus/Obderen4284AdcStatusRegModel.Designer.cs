@@ -67,13 +67,14 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             ADIO3 = 6,
             ADIO4 = 7,
             DRNS = 8,
+            DRAIN = 9,
             [PropertyValueDisplayedAs("SENSE1 Diff (SENSE1+ - SENSE1-)")]
-            SENSE1_DIFF = 9,
-            SENSE2_DIFF = 10,
-            ADIN12_DIFF = 11,
-            ADIN34_DIFF = 12,
-            ADIO12_DIFF = 13,
-            ADIO34_DIFF = 14
+            SENSE1_DIFF = 10,
+            SENSE2_DIFF = 11,
+            ADIN12_DIFF = 12,
+            ADIN34_DIFF = 13,
+            ADIO12_DIFF = 14,
+            ADIO34_DIFF = 15
         }
 
         #region SMART Properties (appearing on SmartPropertyGrid)

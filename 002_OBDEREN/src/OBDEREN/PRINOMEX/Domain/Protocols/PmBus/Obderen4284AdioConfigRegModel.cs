@@ -111,7 +111,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     {
       get
       {
-        return string.Format("{0:X2}b");
+        return string.Format("{0:X2}b", UShortVal & 0xFF);
       }
 
     }

@@ -116,9 +116,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             // code.
             double adjusted = value / EXT_SCALE;
 
-            // The clamp bounds are the volts for codes 0 and 255, as computed by bitsToVolts.
-            double bMin = bitsToVolts(0);
-            double bMax = bitsToVolts(255);
+            // The clamp bounds are the unscaled volts for codes 0 and 255.
+            double bMin = 0 * LSB_SIZE;
+            double bMax = 255 * LSB_SIZE;
             double vCal = Math.Min(bMax, adjusted);
             vCal = Math.Max(bMin, vCal);
             // The value is rounded to the nearest code. For example, 0.5 V with LSB 0.00390625

@@ -105,8 +105,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     private ushort voltsToBits(double value)
     {
       double v = value / _fvp.WorkingModes.HS_K1RtnsScaleFactor;
-      double vMin = bitsToVolts(0);
-      double vMax = bitsToVolts(0xffff);
+      double vMin = bitsToVolts(0) / _fvp.WorkingModes.HS_K1RtnsScaleFactor;
+      double vMax = bitsToVolts(0xffff) / _fvp.WorkingModes.HS_K1RtnsScaleFactor;
       v = Math.Min(vMax, v);
       v = Math.Max(vMin, v);
       // v / LSB is rounded to the nearest count before the cast.

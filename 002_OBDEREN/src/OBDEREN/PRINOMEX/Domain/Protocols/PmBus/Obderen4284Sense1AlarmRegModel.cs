@@ -85,7 +85,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     
     public override string ValueString
     {
-      get { return string.Format("[{0} mΩ]", NumUtil.FormatNum(this.AlarmThresholdAmps, 3, "", false)); }
+      get { return string.Format("[{0} A]", NumUtil.FormatNum(this.AlarmThresholdAmps, 3, "", false)); }
     }
     
     /// <summary>

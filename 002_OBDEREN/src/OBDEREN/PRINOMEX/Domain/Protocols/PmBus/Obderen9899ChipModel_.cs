@@ -324,7 +324,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [SortedProperty(4)]
     public eGainSelect GAIN_SELECT { get { return fieldGainSelect.GetValueAsEnum<eGainSelect>(dataValue); } set { fieldGainSelect.SetValueAsEnum<eGainSelect>(dataValue, value); } }
 
-    public override string ValueString { get { return string.Format("{0}"); } }
+    public override string ValueString { get { return string.Format("{0}", dataValue); } }
     #endregion // visible properties
 
 
@@ -460,7 +460,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     [SortedProperty(8)]
     public bool ENABLE_ALERT_PIN { get { return fieldEnableAlertPin.GetValueAsBool(dataValue); } set { fieldEnableAlertPin.SetValueAsBool(dataValue, value); } }
 
-    public override string ValueString { get { return string.Format("{0}"); } }
+    public override string ValueString { get { return string.Format("{0}", dataValue); } }
     #endregion // get/set
 
     #endregion //fields

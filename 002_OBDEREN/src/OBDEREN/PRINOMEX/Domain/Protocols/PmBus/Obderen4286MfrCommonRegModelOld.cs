@@ -152,7 +152,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return string.Format(@"{0}");
+                return string.Format(@"{0}", this.dataValue);
             }
         }
 

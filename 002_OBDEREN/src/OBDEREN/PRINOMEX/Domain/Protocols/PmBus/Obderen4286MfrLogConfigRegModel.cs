@@ -118,12 +118,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 			set { fieldLogInterval.SetValueAsEnum<eLogInterval>(dataValue, value); } 
 		}
 		/// <summary>
-		/// The interval is 2^code times 0.0002823 s. For example, code 4 gives 16 × 0.0002823 =
-		/// 0.0045168 s, about 4.52 ms, and code 7 gives 128 × 0.0002823 ≈ 0.0361 s. The display
+		/// The interval is 2^code times 0.000283203125 s. For example, code 4 gives 16 × 0.000283203125 =
+		/// 0.00453125 s, about 4.53 ms, and code 7 gives 128 × 0.000283203125 = 0.03625 s. The display
 		/// labels are rounded, so they can differ slightly in the last digit.
 		/// </summary>
 		[Browsable(false)]
-		public float LogIntervalSeconds { get { return (float)System.Math.Pow(2, (int)LOG_INTERVAL) * 0.0002823f; } }
+		public float LogIntervalSeconds { get { return (float)System.Math.Pow(2, (int)LOG_INTERVAL) * 0.000283203125f; } }
 		[PropertyLook(typeof(PropertyCheckboxLook))]
 		[PropertyFeel("checkbox")]
 		[PropertyValueDisplayedAs("(1'b 1) ADIN2 Selected for Data Logging", "(1'b 0) Not Selected")]

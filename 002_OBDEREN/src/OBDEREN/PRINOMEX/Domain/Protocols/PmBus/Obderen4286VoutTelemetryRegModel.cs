@@ -92,12 +92,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [MethodImpl(MethodImplOptions.NoInlining)]
         private ushort voltsToBits(double value)
         {
-            // Clamps against bitsToVolts(0) and bitsToVolts(0xffff), which already include k1,
-            // while d has k1 divided out, so the two sides of the clamp use different scales
-            // whenever k1 is not 1.
+            // Clamps against bitsToVolts(0) and bitsToVolts(0xffff) with k1 divided out of them,
+            // so both sides of the clamp use the same scale as d.
             double d = value / base._fvp.WorkingModes.HS_K1RtnsScaleFactor;
-            double a = this.bitsToVolts(0);
-            double min = Math.Min(this.bitsToVolts(0xffff), d);
+            double a = this.bitsToVolts(0) / base._fvp.WorkingModes.HS_K1RtnsScaleFactor;
+            double min = Math.Min(this.bitsToVolts(0xffff) / base._fvp.WorkingModes.HS_K1RtnsScaleFactor, d);
             min = Math.Max(a, min);
             return (ushort) Math.Round((double) (min / ((double) this.LSB_SIZE)));
         }

@@ -21,8 +21,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         protected Obderen4305Reg3ConfigRegModel _reg3Config;
         protected Obderen4305Reg3StatusRegModel _reg3Status;
         /// <summary>
-        /// Built lazily on first GetRegCategory and never rebuilt, so after ConnectToPropBag makes
-        /// new registers the keys can refer to the old instances.
+        /// Built lazily on first GetRegCategory; ConnectToPropBag clears it when it makes new
+        /// registers, so it is rebuilt for the new instances.
         /// </summary>
         protected Dictionary<RegisterModelBase, string> _registerCategories;
 
@@ -56,6 +56,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // Clearing the flag first is what forces createRegisters to run again; without it
                 // the old registers would stay bound to the previous bag.
                 this._createdRegisters = false;
+                this._registerCategories = null;
                 this.createRegisters();
             }
         }

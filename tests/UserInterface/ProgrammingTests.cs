@@ -18,10 +18,10 @@ namespace OBDEREN.Tests.UserInterface
     [TestFixture]
     public class ProgrammingTests
     {
-        private static MemoryStream ictImage()
+        private static MemoryStream ictImage(RecordHeader record = null)
         {
             RecordManager manager = new RecordManager();
-            manager.AddRecord(new RecordPMBusWriteByte(0x5c, 0x10, true, 0x00));
+            manager.AddRecord(record ?? new RecordPMBusWriteByte(0x5c, 0x10, true, 0x00));
             byte[] raw = manager.Bytes;
             IntelHex386Format format = new IntelHex386Format(raw.Length) { Data = raw, StartingAddress = 0L, OuputLineLength = 0x20 };
             MemoryStream stream = new MemoryStream();
@@ -52,6 +52,20 @@ namespace OBDEREN.Tests.UserInterface
             // The image's record was played (verbose logs it first) and its write failed on the dongle.
             StringAssert.Contains("deviceAddress: 0x05c, command: 0x10", log.LogText);
             StringAssert.Contains("Programming failed: FTD device not open!", log.LogText);
+        }
+
+        // The image waits for a chip that never answers: once the poll's time is up, the run fails.
+        [Test]
+        public void IctHexFile_PollGetsNoAck_Fails()
+        {
+            using (new OBDEREN.Tests.SimulatedBoard())
+            using (MemoryStream stream = ictImage(new RecordPMBusPollUntilACK(0x5c, 0x78, 100)))
+            {
+                ProcessingLog log = new ProcessingLog();
+                OemFileProcessor.RunLTICTProgrammingHexFile(new SmBusLoggerTee(CltSmbusTransportFactory.CreateReal()), stream, log, true, null, false);
+                Assert.AreEqual(eLogStatus.Fail, log.LogStatus, log.LogText);
+                StringAssert.Contains("Programming failed: Device did not acknowledge", log.LogText);
+            }
         }
 
         [Test]

@@ -54,6 +54,23 @@ namespace OBDEREN.Tests.Linear
             Assert.AreEqual(file, written.ToString().ToUpperInvariant());
         }
 
+        // Data before the first extended-address record sits at base 0 in the image, as the
+        // first pass counted it.
+        [Test]
+        public void Hex386DataBeforeFirstBaseRecordKeepsItsPlace()
+        {
+            string file =
+                ":0400000001020304F2" + Environment.NewLine +
+                ":020000040001F9" + Environment.NewLine +
+                ":0400000005060708E2" + Environment.NewLine +
+                ":00000001FF" + Environment.NewLine;
+
+            var hex = new IntelHex386Format(Reader(file));
+            Assert.AreEqual(0, hex.StartingAddress);
+            Assert.AreEqual(0x01, hex.Data[0]);
+            Assert.AreEqual(0x05, hex.Data[0x10000]);
+        }
+
         // A record whose checksum does not add up is refused, with the line it sits on.
         [Test]
         public void Hex8FileWithBadChecksumIsRefused()

@@ -162,6 +162,11 @@ namespace OBDEREN.Tests.UserInterface
                 value.Text = "1,5V";
                 press(calculator, "To word");
                 Assert.That(word.Text, Is.EqualTo("0xD310"));
+
+                // -512.5 x 2^-9 keeps -512 x 2^-9 (-1): at 2^-10 its mantissa, -1025, does not fit.
+                value.Text = "-1.001";
+                press(calculator, "To word");
+                Assert.That(word.Text, Is.EqualTo("0xBE00"));
             }
             finally
             {

@@ -74,6 +74,16 @@ namespace OBDEREN.Tests.Domain
         }
 
         [Test]
+        public void GpsPositionUnderOneDegreeSouthShowsS()
+        {
+            // Latitude -30 minutes (bytes 7..8, low byte first): half a degree south.
+            var gps = register(CltPmbusCommand.MFR_GPS_DATA, 0, -12).CurrentValue;
+            gps.ByteBlockValue = new byte[] { 0, 0, 0, 0, 0, 0, 0, 0xE2, 0xFF };
+
+            Assert.That(new CltMfrGpsDataValue(null, gps).Location, Does.StartWith("S 0"));
+        }
+
+        [Test]
         public void CommandTableLooksUpByCodeAndName()
         {
             Assert.That(CltPmbusCommand.GetCommand(global::Linear.Common.Protocols.Pmbus.ePmbusCommand.READ_VIN), Is.SameAs(CltPmbusCommand.READ_VIN));

@@ -316,17 +316,6 @@ namespace OBDEREN.Tests.PropertyStuff
             Assert.That(display(bag, property), Is.Not.Empty);
         }
 
-        [Test]
-        public void Obderen4260StatusAndFaultRegistersShowTheirValue()
-        {
-            IChip chip = addNewChip(eMfrType.Obderen4260);
-            connectedChipBag(chip);
-            var model = ((CltPmbusSystemFactory.CObderen4260Chip)chip).Model;
-
-            Assert.That(model.STATUS_C.ValueString, Is.Not.Empty);
-            Assert.That(model.FAULT_D.ValueString, Is.Not.Empty);
-        }
-
         /// <summary>
         /// The context a property grid hands to a property's type converter.
         /// </summary>

@@ -88,7 +88,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PropertyDisable]
         [PropertyLook(typeof(PropertyCheckboxLook))]
         [PropertyFeel("checkbox")]
-        [PropertyValueDisplayedAs("(1'b 1) No failed attempts at connection occurred", "(1'b 0) Failed connection attempt occurred")]
+        [PropertyValueDisplayedAs("(1'b 1) Failed connection attempt occurred", "(1'b 0) No failed attempts at connection occurred")]
         [SortedProperty(6)]
         public bool failed_connection_attempt
         {

@@ -338,14 +338,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             [MethodImpl(MethodImplOptions.NoInlining)] set { fieldAlertb4LogicState.SetValueAsBool(dataValue, value); }
         }
 
-        /// <summary>
-        /// The display text is inverted compared with the name: true means no failed attempt.
-        /// </summary>
         [SortedProperty(6)]
         [PropertyFeel("checkbox")]
         [PropertyLook(typeof(PropertyCheckboxLook))]
         [PropertyDisable()]
-        [PropertyValueDisplayedAs("(1'b 1) No failed attempts at connection occurred", "(1'b 0) Failed connection attempt occurred")]
+        [PropertyValueDisplayedAs("(1'b 1) Failed connection attempt occurred", "(1'b 0) No failed attempts at connection occurred")]
         public bool failed_connection_attempt
         {
             [MethodImpl(MethodImplOptions.NoInlining)] get { return fieldFaileConnectionAttempt.GetValueAsBool(dataValue); }

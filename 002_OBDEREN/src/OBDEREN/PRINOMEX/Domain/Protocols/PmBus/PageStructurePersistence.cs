@@ -78,8 +78,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public PageStructurePersistence(IPageStructurePersistence reference)
         {
             _Name = reference.Name;
-            // Unlike the page constructor, customer comments are not copied here, so a copy starts
-            // with none.
+            // Like the page constructor, customer comments are copied here as well.
+            _customerComments = reference.CustomerComments;
             _PageRef = reference.PageRef;
             _voutScaleValue = reference.VoutScaleValue;
             _voutDisplayUnit = reference.VoutDisplayUnit;

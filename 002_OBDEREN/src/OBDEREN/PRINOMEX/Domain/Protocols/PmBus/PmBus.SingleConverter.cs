@@ -88,7 +88,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 					FieldValuePair fvp = descriptor != null ? descriptor.Bag.GetFieldValue(descriptor.Name) : null;
 					result = convertFloat(fvp, (float)value);
 				}
-				else if (value.GetType().IsSubclassOf(typeof(FloatRegisterModelBase)))
+				else if (value != null && value.GetType().IsSubclassOf(typeof(FloatRegisterModelBase)))
 				{
 					var register = value as FloatRegisterModelBase;
 					if (register != null)

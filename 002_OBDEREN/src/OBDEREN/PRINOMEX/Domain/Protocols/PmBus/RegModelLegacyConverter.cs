@@ -94,8 +94,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object value, Attribute[] attributes)
         {
-            TypeConverter tc = typeConverter(context.Instance);
-            Object ch = getUiValue(context.Instance);
+            RegisterModelBase prm = getRegModel(context);
+            TypeConverter tc = typeConverter(prm);
+            Object ch = getUiValue(prm);
             // The original value is passed through unchanged, and only the converter is taken from
             // the command.
             return tc.GetProperties(context, value, attributes);

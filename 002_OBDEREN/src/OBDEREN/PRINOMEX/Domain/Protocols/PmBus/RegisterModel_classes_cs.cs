@@ -138,8 +138,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             // Base 16 parsing accepts an optional 0x prefix. Text outside 0..FFFF throws
             // OverflowException, and non-hex text throws FormatException.
             ushort newVal = Convert.ToUInt16((string)value, 16);
-            // This returns a ushort, not the register model.
-            return newVal;
+            // The parsed word is written into the existing register model, which is returned.
+            System.Reflection.PropertyInfo pi = context.Instance.GetType().GetProperty(context.PropertyDescriptor.Name);
+            RegisterModelBase reg = pi.GetValue(context.Instance, null) as RegisterModelBase;
+            reg.UShortVal = newVal;
+            return reg;
         }
 
         public override object ConvertTo(ITypeDescriptorContext context,
@@ -198,7 +201,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                return String.Format("{0}, {1}, {2}, {3}, {4}", IdacDataValue, (idac_en ? "on" : "off"), (idac_con ? "on" : "off"), (idac_pol ? "on" : "off"), (idac_servo_repeat ? "servo-once" : "servo-repeat"));
+                return String.Format("{0}, {1}, {2}, {3}, {4}", IdacDataValue, (idac_en ? "on" : "off"), (idac_con ? "on" : "off"), (idac_pol ? "on" : "off"), (idac_servo_repeat ? "servo-repeat" : "servo-once"));
             }
         }
 

@@ -10,7 +10,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     public enum eFrequencySwitch7182
     {
         [SortedProperty(1), PropertyValueDisplayedAs("400k kHz")]
-        kHz400 = 0,
+        kHz400 = 400,
         [SortedProperty(2), PropertyValueDisplayedAs("500 kHz")]
         kHz500 = 500,
         [SortedProperty(3), PropertyValueDisplayedAs("1000 kHz")]

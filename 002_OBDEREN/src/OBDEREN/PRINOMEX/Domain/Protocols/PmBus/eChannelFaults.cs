@@ -193,7 +193,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         byte IConvertible.ToByte(IFormatProvider provider)
         {
-            return Convert.ToByte(Value);
+            return (byte)Value;
         }
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         char IConvertible.ToChar(IFormatProvider provider)
@@ -208,37 +208,37 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         decimal IConvertible.ToDecimal(IFormatProvider provider)
         {
-            return Convert.ToDecimal(Value);
+            return (decimal)Value;
         }
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         double IConvertible.ToDouble(IFormatProvider provider)
         {
-            return Convert.ToDouble(Value);
+            return (double)Value;
         }
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         short IConvertible.ToInt16(IFormatProvider provider)
         {
-            return Convert.ToInt16(Value);
+            return (short)Value;
         }
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         int IConvertible.ToInt32(IFormatProvider provider)
         {
-            return Convert.ToInt32(Value);
+            return (int)Value;
         }
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         long IConvertible.ToInt64(IFormatProvider provider)
         {
-            return Convert.ToInt64(Value);
+            return (long)Value;
         }
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         sbyte IConvertible.ToSByte(IFormatProvider provider)
         {
-            return Convert.ToSByte(Value);
+            return (sbyte)Value;
         }
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         float IConvertible.ToSingle(IFormatProvider provider)
         {
-            return Convert.ToSingle(Value);
+            return (float)Value;
         }
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         string IConvertible.ToString(IFormatProvider provider)
@@ -257,17 +257,17 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         ushort IConvertible.ToUInt16(IFormatProvider provider)
         {
-            return Convert.ToUInt16(Value);
+            return (ushort)Value;
         }
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         uint IConvertible.ToUInt32(IFormatProvider provider)
         {
-            return Convert.ToUInt32(Value);
+            return (uint)Value;
         }
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         ulong IConvertible.ToUInt64(IFormatProvider provider)
         {
-            return Convert.ToUInt64(Value);
+            return (ulong)Value;
         }
         /// <summary>
         /// True when every bit of flags is set. None always matches, because zero is contained in

@@ -235,7 +235,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.SmBus
                         {
                             try
                             {
-                                spareVerifiedCorrect = (mTransport.TransactionNacked) ? false : (ReadWord(address, CltPmbusCommand.MFR_SPARE0_OBDEREN2978).EntireWord == priority);
+                                ushort readBack = ReadWord(address, CltPmbusCommand.MFR_SPARE0_OBDEREN2978).EntireWord;
+                                spareVerifiedCorrect = (mTransport.TransactionNacked) ? false : (readBack == priority);
                             }
                             catch (Exception)
                             {

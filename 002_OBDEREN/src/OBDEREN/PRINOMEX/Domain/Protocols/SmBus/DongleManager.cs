@@ -64,6 +64,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.SmBus
             if (opened)
             {
                 _currentTransport = _standardTransport;
+                _dongleType = _usbDevice.DongleType;
                 // A new PMBus transport is made on each successful open and wired to the shared
                 // SMBus transport set just above.
                 _realPmbusTransport = CltPmbusTransportFactory.CreateRealTransport();

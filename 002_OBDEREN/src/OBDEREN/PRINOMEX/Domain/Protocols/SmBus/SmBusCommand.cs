@@ -76,17 +76,25 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.SmBus
 
         #region ISerializable Members
         /// <summary>
-        /// Only the name is restored; the command code is not serialized and comes back as zero.
+        /// The name and the command code are restored; data saved without a code gives zero.
         /// </summary>
         protected SmBusCommand(SerializationInfo info, StreamingContext context)
         {
             mName = Utils.stringIntern("");
             mName = Utils.stringIntern(info.GetString("Name"));
+            foreach (SerializationEntry entry in info)
+            {
+                if (entry.Name == "Command")
+                {
+                    mCommand = info.GetUInt16("Command");
+                }
+            }
         }
 
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             info.AddValue("Name", mName);
+            info.AddValue("Command", mCommand);
         }
         #endregion
 

@@ -820,13 +820,17 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.SmBus
         }
 
         /// <summary>
-        /// Four bytes are combined little-endian: bytes 0x78, 0x56, 0x34, 0x12 give 0x12345678. The
-        /// buffer must hold four bytes; a NACK returns an empty array from ReadFixedBlock.
+        /// Four bytes are combined little-endian: bytes 0x78, 0x56, 0x34, 0x12 give 0x12345678. A
+        /// NACK makes ReadFixedBlock return an empty array, and then 0 is returned.
         /// </summary>
         public uint Read32(SmBusAddress address, SmBusCommand cmd)
         {
             byte[] buffer = ReadFixedBlock(address, cmd, 4);
             uint ret = 0;
+            if (buffer.Length < 4)
+            {
+                return ret;
+            }
             for (int i = 3; i >= 0; i--)
             {
                 byte val = buffer[i];

@@ -48,6 +48,7 @@ namespace OBDEREN.PRINOMEX.Domain
                             }
                             lastChip = (IPmbusChip)chip;
                             ((IPmbusChip)chip).Connect();
+                            transportStuffWeConnectedTo.Add(chip.Transport);
                         }
                     }
                 }
@@ -76,7 +77,7 @@ namespace OBDEREN.PRINOMEX.Domain
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Dispose()
         {
-            if (!_alreadyCOnnected)
+            if (_alreadyCOnnected)
             {
                 return;
             }

@@ -204,6 +204,8 @@ namespace OBDEREN.PRINOMEX.Engine
                         }
 
                         _inPostHandler = true;
+                        try
+                        {
                         // this will flush all the pending publish requests
                         int cntFlushed = 0;
                         bool hasLock = false;
@@ -243,10 +245,13 @@ namespace OBDEREN.PRINOMEX.Engine
                             }
                         }
 
-                        // This flag is cleared only after every observer returns; an exception
-                        // from an observer leaves it set, and every later handler then returns
-                        // without notifying.
-                        _inPostHandler = false;
+                        }
+                        finally
+                        {
+                            // This flag is cleared once the observers have been called, even when
+                            // one of them throws.
+                            _inPostHandler = false;
+                        }
                     }, null);
             }
 

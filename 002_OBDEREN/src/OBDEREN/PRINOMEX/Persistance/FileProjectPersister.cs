@@ -42,7 +42,8 @@ namespace OBDEREN.PRINOMEX.Persistance
 						Dictionary<String, FieldValuePair> dktnew = newProj.ConfigState.AllFieldValues[chiId];
 						foreach (FieldValuePair fieldValuePair in bkfv[chiId].Values)
 						{
-							FieldValuePair nfvp = dktnew[fieldValuePair.FieldInformation.Name];
+							FieldValuePair nfvp;
+							dktnew.TryGetValue(fieldValuePair.FieldInformation.Name, out nfvp);
 							if (nfvp != null && nfvp.IsMomentary == false)
 							{
 								nfvp.CopyFrom(fieldValuePair.CurrentValue);

@@ -27,7 +27,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             {
                 throw new NotImplementedException();
             }
-            return GetEnergyJoules((FieldValuePair) value, 0.0);
+            return GetEnergyJoules(fieldValue, 0.0);
         }
 
         public static double ConvertBytesToDouble(byte[] meter)

@@ -37,7 +37,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 
             if (destinationType == typeof(double))
             {
-                return GetEnergyJoules((FieldValuePair)value);
+                return GetEnergyJoules(fvp);
             }
 
             throw new NotImplementedException();

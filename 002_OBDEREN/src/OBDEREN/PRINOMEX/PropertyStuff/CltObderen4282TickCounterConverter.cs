@@ -34,7 +34,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 
             if (destinationType == typeof(double))
             {
-                return GetTickCount((FieldValuePair)value);
+                return GetTickCount(fvp);
             }
 
             throw new NotImplementedException();

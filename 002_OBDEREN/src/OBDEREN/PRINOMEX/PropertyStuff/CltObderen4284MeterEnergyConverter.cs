@@ -35,7 +35,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 
             if (destinationType == typeof(double))
             {
-                return GetEnergyJoules((FieldValuePair)value);
+                return GetEnergyJoules(fvp);
             }
 
             throw new NotImplementedException();

@@ -29,9 +29,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             {
                 throw new NotImplementedException();
             }
-            // For a double result the value itself must be a FieldValuePair, unlike the string
-            // path, which casts it to a byte array.
-            return GetEnergyJoules((FieldValuePair) value);
+            return GetEnergyJoules(fieldValue);
         }
 
         public static double ConvertBytesToDouble(byte[] meter)

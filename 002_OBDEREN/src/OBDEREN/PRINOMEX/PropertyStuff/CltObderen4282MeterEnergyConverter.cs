@@ -68,9 +68,13 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         {
             double energy = GetEnergyJoules(fvp);
 
-            // Any mode other than Power is labelled as charge, although the number comes from the
-            // same energy formula.
+            // Any mode other than Power is labelled as charge, and the voltage scale is taken back
+            // out of the energy formula for it.
             string fmt = fvp.WorkingModes.HsMeterModeIntegrates == eHSMeterModeIntegrates.Power ? "Energy: {0} J" : "Charge: {0} C";   
+            if (fvp.WorkingModes.HsMeterModeIntegrates != eHSMeterModeIntegrates.Power)
+            {
+                energy = energy / (fvp.WorkingModes.HS_TelemetryVfsOut / ((Math.Pow(2, 16) - 1)));
+            }
             return string.Format(NumUtil.FormatNum(energy, 4, fmt));
         }
 

@@ -70,9 +70,9 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             if(value.GetType()== typeof(float))
             {
                 var b = bitsToValue(currentToBits((float)value, fvp.WorkingModes), fvp.WorkingModes);
-                // This path divides by a million before labelling amps, but ConvertBytesToString
-                // does not.
-                var v = String.Format("{0}", NumUtil.FormatNum(b / 1000000.0, 3, "A", false));
+                // This path labels the value in amps as it is, as ConvertBytesToString
+                // does.
+                var v = String.Format("{0}", NumUtil.FormatNum(b, 3, "A", false));
                 return v;
             }
             if (destinationType == typeof(string))

@@ -172,10 +172,10 @@ namespace OBDEREN.PRINOMEX.PropertyStuff {
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public ushort? ParseValFrom(string strVal, FieldValuePair.IWorkingModes modes) {
+    public float? ParseValFrom(string strVal, FieldValuePair.IWorkingModes modes) {
       try {
         double value = Linear.Common.Utilities.NumUtil.ParseNum(strVal);
-        return (ushort)scaledValueToRawFloat(value, modes);
+        return scaledValueToRawFloat(value, modes);
       } catch (Exception) {
         return null;
       }

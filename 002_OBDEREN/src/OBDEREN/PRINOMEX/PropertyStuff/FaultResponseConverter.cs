@@ -135,7 +135,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         var sb = new StringBuilder();
 
         // if the protocol is set... determine fault response field definitions
-        var wrapper = context.Instance as FaultResponseWrapper;
+        var wrapper = context != null ? context.Instance as FaultResponseWrapper : null;
         if (wrapper != null)
         {
           //find the Response Description Definition

@@ -213,17 +213,16 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 if (trueFalse)
                 {
                     newValue = (int)component | desiredFlag;
-                    // We have to put the value back into the enum by using reflection - argh!
+                    // We have to put the value back through the parent property - argh!
                 }
                 else
                 {
                     newValue = (int)component & ~desiredFlag;
                 }
-                // The new number is written back by reflection into a public instance field named
-                // "state" on the component's type. If that field does not exist, GetField returns
-                // null and this line throws.
-                component.GetType().GetField("state",
-                    BindingFlags.Instance | BindingFlags.Public).SetValue(component, newValue);
+                // The new number is converted to the enum type and written back through the parent
+                // property of the context, since the boxed component itself cannot be changed.
+                fContext.PropertyDescriptor.SetValue(fContext.Instance,
+                    Enum.ToObject(ComponentType, newValue));
             }
             #endregion
             public override bool ShouldSerializeValue(object component)

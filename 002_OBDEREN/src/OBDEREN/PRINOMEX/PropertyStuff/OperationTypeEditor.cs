@@ -19,6 +19,9 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         //This object is used to show a modal dialog or a dropdown control
         private IWindowsFormsEditorService mEditorService;
 
+        //set when the drop-down control reports a new value
+        private bool mValueChanged;
+
         //indicates whether the UITypeEditor provides a form-based (modal)* dialog, 
         //drop down control, or no UI outside of the properties window.
         //*Note that the Modal style is used to inform the browser site that 
@@ -117,13 +120,14 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 ctl.ValueChanged += new EventHandler(ctl_ValueChanged);
 
                 //Show the dropdown control (open the drop down)
+                mValueChanged = false;
                 mEditorService.DropDownControl(ctl);
 
                 //We've returned back to the editor, so let's unregister our event
                 ctl.ValueChanged -= new EventHandler(ctl_ValueChanged);
 
                 //If the type returned is the correct type, just return it
-                if (value.GetType() == typeof(eOperation)) return ctl.Value;
+                if (value.GetType() == typeof(eOperation) && mValueChanged) return ctl.Value;
             }
 
             // Without an editor service no UI can be shown, so the value stays as it was.
@@ -135,6 +139,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         private void ctl_ValueChanged(object sender, EventArgs e)
         {
             //Lets close the drop-down on any change in the value
+            mValueChanged = true;
             mEditorService.CloseDropDown();
         }
     }

@@ -218,7 +218,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                                 append = string.Format("wr{0:x}b r{1:x} b r", fvp.PmbusCommand.Command, fvp.PmbusCommand.Command + 1);
                                 if(fvp.PmbusCommand.IsExtended)
                                 {
-                                    append = string.Format("wt{0} wr{1:x} wr{2:x} N{3:x}n", address.AddressWithWriteBit, fvp.PmbusCommand.CommandHigh, fvp.PmbusCommand.CommandLow, address.AddressWithReadBit);
+                                    append = string.Format("wt{0:x} wr{1:x} wr{2:x} N{3:x}n", address.AddressWithWriteBit, fvp.PmbusCommand.CommandHigh, fvp.PmbusCommand.CommandLow, address.AddressWithReadBit);
                                     append += string.Format("wt{0:x} wr{1:x} wr{2:x} N{3:x}n", address.AddressWithWriteBit, fvp.PmbusCommand.CommandHigh, fvp.PmbusCommand.CommandLow + 1, address.AddressWithReadBit);
                                 }
 
@@ -303,7 +303,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                             var splitIndex = 0;
                             foreach(var fvp in batch)
                             {
-                                if(fvp.DataType != Domain.Protocols.PmBus.PmBusDataValue.eDataType.ByteBlockRead)
+                                if(fvp.DataType != Domain.Protocols.PmBus.PmBusDataValue.eDataType.ByteBlockRead && fvp.DataType != Domain.Protocols.PmBus.PmBusDataValue.eDataType.FixedByteBlock && fvp.DataType != Domain.Protocols.PmBus.PmBusDataValue.eDataType.String)
                                 {
                                     if(fvp.PmbusCommand.NumDataBytes == 1 || fvp.PmbusCommand.NumDataBytes == 2)
                                     {

@@ -800,7 +800,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                         case (byte)(eObderen4281Obderen4283AdcAveraging.eSamples1024Dither1):
                         case (byte)(eObderen4281Obderen4283AdcAveraging.eSamples1024Dither2):
                         case (byte)(eObderen4281Obderen4283AdcAveraging.eSamples1024Dither3):
-                            return 1.0030090270812437;
+                            return 1.0030090270812437e-3;
                         case (byte)(eObderen4281Obderen4283AdcAveraging.eSamples4096):
                             return 8e-3;
                         case (byte)(eObderen4281Obderen4283AdcAveraging.eSamples16384):

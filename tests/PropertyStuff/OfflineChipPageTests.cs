@@ -226,11 +226,12 @@ namespace OBDEREN.Tests.PropertyStuff
             Assert.That(ObjectFactory.GetInstance<IProjectConfigState>().AllFieldValues[page.PageRef][CltPmbusCommand.VOUT_COMMAND.Name], Is.SameAs(pageVout));
 
             // A word typed as text into the grid goes through the property's converter first.
+            // The chip's constraint then applies to it: ZONE_CONFIG's high byte is always 0xFE.
             PropertyDescriptor zone = properties[CltPmbusCommand.ZONE_CONFIG.Name];
             zone.SetValue(bag, zone.Converter.ConvertFromString(new GridContext(bag, zone), "0x1234"));
 
-            Assert.That(((PagePropertyBag)page.WorkingModes).GetFieldValue(CltPmbusCommand.ZONE_CONFIG.Name).CurrentValue.RawUShortVal, Is.EqualTo(0x1234));
-            Assert.That(display(bag, zone), Is.EqualTo("0x1234"));
+            Assert.That(((PagePropertyBag)page.WorkingModes).GetFieldValue(CltPmbusCommand.ZONE_CONFIG.Name).CurrentValue.RawUShortVal, Is.EqualTo(0xFE34));
+            Assert.That(display(bag, zone), Is.EqualTo("0xFE34"));
         }
 
         [Test]

@@ -50,8 +50,8 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 					// whether the ILIMIT range bit has changed.
 					var oldVal = new PmBusDataValue(fvp.CurrentValue);
 
-					fvp.ConstrainValue(fvp.WorkingModes.MfrType);
 					fvp.CurrentValue.ConvertFromFromUIType(fvp.PmbusCommand, fvp.WorkingModes, e.Value);
+					fvp.ConstrainValue(fvp.WorkingModes.MfrType);
 
 					// On these 2978 revisions a change to the UV fault response is copied to
 					// TON_MAX_FAULT_RESPONSE with its low three bits cleared; for example, 0xBF

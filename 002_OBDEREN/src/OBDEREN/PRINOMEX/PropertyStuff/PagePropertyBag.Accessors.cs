@@ -183,7 +183,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff {
 
 			public double TotalVoutScaleFactor {
 				[MethodImpl ( MethodImplOptions.NoInlining )]
-				get => un;
+				get => _propBag.TotalVoutScaleFactor;
 			}
 
 			public string VoutDisplayUnit {

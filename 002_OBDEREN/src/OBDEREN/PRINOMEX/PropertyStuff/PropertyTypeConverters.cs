@@ -149,7 +149,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             {
                 // The float path bypasses the direct-mode scaling: 128 becomes 128/128·32768/10 =
                 // 3276.8.
-                return (float)((float)value / 128.0 * 32768.0 / 10.0);
+                return (float)(Convert.ToSingle(value) / 128.0 * 32768.0 / 10.0);
             }
             return base.ConvertTo(context, culture, value, destinationType);
         }
@@ -475,10 +475,10 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             if (destinationType == typeof (float))
             {  
                 float floatValue = 0.0f;
-                // A null value yields an empty string here even though a float was requested.
+                // A null value yields zero here, since a float was requested.
                 if (value == null)
                 {
-                    return String.Empty;
+                    return floatValue;
                 }
                 if (value is float)
                 {

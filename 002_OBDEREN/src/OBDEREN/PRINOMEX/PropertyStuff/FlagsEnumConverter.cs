@@ -357,13 +357,12 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             {
                 try
                 {
-                   // Any parse failure is caught here, and the fixed fallback on the next line is
-                   // returned instead of the exception.
+                   // A parse failure is passed on to the caller as an exception.
                    return CachedEnumHelper.ParseHexEnumVal(typeof(T), (string)value);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    return Enum.Parse(typeof(T), "0x80");
+                    throw new FormatException(ex.Message, ex);
                 }
             }                        
             return base.ConvertFrom(context, culture, value);

@@ -184,9 +184,8 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             }
             catch(Exception ex)
             {
-                // A parse failure gives back the member of T named like PmbusLengths.Nibble
-                // instead of an exception.
-                return Enum.Parse(typeof(T), PmbusConstants.PmbusLengths.Nibble.ToString());
+                // A parse failure is passed on to the caller as an exception.
+                throw new FormatException(ex.Message, ex);
             }
         }
 
@@ -243,7 +242,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 
                 PmBusDataValue newVal = ((RegisterModelBase)value).Fvp.CurrentValue;
 
-                string strVal = Enum.Format(typeof(eOnOffConfig), newVal.ValueAsInt32, "X2");
+                string strVal = Enum.Format(typeof(T), Enum.ToObject(typeof(T), newVal.ValueAsInt32), "X");
 
                 int numNibs = numNibbles<T>();
 
@@ -259,7 +258,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 Array.Reverse(chunks);
                 innerStringVal = String.Join(", ", chunks);
 
-                string result = string.Format(nibbleFormats[numNibs], valAsUInt, innerStringVal);
+                string result = string.Format("{0} ({1})", valAsUInt.ToString("x" + numNibs, CultureInfo.InvariantCulture), innerStringVal);
                 return result;
             }
 

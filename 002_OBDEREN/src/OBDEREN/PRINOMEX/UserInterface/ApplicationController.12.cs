@@ -350,7 +350,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                         // the destination receives it.
                         foreach (FieldValuePair destPair in _values)
                         {
-                            if ((destPair.FieldInformation.Name == CltPmbusCommand.VOUT_MODE.Name) || (destPair.FieldInformation.Name == CltPmbusCommand.VOUT_MODE_LT8665S.Name))
+                            if ((destPair != null) && ((destPair.FieldInformation.Name == CltPmbusCommand.VOUT_MODE.Name) || (destPair.FieldInformation.Name == CltPmbusCommand.VOUT_MODE_LT8665S.Name)))
                             {
                                 destPair.CopyValueFrom(srcPair);
                             }
@@ -361,7 +361,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                     {
                         foreach (FieldValuePair destPair in _values)
                         {
-                            if (destPair.FieldInformation.Name == CltPmbusCommand.VOUT_COMMAND.Name)
+                            if ((destPair != null) && (destPair.FieldInformation.Name == CltPmbusCommand.VOUT_COMMAND.Name))
                             {
                                 destPair.CopyValueFrom(srcVoutPair);
                             }
@@ -425,7 +425,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                             // duplicate names the last matching source entry wins.
                             foreach (FieldValuePair srcPair2 in source.CurrentSettings[0])
                             {
-                                if (srcPair2.FieldInformation.Name == destPair.FieldInformation.Name)
+                                if ((destPair != null) && (srcPair2.FieldInformation.Name == destPair.FieldInformation.Name))
                                 {
                                     //Exponent special case - if we're copying a 16 bit float, and the exponents don't match,
                                     //  show a warning.

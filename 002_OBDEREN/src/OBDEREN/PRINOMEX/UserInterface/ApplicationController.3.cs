@@ -45,7 +45,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
       {
         string acrobat = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
           @"Adobe\Acrobat\DC\AcroCEF\acrocef.exe");
-        string arguments = String.Format(@"--named_dest={0} {1} --continue_after_launch_process --launch", namedDest, helpFile);
+        string arguments = String.Format(@"--named_dest={0} ""{1}"" --continue_after_launch_process --launch", namedDest, helpFile);
         Utils.Launch(acrobat, arguments, false, true);
         success = true;
       }

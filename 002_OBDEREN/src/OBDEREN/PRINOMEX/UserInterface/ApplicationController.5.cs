@@ -616,8 +616,8 @@ namespace OBDEREN.PRINOMEX.UserInterface
 		}
 
         /// <summary>
-        /// This always returns false because fileLoaded is never set, even when the import
-        /// succeeds. Clean state is marked inside the lock, after the repository load.
+        /// This returns true once the import succeeds. Clean state is marked inside the lock,
+        /// after the repository load.
         /// </summary>
         public bool LoadSettingsFromExcelFile(string filename)
         {
@@ -634,6 +634,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                 _repository.LoadSettingsFromExcelFile(filename);
 
                 ObjectFactory.GetInstance<IProjectConfigState>().MarkAllClean();
+                fileLoaded = true;
             }
 
             return fileLoaded;
@@ -654,18 +655,19 @@ namespace OBDEREN.PRINOMEX.UserInterface
                 using (_publisher.SuspendAllEvents())
                 {
                     string exceptionText = string.Empty;
-                    ObjectFactory.GetInstance<IProjectConfigState>().ClearAll();
-                    Trace.WriteLine("Hierarchy cleared");
-                    ObjectFactory.GetInstance<IPhysicalPageRegistry>().ClearAll();
 
                     Linear.Common.ProjectConfig.V3.ProjectConfig ldProjectConfig;
                     ldProjectConfig = _repository.ImportTextFile(filename);
                     if (ldProjectConfig == null)
                     {
                         // Returning from inside the using blocks still resumes events and releases
-                        // the lock, but the config and page registries are left cleared.
+                        // the lock, and the config and page registries are left untouched.
                         return false;
                     }
+
+                    ObjectFactory.GetInstance<IProjectConfigState>().ClearAll();
+                    Trace.WriteLine("Hierarchy cleared");
+                    ObjectFactory.GetInstance<IPhysicalPageRegistry>().ClearAll();
 
                     IPersistedProjectHierarchy ldPersistedProjectHierarchy = ConfigFileProjectHierarchyRegistry.Instance[ldProjectConfig];
                     _hierarchy.RebuildFrom(ldPersistedProjectHierarchy);

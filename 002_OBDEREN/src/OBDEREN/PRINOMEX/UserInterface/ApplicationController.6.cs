@@ -215,7 +215,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 							// on-delay of 10 gives a normalized 1, an inverted 0 and an off-delay
 							// of 2. An on-delay of 0 gives 6, and an on-delay of 5 gives 4. The
 							// rail that turns on last therefore turns off first.
-							float normalized = (tonDelay - minTonDelay) / (maxTonDelay - minTonDelay);
+							float normalized = (maxTonDelay == minTonDelay) ? 0f : (tonDelay - minTonDelay) / (maxTonDelay - minTonDelay);
 							float inverted = 1f - normalized;
 							float toffDelay = (maxToffDelay - minToffDelay) * inverted + minToffDelay;
 							bag.GetFieldValue(CltPmbusCommand.TOFF_DELAY.Name).FloatVal = toffDelay;
@@ -246,8 +246,9 @@ namespace OBDEREN.PRINOMEX.UserInterface
 			{
 				// The rule list is looked up per chip, so chips of different manufacturer or
 				// revision are checked against different rules. Chips with no rules are skipped.
-				designRules = CustomCommandRegistry.Instance[chip.MfrAndRev].DesignRules;
-				global::PRINOMEX.Domain.Protocols.DesignRuleFailureFilter designRuleFailureFilter = CustomCommandRegistry.Instance[chip.MfrAndRev].DesignRuleFailureFilter;
+				ICustomCommands customCommands = CustomCommandRegistry.Instance[chip.MfrAndRev];
+				designRules = (customCommands != null) ? customCommands.DesignRules : null;
+				global::PRINOMEX.Domain.Protocols.DesignRuleFailureFilter designRuleFailureFilter = (customCommands != null) ? customCommands.DesignRuleFailureFilter : null;
 				if (designRules != null)
 				{
 					foreach (global::PRINOMEX.Domain.DesignRuleCheckBase rule in designRules)

@@ -390,11 +390,21 @@ namespace OBDEREN.PRINOMEX.UserInterface
             // The hierarchy is fetched again because loading the project may have replaced the
             // instance taken at the start.
             hierarchy = ObjectFactory.GetInstance<IProjectHierarchy>();
-            // This busy-waits on the message loop until discovery finds every chip. It never times
-            // out.
+            // This waits on the message loop until discovery finds every chip. After each
+            // five-second window the user may retry or cancel the demo load.
+            watch.Reset();
+            watch.Start();
             while (!hierarchy.AllFound)
             {
                 Application.DoEvents();
+                if (watch.ElapsedMilliseconds >= 5000)
+                {
+                    if (DialogResult.Retry != MessageBox.Show("Not all chips in the demo project were found.", "Warning",
+                                                              MessageBoxButtons.RetryCancel, MessageBoxIcon.Warning))
+                        return false;
+                    watch.Reset();
+                    watch.Start();
+                }
             }
 
             if (writeHW)
@@ -686,10 +696,10 @@ namespace OBDEREN.PRINOMEX.UserInterface
                         {
                             foreach (IChip chip in chips)
                                 config.MultiphaseConfigState.RemoveChip(chip);
-                            // Device sets are cleared only when a multiphase config exists.
-                            if (config.HasAnyDeviceSets)
-                                config.DeviceSetsConfig.Clear();
                         }
+                        // Device sets are cleared whether or not a multiphase config exists.
+                        if (config.HasAnyDeviceSets)
+                            config.DeviceSetsConfig.Clear();
                         foreach (IChip c in chips)
                         {
                             _hierarchy.RemoveChip(c);

@@ -585,10 +585,13 @@ namespace OBDEREN.PRINOMEX.UserInterface
                     catch (Exception exc)
                     {
                         // The exception is shown and then swallowed. Skipped steps include
-                        // publishing HierarchyChanged and resuming telemetry.
+                        // publishing HierarchyChanged.
                         IMessageBoxCreator exceptionMsgBox = ObjectFactory.GetInstance<IMessageBoxCreator>();
                         String errorMessage = "Exception attempting to read data during system detection\r\n\r\n(If you were updating devices then you should probably just re-run detection.)";
                         exceptionMsgBox.DisplayException(errorMessage, exc);
+
+                        // Resume telemetry and chip checking that were paused before detection.
+                        ObjectFactory.GetInstance<IApplicationController>().ResumeTelemetry();
                     }
                     finally
                     {

@@ -50,7 +50,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 			//// Ask user for permission to download.
 			if (bProceed == false)
 			{
-				if( DialogResult.OK != MessageBox.Show( ShellStrings.Support_3537_ConnectToLinearInternet) ) return;
+				if( DialogResult.OK != MessageBox.Show( ShellStrings.Support_3537_ConnectToLinearInternet, string.Empty, MessageBoxButtons.OKCancel) ) return;
 				try
 				{
 					Application.UseWaitCursor = true;

@@ -454,9 +454,8 @@ namespace OBDEREN.PRINOMEX.UserInterface
             public void SetOutputVoltage(float referenceValue)
             {
                 // The cached value is always updated. The write to hardware happens only while
-                // polling is enabled; otherwise the value waits for a later write-all. PAGE is not
-                // written here, so the write goes to whichever page the device currently has
-                // selected.
+                // polling is enabled; otherwise the value waits for a later write-all. PAGE is
+                // written first so that the write goes to this page, and it is left selected.
                 using (_devicePage.Hierarchy.DisposableLockWithComms)
                 {
                     var fvp = _pageBag.GetFieldValue(CltPmbusCommand.VOUT_COMMAND.Name);
@@ -468,6 +467,8 @@ namespace OBDEREN.PRINOMEX.UserInterface
                         {
                             using (_devicePage.Chip.UsingTemporaryMuxConnection)
                             {
+                                _devicePage.Transport.SmBusTransport.WriteByte(_devicePage.Address,
+                                    CltPmbusCommand.PAGE, (byte) _devicePage.PageRef.PageNum);
                                 _pageBag.WriteFvp(fvp, false);
                             }
                         }

@@ -235,9 +235,9 @@ namespace OBDEREN.PRINOMEX.UserInterface
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    // Presence is checked in the page bag, but the value is read from the chip
-                    // bag. A page without this reading reports 0 instead of failing.
-                    if (!_pageBag.HasFieldValue(CltPmbusCommand.READ_IIN.Command))
+                    // Presence is checked in the chip bag, and the value is read from the chip
+                    // bag. A chip without this reading reports 0 instead of failing.
+                    if (!_chipBag.HasFieldValue(CltPmbusCommand.READ_IIN.Command))
                     {
                         return 0.0f;
                     }

@@ -614,27 +614,29 @@ namespace OBDEREN.PRINOMEX.UserInterface
                     httpReq.Timeout = (10000);
                     httpReq.AllowWriteStreamBuffering = false;
                     httpRes = (System.Net.HttpWebResponse)httpReq.GetResponse();
-                    System.IO.Stream resStream = httpRes.GetResponseStream();
+                    using (System.IO.Stream resStream = httpRes.GetResponseStream())
                     // FileMode.Create truncates an existing file, so a retry overwrites what an
                     // earlier attempt left behind.
-                    System.IO.FileStream fs = new System.IO.FileStream(localFile, System.IO.FileMode.Create);
-                    // The body is copied in chunks of at most 256 bytes until Read returns 0 at
-                    // end of stream.
-                    byte[] buffer = new byte[256];
-                    int read = resStream.Read(buffer, 0, buffer.Length);
-                    while (read > 0)
+                    using (System.IO.FileStream fs = new System.IO.FileStream(localFile, System.IO.FileMode.Create))
                     {
-                        fs.Write(buffer, 0, read);
-                        read = resStream.Read(buffer, 0, buffer.Length);
+                        // The body is copied in chunks of at most 256 bytes until Read returns 0 at
+                        // end of stream.
+                        byte[] buffer = new byte[256];
+                        int read = resStream.Read(buffer, 0, buffer.Length);
+                        while (read > 0)
+                        {
+                            fs.Write(buffer, 0, read);
+                            read = resStream.Read(buffer, 0, buffer.Length);
+                        }
+                        fs.Close();
+                        resStream.Close();
                     }
-                    fs.Close();
-                    resStream.Close();
                     httpRes.Close();
                     // True is set only after the whole body has been written and every stream
                     // closed.
                     ret = true;
                 }
-                catch (System.Net.WebException)
+                catch (Exception)
                 {
                     // must close before propogate up so that the user can try again
                     // on a subsequent attempt without restarting the application

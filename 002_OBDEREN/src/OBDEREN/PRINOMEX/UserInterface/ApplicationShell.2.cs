@@ -78,10 +78,13 @@ namespace OBDEREN.PRINOMEX.UserInterface
             var hierarchy = ObjectFactory.GetInstance<IProjectHierarchy>();
             
         
-            // When a demo board was detected at startup, any status short of all targets found is
-            // shown as the demo-board bus search, so the tip describes the search rather than a
-            // missing target.
-            if (_demoboardDetected && status != eConnectionStatus.AllTargetsFound)
+            // When a demo board was detected at startup, any status short of all targets found,
+            // other than offline or a missing adapter or driver, is shown as the demo-board bus
+            // search, so the tip describes the search rather than a missing target.
+            if (_demoboardDetected && status != eConnectionStatus.AllTargetsFound &&
+                status != eConnectionStatus.Offline &&
+                status != eConnectionStatus.DriverNotInstalled &&
+                status != eConnectionStatus.DC590NotFound)
             {
                 status = eConnectionStatus.DemoBoardSearchBus;
             }

@@ -600,7 +600,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
         [MethodImpl (MethodImplOptions.NoInlining)]
 		private void importTrainingFromDrive(DriveInfo driveInfo)
 		{
-			string baseTrainingFolder = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "ProjectFiles\\Training");
+			string baseTrainingFolder = Path.Combine(driveInfo.RootDirectory.FullName, "ProjectFiles\\Training");
 			if (Directory.Exists(baseTrainingFolder))
 			{
 				int totalModules = Directory.GetDirectories(baseTrainingFolder).Length;
@@ -612,9 +612,9 @@ namespace OBDEREN.PRINOMEX.UserInterface
 					foreach (string trainingModuleSourceFolder in Directory.GetDirectories(baseTrainingFolder))
 					{
 						// A lone module passes null so it is copied straight into the Training
-						// root; with several modules the source folder path is passed, and because
-						// it is rooted, Path.Combine yields that same path as the destination.
-						string moduleName = (totalModules == 1) ? null : trainingModuleSourceFolder;
+						// root; with several modules the module folder name is passed, so each is
+						// copied into its own subfolder of the Training root.
+						string moduleName = (totalModules == 1) ? null : Path.GetFileName(trainingModuleSourceFolder);
 
 						importTrainingFromDrive(trainingModuleSourceFolder, moduleName, progressPleaseWait);
 					}
@@ -639,10 +639,10 @@ namespace OBDEREN.PRINOMEX.UserInterface
 		{
 			string trainingFolder = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath),
 				"ProjectFiles\\Training");
-			// With a null moduleName, Path.Combine returns trainingFolder itself, so the whole
+			// With a null moduleName, trainingFolder itself is used, so the whole
 			// Training folder is deleted and rebuilt; this is the single-module case set up by the
 			// caller.
-			string trainingModuleRoot = Path.Combine(trainingFolder, moduleName);
+			string trainingModuleRoot = (moduleName == null) ? trainingFolder : Path.Combine(trainingFolder, moduleName);
 			// A plain file with the folder's name would make CreateDirectory fail, so it is
 			// removed first.
 			if (File.Exists(trainingFolder))

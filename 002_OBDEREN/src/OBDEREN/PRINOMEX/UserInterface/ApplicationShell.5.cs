@@ -345,7 +345,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
             {
                 FileInfo f = f2;
 
-                FileAttributes attribs = f2.Attributes & FileAttributes.Hidden; f.Attributes = attribs;
+                FileAttributes attribs = f2.Attributes; f.Attributes = attribs;
 
                 if ((attribs & FileAttributes.Hidden) == FileAttributes.Hidden)
                     continue;
@@ -658,6 +658,8 @@ RegexOptions.Compiled);
                                             _firstLaunch = false;
                                             _initDemoState = 6;
                                             showDeviceProgrammer();
+                                            Application.UseWaitCursor = false;
+                                            _inFirstUpdate = false;
                                             return;
                                         }
 

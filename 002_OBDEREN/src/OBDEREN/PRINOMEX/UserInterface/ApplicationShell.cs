@@ -364,6 +364,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
          if ( dialogExtension.ShowType == DialogType.Dockable ) 
          { 
             insureHandles();
+            showDockContent( getPluginDockConent( dialogExtension ) );
          } 
          else if (dialogExtension.ShowType == DialogType.ExternalOtherForm)
          {

@@ -111,8 +111,9 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
             var watcher = ObjectFactory.GetInstance<global::PRINOMEX.Engine.IConnectionWatcher>();
 
-            // These types are added to a static list, so a second call starts the same services
-            // again and registers each of them as a listener a second time.
+            // These types are added to a static list, which is rebuilt on each call so it holds
+            // each service once.
+            _startables.Clear();
             _startables.Add(typeof(ICommandExecutor));
 
             _startables.Add(typeof(IApplicationController));

@@ -130,7 +130,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
             mPmbusProject = createResult.PmbusProject;
             // Detected chips are kept only when online; if detection failed without going offline,
             // PmbusProject may be null here.
-            if (!createResult.WorkOffline)
+            if (!createResult.WorkOffline && createResult.PmbusProject != null)
             {
                 this.SetSystems(createResult.PmbusProject.PhysicalChips.Chips);
             }

@@ -188,14 +188,18 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
             }
 
             /// <summary>
-            /// Only the group's chips are changed here, while the checker also looks at
-            /// group.Pages.
+            /// The group's chips and its own pages are changed, the same set the checker looks at.
             /// </summary>
             public void ProcessGroup(IGroup group)
             {
                 foreach (IChip c in group.AllChips)
                 {
                     ProcessChip(c);
+                }
+
+                foreach (IDevicePage p in group.Pages)
+                {
+                    ProcessDevicePage(p);
                 }
             
             }

@@ -6,7 +6,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
     /// </summary>
     internal static class UserMessages
     {
-        internal static string AddItemOfType { get { return "AddItemOfType"; } }
+        internal static string AddItemOfType { get { return "AddItemOfType {0}"; } }
         internal static string DRCsIgnoringPerformance { get { return "DRCsIgnoringPerformance"; } }
         internal static string DRCsIgnoringWarning { get { return "DRCsIgnoringWarning"; } }
         internal static string DRCsNoViolations { get { return "DRCsNoViolations {0}"; } }

@@ -137,7 +137,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands.Projects
             get
             {
                 var type = Enum.GetName(typeof (eMfrType),  AppPreferences.Instance.SingleSupportedMfrType ).ToUpper();
-                return string.Format( UserMessages.AddItemOfType ); 
+                return string.Format( UserMessages.AddItemOfType, type ); 
             }
         }
 

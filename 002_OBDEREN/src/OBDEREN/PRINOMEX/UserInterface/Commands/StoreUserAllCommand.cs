@@ -124,6 +124,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands {
         // Telemetry stays paused for the whole store. It is resumed only after the hierarchy lock
         // is released.
         ObjectFactory.GetInstance<IApplicationController>().PauseTelemetry();
+        try {
 
         using (hierarchy.DisposableLockWithComms) {
 
@@ -158,7 +159,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands {
 
               if (chipInfo.MfrType == eMfrType.Dravelio) {
                 // Answering No here sets bContinue to false for this chip.
-                bContinue = System.Windows.Forms.MessageBox.Show("Store User All may take from 3 to 5 minutes; please wait for it to complete.", "Store User All", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+                bContinue &= System.Windows.Forms.MessageBox.Show("Store User All may take from 3 to 5 minutes; please wait for it to complete.", "Store User All", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
               }
 
 
@@ -212,16 +213,16 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands {
                     MessageBox.Show("No NVM Writes Remain for " + chipBag.ChipName, "No NVM Writes", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     bContinue = false;
                   } else {
-                    bContinue = MessageBox.Show("No NVM Writes Remain for " + chipBag.ChipName, "No NVM Writes", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+                    bContinue &= MessageBox.Show("No NVM Writes Remain for " + chipBag.ChipName, "No NVM Writes", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
                   }
                 } else {
                   if( 1 == hierarchy.NumUserVisibleChips ) {
-                    bContinue = MessageBox.Show(string.Format("{1} NVM Writes For [{0}] Remain: Continuing Will Decrement This By 1", chipBag.ChipName, cnt), "Store User All", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+                    bContinue &= MessageBox.Show(string.Format("{1} NVM Writes For [{0}] Remain: Continuing Will Decrement This By 1", chipBag.ChipName, cnt), "Store User All", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
                   } else {
                     var res = MessageBox.Show(string.Format("{1} NVM Writes For [{0}] Remain: Continuing Will Decrement This By 1", chipBag.ChipName, cnt), "Store User All", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                     // Cancel aborts the whole run. No only leaves this chip out, through
                     // chipsToRestore. Yes stores it.
-                    bContinue = res != DialogResult.Cancel;
+                    bContinue &= res != DialogResult.Cancel;
                     if( res == DialogResult.No ) {
                       chipsToRestore.Add(c);
                     }
@@ -327,7 +328,9 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands {
           }
         }
 
-        ObjectFactory.GetInstance<IApplicationController>().ResumeTelemetry();
+        } finally {
+          ObjectFactory.GetInstance<IApplicationController>().ResumeTelemetry();
+        }
 
       }
 

@@ -541,7 +541,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
                 List<IChip> chips = new List<IChip>(requestedPages.Keys);
                 // doPaging is false here because PAGE was set just above; letting ProcessChips set
                 // it again would overwrite the selection with 0xff.
-                ProcessChips(chips, false, anyDependencies);
+                ProcessChips(chips, false, anyDependencies, requestedPages);
 
                 // Restores the mask saved before the operation. savedMask holds an entry for
                 // exactly the chips that pass this same test, so the lookup cannot miss.
@@ -844,9 +844,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
             /// <summary>
             /// Sorts found, group-capable chips by mux segment, builds one write per chip, and
             /// sends a PMBus group command per segment. With doPaging each paged chip is set to all
-            /// pages (0xff) first and its previous page is restored afterwards.
+            /// pages (0xff) first and its previous page is restored afterwards. Without it,
+            /// requestedPages names the pages of each chip that the command reaches.
             /// </summary>
-            private void ProcessChips(List<IChip> chips, bool doPaging, bool anyDependencies)
+            private void ProcessChips(List<IChip> chips, bool doPaging, bool anyDependencies, Dictionary<IChip, bool[]> requestedPages = null)
                 {
                 Dictionary<string, List<CommandWriteInfo>> commandWrites = new Dictionary<string, List<CommandWriteInfo>>();
 
@@ -1002,14 +1003,22 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
                         }
 
                     // After the command is sent, cached register values are brought into line with
-                    // the new state and each chip's saved page is written back.
+                    // the new state and, when paging was done here, each chip's saved page is
+                    // written back.
+                    foreach (IChip chip in chips)
+                        {
+                        if (chip.Found && chip.GetChipInfo.SupportsGroupOperation)
+                            {
+                            syncOpCommand(chip, _operation, requestedPages == null ? null : requestedPages[ chip ]);
+                            }
+                        }
+
                     if (doPaging)
                         {
                         foreach (IChip chip in chips)
                             {
                             if (chip.Found && chip.GetChipInfo.SupportsGroupOperation)
                                 {
-                                syncOpCommand(chip, _operation);
                                 if (chip.GetChipInfo.SupportsPage)
                                     {
                                     using (chip.UsingTemporaryMuxConnection)
@@ -1032,7 +1041,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
             /// Makes the cached property values match what the group command set, so the interface
             /// does not report the old state or write it back again.
             /// </summary>
-            private void syncOpCommand(IChip chip, eOperation operation)
+            private void syncOpCommand(IChip chip, eOperation operation, bool[] pages = null)
                 {
                 if (chip.GetChipInfo.SupportsOperation)
                     {
@@ -1089,7 +1098,12 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
 
                             // Don't sync OP if we have the 297x pages off
                             bool syncOp = true;
-                            if (chip.GetChipInfo.Is297x)
+                            if (pages != null)
+                                {
+                                // Per-page path: only the requested pages were operated on.
+                                syncOp = pages[ page.PageRef.PageNum ];
+                                }
+                            else if (chip.GetChipInfo.Is297x)
                                 {
                                 ushort maskFF = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetChipBag(chip)
                                                            .GetFieldValue((int)CltPmbusCommand.MFR_PAGE_FF_MASK_OBDEREN2978.Command).CurrentValue.RawUShortVal;

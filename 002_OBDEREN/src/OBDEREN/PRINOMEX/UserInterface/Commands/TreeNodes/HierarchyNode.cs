@@ -182,16 +182,17 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands.TreeNodes
                 node = TreeView.Nodes[0];
             }
 
-            // node stays null when the tree is empty, and node.Nodes would then throw if a saved
-            // path exists.
+            // node stays null when the tree is empty, which the loop checks before using
+            // node.Nodes.
             while (_oldSelection.Count > 0)
             {
                 int old = _oldSelection.Pop();
 
                 // protect against a the tree being empty
-                if (node.Nodes.Count <= old)
+                if (node == null || node.Nodes.Count <= old)
                 {
-                    return;
+                    node = null;
+                    break;
                 }
 
                 node = node.Nodes[old];

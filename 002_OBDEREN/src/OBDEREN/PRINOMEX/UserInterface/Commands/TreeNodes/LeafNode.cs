@@ -98,7 +98,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands.TreeNodes
         /// <param name="group">The device.</param>
         public void ProcessGroup(IGroup group)
         {
-            if (group.AnyEnablePolling)
+            if (group.AnyEnablePolling || AppPreferences.Instance.DisplayOfflineDevicesInSystemTree)
             {
                 // add some grace to make the transition from false to true easier to deal with.
                 // We could have for some reason no enabled pages on a device, but we still need to show it.
@@ -170,7 +170,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands.TreeNodes
         {
             // Controls may only be changed on the thread that created them; Invoke blocks the
             // caller until the UI thread has finished the refresh.
-            if (TreeView.InvokeRequired)
+            if (TreeView != null && TreeView.InvokeRequired)
             {
                 Delegate d = new UpdateDelegate(RefreshNodes);
                 TreeView.Invoke(d);

@@ -95,10 +95,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
 						chip.SyncTransportToDevicePecEnabled();
 						bool oldRetry = chip.Transport.RetryOnNack;
 						bool oldFailOnNack = chip.Transport.FailOnNack;//many things done, don't allow unreported failures
-						// The captured value is the assignment result, always true, so the finally
-						// block leaves SendDataOnChangeOnly set to true rather than restoring any
-						// earlier setting.
-						bool oldChip = chip.Transport.SendDataOnChangeOnly = true; // don't bother sending the same value over and over
+						// The earlier SendDataOnChangeOnly setting is captured so the finally
+						// block can restore it.
+						bool oldChip = chip.Transport.SendDataOnChangeOnly;
+						chip.Transport.SendDataOnChangeOnly = true; // don't bother sending the same value over and over
 
 						try
 						{

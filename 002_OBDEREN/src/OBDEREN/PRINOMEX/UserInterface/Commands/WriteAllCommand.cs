@@ -95,6 +95,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
             var writeAllErrorMessageList = new System.Collections.Generic.List<string>();
             var lockErrorMessageList = new System.Collections.Generic.List<string>();
             var chipsThatNeedClearFaults = new System.Collections.Generic.List<IChip>();
+            var chipsThatFailedWrite = new System.Collections.Generic.List<IChip>();
             bool ok = true;
             IApplicationController appController = ObjectFactory.GetInstance<IApplicationController>();
             // The hierarchy lock and the temporary connection stay held for all three chip passes
@@ -180,9 +181,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
                 System.Collections.Generic.List<IChip> chipsReceivedRequiredClearFaultsBeforeWrite = new System.Collections.Generic.List<IChip>();
                 if (warnings.Count > 0)
                 {
-                    // The scan stops at the first warning that either aborts or needs a clear. A
-                    // later aborting warning is not seen if a clear-required one comes first, and
-                    // only that one warning's chip gets added.
+                    // The scan stops at the first warning that aborts. Every chip with a
+                    // clear-required warning before that point is added once.
                     foreach (var warning in warnings)
                     {
                         if (warning.MustAbortWrite)
@@ -193,8 +193,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
                         else if (warning.ClearRequiredBeforeWrite)
                         {
                             deviceClearFaultsRequired = true;
-                            chipsReceivedRequiredClearFaultsBeforeWrite.Add(warning.Chip); // Need to send ClearFaults
-                            break; // No matter how many registers trigger ClearRequiredBeforeWrite, we only do it once
+                            if (!chipsReceivedRequiredClearFaultsBeforeWrite.Contains(warning.Chip)) // Only once per chip
+                            {
+                                chipsReceivedRequiredClearFaultsBeforeWrite.Add(warning.Chip); // Need to send ClearFaults
+                            }
                         }
                     }
 
@@ -294,8 +296,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
                                     c.SyncTransportToDevicePecEnabled();
                                     c.UpdateCacheWritesIfNeeded();
                                     c.Transport.SendDataOnChangeOnly = true;
-                                    // At most one chip is in this list, so CLEAR_FAULTS is sent
-                                    // once, and it is sent before the paged and global writes.
+                                    // Each chip in this list gets CLEAR_FAULTS once, and it is
+                                    // sent before the paged and global writes.
                                     if (c.Online && c.EnableCommunication && c.Found && chipsReceivedRequiredClearFaultsBeforeWrite.Contains(c))
                                     {
                                         c.CLEAR_FAULTS();
@@ -329,6 +331,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
                             // resends everything to this chip.
                             c.InvalidateLastWrittenCache();
                             c.MarkUpdateCacheWritesAsNeeded();
+                            chipsThatFailedWrite.Add(c);
                         }
                         finally
                         {
@@ -366,7 +369,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
             {
                 foreach (var c in hierarchy.AllUserVisibleChips)
                 {
-                    if (!chipsThatNeedClearFaults.Contains(c))
+                    if (!chipsThatNeedClearFaults.Contains(c) && !chipsThatFailedWrite.Contains(c))
                     {
                         c.MarkClean();
                     }

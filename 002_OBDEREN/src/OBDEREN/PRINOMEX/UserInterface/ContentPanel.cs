@@ -100,9 +100,9 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
 		public ContentTab FindTab(IPresenter presenter)
 		{
-			foreach (ContentTab tab in TabControl.TabPages)
-				if (presenter == tab.Presenter)
-					return tab;
+			foreach (TabPage page in TabControl.TabPages)
+				if (page is ContentTab && presenter == ((ContentTab)page).Presenter)
+					return (ContentTab)page;
 			return null;
 		}
 

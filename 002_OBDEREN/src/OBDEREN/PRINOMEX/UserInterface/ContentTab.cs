@@ -101,7 +101,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 		}
 
 		/// <summary>
-		/// Clears any previous view so the page holds exactly one control. The view must be a
+		/// Clears any previous view so the page holds the toolbar and exactly one view. The view must be a
 		/// Control, or _activeControl is null and the next line throws.
 		/// </summary>
 		private void showView(object view)
@@ -111,6 +111,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 			_activeControl = view as Control;
 			_activeControl.Dock = DockStyle.Fill;
 			Controls.Add(_activeControl);
+			Controls.Add(_toolStrip);
 			_activeControl.BringToFront();
 			ResumeLayout();
 		}

@@ -67,8 +67,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
       cltLowLevelAllPagesPropertyGrid1.SelectedPropsChanged += new EventHandler(cltLowLevelAllPagesPropertyGrid1_SelectedPropsChanged);
 
-      // Registration through the publisher keeps a reference to this panel, and only the finalizer
-      // removes it, so the panel stays listed until finalization.
+      // Registration through the publisher keeps a reference to this panel; Dispose removes it,
+      // so the panel stays listed until it is disposed.
       ObjectFactory.GetInstance<IEventPublisher>().AddListener(this); //I want to know when selection in other grid changes...
 
       cltLowLevelAllPagesPropertyGrid1.CommentsVisibility = false;
@@ -343,6 +343,12 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
   [MethodImpl(MethodImplOptions.NoInlining)]
   protected override void Dispose(bool disposing)
   {
+    if (disposing)
+    {
+      ObjectFactory.GetInstance<IEventPublisher>().RemoveListener(this);
+      _updateTimer.Stop();
+      _updateTimer.Dispose();
+    }
     if (disposing && (components != null))
     {
       components.Dispose();

@@ -47,7 +47,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             cltLowLevelTelemetryPropertyGrid1.SelectedPropsChanged += cltLowLevelTelemetryPropertyGrid1_SelectedPropsChanged;
             // Matches the 200 ms floor the tick handler enforces.
             _updateTimer.Interval = 200;
-            // Registers for SelectedFilterChanged. The finalizer removes this registration.
+            // Registers for SelectedFilterChanged. Dispose removes this registration.
             ObjectFactory.GetInstance<IEventPublisher>().AddListener(this);
             _updateTimer.Tick += _updateTimer_Tick;
         }
@@ -513,6 +513,12 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                ObjectFactory.GetInstance<IEventPublisher>().RemoveListener(this);
+                _updateTimer.Stop();
+                _updateTimer.Dispose();
+            }
             // Disposes the designer components, including the property grid created with them.
             if (disposing && (components != null))
             {

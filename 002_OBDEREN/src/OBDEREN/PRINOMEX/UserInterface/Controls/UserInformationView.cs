@@ -57,6 +57,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+                ObjectFactory.GetInstance<IEventPublisher>().RemoveListener(this);
             if (disposing && (components != null))
                 components.Dispose();
             base.Dispose(disposing);

@@ -112,8 +112,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			// comparator symbols are then coloured separately.
 			bool aTripped = _comparatorStates.HiCmp.Tripped || _comparatorStates.LoCmp.Tripped;
 			rectangle8.Style = aTripped ? "trippedstyle" : "ovoffstyle";
-			comparator2.Style = _comparatorStates.HiCmp.Tripped ? "ovstyle" : "normalstyle";
-			comparator4.Style = _comparatorStates.LoCmp.Tripped ? "ovstyle" : "normalstyle";
+			comparator2.Style = _comparatorStates.HiCmp.Tripped ? "trippedstyle" : "normalstyle";
+			comparator4.Style = _comparatorStates.LoCmp.Tripped ? "trippedstyle" : "normalstyle";
 		}
 
 		private string getPropStyle(bool propagate)

@@ -273,7 +273,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                             if (devicePage.Chip.GetChipInfo.Is297x)
                             {
                                 rampDebugInfo[devicePage].RecommendedTonRiseValue =
-                                    Math.Max(adjustedRecommended * 1f, rampDebugInfo[devicePage].OldTonMax);
+                                    Math.Max(adjustedRecommended * 1f, rampDebugInfo[devicePage].OldTonRise);
                             }
 
                             //Here we want to put a sentinel value put in that says not to update this device when we go click the OK. 
@@ -366,12 +366,27 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                                 smBusTransport.WriteWord(d.Page1.Chip.Address,
                                     CltPmbusCommand.TON_MAX_FAULT_LIMIT,
                                     new SmBusWord(newWord));
+                                ushort riseWord =
+                                    CltNumberTransforms.FloatingPointToLinearWord5_11(d.OldTonRise);
+                                smBusTransport.WriteWord(d.Page1.Chip.Address,
+                                    CltPmbusCommand.TON_RISE,
+                                    new SmBusWord(riseWord));
                             }
 
                             // Return the ton delay to its original setting
                             SmBusWord sbw =
                                 new SmBusWord(CltNumberTransforms.FloatingPointToLinearWord5_11(d.OldTonDelay));
                             smBusTransport.WriteWord(d.Page1.Chip.Address, CltPmbusCommand.TON_DELAY, sbw);
+
+                            // Return MFR_CONFIG to its original setting
+                            if (d.Page1.Chip.GetChipInfo.Is297x)
+                            {
+                                var oldConfig = new CltObderen2978MfrConfigDataValue(null,
+                                    new PmBusDataValue(d.OldMfrConfig, PmBusDataValue.eDataType.Word));
+                                smBusTransport.WriteWord(d.Page1.Chip.Address,
+                                    CltPmbusCommand.MFR_CONFIG_OBDEREN2977,
+                                    new SmBusWord(oldConfig.PmBusDataValue.WordValue.EntireWord));
+                            }
                         }
                 }
             }

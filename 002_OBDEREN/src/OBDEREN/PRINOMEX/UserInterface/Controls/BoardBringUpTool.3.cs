@@ -96,7 +96,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                     float requiredDelay = 0;
                     if (nextStep != null)
                     {
-                        this.BeginInvoke(new MethodInvoker(
+                        this.Invoke(new MethodInvoker(
                             delegate
                             {
                                 requiredDelay = nextStep.GetRequiredDelay();
@@ -200,7 +200,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             groupBox6.Visible = _failures;
             // The failure hints describe the step that would run next, so nothing is shown once
             // the sequence has finished.
-            if (_failures && _presentStep != null)
+            if (_failures && _presentStep != null && _presentStep.PageInfo != null)
             {
                 var presentOff = !this._presentStep.PageInfo.IsOn;
                 var presentTroubles = _presentStep.PageInfo.FaultWarnState != BoardBringUpTool.PageInfo.eFaultWarnState.Good &&

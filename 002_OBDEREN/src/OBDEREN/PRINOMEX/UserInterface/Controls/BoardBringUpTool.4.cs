@@ -464,7 +464,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                             // Global commands have no page, so the page suffix is added only to
                             // paged registers.
                             var pageMessage = error.Reference.PmbusCommand.Global == true ? "" : String.Format(" (page {0})", error.Page);
-                            details.Add(String.Format("{0}{1} file={2} 0x{3:x2} {4} != gui={5} 0x{6:x2} {7}",
+                            details.Add(String.Format("{0}{1} file={2} {3} != gui={4} {5}",
                                 error.RegisterName, pageMessage,
                                 error.ActualHexValue, error.ActualValue, error.ExpectedHexValue, error.ExpectedValue));
                         }

@@ -69,6 +69,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                     info.PresentUvLo = (info.NomVout * 0);
                 }
 
+                try
+                {
                 // measure
                 bool hadFaults = true;
                 do
@@ -180,6 +182,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                     {
                         RippleInfo info = deviceDict[page];
                         PagePropertyBag rampControlPropertyBag = pagePropertyRegistry.GetPageBag(page.PageRef);
+                        bool alreadyConverged = info.GotOvMeasurement && info.GotUvMeasurement;
                         // Converged pages are skipped, so only unfinished pages keep getting test
                         // limits written.
                         if (!info.GotAllMeasurements)
@@ -273,7 +276,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                             UInt16 linearUv = CltNumberTransforms.FloatingPointToLinearWord16(
                                 info.PresentUvTestLimit,
                                 1, 0, page.WorkingModes.VoutExponentValue);
-                            if (!info.FaultedOvTest)
+                            if (!info.FaultedOvTest && !alreadyConverged)
                             {
                                 // After convergence the reported OV limit moves down by one LSB of
                                 // the linear word when the last test did not fault. This places it
@@ -282,7 +285,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                                 info.PresentOvTestLimit = _numLib.Linear16ToFloat(linearOv - 1, page.WorkingModes.VoutModeExponent);
                             }
 
-                            if (!info.FaultedUvTest)
+                            if (!info.FaultedUvTest && !alreadyConverged)
                             {
                                 // The same adjustment for UV moves the limit up by one LSB code
                                 // when the last UV test did not fault.
@@ -439,7 +442,9 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                     }
                 }
                 while (_measuringRipple);
-
+                }
+                finally
+                {
                 // we are done...
                 foreach (IDevicePage page in _rippleMeasDevicePages)
                 {
@@ -486,6 +491,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                                 page.PageRef,
                                 PmBusDataValue.CreateByte(deviceDict[page].OrigUvFaultResponse));
                     }
+                }
                 }
             }
             // This runs on the UI thread, because the thread must not touch controls directly.

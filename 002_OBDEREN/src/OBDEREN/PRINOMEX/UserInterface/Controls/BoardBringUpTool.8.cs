@@ -881,9 +881,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             }
 
             /// <summary>
-            /// Dependency order only; pairs with no dependency either way compare equal, so the
-            /// result is a partial order and List.Sort may place unrelated rails in any order. The
-            /// fallback comparer passed in is stored but not consulted here.
+            /// Dependency order first; pairs with no dependency either way are ordered by the
+            /// fallback comparer passed in, or compare equal when there is none.
             /// </summary>
             public override int Compare(SequenceDebuggerItem x, SequenceDebuggerItem y)
             {
@@ -915,7 +914,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                 {
                     return 0.CompareTo(1);
                 }
-                return 0;
+                return _fallbackComparer != null ? _fallbackComparer.Compare(x, y) : 0;
             }
         }
     }

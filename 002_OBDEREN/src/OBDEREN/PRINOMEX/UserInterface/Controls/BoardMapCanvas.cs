@@ -315,6 +315,10 @@ internal class BoardMapCanvas : Canvas
 			{
 				rectangle.Height = 1;
 			}
+			graphics.SetClip(rectangle);
+			Picture.RenderTo(graphics);
+			graphics.ResetClip();
+			_cockpitOverlay.RenderTo(graphics);
 			if (_cockpitOverlay.StatusVisible)
 			{
 				rectStatusText.TransformationReference = TransformationReference.Origin;

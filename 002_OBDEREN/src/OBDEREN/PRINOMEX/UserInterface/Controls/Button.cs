@@ -20,6 +20,8 @@ public class Button : Picture
 
 	private string _oldStyle;
 
+	private ButtonState _oldState = ButtonState.Normal;
+
 	public virtual Element bodyElement => base.Elements["Body"];
 
 	[Description("The Style to be combined with the body of this button when in the Normal state.")]
@@ -185,8 +187,8 @@ public class Button : Picture
 			text = downStyle;
 			break;
 		}
-		// Style and state hooks change only when the chosen style string differs, so two states
-		// sharing one style raise no hook when switching between them.
+		// The style changes only when the chosen style string differs; the state hook runs
+		// whenever the state differs, even if two states share one style.
 		if (text != _oldStyle)
 		{
 			// With no "Body" element the style is skipped but the state hook still runs.
@@ -194,8 +196,12 @@ public class Button : Picture
 			{
 				element.Style = text;
 			}
-			handleButtonStateChange(state);
 			_oldStyle = text;
+		}
+		if (state != _oldState)
+		{
+			_oldState = state;
+			handleButtonStateChange(state);
 		}
 	}
 

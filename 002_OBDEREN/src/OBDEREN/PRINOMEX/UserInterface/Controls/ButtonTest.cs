@@ -38,7 +38,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         public override  Prodige.Drawing.Element bodyElement => this.body;
 
 
-        public float NormalOpacity { get => this._normalOpacity; set => this._normalOpacity = value; }
+        public float NormalOpacity { get => this._normalOpacity; set { this._normalOpacity = value; if (this.State == ButtonState.Normal) this.setOpacity(value); } }
         /// <summary>
         /// The idle state dims to NormalOpacity; hover and press below always restore full opacity.
         /// </summary>

@@ -99,7 +99,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         public float NormalOpacity
         {
             get { return (_normalOpacity); }
-            set { _normalOpacity = value; }
+            set { _normalOpacity = value; if (State == ButtonState.Normal) setOpacity(value); }
         }
 
         /// <summary>

@@ -56,7 +56,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         float _overOpacity = 0.5f;
         float _downOpacity = 1.0f;
 
-        public float NormalOpacity { get { return _normalOpacity; } set { _normalOpacity = value; } }
+        public float NormalOpacity { get { return _normalOpacity; } set { _normalOpacity = value; if (State == ButtonState.Normal) setOpacity(value); } }
 
         
         public MouseButtons _enterMouseButtons;   // Left mouse button == 1048576; Right mouse button == 2097152, Left+Right == 3145728 (C# only, not VB)

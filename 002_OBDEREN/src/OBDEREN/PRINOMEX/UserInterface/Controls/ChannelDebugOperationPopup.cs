@@ -33,7 +33,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             this._pageActor = pageActor;
 
             //Update dialog title
-            this.txtDialogTitle.Text = string.Format("ChannelDebugOperationPopupDialogTitle", this._pageActor.PageInfo.RailName);
+            this.txtDialogTitle.Text = string.Format("{0}", this._pageActor.PageInfo.RailName);
         }
 
         private void rectangle9_Click(object sender, InputEventArgs e)

@@ -108,11 +108,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			{
 				Application.UseWaitCursor = false;
 			}
-			// After the action runs, the tick is reset from the condition again, so it shows the
-			// state the condition reports now, and a second click sound plays. The failure path
-			// returns early and skips both.
-			Checked = boolDelegate();
-			ObjectFactory.GetInstance<IApplicationController>().PlaySound(eSoundEvent.Click);
 		}
 
 		void updateGui()

@@ -411,8 +411,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             // frame.
             Vector move = newBounds.Location - rectangle2.Location;
             mainGroup.Location += move;
-            FSize scale = new FSize(newBounds.Size.Height / rectangle2.Size.Height,
-                newBounds.Size.Width / rectangle2.Size.Width);
+            FSize scale = new FSize(newBounds.Size.Width / rectangle2.Size.Width,
+                newBounds.Size.Height / rectangle2.Size.Height);
             mainGroup.Size = new FSize(mainGroup.Size.Width * scale.Width, mainGroup.Size.Height * scale.Height);
             return true;
         }

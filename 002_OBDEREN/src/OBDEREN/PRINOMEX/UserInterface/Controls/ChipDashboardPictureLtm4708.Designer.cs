@@ -489,6 +489,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             this.rectangle1.Fill = linearGradientFill2;
             this.rectangle1.Location = new Prodige.Drawing.Vector(22.75F, -2.75F);
             this.rectangle1.Size = new Prodige.Drawing.FSize(382.125F, 233F);
+            this.rectangle1.Click += this.rectangle1_Click;
             // 
             // rectCh1
             // 

@@ -427,6 +427,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
       this.rectangle1.Fill = linearGradientFill1;
       this.rectangle1.Location = new Vector(87.9879f, 56.86139f);
       this.rectangle1.Size = new FSize(210.2984f, 201.1386f);
+      this.rectangle1.Click += new InputEventHandler(this.rectangle1_Click);
       // 
       // polyline4
       // 

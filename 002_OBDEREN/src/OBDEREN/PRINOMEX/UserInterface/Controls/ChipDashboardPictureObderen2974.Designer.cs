@@ -141,6 +141,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             this.rectangle1.Fill = linearGradientFill22;
             this.rectangle1.Location = new Prodige.Drawing.Vector(87.9879F, 56.86139F);
             this.rectangle1.Size = new Prodige.Drawing.FSize(210.2984F, 201.1386F);
+            this.rectangle1.Click += new Prodige.Drawing.InputEventHandler(this.rectangle1_Click);
             // 
             // polyline1
             // 

@@ -808,6 +808,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             rectangle1.Fill = linearGradientFill2;
             rectangle1.Location = new Vector(87.9879F, 56.86139F);
             rectangle1.Size = new FSize(210.2984F, 201.1386F);
+            rectangle1.Click += rectangle1_Click;
             // 
             // polyline1
             // 

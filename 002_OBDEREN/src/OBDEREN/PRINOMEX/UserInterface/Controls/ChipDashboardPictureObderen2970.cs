@@ -564,6 +564,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls {
             rectangle1.Fill = linearGradientFill2;
             rectangle1.Location = new Prodige.Drawing.Vector(22.75f, -2.75f);
             rectangle1.Size = new Prodige.Drawing.FSize(382.125f, 233f);
+            rectangle1.Click += rectangle1_Click;
             pointTextV12OV.Location = new Prodige.Drawing.Vector(169.25f, 14.4243f);
             pointTextV12OV.Text = "OV";
             textAppearance4.Size = 8f;

@@ -210,7 +210,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
             // Each factor divides a new dimension by rectangle2's matching dimension. For example,
             // a new height of 548 over 274 gives 2. rectangle2 must not have zero size here.
-            var ratio = new FSize(newBounds.Size.Height / rectangle2.Size.Height, newBounds.Size.Width / rectangle2.Size.Width);
+            var ratio = new FSize(newBounds.Size.Width / rectangle2.Size.Width, newBounds.Size.Height / rectangle2.Size.Height);
             this.mainGroup.Size = new FSize(this.mainGroup.Size.Width * ratio.Width, this.mainGroup.Size.Height * ratio.Height);
             return true;
         }

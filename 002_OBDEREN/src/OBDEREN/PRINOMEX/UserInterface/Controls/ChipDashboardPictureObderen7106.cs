@@ -159,7 +159,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
              // Ratios of the requested size to the backdrop's current size; for example, 864x548
              // against 432x274 gives 2 and 2.
-             FSize ScaleFactors = new FSize(((newBounds.Size.Height / rectangle2.Size.Height)), newBounds.Size.Width / rectangle2.Size.Width);
+             FSize ScaleFactors = new FSize(((newBounds.Size.Width / rectangle2.Size.Width)), newBounds.Size.Height / rectangle2.Size.Height);
              mainGroup.Size = new FSize(mainGroup.Size.Width * ScaleFactors.Width, mainGroup.Size.Height * ScaleFactors.Height);
              return true;
         }

@@ -110,7 +110,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
             this._viDisplays[index].Voltage = vOut;
             this._viDisplays[index].Current = iOut;
-            this._viDisplays[index].VoltageUnitName = "°C";
+            this._viDisplays[index].VoltageUnitName = "V";
             this._viDisplays[index].CurrentUnitName = pageBag.Obderen7841_IoutUnitName;
 
             float vIn = (float) chipBag.GetFieldValue(CltPmbusCommand.READ_VIN_DIRECT_OBDEREN7841.Name).FloatVal;
@@ -122,7 +122,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             this.scaleOnHoverVI1.Temp = temp;
             this.scaleOnHoverVI1.CurrentUnitName = pageBag.Obderen7841_IinUnitName;
             var isInternal = pageBag.GetFieldValuePair(CltPmbusCommand.MFR_CONFIG_OBDEREN7841.Name).CurrentValue.MfrConfigObderen7841Value.TEMP_MODE == CltObderen7841MfrConfigDataValue.eTempSelect.Internal;
-            var tempUnit = isInternal ? "°F" : "°C";
+            var tempUnit = isInternal ? "°C" : "°C";
             this.scaleOnHoverVI1.TempUnitName = tempUnit;
 
             var statusWordRaw = chipBag.GetFieldValue(CltPmbusCommand.STATUS_WORD.Name).CurrentValue.WordValue.EntireWord;

@@ -82,13 +82,19 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
 		public override void updateData()
 		{
-			// This only hides the LEDs. Nothing in this class sets their Visible back to true, so
-			// after the constructor hides them they stay hidden unless set elsewhere.
+			// The LEDs are hidden when the provider reports no telemetry capability and shown
+			// otherwise.
 			if (!_provider.Capability.HasAnyTelemetry)
 			{
 				this.ledAlertB.Visible = false;
 				this.ledControl0.Visible = false;
 				this.ledControl1.Visible = false;
+			}
+			else
+			{
+				this.ledAlertB.Visible = true;
+				this.ledControl0.Visible = true;
+				this.ledControl1.Visible = true;
 			}
 
 			this.groupFaultLog.Visible = this._provider.HasFaultLog;

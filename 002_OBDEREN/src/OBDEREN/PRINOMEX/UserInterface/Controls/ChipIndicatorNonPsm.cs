@@ -156,8 +156,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         protected override void updateControlActionWatcher()
         {
             base.updateControlActionWatcher();
-            // Clearing the flag before updateDashboard means this call never rebuilds the picture.
-            _firstUpdate = false;
+            // Setting the flag before updateDashboard lets this call build or rebuild the picture.
+            _firstUpdate = true;
             updateDashboard();
         }
         /// <summary>

@@ -38,9 +38,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         {
             // This call is required by the Windows.Forms Designer.
             InitializeComponent();
+
+            this.visualTipProvider1 = new Skybound.VisualTips.VisualTipProvider(this.components);
         }
         /// <summary>
-        /// Only this constructor creates visualTipProvider1 and configures the help and error tip
+        /// Only this constructor configures the help and error tip
         /// providers. Adding the grid to the container ties its disposal to the owner's.
         /// </summary>
         public CltPreferencesPropertyGrid(System.ComponentModel.IContainer container)

@@ -987,6 +987,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 		{
 			if( disposing )
 			{
+				ObjectFactory.GetInstance<IEventPublisher>().RemoveListener(this);
+				BindingRuleManager.Instance.UnregisterAnyFieldChangedListener(handleAnyFieldChanged);
+				if (_updateTimer != null)
+					_updateTimer.Dispose();
 				if(components != null)
 					components.Dispose();
 			}

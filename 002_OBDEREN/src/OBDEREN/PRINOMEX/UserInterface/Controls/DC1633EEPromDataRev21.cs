@@ -267,11 +267,12 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             //not using MyPort GetResponse because we only want to reponse if there is an error
             string response = dc590Device.ReceiveString(2);
             // On success the device sends exactly "Ok". Anything else is drained from the receive
-            // queue so it cannot be mixed into the next reply. The drained text is discarded, so a
-            // failed byte write raises no error.
+            // queue so it cannot be mixed into the next reply. A failed byte write then raises an
+            // error carrying the device's reply.
             if (response != "Ok")
             {
-                response = dc590Device.ReceiveString((int)dc590Device.NumBytesInRxQueue());
+                response += dc590Device.ReceiveString((int)dc590Device.NumBytesInRxQueue());
+                throw new InvalidOperationException(string.Format("EEPROM byte write at address {0} failed: {1}", addr, response));
             }
         }
 

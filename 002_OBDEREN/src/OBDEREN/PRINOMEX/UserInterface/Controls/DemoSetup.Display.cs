@@ -45,7 +45,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			{
 				// Any click not inside one of the three groups reaches this branch, including
 				// clicks on the frame or the title.
-				System.Windows.Forms.MessageBox.Show("unknown selection");
+				System.Diagnostics.Debug.WriteLine("unknown selection");
 			}
 		}
 

@@ -40,6 +40,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
     private DesignTemplate _lastTemplate;
     private GeneriDesignTemplate _generiTemplate;
     private GeneriDesignTemplate _lastGeneriTemplate;
+    private bool _showingGeneri;
 
     private readonly List<RailSettings> _railSettings = new List<RailSettings>();
     private readonly List<TabPage> _railTabs = new List<TabPage>();
@@ -107,7 +108,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
     {
       get
       {
-        return _generiTemplate;
+        return _showingGeneri ? (IDesignTemplate)_generiTemplate : _template;
       }
     }
 
@@ -116,6 +117,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
     {
       _lastTemplate = _template;
       _template = template;
+      _showingGeneri = false;
 
       // On the first showing, chip addresses start after 63 and rails get fresh names. On later
       // showings, the previous template's settings and rails are copied and addressing continues
@@ -229,6 +231,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
       var all = template.AllChipsAreLT718x();
       _lastGeneriTemplate = _generiTemplate;
       _generiTemplate = template;
+      _showingGeneri = true;
       if (_lastGeneriTemplate != null) initFromLastGeneriTemplate(_lastGeneriTemplate);
       else
       {
@@ -598,7 +601,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
     {
       try
       {
-        Trace.WriteLine($"Appending/SetOnly template \"{_generiTemplate.GetName(AppPreferences.Instance.SingleSupportedMfrType)}\"...");
+        Trace.WriteLine($"Appending/SetOnly template \"{(_showingGeneri ? _generiTemplate.GetName(AppPreferences.Instance.SingleSupportedMfrType) : _template.Name)}\"...");
 
 
         var first = ChipInfo.MfrIsDerivedFrom3888(presentTemplate.ChipConfigs[0].MfrType);
@@ -928,7 +931,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         var inStepsOf = 0;
         foreach (var aRailConfig in presentTemplate.RailConfigs)
         {
-          var phasesPerRail = presentTemplate.RailConfigs[inStepsOf].NumPhases;
+          var phasesPerRail = aRailConfig.NumPhases;
           // Need to do this here because the design panel doesn't distrinuguish between 
           // single phase rails, polyphase rails, and super rails.
           var current = first ?

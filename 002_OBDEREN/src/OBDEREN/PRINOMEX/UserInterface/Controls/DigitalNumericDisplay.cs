@@ -49,7 +49,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         private void setval(double val)
         {
             // Only the first three digits fit, e.g. 3.3 gives "3.300" and shows 3.30.
-            string s = string.Format("{0:N3}", val);
+            string s = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F3}", val);
             int j = 0;
             for (int i = 0;i<s.Length;i++)
             {

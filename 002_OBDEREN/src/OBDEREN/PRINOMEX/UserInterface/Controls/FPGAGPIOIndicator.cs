@@ -92,8 +92,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             {
                 lblBitValue.Text = PINValue ? "1" : "0";
             }
-            // Runs after both branches, so the lamp always ends up following PINValue.
-            virtualLED1.IsLedActive = _pinValue;
+            // In input mode the lamp follows PINValue.
+            if (!IsOutput) virtualLED1.IsLedActive = _pinValue;
 
         }
 

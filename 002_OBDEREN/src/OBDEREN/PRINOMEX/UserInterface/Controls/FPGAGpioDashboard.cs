@@ -119,10 +119,18 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         #region Cleanup/Dispose
 
         /// <summary>
-        /// Does not call base.Dispose or dispose components and the timer.
+        /// Disposes components and the timer, then calls base.Dispose.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                if (components != null)
+                    components.Dispose();
+                if (_updateTimer != null)
+                    _updateTimer.Dispose();
+            }
+            base.Dispose(disposing);
         }
         #endregion Cleanup/Dispose
 

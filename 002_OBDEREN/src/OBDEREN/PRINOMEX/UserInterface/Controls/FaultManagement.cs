@@ -79,6 +79,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			// cycle pause pumps messages, so new input can arrive during a handler.
 			if (_inOnClick) return;
 			_inOnClick = true;
+			try
+			{
 
 			base.OnClick(args);
 
@@ -110,8 +112,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				ApplicationShell.VoidDelegate del = new ApplicationShell.VoidDelegate(DoClearFaults);
 				btnClearFaults.HandleSelectActionIfOnline(del);
 			}
-
+			}
+			finally
+			{
 			_inOnClick = false;
+			}
 		}
 
 		/// <summary>

@@ -93,6 +93,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			}
 
 			_inOnClick = true;
+			try
+			{
 
 			if (IsDesignMode)
 			{
@@ -120,8 +122,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				ApplicationShell.VoidDelegate appCycleOffOnWrapper = cycle1X;
 				btnCycleOffOn.HandleSelectActionIfOnline(appCycleOffOnWrapper);
 			}
-
+			}
+			finally
+			{
 			_inOnClick = false;
+			}
 		}
 
 		/// <summary>

@@ -189,7 +189,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         /// <summary>
         /// Every setting change funnels through here. Global values are written before the paged
         /// ones, all under the hierarchy's comms lock so that no other traffic interleaves. Any
-        /// exception from the write is caught here and is not shown to the user.
+        /// exception from the write is caught here and is shown to the user.
         /// </summary>
         private void writeValues()
         {
@@ -204,7 +204,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                     _page0Bag.WritePagedToDevice(false);
                     _page1Bag.WritePagedToDevice(false);
                 }
-                catch (Exception) { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(this, ex.Message);
+                }
                 finally
                 {
                     // The transport is disconnected even when a write throws, so the next call
@@ -1244,6 +1247,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                 if (_trackingType == eTrackingType.Ratiometric)
                 {
                     // calculate tons to remain ratiometric
+                    _slave.MaxtRise = 1300;
                     _slave.TonRise = _master.TonRise * (_slave.Vout / _master.Vout);
 
                     _master.ToffFall = _master.TonRise;
@@ -1286,8 +1290,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
                 // The slave's turn-on delay is forced to zero after either mode.
                 _slave.TonDelay = 0;
-                _master.TOffDelay = 10;
-                _slave.TOffDelay = 10;
             }
         }
 

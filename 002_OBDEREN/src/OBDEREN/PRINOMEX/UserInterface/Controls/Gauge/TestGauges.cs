@@ -613,7 +613,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls.Gauge
                 _gaugeLabels = new Dictionary<GlowingRadialGauge, ValueLabel>();
                 _gaugeLabels.Add(gaugeIOut, new ValueLabel("Iout", "f1", "(A)", lblIOut));
                 string tempName = string.Format("Temp");
-                _gaugeLabels.Add(gaugeTemp, new ValueLabel(tempName, "{0:h:mm tt}", "(°C)", lblTemp));
+                _gaugeLabels.Add(gaugeTemp, new ValueLabel(tempName, "f1", "(°C)", lblTemp));
                 lblTempType.Text = string.Format("{0}", (_capability.HasExternalTemp ? "External" : "Internal"));
                 _gaugeLabels.Add(gaugeVin, new ValueLabel("Vin", "f1", "(V)", lblVin));
                 _gaugeLabels.Add(gaugeVOut, new ValueLabel("Vout", "f3", "(V)", lblVOut));

@@ -82,8 +82,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             }
         }
         /// <summary>
-        /// Writes one page at a time: select the page on its own chip, then send OPERATION to the
-        /// global address.
+        /// Writes one page at a time: select the page on its own chip, then send OPERATION to that
+        /// chip.
         /// </summary>
         public void PageListOperation(List<IDevicePage> pages, eOperation operation)
         {
@@ -105,9 +105,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                         if (page.Chip.GetChipInfo.IsStandardPmbusDevice)
                         {
                             _transport.WriteByte(page.Chip.Address, CltPmbusCommand.PAGE, (byte)page.PageRef.PageNum);
-                            // Goes to the global address, so every chip acts on its currently
-                            // selected PAGE, not just page.Chip.
-                            _transport.WriteByte(_globalAddress, CltPmbusCommand.OPERATION, (byte)operation);
+                            // Goes to page.Chip only, so it acts on the PAGE just selected.
+                            _transport.WriteByte(page.Chip.Address, CltPmbusCommand.OPERATION, (byte)operation);
                             FieldValuePair fvp = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(page.PageRef).GetFieldValue(CltPmbusCommand.OPERATION.Name);
                             // The in-memory value is updated and marked unchanged so the UI shows
                             // the new state without scheduling a second write.

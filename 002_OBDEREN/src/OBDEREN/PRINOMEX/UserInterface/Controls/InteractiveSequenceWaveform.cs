@@ -6,6 +6,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
     using System;
     using System.Collections.Generic;
     using System.Drawing;
+    using System.Globalization;
     using System.Windows.Forms;
 
     public class InteractiveSequenceWaveform : Picture
@@ -40,9 +41,9 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         }
         private void setval(double val)
         {
-            // N4 always prints four decimals. For example, 3.3 becomes "3.3000", which fills five
-            // digits; the sixth keeps whatever it showed before.
-            string str = string.Format("{0:N4}", val);
+            // N5 always prints five decimals with a '.' separator. For example, 3.3 becomes "3.30000",
+            // which fills all six digits.
+            string str = string.Format(CultureInfo.InvariantCulture, "{0:N5}", val);
             int index = 0;
             for (int i = 0; i < str.Length; i++)
             {
@@ -52,7 +53,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                 {
                     if (str[i] == '.')
                     {
-                        // The decimal point lights on the digit already written before it. N4
+                        // The decimal point lights on the digit already written before it. N5
                         // always puts a leading digit before '.', so index is at least 1 here.
                         digits[index - 1].ShowDecimal = true;
                     }

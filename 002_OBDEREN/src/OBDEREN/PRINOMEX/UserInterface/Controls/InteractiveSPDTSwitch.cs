@@ -133,6 +133,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
         public override void OnMouseDown(ElementMouseEventArgs args)
         {
+            checkControlFlip(args);
             base.OnMouseDown(args);
         }
 
@@ -140,8 +141,12 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         {
             base.OnMouseUp(args);
             // Uses the rotation-aware property. Inverting it in both directions leaves the net
-            // effect a plain toggle.
-            Position1 = !Position1;
+            // effect a plain toggle. A Ctrl-click with left or right is handled on the press and
+            // does not toggle.
+            if (!((Control.ModifierKeys & Keys.Control) == Keys.Control && (args.Button == MouseButtons.Left || args.Button == MouseButtons.Right)))
+            {
+                Position1 = !Position1;
+            }
             // Resets the sweep state, so a press and release inside the control is not also
             // treated as a sweep when the pointer leaves.
             _entered = false;

@@ -121,14 +121,18 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
         public override void OnMouseDown(ElementMouseEventArgs args)
         {
-            
+            checkControlFlip(args);
             base.OnMouseDown(args);
         }
 
         public override void OnMouseUp(ElementMouseEventArgs args)
         {
             base.OnMouseUp(args);
-            this.switch1.Closed = !this.switch1.Closed;
+            // A Ctrl-click with left or right is handled on the press and does not toggle.
+            if (!((Control.ModifierKeys & Keys.Control) == Keys.Control && (args.Button == MouseButtons.Left || args.Button == MouseButtons.Right)))
+            {
+                this.switch1.Closed = !this.switch1.Closed;
+            }
             // A press and release inside the control is a toggle, not a sweep. Clearing the entry
             // flag keeps the following leave from also closing or opening it.
             _entered = false;

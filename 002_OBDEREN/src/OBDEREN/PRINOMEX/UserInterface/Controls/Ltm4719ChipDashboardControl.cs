@@ -104,11 +104,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             if (batteryOhms != _prevImpedance)
             { 
                 // Values from 9999.5 up show one decimal instead of two, e.g. 12345.678 shows as
-                // "12,345.7 Ω".
+                // "12,345.7 mΩ".
                 if (batteryOhms >= 9999.5)
-                    lblOhms.Text = string.Format("{0:N1} Ω", batteryOhms);
+                    lblOhms.Text = string.Format("{0:N1} mΩ", batteryOhms);
                 else
-                    lblOhms.Text = string.Format("{0:N2} Ω", batteryOhms);
+                    lblOhms.Text = string.Format("{0:N2} mΩ", batteryOhms);
 
                 _prevImpedance = batteryOhms;
             }

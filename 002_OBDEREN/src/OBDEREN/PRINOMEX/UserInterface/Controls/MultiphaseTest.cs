@@ -93,11 +93,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			gridChips.Redim(this._multiphaseConfigCopy.ChipConfigs.Count * 2 + 1, 6);
 			col = 0;
 			this.gridChips[0, col++] = new MyHeader("Chip");
+			this.gridChips[0, col++] = new MyHeader("Channel");
 			this.gridChips[0, col++] = new MyHeader("Address");
 			this.gridChips[0, col++] = new MyHeader("Frequency");
 			this.gridChips[0, col++] = new MyHeader("Multiphase Mode");
-			this.gridChips[0, col++] = new MyHeader("Rail 0");
-			this.gridChips[0, col++] = new MyHeader("Rail 1");
+			this.gridChips[0, col++] = new MyHeader("Rail");
 
 
 			var paramReg = ObjectFactory.GetInstance<IPagePropertyRegistry>();
@@ -331,7 +331,15 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
 					// The text is parsed as base 16, and a leading "0x" is accepted. For example,
 					// "0x1a" gives 26, while anything above 0xff throws OverflowException.
-					ch.ChipAddress = Convert.ToByte(this.gridChips[row, col].DisplayText, 16); col++;
+					// Text that does not parse leaves the previous address in place.
+					try
+					{
+						ch.ChipAddress = Convert.ToByte(this.gridChips[row, col].DisplayText, 16);
+					}
+					catch (FormatException) { }
+					catch (OverflowException) { }
+					catch (ArgumentException) { }
+					col++;
 					// Enum.Parse reads the displayed text, so the converter must display the enum
 					// member names.
 					ch.FrequencyInkHz = (int)(eFrequencySwitch3880_2_0)Enum.Parse(typeof(eFrequencySwitch3880_2_0), this.gridChips[row, col].DisplayText); col++;
@@ -373,7 +381,15 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				// Grid rows map to RailGroups by position: row 1 is the first group. Grid order
 				// must therefore match list order.
 				rg.RailName = this.gridRails[row, col].DisplayText; col++;
-				rg.SevenBitRailAddress = Convert.ToByte(this.gridRails[row, col].DisplayText, 16); col++;
+				// Text that does not parse leaves the previous address in place.
+				try
+				{
+					rg.SevenBitRailAddress = Convert.ToByte(this.gridRails[row, col].DisplayText, 16);
+				}
+				catch (FormatException) { }
+				catch (OverflowException) { }
+				catch (ArgumentException) { }
+				col++;
 				// The cell was created with type int, so Value unboxes as int.
 				rg.NumberOfPhases = (int)this.gridRails[row, col].Value; col++;
 
@@ -430,6 +446,15 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
 
 
+
+		void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// Rail names may have changed on the Rails tab, so the chip grid is rebuilt from the copy.
+			if (this._multiphaseConfigCopy != null && tabControl1.SelectedTabSafe == this.tabPageChips)
+			{
+				this.LoadSettings(this._multiphaseConfigCopy);
+			}
+		}
 
 		void btnCancel_Click(object sender, EventArgs e)
 		{
@@ -492,6 +517,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			this.tabControl1.SelectedIndex = 0;
 			this.tabControl1.Size = new System.Drawing.Size(642, 418);
 			this.tabControl1.TabIndex = 4;
+			this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
 			// 
 			// tabPageRails
 			// 

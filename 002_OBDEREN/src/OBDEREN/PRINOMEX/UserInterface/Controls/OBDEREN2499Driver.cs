@@ -77,8 +77,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                 chan++;
                 // The value returned here belongs to the channel requested on the previous pass,
                 // not to chan.
-                voltages.Add(_obderen2499Poller.ContinuePoll(transport, chan, _sevenBitAddress));
-            } while (chan <= lastChan + 1);
+                voltages.Add(_obderen2499Poller.ContinuePoll(transport, chan % 16, _sevenBitAddress));
+            } while (chan <= lastChan);
 
             return voltages;
         }

@@ -1133,7 +1133,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			// 
 			// lblTPCount
 			// 
-			this.lblTPCount.Location = new Prodige.Drawing.Vector(91.76794F, 233.75F);
+			this.lblTPCount.Location = new Prodige.Drawing.Vector(91.76794F, 252.25F);
 			this.lblTPCount.Text = "n/a";
 			textAppearance34.HorizontalAlignment = System.Drawing.StringAlignment.Near;
 			textAppearance34.Size = 9F;
@@ -1141,7 +1141,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			// 
 			// lblBreakpointStatus
 			// 
-			this.lblBreakpointStatus.Location = new Prodige.Drawing.Vector(91.76794F, 252.25F);
+			this.lblBreakpointStatus.Location = new Prodige.Drawing.Vector(91.76794F, 233.75F);
 			this.lblBreakpointStatus.Text = "None";
 			textAppearance35.HorizontalAlignment = System.Drawing.StringAlignment.Near;
 			textAppearance35.Size = 9F;
@@ -1342,7 +1342,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			this.rectDownFault.IsActive = false;
 			this.rectDownFault.Location = new Prodige.Drawing.Vector(277.125F, 231F);
 			this.rectDownFault.Size = new Prodige.Drawing.FSize(18.875F, 21F);
-			this.rectDownFault.Text = "UP";
+			this.rectDownFault.Text = "DN";
 			textAppearance44.FontStyle = System.Drawing.FontStyle.Bold;
 			textAppearance44.HorizontalAlignment = System.Drawing.StringAlignment.Center;
 			textAppearance44.Size = 6F;
@@ -1355,7 +1355,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			this.rectUpFault.IsActive = false;
 			this.rectUpFault.Location = new Prodige.Drawing.Vector(258.25F, 231F);
 			this.rectUpFault.Size = new Prodige.Drawing.FSize(18.875F, 21F);
-			this.rectUpFault.Text = "DN";
+			this.rectUpFault.Text = "UP";
 			textAppearance45.FontStyle = System.Drawing.FontStyle.Bold;
 			textAppearance45.HorizontalAlignment = System.Drawing.StringAlignment.Center;
 			textAppearance45.Size = 6F;

@@ -317,7 +317,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             // The TOff_Delay section is shown active only when the fast-off switch is open. With
             // fast off closed, the delay box is greyed.
             this.grpControlPinIsSlowOff.Style = (!this.swControlPinIsFastOff.Closed ? null : "DisableSubPicture");
-            EnableSubPicture(this.grpControl0, false);
+            EnableSubPicture(this.grpControl0, this.control0Selected);
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -323,9 +323,9 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             grpControlPinIsSlowOff.Style = !swControlPinIsFastOff.Closed ? null : "ControlSelectNotSelected";
 
             // This runs after grpControl0Selected is styled, and it sets the style of grpControl0
-            // itself. As a result, grpControl0 is always drawn with the grey style, whatever pin
-            // is selected.
-            EnableSubPicture(grpControl0, false);
+            // itself. As a result, grpControl0 is drawn with the grey style only while pin 0 is
+            // not selected.
+            EnableSubPicture(grpControl0, control0Selected);
         }
 
         /// <summary>

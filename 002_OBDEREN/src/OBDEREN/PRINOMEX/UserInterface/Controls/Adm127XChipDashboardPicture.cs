@@ -37,7 +37,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         }
         public override void OnClick(Prodige.Drawing.InputEventArgs args)
         {
-            // Default for the miss case; the power dial branch picks the same command explicitly.
+            // Starting value only; each dial branch below picks its own command.
             var command = CltPmbusCommand.POWER_OBDEREN4281__SLASH__2;
             bool hit = true;
             // Checked in this order, so if one click hits more than one dial the first match here
@@ -66,9 +66,9 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             {
                 hit = false;
             }
-            // Every click selects a command, even a miss, which then selects the power command
-            // before the base picture handles the click.
-            ObjectFactory.GetInstance<IApplicationController>().SelectedCommand(command);
+            // A command is selected only when a dial was hit; a miss goes to the base picture.
+            if (hit)
+                ObjectFactory.GetInstance<IApplicationController>().SelectedCommand(command);
             if (!hit)
             {
                 base.OnClick(args);

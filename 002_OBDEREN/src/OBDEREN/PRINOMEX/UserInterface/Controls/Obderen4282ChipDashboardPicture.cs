@@ -83,9 +83,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                 handled = false;
             }
 
-            // A command is selected on every click. When no dial was hit, the initial power
-            // command is the one selected, and the click is also passed to the base class.
-            ObjectFactory.GetInstance<IApplicationController>().SelectedCommand(command);
+            // A command is selected only when a dial was hit. Otherwise the click is passed to the
+            // base class.
+            if (handled)
+                ObjectFactory.GetInstance<IApplicationController>().SelectedCommand(command);
 
             if (!handled)
             {

@@ -109,8 +109,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         }
         /// <summary>
         /// Picks the telemetry command from the clicked dial: the sense dial selects SENSE and the
-        /// power dial selects POWER. A click on any other element still sends POWER, because c
-        /// starts as POWER, and then falls through to the base selection handling.
+        /// power dial selects POWER. A click on any other element selects no command and
+        /// falls through to the base selection handling.
         /// </summary>
         public override void OnClick(Prodige.Drawing.InputEventArgs args)
         {
@@ -131,7 +131,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             // The controller is looked up on every click rather than held, so it is whatever the
             // object factory returns at the time of the click.
             var command = Linear.Common.ObjectFactory.GetInstance<IApplicationController>();
-            command.SelectedCommand(c);
+            if (found)
+                command.SelectedCommand(c);
             // The base handler runs only when neither the sense dial nor the power dial was hit,
             // so a dial click does not also select the whole picture.
             if (found == false)

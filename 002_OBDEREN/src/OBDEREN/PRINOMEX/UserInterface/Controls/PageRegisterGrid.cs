@@ -640,9 +640,12 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				if (isSetup)
 				{
 					IItemSetupControl itemSetupControl = getItemSetupControl;
-					(itemSetupControl as Control).Dock = DockStyle.Fill;
-					tabControl1.SelectedTabSafe.Controls.Add(itemSetupControl as Control);
-					itemSetupControl.SetSelectedPage(page);
+					if (itemSetupControl != null)
+					{
+						(itemSetupControl as Control).Dock = DockStyle.Fill;
+						tabControl1.SelectedTabSafe.Controls.Add(itemSetupControl as Control);
+						itemSetupControl.SetSelectedPage(page);
+					}
 				}
 				else
 				{

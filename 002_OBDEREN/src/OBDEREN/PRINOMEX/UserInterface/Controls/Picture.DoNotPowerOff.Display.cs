@@ -22,6 +22,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
 		public void Start()
 		{
+			_done = false;
 			sw.Reset();
 			sw.Start();
 			// Calling Start twice without Stop adds the handler twice, so one frame runs it twice

@@ -50,10 +50,9 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             base.OnClick(args);
             _editDialog.ParamName = _label;
             _editDialog.Paramvalue = _value;
-            _editDialog.ShowDialog();
-            // The value is read back however the dialog closed, so cancelling still stores
-            // whatever the dialog holds.
-            _value = _editDialog.Paramvalue;
+            // The value is read back only when the dialog is confirmed; cancelling keeps the old value.
+            if (_editDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                _value = _editDialog.Paramvalue;
         }
 
         /// <summary>

@@ -111,9 +111,9 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			foreach(RailMembership rM in railMemberships)
 			{
 				int chIdx = 0;
-				// Only four dash styles exist, so a fifth rail fails here; e also indexes
+				// Only four dash styles exist, so a fifth rail reuses them in turn; e also indexes
 				// railConfigs, so memberships and configs must stay in the same order.
-				Stroke railStroke = railStrokes[e];
+				Stroke railStroke = railStrokes[e % railStrokes.Count];
 				foreach(ChipChannel rC in rM.RailChannels)
 				{
 					Rectangle ChipRect = chipRects[rC.ChipNum];

@@ -205,6 +205,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             this.radioRailAVoltageHighRange.Visible = !is3888;
 
             this.panelDrvcc.Visible = Is3889;
+            if (Is3889)
+                setDrvccInGui();
 
             this.label20.Visible = !is3888;
             this.panel2.Visible = !is3888;
@@ -552,10 +554,14 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             // set max and min current sense resistor value based on cal gain
 
             _railConfig.IoutCalGain = (float)(float)numRailAIoutCalGain.Value;
+            if (_railConfig.IoutCalGain == 0)
+            {
+                updateGui();
+                return;
+            }
             // This is the step in the limit per unit of sense voltage. Example: 2 phases and gain
             // 5 give 0.4, so the range becomes 20..160 and the value 150*0.4 = 60. A gain of 0
-            // makes the float quotient infinite, and the decimal cast then throws
-            // OverflowException.
+            // leaves the current-limit range as it was.
             decimal tmpIncrement = (decimal)(getNumPhases() / _railConfig.IoutCalGain);
 
             // Setting Minimum, Maximum and Value below raises ValueChanged. With this flag off,

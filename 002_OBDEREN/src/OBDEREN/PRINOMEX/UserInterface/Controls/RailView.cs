@@ -163,6 +163,18 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				ObjectFactory.GetInstance<IEventPublisher>().RemoveListener(this);
+				BindingRuleManager.Instance.UnregisterAnyFieldChangedListener(anyFvpChanged);
+				if (_updateTimer != null)
+				{
+					_updateTimer.Stop();
+					_updateTimer.Tick -= _updateTimer_Tick;
+					_updateTimer.Dispose();
+					_updateTimer = null;
+				}
+			}
 			if (disposing && (components != null))
 			{
 				components.Dispose();

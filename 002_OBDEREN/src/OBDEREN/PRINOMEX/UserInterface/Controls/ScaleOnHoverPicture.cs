@@ -195,6 +195,12 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 	        switch(_hoverState) {
 		case eHoverState.WaitingForHover:
 		case eHoverState.WaitingForExit:
+		  if(_hoverState == eHoverState.WaitingForHover && ! _goingToLargeSize) {
+		    // never grew, so there is nothing to shrink
+		    cancelHoverTimer();
+		    _hoverState = eHoverState.Idle;
+		    break;
+		  }
 		  _hoverState = eHoverState.WaitingForHoverPop;
 		  startHoverPopTimer();
 		  break;
@@ -242,7 +248,12 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 	      _changeDeferrer.Enabled = false;
 	      // Applies a shrink that changeSize put off while the grow hold was still running.
 	      if(_nextSizeIsLarge != _goingToLargeSize) {
-	        changeSize(_nextSizeIsLarge);
+	        if(_hoverState == eHoverState.WaitingForHover || _hoverState == eHoverState.WaitingForExit) {
+		  // The pointer is back inside, so the put-off shrink no longer applies.
+		  _nextSizeIsLarge = _goingToLargeSize;
+	        } else {
+		  changeSize(_nextSizeIsLarge);
+	        }
 	      }
         }
 

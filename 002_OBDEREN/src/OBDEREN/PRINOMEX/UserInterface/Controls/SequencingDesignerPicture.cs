@@ -12,6 +12,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
     {
         private Element _lastHitElement;
         private int _lastHitZOrder;
+        private Scaling _lastScaling;
         private string _lastStyle;
         private Ellipse ellipse1;
         private Ellipse ellipse10;
@@ -106,8 +107,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         }
 
         /// <summary>
-        /// Hover handling. A shape is highlighted only when the pointer moves onto it from a
-        /// different shape that was highlighted before. Moving within the same shape changes
+        /// Hover handling. A shape is highlighted when the pointer moves onto it from empty space
+        /// or from a different shape. Moving within the same shape changes
         /// nothing.
         /// </summary>
         public override void OnMouseMove(ElementMouseEventArgs args)
@@ -115,15 +116,18 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             base.OnMouseMove(args);
             Element element;
             this.HitTest(args.DevicePoint, out element);
-            if (!ReferenceEquals(element, this._lastHitElement) && (this._lastHitElement != null))
+            if (!ReferenceEquals(element, this._lastHitElement))
             {
-                // Resets to unit scale, not to whatever scale the shape had before.
-                this._lastHitElement.Scaling = new Scaling(1f, 1f);
-                this._lastHitElement.Style = (string) this._lastStyle.Clone();
-                // Restore the old shape before reading the new shape's index, because MoveToIndex
-                // shifts other indexes. For example, if the old shape sat at index 5 and was moved
-                // to the tail, indexes after 5 were one lower until now.
-                this.Elements.MoveToIndex(this._lastHitElement, this._lastHitZOrder);
+                if (this._lastHitElement != null)
+                {
+                    // Restores the scale the shape had before it was highlighted.
+                    this._lastHitElement.Scaling = this._lastScaling;
+                    this._lastHitElement.Style = (string) this._lastStyle.Clone();
+                    // Restore the old shape before reading the new shape's index, because MoveToIndex
+                    // shifts other indexes. For example, if the old shape sat at index 5 and was moved
+                    // to the tail, indexes after 5 were one lower until now.
+                    this.Elements.MoveToIndex(this._lastHitElement, this._lastHitZOrder);
+                }
                 if (element != null)
                 {
                     // Saved now so a later move can put this shape back at this position.
@@ -131,6 +135,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                     // Copied before the style is overwritten below. Otherwise the original name
                     // would be lost.
                     this._lastStyle = (string) element.Style.Clone();
+                    this._lastScaling = element.Scaling;
                     // Enlarges the shape by 10% on each axis.
                     element.Scaling = new Scaling(1.1, 1.1);
                     bool flag2 = element.Style == "Arrow2";

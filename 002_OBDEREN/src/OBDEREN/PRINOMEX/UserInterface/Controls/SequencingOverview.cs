@@ -116,6 +116,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
 			ObjectFactory.GetInstance<IEventPublisher>().RemoveListener(this);
 			BindingRuleManager.Instance.UnregisterAnyFieldChangedListener(anyFvpChanged);
+			ObjectFactory.GetInstance<IEventPublisher>().UnRegister(this);
 			_unregistered = true;
 		}
 

@@ -83,9 +83,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             }
 
             var x = key - diff;
+            if (interval == _keys.Length)
+                return _values[interval - 1];
             var y = _h[interval] - x;
             if (interval == 0)
-                return x;
+                return _values[0];
             else
             {
                 var y1 = _values[interval - 1];

@@ -54,13 +54,14 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls.Symbols
 		}
 		public event EventHandler SwitchChanged;
 		/// <summary>
-		/// Every click toggles the state; IsInteractive is not checked here.
+		/// A click toggles the state only when IsInteractive is true.
 		/// </summary>
 		public override void OnClick(InputEventArgs args)
 		{
 			base.OnClick(args);
 
-			Closed = !_closed;
+			if (_isInteractive)
+				Closed = !_closed;
 		}
 		private void updateDisplay()
 		{

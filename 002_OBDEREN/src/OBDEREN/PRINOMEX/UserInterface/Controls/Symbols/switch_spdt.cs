@@ -69,14 +69,17 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls.Symbols
 		public event EventHandler SwitchPosChanged;
 
 		/// <summary>
-		/// Each click flips Position1, which raises SwitchPosChanged through the setter.
+		/// When IsInteractive is true, each click flips Position1, which raises SwitchPosChanged through the setter.
 		/// </summary>
 		public override void OnClick(InputEventArgs args)
 		{
 			base.OnClick (args);
 
 			//Toggle switch position 1 and 2
-			Position1 = !Position1;
+			if (this._isInteractive)
+			{
+				Position1 = !Position1;
+			}
 		}
 		#endregion
 

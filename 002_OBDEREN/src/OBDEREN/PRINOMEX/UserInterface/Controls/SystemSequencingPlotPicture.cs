@@ -95,7 +95,7 @@ public class SystemSequencingPlotPicture : Picture
 				}
 			}
 		}
-		List<Element> list = new List<Element>(new Element[3] { plotOutline, outlinedLabel1, outlinedLabelHover });
+		List<Element> list = new List<Element>(new Element[4] { plotOutline, polyline1, outlinedLabel1, outlinedLabelHover });
 		// A floor of 1 keeps the time range non-zero when every delay is 0 or there are no rails.
 		num4 = Math.Max(1f, num4);
 		num6 = Math.Max(1f, num6);

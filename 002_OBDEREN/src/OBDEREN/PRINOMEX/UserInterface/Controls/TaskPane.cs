@@ -22,7 +22,12 @@ public class TaskPane : AdjustableToolPanel
 
 	private void lblCreateSystem_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 	{
-		// Every click calls Show on the single wizard instance, with this pane as its owner.
+		// A click shows the single wizard instance with this pane as its owner, or brings it forward if already visible.
+		if (SystemTaskWizard.Instance.Visible)
+		{
+			SystemTaskWizard.Instance.Activate();
+			return;
+		}
 		SystemTaskWizard.Instance.Show(this);
 	}
 

@@ -71,10 +71,17 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             updateGui();
         }
 
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible)
+                updateGui();
+        }
+
         private void updateGui()
         {
             // Focus changes that arrive before the handle exists or while the panel is hidden are
-            // dropped here; OnShown calls this again, so the grid catches up when the panel
+            // dropped here; OnShown and OnVisibleChanged call this again, so the grid catches up when the panel
             // appears.
             if (!IsHandleCreated)
                 return;

@@ -26,6 +26,16 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             updateGui();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _animationTimer != null)
+            {
+                _animationTimer.Stop();
+                _animationTimer.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         public bool Done
         {
             get

@@ -1162,7 +1162,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				case 0:
 					return MfrPadsFenvanix.Create(getWordVal(CltPmbusCommand.MFR_PADS_FENVANIX, byName: false)).SET_GPIO0B_NG;
 				case 1:
-					return MfrPadsFenvanix.Create(getWordVal(CltPmbusCommand.MFR_PADS_FENVANIX, byName: false)).SET_GPIO0B_NG;
+					return MfrPadsFenvanix.Create(getWordVal(CltPmbusCommand.MFR_PADS_FENVANIX, byName: false)).SET_GPIO1B_NG;
 				default:
 					return false;
 				}
@@ -1267,13 +1267,16 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 					if (list.Count > 0 || allUserVisibleChip.AnyFaults)
 					{
 						List<string> list2 = new List<string>();
-						// The driving pins always come from the selected page's analysis, not from
-						// the chip being iterated. Each faulted chip in the loop therefore shows
-						// the same pin list.
-						AnalysisBase analysisBase = WhyAmIOffAnalysisBase.Create(_page, _pageBag);
-						if (analysisBase is LTPmBusAnalysisBase)
+						// The driving pins come from an analysis of the first page of the chip
+						// being iterated.
+						foreach (IDevicePage firstPage in allUserVisibleChip.DevicePages)
 						{
-							list2 = (analysisBase as LTPmBusAnalysisBase).SharedFaults.ListDrivingFaultFaultPins;
+							AnalysisBase analysisBase = WhyAmIOffAnalysisBase.Create(firstPage, instance.GetPageBag(firstPage.PageRef));
+							if (analysisBase is LTPmBusAnalysisBase)
+							{
+								list2 = (analysisBase as LTPmBusAnalysisBase).SharedFaults.ListDrivingFaultFaultPins;
+							}
+							break;
 						}
 						if (list2.Count > 0)
 						{

@@ -219,6 +219,8 @@ namespace OBDEREN.PRINOMEX.UserInterface
             unregister();
             IApplicationController controller = ObjectFactory.GetInstance<IApplicationController>();
             controller.OnTelemetryLoopOnceAround -= controller_OnTelemetryLoopOnceAround;
+            _updateTimer.Stop();
+            _updateTimer.Dispose();
             base.OnClosed(e);
         }
         /// <summary>

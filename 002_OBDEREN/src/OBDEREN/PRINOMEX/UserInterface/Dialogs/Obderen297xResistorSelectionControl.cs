@@ -479,10 +479,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
                 ppdcTable_maximum >= VmarginH_percent * 100 ? "" : "<br/>Maximum VDCMAX value does not change in a signficant way. Try increasing Rfbtop or more tolerance sensitive parts.");
 
             sb.AppendFormat("<tr><td>% Difference in VDCMAX</td><td>{0}</td><td>{1}</td><td>{2}{3}</td></tr>",
-                Math.Abs(ppdcTable_minimum) >= VmarginL_percent * 100 ? s_OK : s_Error,
+                ppdcTable_minimum <= VmarginL_percent * 100 ? s_OK : s_Error,
                 "Min",
                 string.Format(s_Percent, ppdcTable_minimum),
-                Math.Abs(ppdcTable_minimum) >= VmarginL_percent * 100 ? "" : "<br/>Maximum VDCMAX value does not change in a signficant way. Try increasing Rfbtop or more tolerance sensitive parts.");
+                ppdcTable_minimum <= VmarginL_percent * 100 ? "" : "<br/>Maximum VDCMAX value does not change in a signficant way. Try increasing Rfbtop or more tolerance sensitive parts.");
 
             sb.AppendFormat(s_Document_Resistor_Controls_Td,
                 "Constant", string.Format("{0:F3} uA", (vfyRes.Vcdres) / vdcom * 100));
@@ -605,9 +605,9 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
             }
             string text = box.SelectedItem.ToString();
             text = text.Replace("%", "");
-            // The "%" is stripped and the rest is parsed with the current culture. For example,
+            // The "%" is stripped and the rest is parsed with the invariant culture. For example,
             // "0.25%" becomes 0.0025.
-            return double.Parse(text) / 100;
+            return double.Parse(text, System.Globalization.CultureInfo.InvariantCulture) / 100;
         }
 
         /// <summary>

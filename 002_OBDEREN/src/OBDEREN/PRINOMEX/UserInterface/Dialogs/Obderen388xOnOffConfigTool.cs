@@ -61,8 +61,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
                                val.RespectOperationCommand,
                                val.ImmediateOff);
 
-            _obderen388xOnOffConfig1.VinOnLevel = bag.GetFieldValue(CltPmbusCommand.VIN_ON.Name).FloatVal;
-            _obderen388xOnOffConfig1.VinOffLevel = bag.GetFieldValue(CltPmbusCommand.VIN_OFF.Name).FloatVal;
+            _obderen388xOnOffConfig1.VinOnLevel = chipbag.GetFieldValue(CltPmbusCommand.VIN_ON.Name).FloatVal;
+            _obderen388xOnOffConfig1.VinOffLevel = chipbag.GetFieldValue(CltPmbusCommand.VIN_OFF.Name).FloatVal;
 
 
             this.Show(parent);

@@ -22,11 +22,19 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
             _locker = locker;
 
             // The lock is taken before connecting, so only one holder uses the transport at a
-            // time. It is released only in Dispose(true).
+            // time. It is released in Dispose(true), or at once if connecting fails.
             Monitor.Enter(locker);
 
             _transport = transport;
-            _transport.Connect(timeoutMs);
+            try
+            {
+                _transport.Connect(timeoutMs);
+            }
+            catch
+            {
+                Monitor.Exit(locker);
+                throw;
+            }
         }
 
         /// <summary>

@@ -92,19 +92,18 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard
                     {
                         case "Name":
                             {
-                                // A property whose value is null makes ToString throw here, which
-                                // ends the handler without raising the event.
-                                usbDeviceArgs.Name = pd.Value.ToString();
+                                // A property whose value is null is copied as null.
+                                usbDeviceArgs.Name = pd.Value as string;
                                 break;
                             }
                         case "Description":
                             {
-                                usbDeviceArgs.Description = pd.Value.ToString();
+                                usbDeviceArgs.Description = pd.Value as string;
                                 break;
                             }
                         case "Caption":
                             {
-                                usbDeviceArgs.Caption = pd.Value.ToString();
+                                usbDeviceArgs.Caption = pd.Value as string;
                                 break;
                             }
                         case "ClassGuid":
@@ -114,17 +113,17 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard
                                 usbDeviceArgs.ClassGuid = new Guid(pd.Value.ToString());
                                 break;
                             }
-                        case "DeviceId":
+                        case "DeviceID":
                             {
                                 usbDeviceArgs.DeviceId = pd.Value.ToString();
                                 break;
                             }
                         case "Manufacturer":
                             {
-                                usbDeviceArgs.Manufacturer = pd.Value.ToString();
+                                usbDeviceArgs.Manufacturer = pd.Value as string;
                                 break;
                             }
-                        case "PnpDeviceID":
+                        case "PNPDeviceID":
                             {
                                 usbDeviceArgs.PnpDeviceId = pd.Value.ToString();
                                 break;

@@ -522,13 +522,19 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard
                 {
                     if (mCurrentStep.GetType() == t)
                     {
-                        // This path sets only the content and title. It does not swap the bottom
-                        // buttons, set the exit button or call DoStep, so the target page keeps
-                        // whatever controls the previous step left.
+                        // This path swaps the bottom buttons, sets the exit button and calls
+                        // DoStep in the same way as mShowNext.
+                        panelBottomControls.Controls.Clear();
+                        Control uc = mCurrentStep.WizardControls;
+                        panelBottomControls.Controls.Add(uc);
+                        uc.Visible = true;
+                        uc.Dock = DockStyle.Fill;
+                        btnExitProgram.Visible = mCurrentStep.ShowExitButton;
                         mCurrentStep.Initialize(mLastStep);
                         mStepTitle.Text = string.Format("{0}.  {1}", mCurrentIndex + 1, mCurrentStep.Title);
                         mCurrentContentPane.Controls.Clear();
                         mCurrentContentPane.Controls.Add(mCurrentStep as UserControl);
+                        mCurrentStep.DoStep();
                         break;
                     }
                     else

@@ -17,6 +17,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard
             tableLayoutPanel1.ColumnCount = 4;
             // Clear detaches the previous cells without disposing them.
             tableLayoutPanel1.Controls.Clear();
+            tableLayoutPanel1.ColumnStyles.Clear();
+            tableLayoutPanel1.RowStyles.Clear();
             tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 30));
             tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 30));
             tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 30));

@@ -349,7 +349,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 							{
 								// This is the center of the node's bounds. For example, Left 10
 								// and Width 100 give x = 10 + 100 / 2 = 60.
-								p = new System.Drawing.Point( tn1.Bounds.Left + tn1.Bounds.Width / 2, tn1.Bounds.Top + tn1.Bounds.Height / 2 );
+								p = this.PointToClient( treeView.PointToScreen( new System.Drawing.Point( tn1.Bounds.Left + tn1.Bounds.Width / 2, tn1.Bounds.Top + tn1.Bounds.Height / 2 ) ) );
 							}
 							else
 							{

@@ -13,6 +13,9 @@ namespace OBDEREN.PRINOMEX.UserInterface
         [DllImport("libeng.dll")]
         static extern IntPtr engEvalString(IntPtr engine, String Input);
 
+        [DllImport("libeng.dll")]
+        static extern int engClose(IntPtr engine);
+
 
 		/// <summary>
         /// Construcs MatlabEngine object and starts Matlab engine
@@ -36,6 +39,11 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
         ~MatlabEngine()
         {
+            if (_engine != IntPtr.Zero)
+            {
+                MatlabEngine.engClose(_engine);
+                _engine = IntPtr.Zero;
+            }
         }
 
 	}

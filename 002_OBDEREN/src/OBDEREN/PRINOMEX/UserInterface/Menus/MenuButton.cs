@@ -163,7 +163,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Menus
 				if (m_command is IDisposable)
 					(m_command as IDisposable).Dispose();
 				this.Image=null;
-				m_rawImage.Dispose();
+				if (m_rawImage!=null)
+					m_rawImage.Dispose();
 				m_rawImage=null;
 			}
 			base.Dispose(disposing);

@@ -34,7 +34,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Menus
         /// <summary>
         /// Linear scan in insertion order, returning the first entry whose kind and channel both
         /// match. If the table ever holds duplicates, the earlier row wins. A channel number with
-        /// no row, such as -1 or VDACM 7, gives null, so callers must check before use.
+        /// no row, such as -1 or 8, gives null, so callers must check before use.
         /// </summary>
         public NetInfo GetChannelNet(eChanneNet net, int num)
         {
@@ -158,17 +158,15 @@ namespace OBDEREN.PRINOMEX.UserInterface.Menus
                 // "VROEF-" also appears as a name on the channel 0 VDACM row.
                 _nets.Add(new NetInfo(eChanneNet.VDACM, 6, "VROEF_1", "VROEF-", "JP2-27"));
                 _nets.Add(new NetInfo(eChanneNet.VDACP, 7, "VROEF+_1", "VROEF_1", "JP2-29"));
-                // VDACM has no entry for channel 7 in this table; this one is keyed to channel 8,
-                // so GetChannelNet(VDACM, 7) returns null and only channel number 8 finds it.
-                _nets.Add(new NetInfo(eChanneNet.VDACM, 8, "VROEF-_1", "P23_1", "JP2-31"));
+                // The VDACM row for channel 7, found by GetChannelNet(VDACM, 7).
+                _nets.Add(new NetInfo(eChanneNet.VDACM, 7, "VROEF-_1", "P23_1", "JP2-31"));
                 _nets.Add(new NetInfo(eChipNet.GND, "GND", "GND_1", "XP1"));
             }
         }
     }
 
     /// <summary>
-    /// The channel numbers stored with these kinds run from 0 to 7 in the table, with one row using
-    /// 8.
+    /// The channel numbers stored with these kinds run from 0 to 7 in the table.
     /// </summary>
     public enum eChanneNet
     {

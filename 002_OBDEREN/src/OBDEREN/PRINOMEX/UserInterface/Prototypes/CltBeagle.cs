@@ -141,19 +141,19 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes
 
             // Read beagle time, data bytes and bit timing of the I2C packet, if one
             // is available.
-            uint count =
-                (uint)Api.bg_i2c_read_bit_timing(_beagle, ref status, ref time_sop,
+            int count =
+                (int)Api.bg_i2c_read_bit_timing(_beagle, ref status, ref time_sop,
                 ref time_duration, ref utime_dataoffset,
                 _maxbytes_, data_i2c, timing_max, timing);
 
             // Returning null here lets the capture loop skip reads that came back empty. Negative
-            // error codes turn into large counts through the uint cast and still produce a packet.
-            if (count == 0)
+            // error codes are skipped the same way.
+            if (count <= 0)
             {
                 return null;
             }
 
-            BeagleI2CPacket packet = new BeagleI2CPacket(count, status, time_sop,
+            BeagleI2CPacket packet = new BeagleI2CPacket((uint)count, status, time_sop,
                 time_duration, utime_dataoffset, timing,
                 freq, packetNum, data_i2c);
 
@@ -191,7 +191,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes
             // freq.
             time_ns = TIMESTAMP_TO_NS(time_sop, freq);
 
-            BeagleSPIPacket packet = new BeagleSPIPacket((uint)count, status, time_sop,
+            BeagleSPIPacket packet = new BeagleSPIPacket((uint)Math.Max(count, 0), status, time_sop,
                 time_duration, utime_dataoffset, timing,
                 freq, packetNum, data_in, data_out);
 

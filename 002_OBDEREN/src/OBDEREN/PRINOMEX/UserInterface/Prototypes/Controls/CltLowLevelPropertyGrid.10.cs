@@ -46,7 +46,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
         // the part before the first break is returned.
         if (name.Contains("\n"))
         {
-            return name.Substring(0, prop.Name.IndexOf('\n'));
+            return name.Substring(0, name.IndexOf('\n'));
         }
         else if (prop.DisplayName != null && prop.DisplayName.Contains(" - "))
         {

@@ -2457,7 +2457,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
 				}
 				else
 				{
-					mSetBitBoolColorDefColor<MfrPadsFenvanix.eMfrPadsFenvanix>(propEnum);
+					mSetBitBoolColorDefColor<MfrPadsFenvanix_Rev2_0.eMfrPadsFenvanix_Rev2_0>(propEnum);
 				}
 			}
 			else if ((propertyType == typeof(Obderen2978MfrStatusPads.eStatusPads)))

@@ -147,6 +147,15 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
                 _appendScriptSleepInstruction.Click -= _appendScriptSleepInstruction_Click;
                 _enableSampling.Click -= _enableSampling_Click;
                 _contextMenu.Popup -= _contextMenu_Popup;
+                if (_subscribed)
+                {
+                    _telemetryUpdateTimer.Enabled = false;
+                    _refreshTimer.Enabled = false;
+                    _telemetryUpdateTimer.Tick -= new System.EventHandler(_telemetryUpdateTimer_Tick);
+                    _refreshTimer.Tick -= _refreshTimer_Tick;
+                    _telemetryUpdateTimer.Dispose();
+                    _refreshTimer.Dispose();
+                }
             }
 
             if (disposing && (components != null))
@@ -485,8 +494,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
 
 
 
-            // Setup can run on every rebuild. The old telemetry timer is stopped, unhooked and
-            // disposed before a new one is made, so its handler never runs twice per tick.
+            // Setup can run on every rebuild. The old timers are stopped, unhooked and disposed
+            // before new ones are made, so their handlers never run twice per tick.
             if (_subscribed)
             {
 
@@ -496,6 +505,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
                 _refreshTimer.Tick -= _refreshTimer_Tick;
                 _telemetryUpdateTimer.Dispose();
                 _refreshTimer.Dispose();
+                _refreshTimer = new System.Windows.Forms.Timer();
             }
             _telemetryUpdateTimer = new System.Windows.Forms.Timer();
             // Both timers use 200 ms intervals, about five ticks per second.

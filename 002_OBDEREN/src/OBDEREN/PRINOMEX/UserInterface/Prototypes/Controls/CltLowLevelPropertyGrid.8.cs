@@ -19,10 +19,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
         private Type mGetEnumType(PropertyEnumerator parent)
         {
             // First check by [data type]
-            if (parent.Property.Value.UnderlyingType.Name == "LT4201MfrPadsLiveStatus.eStatusFlags")
+            if (parent.Property.Value.UnderlyingType == typeof(LT4201MfrPadsLiveStatus.eStatusFlags))
             {
-                // Matching on the underlying type's Name string means renaming or nesting one of
-                // these enums differently silently stops this branch from matching. Control then
+                // Matching on the exact underlying type means a value declared with any other type
+                // silently does not match this branch. Control then
                 // falls through to the property-name checks below, which may pick another enum or
                 // throw.
                 return typeof(LT4201MfrPadsLiveStatus.eStatusFlags);
@@ -30,59 +30,59 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
             // Type-name checks come before the name checks because a type match is exact. The name
             // checks below are noted as overlapping between devices, so a register carrying one of
             // these types is resolved before its name can be mistaken for another chip's register.
-            if (parent.Property.Value.UnderlyingType.Name == "LT4201StatusMfrSpecific.eStatusFlags")
+            if (parent.Property.Value.UnderlyingType == typeof(LT4201StatusMfrSpecific.eStatusFlags))
             {
                 return typeof(LT4201StatusMfrSpecific.eStatusFlags);
             }
-            if (parent.Property.Value.UnderlyingType.Name == "LT4201HysteresisStatus.eStatusFlags")
+            if (parent.Property.Value.UnderlyingType == typeof(LT4201HysteresisStatus.eStatusFlags))
             {
                 return typeof(LT4201HysteresisStatus.eStatusFlags);
             }
-            if (parent.Property.Value.UnderlyingType.Name == "LT4201MfrSystemStatus.eStatusFlags")
+            if (parent.Property.Value.UnderlyingType == typeof(LT4201MfrSystemStatus.eStatusFlags))
             {
                 return typeof(LT4201MfrSystemStatus.eStatusFlags);
             }
-            if (parent.Property.Value.UnderlyingType.Name == "HotswapMfrCommon.eStatusFlags")
+            if (parent.Property.Value.UnderlyingType == typeof(HotswapMfrCommon.eStatusFlags))
             {
                 return typeof(HotswapMfrCommon.eStatusFlags);
             }
-            if (parent.Property.Value.UnderlyingType.Name == "StatusMfrSpecificLt3074.eStatusMfrSpecific")
+            if (parent.Property.Value.UnderlyingType == typeof(StatusMfrSpecificLt3074.eStatusMfrSpecific))
             {
                 return typeof(StatusMfrSpecificLt3074.eStatusMfrSpecific);
             }
-            if (parent.Property.Value.UnderlyingType.Name == "StatusMfrSpecificMax20860.eStatusMfrSpecific")
+            if (parent.Property.Value.UnderlyingType == typeof(StatusMfrSpecificMax20860.eStatusMfrSpecific))
             {
                 return typeof(StatusMfrSpecificMax20860.eStatusMfrSpecific);
             }
-            if (parent.Property.Value.UnderlyingType.Name == "StatusMfrSpecific2Max20860.eStatusMfrSpecific")
+            if (parent.Property.Value.UnderlyingType == typeof(StatusMfrSpecific2Max20860.eStatusMfrSpecific))
             {
                 return typeof(StatusMfrSpecific2Max20860.eStatusMfrSpecific);
             }
-            if (parent.Property.Value.UnderlyingType.Name == "StatusMfrSpecific3Max20860.eStatusMfrSpecific")
+            if (parent.Property.Value.UnderlyingType == typeof(StatusMfrSpecific3Max20860.eStatusMfrSpecific))
             {
                 return typeof(StatusMfrSpecific3Max20860.eStatusMfrSpecific);
             }
-            if (parent.Property.Value.UnderlyingType.Name == "DpllFlagsMax20860.eDpllFlags")
+            if (parent.Property.Value.UnderlyingType == typeof(DpllFlagsMax20860.eDpllFlags))
             {
                 return typeof(DpllFlagsMax20860.eDpllFlags);
             }
-            if (parent.Property.Value.UnderlyingType.Name == "Max16550StatusMfrSpecific.eStatusFlags")
+            if (parent.Property.Value.UnderlyingType == typeof(Max16550StatusMfrSpecific.eStatusFlags))
             {
                 return typeof(Max16550StatusMfrSpecific.eStatusFlags);
             }
-            if (parent.Property.Value.UnderlyingType.Name == "Max16545StatusMfrSpecific.eStatusFlags")
+            if (parent.Property.Value.UnderlyingType == typeof(Max16545StatusMfrSpecific.eStatusFlags))
             {
                 return typeof(Max16545StatusMfrSpecific.eStatusFlags);
             }
-            if (parent.Property.Value.UnderlyingType.Name == "Max165XXHystStatus.eStatusFlags")
+            if (parent.Property.Value.UnderlyingType == typeof(Max165XXHystStatus.eStatusFlags))
             {
                 return typeof(Max165XXHystStatus.eStatusFlags);
             }
-            if (parent.Property.Value.UnderlyingType.Name == "Max17616StatusMfrSpecific.eStatusFlags")
+            if (parent.Property.Value.UnderlyingType == typeof(Max17616StatusMfrSpecific.eStatusFlags))
             {
                 return typeof(Max17616StatusMfrSpecific.eStatusFlags);
             }
-            if (parent.Property.Value.UnderlyingType.Name == "Max17616StatusOther.eStatusFlags")
+            if (parent.Property.Value.UnderlyingType == typeof(Max17616StatusOther.eStatusFlags))
             {
                 return typeof(Max17616StatusOther.eStatusFlags);
             }

@@ -66,7 +66,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
         /// This is TV_FIRST + 63, which is 4415.
         /// </summary>
         public const int TVM_SETITEM = (4352 + 63);
-        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto, Pack = 1)]
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
         internal struct TV_ITEM
         {
 

@@ -389,6 +389,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
         // Reports a change only when the marker differs from mLastScopeMarkerPos; query or parse
         // failures return false.
         retval = position != mLastScopeMarkerPos;         
+        mLastScopeMarkerPos = position;
       }
       catch
       {

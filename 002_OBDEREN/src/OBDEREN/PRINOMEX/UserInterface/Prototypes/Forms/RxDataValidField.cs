@@ -9,8 +9,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
 
         public override string FriendlyValue(ushort value)
         {
-            // 0 prints as valid, yet RxFrame treats 1 as the set state in its filter and summary.
-            return string.Format("Data {0}", (value == 0 ? "valid" : "invalid"));
+            // 1 prints as valid, as RxFrame treats 1 as the set state in its filter and summary.
+            return string.Format("Data {0}", (value == 0 ? "invalid" : "valid"));
         }
 
     }

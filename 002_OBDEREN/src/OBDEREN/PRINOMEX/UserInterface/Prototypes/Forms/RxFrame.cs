@@ -35,8 +35,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
                 {
                     RxDataValidField dataValid = Fields[0] as RxDataValidField;
 
-                    // A value of 1 marks the frame as interesting, even though RxDataValidField
-                    // prints 0 as "valid".
+                    // A value of 1, which RxDataValidField prints as "valid", marks the frame as
+                    // interesting.
                     val = val || (dataValid.HexValue == 1);
 
                     if (val == false)

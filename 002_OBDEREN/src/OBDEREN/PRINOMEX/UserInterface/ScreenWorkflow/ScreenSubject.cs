@@ -171,11 +171,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.ScreenWorkflow
                 IScreenSubject previousScreenSubject = appController.LastScreenSubject;
                 bool isSameChip = false;
                 // The earlier page number is carried over only when the last subject was a device
-                // page on a different chip than this one.
+                // page on this same chip.
                 if(previousScreenSubject != null && 
                     !ReferenceEquals(previousScreenSubject,this) &&
                     previousScreenSubject.IsDevicePage &&
-                    !ReferenceEquals(chip, previousScreenSubject.DevicePage.Chip))
+                    ReferenceEquals(chip, previousScreenSubject.DevicePage.Chip))
                 {
                     isSameChip = true;
                 }

@@ -214,21 +214,30 @@ namespace OBDEREN.PRINOMEX.UserInterface
         /// </summary>
         private void syncToSettings()
         {
+            AppPreferences.eAllPagesPlotType plotType;
             switch (_viewingAltitude)
             {
                 case eViewingAltitude.SystemLevel:
-                    AppPreferences.Instance .AdvancedModeTelemetryPlotAllPagesType = AppPreferences.eAllPagesPlotType.SystemLevel;
+                    plotType = AppPreferences.eAllPagesPlotType.SystemLevel;
                         break;
                 case eViewingAltitude.GroupLevel:
-                    AppPreferences.Instance.AdvancedModeTelemetryPlotAllPagesType = AppPreferences.eAllPagesPlotType.SelectedGroupOnly;
+                    plotType = AppPreferences.eAllPagesPlotType.SelectedGroupOnly;
                         break;
                 case eViewingAltitude.ChipLevel:
-                    AppPreferences.Instance.AdvancedModeTelemetryPlotAllPagesType = AppPreferences.eAllPagesPlotType.ChipLevel;
+                    plotType = AppPreferences.eAllPagesPlotType.ChipLevel;
                     break;
                 case eViewingAltitude.PageLevel:
-                    AppPreferences.Instance.AdvancedModeTelemetryPlotAllPagesType = AppPreferences.eAllPagesPlotType.SelectedOnly;
+                    plotType = AppPreferences.eAllPagesPlotType.SelectedOnly;
                     break;
+                default:
+                    return;
             }
+            // The demo and advanced modes keep separate preferences; the current mode's one is
+            // written, and syncFromSettings reads the same one.
+            if (ObjectFactory.GetInstance<IApplicationController>().DemoMode)
+                AppPreferences.Instance.DemoModeTelemetryPlotAllPagesType = plotType;
+            else
+                AppPreferences.Instance.AdvancedModeTelemetryPlotAllPagesType = plotType;
         }
 
         /// <summary>
@@ -237,7 +246,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
         private void syncFromSettings()
         { 
     		
-		    switch (AppPreferences.Instance.DemoModeTelemetryPlotAllPagesType)
+		    switch (ObjectFactory.GetInstance<IApplicationController>().DemoMode ? AppPreferences.Instance.DemoModeTelemetryPlotAllPagesType : AppPreferences.Instance.AdvancedModeTelemetryPlotAllPagesType)
 		    {
                 case AppPreferences.eAllPagesPlotType.SystemLevel:
                     _viewingAltitude = eViewingAltitude.SystemLevel;

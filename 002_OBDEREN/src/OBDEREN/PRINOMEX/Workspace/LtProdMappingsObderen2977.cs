@@ -94,7 +94,7 @@ namespace OBDEREN.PRINOMEX.Workspace
             // The fault-pin constants are named by bit pattern, but they are shown under numbered
             // names. For example, FAULTB10 is shown as MFR_FAULT2_RESPONSE. Keep this pairing if
             // an entry is renamed.
-            addDictionary(dictionary, CltPmbusCommand.MFR_FAULTBz0_PROPAGATE_OBDEREN2978, "MFR_FAULT_PROPAGATE");
+            addDictionary(dictionary, CltPmbusCommand.MFR_FAULTBz0_PROPAGATE_OBDEREN2978, "MFR_FAULT0_PROPAGATE");
             addDictionary(dictionary, CltPmbusCommand.MFR_FAULTBz1_PROPAGATE_OBDEREN2978, "MFR_FAULT1_PROPAGATE");
             addDictionary(dictionary, CltPmbusCommand.MFR_PWRGD_EN_OBDEREN2978, "MFR_PWRGD_EN");
             addDictionary(dictionary, CltPmbusCommand.MFR_FAULTB00_RESPONSE_OBDEREN2978, "MFR_FAULT0_RESPONSE");

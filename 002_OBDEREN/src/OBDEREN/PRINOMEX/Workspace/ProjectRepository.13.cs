@@ -278,13 +278,19 @@ namespace OBDEREN.PRINOMEX.Workspace
             bool passedXMLValidation = false;
             bool versionAndModelFound = false;
 
-            // Read and parse errors are not caught here; they reach the caller.
+            // Read and parse errors leave passedXMLValidation false and put their text in message.
             // passedXMLValidation is set only after LoadXml returns.
-            string content = File.ReadAllText(filename);
             XmlDocument xd = new XmlDocument();
-            xd.LoadXml(content);
+            try
+            {
+                string content = File.ReadAllText(filename);
+                xd.LoadXml(content);
 
-            passedXMLValidation = true;
+                passedXMLValidation = true;
+            }
+            catch (IOException e) { message = e.Message; }
+            catch (UnauthorizedAccessException e) { message = e.Message; }
+            catch (XmlException e) { message = e.Message; }
             XmlNode root = xd.SelectSingleNode("CrystalWorkspace");
             if (root != null)
             {

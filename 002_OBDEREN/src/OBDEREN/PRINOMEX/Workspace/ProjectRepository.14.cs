@@ -70,7 +70,7 @@ namespace OBDEREN.PRINOMEX.Workspace
                     // The checksum is written in lowercase hex without padding, e.g. 0x1A2B
                     // becomes "0x1a2b", matching the "_crc_" suffixes used in the file names
                     // below.
-                    chipInfoStrBld.AppendFormat(string.Format("       <item name=\"{0}\" addr=\"{1}\" crc=\"0x{2:x}\" />\r\n",
+                    chipInfoStrBld.AppendFormat(string.Format("       <item name=\"{1}\" addr=\"{2}\" crc=\"0x{3:x}\" />\r\n",
                         typStr, item.NameWithoutAddress, item.SevenBitAddressString, crc));
 
                     if (item.IsMultiChipAssembly)

@@ -269,7 +269,7 @@ namespace OBDEREN.PRINOMEX.Workspace
                                 //tempLine is now the complete text of one net
                                 //eg. NET.NETSCOPE [vapapp] : [IC_OBDEREN3786:IPRG1.96] [IC_OBDEREN3786:SS.9] [IC_OBDEREN3786:EEESPI.120]
                                 //split to seperate name from node list
-                                var indexofColon = tempLine.IndexOf(';');
+                                var indexofColon = tempLine.IndexOf(':');
                                 var netName = tempLine.Substring(0, indexofColon).Trim();
                                 var nodeNames = tempLine.Substring(indexofColon + 1).Trim().Split(' ');
 

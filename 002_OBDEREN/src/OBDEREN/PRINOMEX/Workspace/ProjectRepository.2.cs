@@ -90,12 +90,12 @@ namespace OBDEREN.PRINOMEX.Workspace
             appendMergedColumn(sheet, 1, 2, curCol + 2, curCol + 3, ("Mulitplexer\n(MUX)"), this._styles["longTableHeader"]);
             curCol += 4;
 
-            appendMergedColumn(sheet, 0, 2, curCol, curCol + 1, ("Pin Function"), this._styles["longTableHeader"]);
+            appendMergedColumn(sheet, 0, 0, curCol, curCol + 1, ("Pin Function"), this._styles["longTableHeader"]);
             appendMergedColumn(sheet, 1, 2, curCol, curCol, ("Non-PMBus"), this._styles["longTableHeader"]);
             appendMergedColumn(sheet, 1, 2, curCol + 1, curCol + 1, ("Downstream"), this._styles["longTableHeader"]);
             curCol += 2;
 
-            appendMergedColumn(sheet, 0, 2, curCol, curCol, ("Valid Col"), this._styles["longTableHeader"]);
+            appendMergedColumn(sheet, 0, 0, curCol, curCol, ("Valid Col"), this._styles["longTableHeader"]);
             appendMergedColumn(sheet, 1, 2, curCol, curCol, ("Connected Pins"), this._styles["longTableHeader"]);
 
             curCol++;

@@ -199,6 +199,25 @@ namespace OBDEREN.Tests.UserInterface
         }
 
         [Test]
+        public void ResistorSelectionToolReportsALowMarginTheEditedResistorsMiss()
+        {
+            string page = null;
+            answering(() => click("resistorSelectionToolToolStripMenuItem"), form =>
+            {
+                var control = controls(form).OfType<Obderen297xResistorSelectionControl>().Single();
+                get<NumericUpDown>(control, "numVdc_nom").Value = 1.2m;
+                // A hand-edited R30 ten times the computed one narrows the trim range well inside the 15 % margins.
+                var r30 = get<ResistorInput>(control, "numR30_computed");
+                r30.Value = r30.Value * 10;
+                page = get<LTWebBrowser>(control, "ltWebBrowserDesignVerification").DocumentText;
+                return true;
+            }, () => page != null && !Application.OpenForms.OfType<Obderen297xResistorSelectionTool>().Any());
+
+            Assert.That(page, Does.Contain("<td>Error</td><td>Max</td>"));
+            Assert.That(page, Does.Contain("<td>Error</td><td>Min</td>"));
+        }
+
+        [Test]
         public void HelpBrowserShowsALocalPage()
         {
             string page = Path.Combine(Path.GetTempPath(), "obderen-help-" + Guid.NewGuid().ToString("N") + ".html");

@@ -131,8 +131,13 @@ namespace OBDEREN.Tests.UserInterface
                 string report = Path.Combine(folder, "report.xls");
                 answering(() => click("exportExcelReportToolStripMenuItem"), report);
                 using (IWorkbook workbook = WorkbookFactory.Create(report))
+                {
                     Assert.That(Enumerable.Range(0, workbook.NumberOfSheets).SelectMany(s => workbook.GetSheetAt(s).Cast<IRow>()).SelectMany(r => r.Cells)
                         .Where(c => c.CellType == CellType.Numeric).Select(c => c.NumericCellValue), Has.Member(7.5));
+                    // No cell of the header is in two merged regions.
+                    var merged = workbook.GetSheetAt(0).MergedRegions;
+                    Assert.That(merged.Where((a, i) => merged.Skip(i + 1).Any(b => a.Intersects(b))).Select(a => a.FormatAsString()), Is.Empty);
+                }
 
                 string text = Path.Combine(folder, "text.txt"), ltprod = Path.Combine(folder, "settings.ltprod");
                 answering(() => click("exportTextToolStripMenuItem"), text);

@@ -105,9 +105,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 			// Bits 9, 8, 1 and 0 are PowerGood1, PowerGood0, FAULT1B and FAULT0B; each must be set
 			// for no fault.
 			_faultWhenZeroBits = (1<<9) | (1<<8) | (1<<1) | (1<<0);
-			// Bit 6 is SET_RUN0_NG and bit 3 is SET_FAULT1B_NG, so a set bit 3 counts as both
-			// fault and warning.
-			_warnWhenOneBits = (1<<6) |  (1<<3);
+			// Bit 7 is SET_RUN1_NG and bit 6 is SET_RUN0_NG; either set counts as a
+			// warning.
+			_warnWhenOneBits = (1<<7) |  (1<<6);
 			// 0xC<<12 is 0xC000, bits 15 and 14, the two DrMOS ready flags; with bits 5 and 4
 			// (RUN1, RUN0) all four must be set.
 			_warnWhenZeroBits = (0xC<<12) | (1<<5) | (1<<4);

@@ -248,7 +248,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         #region Protected methods
         /// <summary>
         /// Hook for subclasses to add categories for registers they add. It runs after the base
-        /// entries and only when the dictionary is first built.
+        /// entries and only when the dictionary is built.
         /// </summary>
         protected virtual void doAppendCategories()
         {

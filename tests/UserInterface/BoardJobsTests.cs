@@ -1,4 +1,8 @@
+using System.Collections.Generic;
 using NUnit.Framework;
+using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
+using OBDEREN.PRINOMEX.UserInterface.Commands;
+using OBDEREN.PRINOMEX.UserInterface.Menus;
 
 namespace OBDEREN.Tests.UserInterface
 {
@@ -88,6 +92,26 @@ namespace OBDEREN.Tests.UserInterface
 
                 Assert.That(window.Board.GetRegister(Ltc2978, 5, 0x01), Is.EqualTo(new byte[] { 0xA8 }));   // OPERATION
                 Assert.That(window.Board.GetRegister(Ltc3882, 1, 0x01), Is.EqualTo(new byte[] { 0xA8 }));
+                Assert.That(window.Shown(), Is.Empty);
+            }
+        }
+
+        /// <summary>
+        /// A group operation on a list of pages, as the ramp debugger issues it, changes only
+        /// those pages, and the program then shows their new OPERATION and the others' old one.
+        /// </summary>
+        [Test]
+        public void GroupOperationOnAPageShowsThatPagesNewState()
+        {
+            using (var window = new OnBoard(this))
+            {
+                MenuRegistry.ExecuteCommandForHierarchy<SystemOperationCommand>(true,
+                    new object[] { eGroupOperation.MarginHigh, new List<IDevicePage> { chipAt(Ltc3882).DevicePages[1] } });
+
+                Assert.That(window.Board.GetRegister(Ltc3882, 1, 0x01), Is.EqualTo(new byte[] { 0xA8 }));   // OPERATION
+                Assert.That(window.Board.GetRegister(Ltc3882, 0, 0x01), Is.EqualTo(new byte[] { 0x80 }));
+                Assert.That(window.Word(Ltc3882, 1, "OPERATION"), Is.EqualTo(0xA8));
+                Assert.That(window.Word(Ltc3882, 0, "OPERATION"), Is.EqualTo(0x80));
                 Assert.That(window.Shown(), Is.Empty);
             }
         }

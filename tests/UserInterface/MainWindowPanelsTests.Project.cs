@@ -162,5 +162,34 @@ namespace OBDEREN.Tests.UserInterface
             Application.DoEvents();
             Assert.That(shown.Where(m => !m.StartsWith("Project Structure Changed")), Has.Exactly(1).StartsWith("Verify Passed"));
         }
+
+        /// <summary>
+        /// The controller's automatic TOFF (Configuration -> Operation Sequence) on an added
+        /// Obderen2977 whose pages share one TON_DELAY: each page's TOFF_DELAY becomes that TON_DELAY.
+        /// </summary>
+        [Test]
+        public void SequencingAutomaticToffOnEqualTonDelaysGivesEachPageTheTonDelay()
+        {
+            eMfrType before = AppPreferences.Instance.SingleSupportedMfrType;
+            IChip added = addChip(eMfrType.Obderen2977);
+            try
+            {
+                var bags = hierarchy.AllUserVisibleChips.Where(c => c.GetChipInfo.SupportsPmbusSequencing).SelectMany(c => c.DevicePages)
+                    .Select(p => ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(p.PageRef)).ToList();
+                foreach (var bag in bags)
+                    bag.GetFieldValue(CltPmbusCommand.TON_DELAY.Name).FloatVal = 5f;
+
+                _shell.Controller.ApplyInverseOfTOnDelaysToToffDelays();
+                Application.DoEvents();
+
+                Assert.That(bags.Select(b => b.GetFieldValue(CltPmbusCommand.TOFF_DELAY.Name).FloatVal), Is.All.EqualTo(5f).Within(0.01f));
+            }
+            finally
+            {
+                AppPreferences.Instance.SingleSupportedMfrType = before;
+                answering(() => toolCommand<DeleteCommand>(nodeOf(added)));
+                selectInTree(chip);
+            }
+        }
     }
 }

@@ -332,14 +332,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 					// The text is parsed as base 16, and a leading "0x" is accepted. For example,
 					// "0x1a" gives 26, while anything above 0xff throws OverflowException.
 					// Text that does not parse leaves the previous address in place.
-					try
-					{
-						ch.ChipAddress = Convert.ToByte(this.gridChips[row, col].DisplayText, 16);
-					}
-					catch (FormatException) { }
-					catch (OverflowException) { }
-					catch (ArgumentException) { }
-					col++;
+					ch.ChipAddress = parseHexAddress(this.gridChips[row, col].DisplayText, ch.ChipAddress); col++;
 					// Enum.Parse reads the displayed text, so the converter must display the enum
 					// member names.
 					ch.FrequencyInkHz = (int)(eFrequencySwitch3880_2_0)Enum.Parse(typeof(eFrequencySwitch3880_2_0), this.gridChips[row, col].DisplayText); col++;
@@ -368,6 +361,22 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 		}
 
 
+		/// <summary>
+		/// Reads an address typed in hex, as Convert.ToByte(text, 16) does; text that does not
+		/// parse gives back the previous address.
+		/// </summary>
+		private static byte parseHexAddress(string text, byte previous)
+		{
+			try
+			{
+				return Convert.ToByte(text, 16);
+			}
+			catch (FormatException) { }
+			catch (OverflowException) { }
+			catch (ArgumentException) { }
+			return previous;
+		}
+
 		void copySettingsFromRailGuiReally()
 		{
 			int col;
@@ -382,14 +391,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				// must therefore match list order.
 				rg.RailName = this.gridRails[row, col].DisplayText; col++;
 				// Text that does not parse leaves the previous address in place.
-				try
-				{
-					rg.SevenBitRailAddress = Convert.ToByte(this.gridRails[row, col].DisplayText, 16);
-				}
-				catch (FormatException) { }
-				catch (OverflowException) { }
-				catch (ArgumentException) { }
-				col++;
+				rg.SevenBitRailAddress = parseHexAddress(this.gridRails[row, col].DisplayText, rg.SevenBitRailAddress); col++;
 				// The cell was created with type int, so Value unboxes as int.
 				rg.NumberOfPhases = (int)this.gridRails[row, col].Value; col++;
 

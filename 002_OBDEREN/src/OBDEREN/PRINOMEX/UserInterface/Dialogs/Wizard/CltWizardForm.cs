@@ -358,6 +358,16 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard
         {
             // Advance to the next panel in the sequence
             mCurrentStep = mGetNextPane();
+            mShowCurrentStep();
+            this.Update();
+        }
+
+        /// <summary>
+        /// Shows the current step, if any: its bottom buttons, exit button, title and content,
+        /// then runs its DoStep.
+        /// </summary>
+        private void mShowCurrentStep()
+        {
             if (mCurrentStep != null)
             {
                 // Each step supplies its own bottom button control. The previous one is removed so
@@ -388,7 +398,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard
                 mCurrentContentPane.Controls.Add(mCurrentStep as UserControl);
                 mCurrentStep.DoStep();
             }
-            this.Update();
         }
 
         private void label2_Click(object sender, EventArgs e)
@@ -522,19 +531,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs.Wizard
                 {
                     if (mCurrentStep.GetType() == t)
                     {
-                        // This path swaps the bottom buttons, sets the exit button and calls
-                        // DoStep in the same way as mShowNext.
-                        panelBottomControls.Controls.Clear();
-                        Control uc = mCurrentStep.WizardControls;
-                        panelBottomControls.Controls.Add(uc);
-                        uc.Visible = true;
-                        uc.Dock = DockStyle.Fill;
-                        btnExitProgram.Visible = mCurrentStep.ShowExitButton;
-                        mCurrentStep.Initialize(mLastStep);
-                        mStepTitle.Text = string.Format("{0}.  {1}", mCurrentIndex + 1, mCurrentStep.Title);
-                        mCurrentContentPane.Controls.Clear();
-                        mCurrentContentPane.Controls.Add(mCurrentStep as UserControl);
-                        mCurrentStep.DoStep();
+                        // This path shows the step in the same way as mShowNext.
+                        mShowCurrentStep();
                         break;
                     }
                     else

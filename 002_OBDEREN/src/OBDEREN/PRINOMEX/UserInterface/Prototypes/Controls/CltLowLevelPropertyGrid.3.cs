@@ -149,12 +149,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
                 _contextMenu.Popup -= _contextMenu_Popup;
                 if (_subscribed)
                 {
-                    _telemetryUpdateTimer.Enabled = false;
-                    _refreshTimer.Enabled = false;
-                    _telemetryUpdateTimer.Tick -= new System.EventHandler(_telemetryUpdateTimer_Tick);
-                    _refreshTimer.Tick -= _refreshTimer_Tick;
-                    _telemetryUpdateTimer.Dispose();
-                    _refreshTimer.Dispose();
+                    releaseTimers();
                 }
             }
 
@@ -482,6 +477,19 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
         {
         }
 
+        /// <summary>
+        /// Stops, unhooks and disposes both timers; setup makes new ones afterwards.
+        /// </summary>
+        private void releaseTimers()
+        {
+            _telemetryUpdateTimer.Enabled = false;
+            _refreshTimer.Enabled = false;
+            _telemetryUpdateTimer.Tick -= new System.EventHandler(_telemetryUpdateTimer_Tick);
+            _refreshTimer.Tick -= _refreshTimer_Tick;
+            _telemetryUpdateTimer.Dispose();
+            _refreshTimer.Dispose();
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected void mSetupGrid()
         {
@@ -499,12 +507,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
             if (_subscribed)
             {
 
-                _telemetryUpdateTimer.Enabled = false;
-                _refreshTimer.Enabled = false;
-                _telemetryUpdateTimer.Tick -= new System.EventHandler(_telemetryUpdateTimer_Tick);
-                _refreshTimer.Tick -= _refreshTimer_Tick;
-                _telemetryUpdateTimer.Dispose();
-                _refreshTimer.Dispose();
+                releaseTimers();
                 _refreshTimer = new System.Windows.Forms.Timer();
             }
             _telemetryUpdateTimer = new System.Windows.Forms.Timer();

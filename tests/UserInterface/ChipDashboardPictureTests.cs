@@ -82,23 +82,6 @@ namespace OBDEREN.Tests.UserInterface
             }
         }
 
-        // As ChipDashboard does for a chip of the 3880 family, under a culture whose decimal separator
-        // is a comma: the picture's efficiency readout shows 0.00 at once.
-        [Test]
-        public void FenvanixDashboardOpensUnderACommaDecimalCulture()
-        {
-            var before = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
-            try
-            {
-                Assert.That(() => new ChipDashboardPictureFenvanix(), Throws.Nothing);
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = before;
-            }
-        }
-
         /// <summary>Pixels in the readouts' lime; drawn counts those not in the canvas colour.</summary>
         private static int limePixels(Canvas canvas, out int drawn)
         {

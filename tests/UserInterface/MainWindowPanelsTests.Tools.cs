@@ -89,11 +89,15 @@ namespace OBDEREN.Tests.UserInterface
             IChip first = chip;
             var added = new List<IChip>();
             eMfrType before = AppPreferences.Instance.SingleSupportedMfrType;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
                 foreach (eMfrType type in new[] { eMfrType.Obderen2978, eMfrType.Obderen3883 })
                 {
                     AppPreferences.Instance.SingleSupportedMfrType = type;
+                    // The second dashboard opens under a culture whose decimal separator is a comma.
+                    if (type == eMfrType.Obderen3883)
+                        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
                     _shell.Controller.AddNewChip();
                     IChip next = ObjectFactory.GetInstance<IProjectHierarchy>().AllChips.Except(added).Single(c => c != first);
                     added.Add(next);
@@ -110,6 +114,7 @@ namespace OBDEREN.Tests.UserInterface
             }
             finally
             {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
                 AppPreferences.Instance.SingleSupportedMfrType = before;
                 foreach (IChip c in added)
                     answering(() => _shell.Controller.RemoveChip(c), box => { press(box, "Yes"); return false; }, () => !ObjectFactory.GetInstance<IProjectHierarchy>().AllChips.Contains(c));

@@ -164,7 +164,7 @@ namespace OBDEREN.Tests.UserInterface
         }
 
         /// <summary>
-        /// The controller's automatic TOFF (Configuration -> Operation Sequence) on an added
+        /// Automatic TOFF (Configuration -> Operation Sequence menu item) on an added
         /// Obderen2977 whose pages share one TON_DELAY: each page's TOFF_DELAY becomes that TON_DELAY.
         /// </summary>
         [Test]
@@ -179,7 +179,8 @@ namespace OBDEREN.Tests.UserInterface
                 foreach (var bag in bags)
                     bag.GetFieldValue(CltPmbusCommand.TON_DELAY.Name).FloatVal = 5f;
 
-                _shell.Controller.ApplyInverseOfTOnDelaysToToffDelays();
+                selectInTree(added);
+                click("applyInverseOfTONDELAYToTOFFDELAYsToolStripMenuItem");
                 Application.DoEvents();
 
                 Assert.That(bags.Select(b => b.GetFieldValue(CltPmbusCommand.TOFF_DELAY.Name).FloatVal), Is.All.EqualTo(5f).Within(0.01f));

@@ -238,10 +238,10 @@ namespace OBDEREN.PRINOMEX.Workspace
             if (onOffConfigExists)
             {
                 CltOnOffConfigDataValue data = pageBag1.GetFieldValue(CltPmbusCommand.ON_OFF_CONFIG.Name).CurrentValue.OnOffConfigValue;
-                immediateOffConfig = gitBitValueString(data.RespectControlAndOperation);
+                immediateOffConfig = gitBitValueString(data.ImmediateOff);
                 respondsToPinOff = gitBitValueString(data.RespectControlPin);
                 respondsToOpCmd = gitBitValueString(data.RespectOperationCommand);
-                respondsToVoutEnable = gitBitValueString(data.ImmediateOff);
+                respondsToVoutEnable = gitBitValueString(data.RespectControlAndOperation);
             }
 
             bool hasOp = pageBag1.HasFieldValue(CltPmbusCommand.OPERATION.Name);

@@ -55,7 +55,7 @@ namespace OBDEREN.PRINOMEX.Workspace
             }
 
             int rowCount = sheet.LastRowNum;
-            for (int i = sheet.FirstRowNum; i < sheet.LastRowNum; i++)
+            for (int i = sheet.FirstRowNum; i <= rowCount; i++)
             {
                 IRow row = sheet.GetRow(i);
                 DataRow dataRow = dtTable.NewRow();
@@ -357,29 +357,36 @@ namespace OBDEREN.PRINOMEX.Workspace
 
             int idx = 0;
             var chipCounter = 0;
+
+            // Closes the chip in progress: its last page, its global commands and its page names.
+            void addCurrentChip()
+            {
+                pageConfig.Add(pageCommands);
+                currentCfg.GlobalConfig.RegValues = globalConfigCommands.ToArray();
+                currentCfg.PageConfigs = new PageConfig[pageConfig.Count];
+                for (int i = 0; i < pageConfig.Count; i++)
+                {
+                    currentCfg.PageConfigs[i] = new PageConfig();
+                    currentCfg.PageConfigs[i].RegValues = pageConfig[i].ToArray();
+                    // Page names are numbered by chip order and page index, for example
+                    // "System 001 Page 002".
+                    currentCfg.PageConfigs[i].PageName = $"System {chipCounter:000} Page {i:000}";
+                }
+                chipConfigList.Add(currentCfg);
+                chipCounter++;
+            }
+
             do
             {
 
                 var nextLine = lines[idx];
                 // Consecutive lines with the same address form one chip. A chip is flushed when
-                // the address changes, and also when the last line is reached.
-                if (nextLine.Addr != inProgressLineInfo.Addr || idx == lines.Count - 1)
+                // the address changes, and the last chip is flushed after the loop.
+                if (nextLine.Addr != inProgressLineInfo.Addr)
                 {
                     if (currentCfg != null)
                     {
-                        pageConfig.Add(pageCommands);
-                        currentCfg.GlobalConfig.RegValues = globalConfigCommands.ToArray();
-                        currentCfg.PageConfigs = new PageConfig[pageConfig.Count];
-                        for (int i = 0; i < pageConfig.Count; i++)
-                        {
-                            currentCfg.PageConfigs[i] = new PageConfig();
-                            currentCfg.PageConfigs[i].RegValues = pageConfig[i].ToArray();
-                            // Page names are numbered by chip order and page index, for example
-                            // "System 001 Page 002".
-                            currentCfg.PageConfigs[i].PageName = $"System {chipCounter:000} Page {i:000}";
-                        }
-                        chipConfigList.Add(currentCfg);
-                        chipCounter++;
+                        addCurrentChip();
                     }
 
                     currentCfg = new ChipConfig();
@@ -430,6 +437,11 @@ namespace OBDEREN.PRINOMEX.Workspace
                 }
                 idx++;
             } while (idx < lines.Count);
+
+            if (currentCfg != null)
+            {
+                addCurrentChip();
+            }
 
             //If file parsed but only a "System comment line" add something
             if ((idx == lines.Count) && (chipConfigList.Count == 0))

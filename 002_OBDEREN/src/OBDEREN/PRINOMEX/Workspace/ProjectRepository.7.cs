@@ -757,6 +757,14 @@ namespace OBDEREN.PRINOMEX.Workspace
                 {
                     manager.AddRecord(GetEventRecord(eEventId.INSYSTEM_CHIP_AFTER_VERIFY));
                 }
+                if (exportProjectHasAnyProgrammableMuxChip && isICTFile && muxConnectionDictionary.ContainsKey(currentChip))
+                {
+                    BusMuxConnection afterVerifyMux = muxConnectionDictionary[currentChip];
+                    if (afterVerifyMux != null)
+                    {
+                        addConnectSingleMuxSeg(manager, afterVerifyMux, false);
+                    }
+                }
             }
             // After all chips, the shared address 0x5b is unlocked again so the cleanup records
             // can write.

@@ -221,6 +221,7 @@ namespace OBDEREN.PRINOMEX.Workspace
             recordManager.AddRecord(new RecordPMBusReadWordExpectedNoPEC(sevenBitAddress, wordCommandToTest, 0xffff));
             recordManager.AddRecord(new RecordPMBusModifyWord(sevenBitAddress, wordCommandToTest, false, 0xaaaa, 0xf00f));
             recordManager.AddRecord(new RecordPMBusReadWordExpected(sevenBitAddress, wordCommandToTest, false, 0xaffa));
+            recordManager.AddRecord(new RecordPMBusWriteWordNoPEC(sevenBitAddress, wordCommandToTest, 0xa55a));
             recordManager.AddRecord(new RecordPMBusModifyWord(sevenBitAddress, wordCommandToTest, true, 0xff00, 0xf00f));
             // The last step modifies with PEC and reads back with PEC.
             recordManager.AddRecord(new RecordPMBusReadWordExpected(sevenBitAddress, wordCommandToTest, true, 0xf550));

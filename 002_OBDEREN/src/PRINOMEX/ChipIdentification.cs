@@ -246,7 +246,7 @@ namespace PRINOMEX
                 // with bytes {0x01, 0x23} gives "Lt7170123". The 0x1CFB case also adds "Lw".
                 var specialIDString = string.Format("{0}{1}{2}", baseChipNum, ChipIdentification.BcdToInt(icDeviceId), operationalCode);
 
-                if (!Enum.TryParse(specialIDString, true, out retVal))
+                if (string.IsNullOrEmpty(baseChipNum) || !Enum.TryParse(specialIDString, true, out retVal))
                 {
                     retVal = eMfrType.None;
                 }

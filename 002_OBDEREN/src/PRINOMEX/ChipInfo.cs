@@ -421,7 +421,7 @@ namespace PRINOMEX
             {
                 // Only the types named here report that a ping may be NACKed. For every other type
                 // a NACKed ping is not expected.
-                return MfrType == eMfrType.Obderen2499 || MfrType == eMfrType.Obderen2499 || MfrType == eMfrType.Obderen2637;
+                return MfrType == eMfrType.Obderen2499 || MfrType == eMfrType.Obderen2497 || MfrType == eMfrType.Obderen2637;
             }
         }
         #region static methods

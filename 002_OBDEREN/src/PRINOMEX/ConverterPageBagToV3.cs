@@ -35,9 +35,8 @@ namespace PRINOMEX
             projectConfig.ChipConfigs = new ChipConfig[heirarchy.AllChips.Length];
 
             // Maps each chip's current name to the name it is saved under, so mux channel
-            // references can be rewritten in the second pass. Add throws if two chips share a
-            // NameWithoutAddress that differs from their saved name, since a key can only be added
-            // once.
+            // references can be rewritten in the second pass. If two chips share a
+            // NameWithoutAddress that differs from their saved name, the first mapping is kept.
             Dictionary<string, string> nameChanges = new Dictionary<string, string>();
             int chipIndex = 0;
             foreach (IChipStructurePersistence chip in heirarchy.AllChips)
@@ -47,7 +46,7 @@ namespace PRINOMEX
                 string pixieNewChipName = String.Format("Chip{0}", chipIndex);
                 // Only names that differ are recorded; a chip already called "Chip2" at index 2
                 // needs no rewrite, while a chip at index 0 with another name maps to "Chip0".
-                if (!chip.NameWithoutAddress.Equals(pixieNewChipName))
+                if (!chip.NameWithoutAddress.Equals(pixieNewChipName) && !nameChanges.ContainsKey(chip.NameWithoutAddress))
                 {
                     // Name changed so remember mapping in case we need to fix-up mux channels.
                     nameChanges.Add(chip.NameWithoutAddress, pixieNewChipName);

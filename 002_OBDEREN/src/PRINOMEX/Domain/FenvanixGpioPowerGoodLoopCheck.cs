@@ -37,8 +37,8 @@ namespace PRINOMEX.Domain
             }
 
             bool isGood = true;
-            // The word is read from the 388X propagate register even when only one of the other
-            // two propagate registers was found above.
+            // The word is read by command code 0xD2, which the three propagate registers share,
+            // so whichever of them was found above is read.
             ushort gpioPropValue = bag.GetFieldValue(CltPmbusCommand.MFR_GPIO__SLASH__FAULT_PROPAGATE_OBDEREN388X.Command).CurrentValue.WordValue.EntireWord;
             eFaultShutdownAction gpioLoopFaultResponse = (eFaultShutdownAction)bag.GetFieldValue(CltPmbusCommand.MFR_GPIO__SLASH__FAULT_RESPONSE_OBDEREN388X.Name).CurrentValue.ByteValue;
 

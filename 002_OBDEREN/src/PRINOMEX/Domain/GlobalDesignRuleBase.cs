@@ -16,7 +16,7 @@ namespace PRINOMEX.Domain
         public override bool PagedRule
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return true; }
+            get { return false; }
         }
     }
 }

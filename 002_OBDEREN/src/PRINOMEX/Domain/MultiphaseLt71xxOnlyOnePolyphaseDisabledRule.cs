@@ -71,9 +71,9 @@ namespace PRINOMEX.Domain
                     RuleResources.LT718x.Lt718xOnlyOnePolyphaseDisabledErrorMessage,
                     RuleResources.LT718x.Lt718xOnlyOnePolyphaseDisabledShortDescription);
             }
-            // The return ignores found718xGroup, so a rail whose first member is another chip type
-            // returns false without setting a result.
-            return numPfModes == 1;
+            // A rail whose first member is another chip type is not checked by this rule
+            // and passes without setting a result.
+            return !found718xGroup || numPfModes == 1;
 
         }
     }

@@ -44,8 +44,12 @@ namespace PRINOMEX.Domain
                 PagePropertyBag gpTemp = pageRegistry.GetPageBag(page.PageRef);
 
                 // If the first page is not derived from 3888 the loop ends immediately and the
-                // rule fails.
-                if (gpTemp.ChipInfo.IsDerivedFrom3888 == false) break;
+                // rule does not apply, so it passes.
+                if (gpTemp.ChipInfo.IsDerivedFrom3888 == false)
+                {
+                    isGood = badBag == null;
+                    break;
+                }
 
                 if (badBag == null)
                 {

@@ -62,10 +62,10 @@ namespace PRINOMEX.Domain.Protocols.PmBus
         public eSyncEdge SYNC_EDGE { get { return (eSyncEdge)mGetField(_syncEdge); } set { mSetField(_syncEdge, (byte)value); } }
 
         /// <summary>
-        /// The getter casts the raw two-bit value. A raw value of 1 has no named member and reads
+        /// The getter casts the raw two-bit value. A raw value of 3 has no named member and reads
         /// back as a bare number.
         /// </summary>
-        public enum eOpMode { Burst = 0, PulseSkip = 2, FCM = 3 };
+        public enum eOpMode { Burst = 0, PulseSkip = 1, FCM = 2 };
         [PropertyFeel("radiobutton"), PropertyValueDisplayedAs(true, eOpMode.Burst, "0x00 (Burst)", eOpMode.PulseSkip, "0x01 (Pulse-Skip)", eOpMode.FCM, "0x02 (FCM)"), PropertyLook(typeof(PropertyRadioButtonLook)), SortedProperty(7)]
         public eOpMode OPERATIONAL_MODE { get { return (eOpMode)mGetField(_operationalMode); } set { mSetField(_operationalMode, (byte)value); } }
 

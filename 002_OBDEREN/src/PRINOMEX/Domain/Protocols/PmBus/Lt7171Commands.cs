@@ -526,10 +526,10 @@ namespace PRINOMEX.Domain.Protocols.PmBus
                 FloatComparisonBase.LessThanOrEqual, lRERR2VoutRange, Strings.Instance.LtmStringsText.VOUT_POINT + lRERR2Note + Strings.Instance.LtmStringsText.VALUE_VALUE,
                 Strings.Instance.LtmStringsText.VOUT_POINT + lRERR2Note + Strings.Instance.LtmStringsText.VALUE_VALUE).Rules, new ContainerHelper.BaseRuleCreator(Lt717xVoutRangeDependentCheck.CreateMidRange)));
 
-            SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_LOW, FloatComparisonBase.GreaterThanOrEqual, 0.1f, Strings.Instance.LtmTestText.VoutMinPoint,
-                Strings.Instance.LtmTestText.VoutMinPoint);
-            SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_HIGH, FloatComparisonBase.GreaterThanOrEqual, 0.1f, Strings.Instance.LtmTestText.VoutMinPoint,
-                Strings.Instance.LtmTestText.VoutMinPoint);
+            _designRules.Add(SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_LOW, FloatComparisonBase.GreaterThanOrEqual, 0.1f, Strings.Instance.LtmTestText.VoutMinPoint,
+                Strings.Instance.LtmTestText.VoutMinPoint));
+            _designRules.Add(SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_HIGH, FloatComparisonBase.GreaterThanOrEqual, 0.1f, Strings.Instance.LtmTestText.VoutMinPoint,
+                Strings.Instance.LtmTestText.VoutMinPoint));
 
             // VIN_ON must not exceed minimumVinOn.
             _designRules.Add(SingleCommandComparison.CreateError(CltPmbusCommand.VIN_ON_PAGED, FloatComparisonBase.LessThanOrEqual, minimumVinOn,

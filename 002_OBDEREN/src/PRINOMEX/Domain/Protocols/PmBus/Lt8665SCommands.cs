@@ -125,7 +125,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
             cmds.addDatasheetInfo(0x29, DataFormats.ConvertFromChar(CommandFormats.ReadWriteWord), (ushort) 1);
             cmds.addDatasheetInfo(0x2a, DataFormats.ConvertFromChar(CommandFormats.ReadWriteByte), (ushort) 1);
             cmds.addDatasheetInfo(0x2b, DataFormats.ConvertFromChar(CommandFormats.ReadWriteWord), 0.0);
-            cmds.addDatasheetInfo(0x33, DataFormats.ConvertFromChar(CommandFormats.ReadWriteByte), (ushort) 0xaee);
+            cmds.addDatasheetInfo(0x33, DataFormats.ConvertFromChar(CommandFormats.ReadWriteWord), (ushort) 0xaee);
             cmds.addDatasheetInfo(0x37, DataFormats.ConvertFromChar(CommandFormats.ReadWriteWord), (ushort) 0x10);
             cmds.addDatasheetInfo(0x40, DataFormats.ConvertFromChar(CommandFormats.ReadWriteWord), 1.1);
             cmds.addDatasheetInfo(0x41, DataFormats.ConvertFromChar(CommandFormats.ReadWriteByte), (ushort) 1);

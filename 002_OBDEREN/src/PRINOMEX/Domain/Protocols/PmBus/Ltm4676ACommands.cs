@@ -104,7 +104,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
             // The fault and warn limits are meant to sit around the 1.0 V VOUT_COMMAND default: OV
             // fault 1.1 V, OV warn 1.075 V, UV warn 0.925 V, UV fault 0.9 V.
             cmds.addDatasheetInfo((byte)CltPmbusCommand.VOUT_OV_FAULT_LIMIT, "VOUT_OV_FAULT_LIMIT = 1.1V (Based upon VOUT_MAX of 2.75V)", 1.1);
-            cmds.addDatasheetInfo((byte)CltPmbusCommand.VOUT_OV_FAULT_RESPONSE, "VOUT_OV_FAULT_RESPONSE: Shut down and continue retrying during T1.", (ushort)0x7A);
+            cmds.addDatasheetInfo((byte)CltPmbusCommand.VOUT_OV_FAULT_RESPONSE, "VOUT_OV_FAULT_RESPONSE: Shut down and continue retrying during T1.", (ushort)0xB8);
 
             cmds.addDatasheetInfo((byte)CltPmbusCommand.VOUT_OV_WARN_LIMIT, "VOUT_OV_WARN_LIMIT = 1.075V (Based on VOUT_MAX of 2.75)", 1.075);
             cmds.addDatasheetInfo((byte)CltPmbusCommand.VOUT_UV_WARN_LIMIT, "VOUT_UV_WARN_LIMIT = 0.925V (Based on VOUT_MIN of 0.95)", 0.925);

@@ -409,13 +409,13 @@ namespace PRINOMEX.Domain.Protocols.PmBus
 
             //the margin low is infinite in theory, but prac min value is 0.1V 
 
-            SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_LOW, FloatComparisonBase.GreaterThanOrEqual, 0.1f,
+            _designRules.Add(SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_LOW, FloatComparisonBase.GreaterThanOrEqual, 0.1f,
                 "VOUT_MARGIN_LOW must be greater-than-or-equal to 0.1V",
-                "VOUT_MARGIN_LOW must be greater-than-or-equal to 0.1V");
+                "VOUT_MARGIN_LOW must be greater-than-or-equal to 0.1V"));
 
-            SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_HIGH, FloatComparisonBase.GreaterThanOrEqual, 0.1f,
+            _designRules.Add(SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_HIGH, FloatComparisonBase.GreaterThanOrEqual, 0.1f,
                 "VOUT_MARGIN_HIGH must be greater-than-or-equal to 0.1V",
-                "VOUT_MARGIN_HIGH must be greater-than-or-equal to 0.1V");
+                "VOUT_MARGIN_HIGH must be greater-than-or-equal to 0.1V"));
 
             // The input turn-on and turn-off thresholds are each capped at 20 V, which matches the
             // top of the [4.5V to 20V] range in the VIN_ON help text. These two rules apply

@@ -369,8 +369,8 @@ namespace PRINOMEX.Domain.Protocols.PmBus
             _designRules.AddRange(ContainerHelper.CreateRules(rules.Rules, Obderen3883Chan0RangeDependentCheck.CreateHiRange));
 
             //special margining requirements
-            SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_LOW, FloatComparisonBase.GreaterThanOrEqual, 0.1f, "d9e0b772bc0368b310565e543efd7037", "d9e0b772bc0368b310565e543efd7037");
-            SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_HIGH, FloatComparisonBase.GreaterThanOrEqual, 0.1f, "2626d7c0fac861c6acdbd6f5d60226c2", "2626d7c0fac861c6acdbd6f5d60226c2");
+            _designRules.Add(SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_LOW, FloatComparisonBase.GreaterThanOrEqual, 0.1f, "d9e0b772bc0368b310565e543efd7037", "d9e0b772bc0368b310565e543efd7037"));
+            _designRules.Add(SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_HIGH, FloatComparisonBase.GreaterThanOrEqual, 0.1f, "2626d7c0fac861c6acdbd6f5d60226c2", "2626d7c0fac861c6acdbd6f5d60226c2"));
             // Both VIN thresholds are capped at 20 V, which is above the VIN_OV_FAULT_LIMIT
             // default of 15.5.
             _designRules.Add(SingleCommandComparison.CreateError(CltPmbusCommand.VIN_ON, FloatComparisonBase.LessThanOrEqual, 20f, "85678f9e4666c0f71e0b908f904c7af0", "c0a52086b830298f25a1196ed33d8918"));

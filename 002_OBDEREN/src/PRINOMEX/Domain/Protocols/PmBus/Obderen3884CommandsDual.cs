@@ -35,12 +35,12 @@ namespace PRINOMEX.Domain.Protocols.PmBus
             base.myCreateCommandInfo(cmds);
 
             // The voltage defaults keep their order: UV fault 0.7 < UV warn 0.725 < nominal 0.75 <
-            // OV warn 0.825 < OV fault 0.85. Margins of 0.7 and 0.8 sit within VOUT_MAX 1.3. Keep
+            // OV warn 0.825 < OV fault 0.85. Margins of 0.725 and 0.8 sit within VOUT_MAX 1.3. Keep
             // this ordering if any value changes.
             cmds.replaceDatasheetInfo(CltPmbusCommand.VOUT_COMMAND.Byte, CltPmbusCommand.VOUT_COMMAND.Description, 0.75);
             cmds.replaceDatasheetInfo(CltPmbusCommand.VOUT_MAX.Byte, CltPmbusCommand.VOUT_MAX.Description, 1.3);
             cmds.replaceDatasheetInfo(CltPmbusCommand.VOUT_MARGIN_HIGH.Byte, CltPmbusCommand.VOUT_MARGIN_HIGH.Description, 0.8);
-            cmds.replaceDatasheetInfo(CltPmbusCommand.VOUT_MARGIN_LOW.Byte, CltPmbusCommand.VOUT_MARGIN_LOW.Description, 0.7);
+            cmds.replaceDatasheetInfo(CltPmbusCommand.VOUT_MARGIN_LOW.Byte, CltPmbusCommand.VOUT_MARGIN_LOW.Description, 0.725);
             cmds.replaceDatasheetInfo(CltPmbusCommand.FREQUENCY_SWITCH.Byte, CltPmbusCommand.FREQUENCY_SWITCH.Description, 500d);
             cmds.replaceDatasheetInfo(CltPmbusCommand.VOUT_OV_FAULT_LIMIT.Byte, CltPmbusCommand.VOUT_OV_FAULT_LIMIT.Description, 0.85);
             cmds.replaceDatasheetInfo(CltPmbusCommand.VOUT_OV_WARN_LIMIT.Byte, CltPmbusCommand.VOUT_OV_WARN_LIMIT.Description, 0.825);

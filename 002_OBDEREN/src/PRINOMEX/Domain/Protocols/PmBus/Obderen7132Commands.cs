@@ -128,7 +128,7 @@ public class Obderen7132Commands: Obderen3886Commands
     {
         // Each entry gives a command code, its factory default as a hex string, and the same
         // default as a number. Some entries leave the hex string empty and carry only the number.
-        cmds.addDatasheetInfo((0x01), "230", 0x80);
+        cmds.addDatasheetInfo((0x01), "80", 0x80);
         cmds.addDatasheetInfo((0x02), "1E", 0x1E);
         cmds.addDatasheetInfo((0x10), "E0", 0x00);
         cmds.addDatasheetInfo((0x21), "2E", 1.0);

@@ -68,7 +68,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus {
          // for it is never read here.
          if (cmd.Equals(CltPmbusCommand.VOUT_MODE)) {
             var vm = CltVOutModeValue.Create(19);
-            vm.PmBusDataValue.VOutExponentValue = bag.ChipInfo.VoutModeExponent;
+            vm.PmBusDataValue.VOutExponentValue = bag != null ? bag.ChipInfo.VoutModeExponent : voutModeExponent;
             return vm.PmBusDataValue;
          }
 

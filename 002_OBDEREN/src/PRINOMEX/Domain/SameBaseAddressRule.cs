@@ -46,7 +46,8 @@ namespace PRINOMEX.Domain
             IPagePropertyRegistry pageRegistry = ObjectFactory.GetInstance<IPagePropertyRegistry>();
             PagePropertyBag firstPageBag = pageRegistry.GetPageBag(firstPageRef);
 
-            if (firstPageBag.HasFieldValue(CltPmbusCommand.MFR_I2C_BASE_ADDRESS_OBDEREN.Name) == false)
+            if (firstPageBag.HasFieldValue(CltPmbusCommand.MFR_I2C_BASE_ADDRESS_OBDEREN.Name) == false
+                && bag.PageRef.ChipId != ObjectFactory.GetInstance<IProjectHierarchy>().FirstChip.ChipId)
             {
                 return true;
             }

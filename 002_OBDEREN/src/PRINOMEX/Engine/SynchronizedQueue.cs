@@ -33,11 +33,17 @@ namespace PRINOMEX.Engine
         public void Enqueue(T item)
         {
             this.m_QueueLock.WaitOne();
-            this.m_queue.Enqueue(item);
-            // Released while holding the lock, after the item is added, so a woken consumer always
-            // finds it.
-            this.m_QueueNotEmpty.Release();
-            this.m_QueueLock.ReleaseMutex();
+            try
+            {
+                // Released while holding the lock, before the item is added, so a full count adds
+                // nothing; a woken consumer still needs the lock and so always finds the item.
+                this.m_QueueNotEmpty.Release();
+                this.m_queue.Enqueue(item);
+            }
+            finally
+            {
+                this.m_QueueLock.ReleaseMutex();
+            }
             return;
         }
 

@@ -412,9 +412,8 @@ namespace PRINOMEX.Engine
             {
                 if (_loopPlayback)
                 {
-                    // Reverse looping wraps to the last data row read from the file, which is the
-                    // last row of the final segment.
-                    _playHead = _lastDataRowTime;
+                    // Reverse looping wraps to the last data row of the selected segment.
+                    _playHead = SegInfo.MaxTime;
                 }
                 else
                 {
@@ -717,6 +716,10 @@ namespace PRINOMEX.Engine
                         linenum = kvp.Key;
                     }
                 }
+                if (linenum == 0 && _lineTimes.Count > 0)
+                {
+                    linenum = _lineTimes.Keys.First();
+                }
                 string tempfilename = Path.GetTempFileName();
                 Int32 numheadercols;
 
@@ -749,9 +752,8 @@ namespace PRINOMEX.Engine
                     }
                 }
 
-                // The in-memory marker uses the playhead time, not the time of the row that was
-                // written.
-                _playbackMarkers.Add(new PlaybackMarker(_fileSegmentNumber, playHeadTime, comment));
+                // The in-memory marker uses the time of the row that was written.
+                _playbackMarkers.Add(new PlaybackMarker(_fileSegmentNumber, _lineTimes.ContainsKey(linenum) ? _lineTimes[linenum] : playHeadTime, comment));
 
                 // The file is rewritten through a temporary file, which then replaces the
                 // original.
@@ -1330,7 +1332,8 @@ namespace PRINOMEX.Engine
                         else
                         {
                             chips[devicePage.Name] = new ChipPageNum(Chip, chipNum, devicePage.PageRef.PageNum, devicePage);
-                            projDevicePageChips.Add(devicePage.Name);
+                            if (!projDevicePageChips.Contains(devicePage.Name))
+                                projDevicePageChips.Add(devicePage.Name);
                         }
                     }
                 }

@@ -177,7 +177,10 @@ namespace PRINOMEX.Engine
             else
             {
 
-                return doTelemetryPollLoop(false, true, filename, null, false, comment);
+                lock (_projectHierarchy.CommsLocker)
+                {
+                    return doTelemetryPollLoop(false, true, filename, null, false, comment);
+                }
             }
         }
 
@@ -635,6 +638,11 @@ namespace PRINOMEX.Engine
                     _lostList.Clear();
 
                     Thread.Sleep(100);  // Give things a little time to "settle"
+                }
+                else
+                {
+                    foreach (Stopwatch lostTimer in _lostChipCount.Values)
+                        lostTimer.Reset();
                 }
 
                 // Average poll rate is measured over windows longer than 1 s. For example, 12

@@ -302,9 +302,16 @@ namespace PRINOMEX
 		{
 			using (autoConnect)
 			{
-				// Unlike the other transfers, this skips the dongle address setup and the NACK
-				// check.
-				return _transport.Read32(smbusAddr(address), smbusCmd(cmd));
+				// Like the other transfers, this sets the dongle address and checks for a NACK.
+				connectState(address);
+				var result = _transport.Read32(smbusAddr(address), smbusCmd(cmd));
+
+				if (_transport.FailOnNack && _transport.I2CTransport.TransactionNacked)
+				{
+					throw new Exception($"NAK received from device: {address} READ32 COMMAND: {cmd}");
+				}
+
+				return result;
 			}
 		}
 
@@ -312,7 +319,13 @@ namespace PRINOMEX
 		{
 			using (autoConnect)
 			{
+				connectState(address);
 				_transport.Write32(smbusAddr(address), smbusCmd(cmd), value);
+
+				if (_transport.FailOnNack && _transport.I2CTransport.TransactionNacked)
+				{
+					throw new Exception($"NAK received from device: {address} WRITE32 COMMAND: {cmd} UNSIGNED VALUE: {value}");
+				}
 			}
 		}
 

@@ -51,9 +51,8 @@ namespace PRINOMEX
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static IChipInfo Create(IChipInfo chipInfo)
         {
-            // Page -1 matches neither page-1 special case, so this yields exponent -10 and scale 1
-            // for every variant; the result is still wrapped, not the bare parent.
-            return Create(chipInfo, -1);
+            // The parent is returned as is, so its own exponent and scale are kept.
+            return chipInfo;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -63,11 +63,11 @@ namespace PRINOMEX.PropertyStuff
                 string fault = colorToRtf(Instance.TelemetryFaultForeColor);
                 string warn = colorToRtf(Instance.TelemetryWarnForeColor);
                 string live = colorToRtf(Instance.TelemetryLiveDataForeColor);
-                // Each colour already ends with ";", and another ";" is added after it. This
-                // yields empty entries between colours, so the indices are not simply 1 to 5 as
-                // listed. Changing either separator changes which index \cf5 refers to.
+                // Each colour already ends with ";", so no separator is added between them and
+                // the indices are 1 to 5 as listed. Adding a separator changes which index \cf5
+                // refers to.
                 string header =
-                    @"{\rtf1{\colortbl;" + fault + ";" + good + ";" + warn + ";" + background + ";" + live + @"}" +
+                    @"{\rtf1{\colortbl;" + fault + good + warn + background + live + @"}" +
                     @"\cf5 \highlight0 \b \f0 \fs16 ";
 
                 return header;

@@ -123,7 +123,7 @@ namespace PRINOMEX.PropertyStuff
         public string ConvertToString(CltFaultResponseBase faultResponse)
         {
             StringBuilder builder = new StringBuilder();
-            builder.AppendFormat("{0}H; ", faultResponse.DataValue.ByteValue);
+            builder.AppendFormat("{0:X2}H; ", faultResponse.DataValue.ByteValue);
             // Throws if the response action is not defined for this family.
             string strShutdown = shutdownFieldDefs[faultResponse.action].Name;
             bool deglitchedOff=faultResponse.IsDeglitchedOff;

@@ -201,9 +201,9 @@ namespace PRINOMEX.PropertyStuff {
                     double top = this.rectBar.LeftTop.Y;
 
                     double y = args.ElementPoint.Y - top;
-                    y = y + (this.rectBar.Height * .1f / 2d);
+                    y = y - (this.rectBar.Height * .1f / 2d);
                     // This is the same inverse as the actual-drag branch, but measured down from
-                    // the bar's top. The 5% inset is added before scaling, so 1 lands at the top
+                    // the bar's top. The 5% inset is removed before scaling, so 1 lands at the top
                     // inset.
                     _desiredPercent = (float)(1d - y / (this.rectBar.Height * .9F));
 

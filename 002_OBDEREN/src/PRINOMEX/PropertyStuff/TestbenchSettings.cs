@@ -172,7 +172,7 @@ namespace PRINOMEX.PropertyStuff
         {
             // Creates the directory and an empty file only when both the file and its directory
             // are missing.
-            if (!File.Exists(filename) && !Directory.Exists(Path.GetDirectoryName(filename)))
+            if (!File.Exists(filename) && !string.IsNullOrEmpty(Path.GetDirectoryName(filename)) && !Directory.Exists(Path.GetDirectoryName(filename)))
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(filename));
 

@@ -87,6 +87,8 @@ namespace PluginManager
                 {
                     byte[] block = new byte[stream.Length];
                     stream.Read(block, 0, block.Length);
+                    if (reflectionOnly)
+                        return Assembly.ReflectionOnlyLoad(block);
                     return Assembly.Load(block);
                 }
             }

@@ -445,7 +445,10 @@ namespace PluginManager
                             // only one instance allowed - we don't want more instances
                             // of plugins - we share plugin toolbar objects
                             _pluginInstancesByQualifiedName.Add(qualifiedName, testConstructedPlugin);
-                            _pluginInstancesByFullName.Add(fullName, testConstructedPlugin);
+                            if (!_pluginInstancesByFullName.ContainsKey(fullName))
+                            {
+                                _pluginInstancesByFullName.Add(fullName, testConstructedPlugin);
+                            }
 
                             // The version kept here comes from the plugin's own PluginInfo, not
                             // from the assembly metadata.
@@ -535,7 +538,7 @@ namespace PluginManager
 
         private bool isPlugin(Type typeToCheck)
         {
-            return typeof(ILorveRiaPlugin).IsAssignableFrom(typeToCheck);
+            return typeof(ILorveRiaPlugin).IsAssignableFrom(typeToCheck) && !typeToCheck.IsAbstract && !typeToCheck.IsInterface;
         }
 
         public class PluginInfo

@@ -113,7 +113,7 @@ namespace SharedTypes
 
 
             {
-                var fieldRegex = new Regex(@"(.?)(;)(.?);(.*)");
+                var fieldRegex = new Regex(@"(.*?)(;)(.*?);(.*)");
                 var matches = fieldRegex.Match(line);
                 if (matches.Success)
                 {

@@ -108,11 +108,11 @@ namespace Simulators.Pt36Rail
                         break;
 
                     case eOperation.On_MarginHighIgnoreFault: //0x94
-                        lVOut = VOUT_MARGIN_HIGH;
+                        lVOut = VOUT_COMMAND * (1 + VOUT_MARGIN_HIGH);
                         break;
 
                     case eOperation.On_MarginLowIgnoreFault: //0x98
-                        lVOut = VOUT_MARGIN_LOW;
+                        lVOut = VOUT_COMMAND * (1 - VOUT_MARGIN_LOW);
                         break;
 
                     case eOperation.Off_ConfiguredToDefaultState:
@@ -704,6 +704,7 @@ namespace Simulators.Pt36Rail
                 mOutputDisabled = true;
                 mNewOperation = true;
                 mStates = StateSet.Create(this, mDevicePage.UnderlyingDevice as Pt36RailDevice);
+                mCurrentState = mStates.StateOff;
                 mActiveProcesses = new List<ServoProcess>();
                 mFaultBN0Sources = new List<string>(8);
             }
@@ -780,7 +781,10 @@ namespace Simulators.Pt36Rail
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void ChangeState(SimState aState, double aTime)
             {
-                mCurrentState = aState.Process(aTime);
+                if (mCurrentState == aState)
+                    return;
+                mCurrentState = aState;
+                aState.Init(aTime);
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void SetOverCurrentFault(eChannelFaults aFaults)

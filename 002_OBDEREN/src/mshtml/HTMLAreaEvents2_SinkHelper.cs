@@ -9,7 +9,7 @@ namespace mshtml
 	/// MSHTML routes events to handlers by name.
 	/// </summary>
 	[ClassInterface(ClassInterfaceType.None)]
-	internal sealed class HTMLAreaEvents2_SinkHelper
+	internal sealed class HTMLAreaEvents2_SinkHelper : HTMLAreaEvents2
 	{
 		/// <summary>
 		/// Every member keeps NoInlining so that each one stays a separate method body. New

@@ -1893,4 +1893,46 @@ namespace mshtml
         bool onclick(IHTMLEventObj pEvtObj);
         bool onhelp(IHTMLEventObj pEvtObj);
     }
+
+    public interface HTMLDocumentEvents2
+    {
+        bool onbeforedeactivate(IHTMLEventObj pEvtObj);
+        bool onbeforeactivate(IHTMLEventObj pEvtObj);
+        void ondeactivate(IHTMLEventObj pEvtObj);
+        void onactivate(IHTMLEventObj pEvtObj);
+        void onfocusout(IHTMLEventObj pEvtObj);
+        void onfocusin(IHTMLEventObj pEvtObj);
+        bool onmousewheel(IHTMLEventObj pEvtObj);
+        bool oncontrolselect(IHTMLEventObj pEvtObj);
+        void onselectionchange(IHTMLEventObj pEvtObj);
+        void onbeforeeditfocus(IHTMLEventObj pEvtObj);
+        void ondatasetcomplete(IHTMLEventObj pEvtObj);
+        void ondataavailable(IHTMLEventObj pEvtObj);
+        void ondatasetchanged(IHTMLEventObj pEvtObj);
+        void onpropertychange(IHTMLEventObj pEvtObj);
+        void oncellchange(IHTMLEventObj pEvtObj);
+        void onrowsinserted(IHTMLEventObj pEvtObj);
+        void onrowsdelete(IHTMLEventObj pEvtObj);
+        bool onstop(IHTMLEventObj pEvtObj);
+        bool oncontextmenu(IHTMLEventObj pEvtObj);
+        bool onerrorupdate(IHTMLEventObj pEvtObj);
+        bool onselectstart(IHTMLEventObj pEvtObj);
+        bool ondragstart(IHTMLEventObj pEvtObj);
+        void onrowenter(IHTMLEventObj pEvtObj);
+        bool onrowexit(IHTMLEventObj pEvtObj);
+        void onafterupdate(IHTMLEventObj pEvtObj);
+        bool onbeforeupdate(IHTMLEventObj pEvtObj);
+        void onreadystatechange(IHTMLEventObj pEvtObj);
+        void onmouseover(IHTMLEventObj pEvtObj);
+        void onmouseout(IHTMLEventObj pEvtObj);
+        void onmouseup(IHTMLEventObj pEvtObj);
+        void onmousemove(IHTMLEventObj pEvtObj);
+        void onmousedown(IHTMLEventObj pEvtObj);
+        bool onkeypress(IHTMLEventObj pEvtObj);
+        void onkeyup(IHTMLEventObj pEvtObj);
+        void onkeydown(IHTMLEventObj pEvtObj);
+        bool ondblclick(IHTMLEventObj pEvtObj);
+        bool onclick(IHTMLEventObj pEvtObj);
+        bool onhelp(IHTMLEventObj pEvtObj);
+    }
 }

@@ -14,7 +14,7 @@ namespace mshtml
     /// callers reach these members only through interfaces the class implements.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
-    internal sealed class HTMLDocumentEvents2_SinkHelper
+    internal sealed class HTMLDocumentEvents2_SinkHelper : HTMLDocumentEvents2
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool onbeforedeactivate(IHTMLEventObj a)

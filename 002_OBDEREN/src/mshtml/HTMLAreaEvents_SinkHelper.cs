@@ -9,7 +9,7 @@ namespace mshtml
     /// implements.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
-    internal sealed class HTMLAreaEvents_SinkHelper { 
+    internal sealed class HTMLAreaEvents_SinkHelper : HTMLAreaEvents { 
         [MethodImpl(MethodImplOptions.NoInlining)] 
         internal HTMLAreaEvents_SinkHelper () {} 
         [MethodImpl(MethodImplOptions.NoInlining)] 

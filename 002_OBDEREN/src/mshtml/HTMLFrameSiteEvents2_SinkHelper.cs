@@ -10,7 +10,7 @@ namespace mshtml
     /// would cancel that action instead.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
-    internal sealed class HTMLFrameSiteEvents2_SinkHelper
+    internal sealed class HTMLFrameSiteEvents2_SinkHelper : HTMLFrameSiteEvents2
     {
         /// <summary>
         /// NoInlining is on every handler so that each one stays a real, separate method. Keep it

@@ -7,7 +7,7 @@ namespace mshtml
     /// handler returns true so the browser's default action always goes ahead.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
-    internal sealed class HTMLMapEvents2_SinkHelper
+    internal sealed class HTMLMapEvents2_SinkHelper : HTMLMapEvents2
     {
         /// <summary>
         /// Holds no state, so one instance can serve as the sink for any number of events.

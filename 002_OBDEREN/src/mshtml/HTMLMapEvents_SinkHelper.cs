@@ -9,7 +9,7 @@ namespace mshtml
     /// explicitly; the public methods here are not exposed through an automatic class interface.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
-    internal sealed class HTMLMapEvents_SinkHelper
+    internal sealed class HTMLMapEvents_SinkHelper : HTMLMapEvents
     {
         #region Methods
 

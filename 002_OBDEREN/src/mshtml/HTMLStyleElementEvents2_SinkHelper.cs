@@ -8,7 +8,7 @@ namespace mshtml;
 /// the browser may go on with its default action, and each answers true, so nothing is cancelled.
 /// </summary>
 [ClassInterface(ClassInterfaceType.None)]
-internal sealed class HTMLStyleElementEvents2_SinkHelper
+internal sealed class HTMLStyleElementEvents2_SinkHelper : HTMLStyleElementEvents2
 {
     /// <summary>
     /// Internal, so only code in this assembly can create a sink.

@@ -14,7 +14,7 @@ namespace mshtml
     /// reach these methods only through an interface the class implements.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
-    internal sealed class HTMLStyleElementEvents_SinkHelper
+    internal sealed class HTMLStyleElementEvents_SinkHelper : HTMLStyleElementEvents
     {
         /// <summary>
         /// Every member carries NoInlining, which keeps the JIT from folding it into its caller.

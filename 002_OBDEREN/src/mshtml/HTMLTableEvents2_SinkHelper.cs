@@ -11,7 +11,7 @@ namespace mshtml
     /// changes it, so the table keeps its default browser behaviour.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
-    internal sealed class HTMLTableEvents2_SinkHelper
+    internal sealed class HTMLTableEvents2_SinkHelper : HTMLTableEvents2
     {
         /// <summary>
         /// NoInlining on every member keeps each one a real method body, so the method set this

@@ -7,7 +7,7 @@ namespace mshtml {
     /// return nothing, so the class never acts on the table or changes what follows an event.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
-    internal sealed class HTMLTableEvents_SinkHelper {
+    internal sealed class HTMLTableEvents_SinkHelper : HTMLTableEvents {
         /// <summary>
         /// NoInlining on every member, the constructor included, keeps each handler a real method
         /// that a call into this type always lands on, even though each body is empty.

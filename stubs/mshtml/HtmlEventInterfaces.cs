@@ -2472,4 +2472,19 @@ namespace mshtml
         bool onclick();
         bool onhelp();
     }
+
+    public interface HTMLWindowEvents2
+    {
+        void onafterprint(IHTMLEventObj pEvtObj);
+        void onbeforeprint(IHTMLEventObj pEvtObj);
+        void onbeforeunload(IHTMLEventObj pEvtObj);
+        void onscroll(IHTMLEventObj pEvtObj);
+        void onresize(IHTMLEventObj pEvtObj);
+        void onerror(string description, string url, int line);
+        void onblur(IHTMLEventObj pEvtObj);
+        void onfocus(IHTMLEventObj pEvtObj);
+        bool onhelp(IHTMLEventObj pEvtObj);
+        void onunload(IHTMLEventObj pEvtObj);
+        void onload(IHTMLEventObj pEvtObj);
+    }
 }

@@ -8,7 +8,7 @@ namespace mshtml;
 /// implements. Every handler below ignores its event.
 /// </summary>
 [ClassInterface(ClassInterfaceType.None)]
-internal sealed class HTMLWindowEvents2_SinkHelper
+internal sealed class HTMLWindowEvents2_SinkHelper : HTMLWindowEvents2
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal HTMLWindowEvents2_SinkHelper()

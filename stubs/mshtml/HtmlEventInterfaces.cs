@@ -2487,4 +2487,18 @@ namespace mshtml
         void onunload(IHTMLEventObj pEvtObj);
         void onload(IHTMLEventObj pEvtObj);
     }
+
+    public interface DWebBridgeEvents
+    {
+        void onmouseup();
+        void onmousemove();
+        void onmousedown();
+        bool onkeypress();
+        void onkeyup();
+        void onkeydown();
+        bool ondblclick();
+        bool onclick();
+        void onreadystatechange();
+        void onscriptletevent(string a, object b);
+    }
 }

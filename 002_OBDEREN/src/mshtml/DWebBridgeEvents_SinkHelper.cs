@@ -8,7 +8,7 @@ namespace mshtml
     /// void ones only receive the call.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
-    internal sealed class DWebBridgeEvents_SinkHelper
+    internal sealed class DWebBridgeEvents_SinkHelper : DWebBridgeEvents
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal DWebBridgeEvents_SinkHelper()

@@ -2501,4 +2501,89 @@ namespace mshtml
         void onreadystatechange();
         void onscriptletevent(string a, object b);
     }
+
+    public interface HTMLObjectElementEvents2
+    {
+        void onreadystatechange(IHTMLEventObj pEvtObj);
+        void oncellchange(IHTMLEventObj pEvtObj);
+        void onrowsinserted(IHTMLEventObj pEvtObj);
+        void onrowsdelete(IHTMLEventObj pEvtObj);
+        bool onerror(IHTMLEventObj pEvtObj);
+        void ondatasetcomplete(IHTMLEventObj pEvtObj);
+        void ondataavailable(IHTMLEventObj pEvtObj);
+        void ondatasetchanged(IHTMLEventObj pEvtObj);
+        void onrowenter(IHTMLEventObj pEvtObj);
+        bool onrowexit(IHTMLEventObj pEvtObj);
+        bool onerrorupdate(IHTMLEventObj pEvtObj);
+        void onafterupdate(IHTMLEventObj pEvtObj);
+        bool onbeforeupdate(IHTMLEventObj pEvtObj);
+    }
+
+    public interface HTMLFrameSiteEvents
+    {
+        void onload();
+        void onfocusout();
+        void onfocusin();
+        void ondeactivate();
+        void onactivate();
+        bool onmousewheel();
+        void onmouseleave();
+        void onmouseenter();
+        void onresizeend();
+        bool onresizestart();
+        void onmoveend();
+        bool onmovestart();
+        bool oncontrolselect();
+        void onmove();
+        bool onbeforeactivate();
+        bool onbeforedeactivate();
+        void onpage();
+        void onlayoutcomplete();
+        void onbeforeeditfocus();
+        void onreadystatechange();
+        void oncellchange();
+        void onrowsinserted();
+        void onrowsdelete();
+        bool oncontextmenu();
+        bool onpaste();
+        bool onbeforepaste();
+        bool oncopy();
+        bool onbeforecopy();
+        bool oncut();
+        bool onbeforecut();
+        bool ondrop();
+        void ondragleave();
+        bool ondragover();
+        bool ondragenter();
+        void ondragend();
+        bool ondrag();
+        void onresize();
+        void onblur();
+        void onfocus();
+        void onscroll();
+        void onpropertychange();
+        void onlosecapture();
+        void ondatasetcomplete();
+        void ondataavailable();
+        void ondatasetchanged();
+        void onrowenter();
+        bool onrowexit();
+        bool onerrorupdate();
+        void onafterupdate();
+        bool onbeforeupdate();
+        bool ondragstart();
+        void onfilterchange();
+        bool onselectstart();
+        void onmouseup();
+        void onmousedown();
+        void onmousemove();
+        void onmouseover();
+        void onmouseout();
+        void onkeyup();
+        void onkeydown();
+        bool onkeypress();
+        bool ondblclick();
+        bool onclick();
+        bool onhelp();
+    }
 }

@@ -7,7 +7,7 @@ namespace mshtml {
     /// methods therefore shifts no dispatch layout that a COM caller could depend on.
     /// </summary>
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    internal sealed class HTMLObjectElementEvents2_SinkHelper {
+    internal sealed class HTMLObjectElementEvents2_SinkHelper : HTMLObjectElementEvents2 {
         /// <summary>
         /// NoInlining keeps each handler a real method with its own frame, so the JIT never folds
         /// an empty body into a caller. Every member of both sinks carries the same attribute; keep
@@ -87,7 +87,7 @@ namespace mshtml {
     /// itself carries no details of the event, and nothing in this class could act on them.
     /// </summary>
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    internal sealed class HTMLFrameSiteEvents_SinkHelper {
+    internal sealed class HTMLFrameSiteEvents_SinkHelper : HTMLFrameSiteEvents {
         /// <summary>
         /// Void handlers cover events with no default action to cancel, so the empty body is the
         /// whole response.

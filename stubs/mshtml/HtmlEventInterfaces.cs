@@ -2586,4 +2586,63 @@ namespace mshtml
         bool onclick();
         bool onhelp();
     }
+
+    public interface HTMLDocumentEvents
+    {
+        bool onbeforedeactivate();
+        bool onbeforeactivate();
+        void ondeactivate();
+        void onactivate();
+        void onfocusout();
+        void onfocusin();
+        bool onmousewheel();
+        bool oncontrolselect();
+        void onselectionchange();
+        void onbeforeeditfocus();
+        void ondatasetcomplete();
+        void ondataavailable();
+        void ondatasetchanged();
+        void onpropertychange();
+        void oncellchange();
+        void onrowsinserted();
+        void onrowsdelete();
+        bool onstop();
+        bool oncontextmenu();
+        bool onerrorupdate();
+        bool onselectstart();
+        bool ondragstart();
+        void onrowenter();
+        bool onrowexit();
+        void onafterupdate();
+        bool onbeforeupdate();
+        void onreadystatechange();
+        void onmouseover();
+        void onmouseout();
+        void onmouseup();
+        void onmousemove();
+        void onmousedown();
+        bool onkeypress();
+        void onkeyup();
+        void onkeydown();
+        bool ondblclick();
+        bool onclick();
+        bool onhelp();
+    }
+
+    public interface HTMLObjectElementEvents
+    {
+        void onreadystatechange();
+        void oncellchange();
+        void onrowsinserted();
+        void onrowsdelete();
+        bool onerror();
+        void ondatasetcomplete();
+        void ondataavailable();
+        void ondatasetchanged();
+        void onrowenter();
+        bool onrowexit();
+        bool onerrorupdate();
+        void onafterupdate();
+        bool onbeforeupdate();
+    }
 }

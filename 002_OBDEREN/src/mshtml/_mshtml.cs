@@ -6,7 +6,7 @@ namespace mshtml
     #region Events Interface Helpers
     // HTMLDocumentEvents Sink Helper
     [ClassInterface(ClassInterfaceType.None)]
-    internal sealed class HTMLDocumentEvents_SinkHelper
+    internal sealed class HTMLDocumentEvents_SinkHelper : HTMLDocumentEvents
     {
         /// <summary>
         /// Receives document events and does nothing with them. The constructor is internal, so
@@ -252,7 +252,7 @@ namespace mshtml
 
     // HTMLObjectElementEvents Sink Helper
     [ClassInterface(ClassInterfaceType.None)]
-    internal sealed class HTMLObjectElementEvents_SinkHelper
+    internal sealed class HTMLObjectElementEvents_SinkHelper : HTMLObjectElementEvents
     {
         /// <summary>
         /// Same pattern as the document sink, but for events raised by an object placed in the

@@ -81,6 +81,8 @@ namespace OBDEREN.Tests.Workspace
             byte address = chip.Address.SevenBitAddress;
             register(chip, 2, CltPmbusCommand.VOUT_COMMAND).FloatVal = 0.9f;
             register(chip, 0, CltPmbusCommand.VIN_ON).FloatVal = 10.25f;
+            // The file's last line.
+            register(chip, 7, CltPmbusCommand.MFR_VOUT_DISCHARGE_THRESHOLD_OBDEREN).FloatVal = 1.5f;
             var repository = ObjectFactory.GetInstance<IProjectRepository>();
             repository.ExportProjectToTextFile(project(_file));
 
@@ -91,6 +93,7 @@ namespace OBDEREN.Tests.Workspace
             Assert.That(read.Address.SevenBitAddress, Is.EqualTo(address));
             Assert.That(register(read, 2, CltPmbusCommand.VOUT_COMMAND).FloatVal, Is.EqualTo(0.9f).Within(0.001f));
             Assert.That(register(read, 0, CltPmbusCommand.VIN_ON).FloatVal, Is.EqualTo(10.25f).Within(0.01f));
+            Assert.That(register(read, 7, CltPmbusCommand.MFR_VOUT_DISCHARGE_THRESHOLD_OBDEREN).FloatVal, Is.EqualTo(1.5f).Within(0.01f));
         }
 
         [TestCase("# Configuration File For Use with LorveRia", typeof(System.Exception))]

@@ -530,10 +530,10 @@ namespace OBDEREN.PRINOMEX.UserInterface
                             foreach (IChip chip in _hierarchy.AllUnumberChips)
                             {
                                 string desiredName = string.Format("Chip[{0}]", chipCounter);
-                                if (!chip.NameWithoutAddress.Equals(desiredName))
+                                // When two chips share the same old name without address, the
+                                // first mapping is kept.
+                                if (!chip.NameWithoutAddress.Equals(desiredName) && !changedNames.ContainsKey(chip.NameWithoutAddress))
                                 {
-                                    // Dictionary.Add throws if two chips share the same old name
-                                    // without address.
                                     changedNames.Add(chip.NameWithoutAddress, desiredName);
                                 }
                                 chipCounter++;

@@ -454,13 +454,11 @@ namespace PRINOMEX.Domain.Protocols.PmBus
             _designRules.Add(SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_UV_FAULT_LIMIT,
                 FloatComparisonBase.LessThanOrEqual, x => getMaximumVoltage(x), "VOUT_UV_FAULT_LIMIT must be <= to the", "Maximum VOUT"));
 
-            // These two comparisons are built here but not added to _designRules, unlike the ones
-            // above.
-            SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_LOW,
-                FloatComparisonBase.GreaterThanOrEqual, 0.1f, "VOUT_MARGIN_LOW must be >= to", "0.1");
+            _designRules.Add(SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_LOW,
+                FloatComparisonBase.GreaterThanOrEqual, 0.1f, "VOUT_MARGIN_LOW must be >= to", "0.1"));
 
-            SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_HIGH,
-                FloatComparisonBase.GreaterThanOrEqual, 0.1f, "VOUT_MARGIN_HIGH must be >= to", "0.1");
+            _designRules.Add(SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_HIGH,
+                FloatComparisonBase.GreaterThanOrEqual, 0.1f, "VOUT_MARGIN_HIGH must be >= to", "0.1"));
         }
 
         /// <summary>

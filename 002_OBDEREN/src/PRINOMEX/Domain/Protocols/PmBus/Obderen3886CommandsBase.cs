@@ -467,8 +467,8 @@ namespace PRINOMEX.Domain.Protocols.PmBus
                 "This command should be set lower than " + string.Format(LtStrings.Float0P1, 3.8f) + " when under 100 percent DCR mode (VOUT_SCALE_LOOP is LOW)",
                 "This command should be set lower than " + string.Format(LtStrings.Float0P1, 3.8f) + " when under 100 percent DCR mode (VOUT_SCALE_LOOP is LOW)").Rules, Obderen3886LowDCRModeDependentCheck.CreateLowDCRMode));
 
-            SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_LOW, FloatComparisonBase.GreaterThanOrEqual, 0.1f, "VOUT_MARGIN_LOW must be higher than 0.1V for normal function of the OBDEREN3886", "VOUT_MARGIN_LOW must be higher than 0.1V for normal function of the OBDEREN3886");
-            SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_HIGH, FloatComparisonBase.GreaterThanOrEqual, 0.1f, "VOUT_MARGIN_HIGH must be higher than 0.1V for normal function of the OBDEREN3886", "VOUT_MARGIN_HIGH must be higher than 0.1V for normal function of the OBDEREN3886");
+            _designRules.Add(SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_LOW, FloatComparisonBase.GreaterThanOrEqual, 0.1f, "VOUT_MARGIN_LOW must be higher than 0.1V for normal function of the OBDEREN3886", "VOUT_MARGIN_LOW must be higher than 0.1V for normal function of the OBDEREN3886"));
+            _designRules.Add(SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_HIGH, FloatComparisonBase.GreaterThanOrEqual, 0.1f, "VOUT_MARGIN_HIGH must be higher than 0.1V for normal function of the OBDEREN3886", "VOUT_MARGIN_HIGH must be higher than 0.1V for normal function of the OBDEREN3886"));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

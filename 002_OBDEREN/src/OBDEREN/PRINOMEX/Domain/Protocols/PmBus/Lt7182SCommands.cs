@@ -402,8 +402,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             // low-DCR mode. For example, an OV fault limit of 4.0 V raises an error only in that
             // mode.
             _designRules.AddRange(ContainerHelper.CreateRules(MultiCommandSingleValueComparison.CreateErrors(cmdArr,FloatComparisonBase.LessThanOrEqual,3.8f, "Voltage Programming Limit", "Voltage Programming Limit").Rules, Obderen3886LowDCRModeDependentCheck.CreateLowDCRMode));
-            SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_LOW, FloatComparisonBase.GreaterThanOrEqual, 0.1F, "Margin will change output to low limit.", "Margin will change output to low limit.");
-            SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_HIGH, FloatComparisonBase.GreaterThanOrEqual, 0.1F, "Margin will change output to high limit.", "Margin will change output to high limit.");
+            _designRules.Add(SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_LOW, FloatComparisonBase.GreaterThanOrEqual, 0.1F, "Margin will change output to low limit.", "Margin will change output to low limit."));
+            _designRules.Add(SingleCommandComparison.CreateError(CltPmbusCommand.VOUT_MARGIN_HIGH, FloatComparisonBase.GreaterThanOrEqual, 0.1F, "Margin will change output to high limit.", "Margin will change output to high limit."));
             // VIN_ON above 20 V raises an error. The message tells the user to adjust the input
             // divider or VIN_ON.
             _designRules.Add(SingleCommandComparison.CreateError(CltPmbusCommand.VIN_ON_PAGED, FloatComparisonBase.LessThanOrEqual, 20.0f, "Input divider validation error" + vinstr, "VIN_ON value is too high for channel phase to turn on: Adjust input divider resistors or adjust VIN_ON.  " + vinstr));

@@ -281,6 +281,21 @@ namespace OBDEREN.Tests.PropertyStuff
         }
 
         [Test]
+        public void ModuleStartsAtItsDatasheetFaultDefaults()
+        {
+            var registry = ObjectFactory.GetInstance<IPagePropertyRegistry>();
+
+            // An output over-voltage shuts the LTM4676A down and retries (0xB8), as its input over-voltage does.
+            var ltm4676A = registry.GetPageBag(addNewChip(eMfrType.Ltm4676A).DevicePages.First().PageRef);
+            Assert.That(ltm4676A.GetFieldValue(CltPmbusCommand.VOUT_OV_FAULT_RESPONSE.Name).CurrentValue.ByteValue, Is.EqualTo(0xB8));
+
+            // Margining the LTM4682 low keeps its output above the under-voltage fault limit.
+            var ltm4682 = registry.GetPageBag(addNewChip(eMfrType.Ltm4682).DevicePages.First().PageRef);
+            Assert.That(ltm4682.GetFieldValue(CltPmbusCommand.VOUT_MARGIN_LOW.Name).FloatVal,
+                Is.GreaterThan(ltm4682.GetFieldValue(CltPmbusCommand.VOUT_UV_FAULT_LIMIT.Name).FloatVal));
+        }
+
+        [Test]
         public void HotSwapGpioModeBitPicksTheGpioWhoseScaleTheAdcReadingTakes()
         {
             IChip chip = addNewChip(eMfrType.Obderen4282);

@@ -296,6 +296,21 @@ namespace OBDEREN.Tests.PropertyStuff
         }
 
         [Test]
+        public void Lt8665SOperationalModePickedInTheGridWritesItsLabelledBits()
+        {
+            IChip chip = addNewChip(eMfrType.Lt8665S);
+            var bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(chip.DevicePages.First().PageRef);
+            PropertyDescriptor property = TypeDescriptor.GetProperties(bag)[CltPmbusCommand.MFR_CHAN_CONFIG_LT8665S.Name];
+            object channelConfig = property.GetValue(bag);
+            PropertyDescriptor mode = property.Converter.GetProperties(new GridContext(bag, property), channelConfig)["OPERATIONAL_MODE"];
+
+            // "0x01 (Pulse-Skip)" is bits 1:0 = 01.
+            mode.SetValue(channelConfig, global::PRINOMEX.Domain.Protocols.PmBus.CltMfrChanConfigLt8665SDataValue.eOpMode.PulseSkip);
+
+            Assert.That(bag.GetFieldValue(CltPmbusCommand.MFR_CHAN_CONFIG_LT8665S.Name).CurrentValue.ByteValue & 0x03, Is.EqualTo(0x01));
+        }
+
+        [Test]
         public void HotSwapGpioModeBitPicksTheGpioWhoseScaleTheAdcReadingTakes()
         {
             IChip chip = addNewChip(eMfrType.Obderen4282);

@@ -36,6 +36,8 @@ namespace OBDEREN.Tests.Shell
             compile(PluginSource.Replace("class TestPlugin", "class FailingPlugin")
                 .Replace("{ _framework = framework; return true; }", "{ throw new InvalidOperationException(); }"), "FailingPlugin.dll");
             File.WriteAllText(Path.Combine(_folder, "NotAnAssembly.dll"), "not an assembly");
+            compile(PluginSource.Replace("public class TestPlugin", "public abstract class PluginBase")
+                + " public class FirstPlugin : PluginBase { } public class SecondPlugin : PluginBase { } public class ThirdPlugin : PluginBase { }", "ThreePlugins.dll");
         }
 
         [SetUp]
@@ -144,6 +146,17 @@ public class TestPlugin : MarshalByRefObject, IToolbarExtension, ICommandExtensi
                 AppDomain.CurrentDomain.SetData("result", PluginManager.PluginManager.Instance.ToolbarExtensions.Select(e => e.DisplayName).ToArray());
             });
             Assert.That(installed, Is.EqualTo(new[] { PluginName }));
+        }
+
+        [Test]
+        public void EveryPluginOfAnAssemblyBesideItsAbstractBaseIsInstalled()
+        {
+            string[] installed = inHost<string[]>(() =>
+            {
+                scan("ThreePlugins.dll");
+                AppDomain.CurrentDomain.SetData("result", PluginManager.PluginManager.Instance.ToolbarExtensions.Select(e => e.GetType().Name).ToArray());
+            });
+            Assert.That(installed, Is.EquivalentTo(new[] { "FirstPlugin", "SecondPlugin", "ThirdPlugin" }));
         }
 
         [Test]

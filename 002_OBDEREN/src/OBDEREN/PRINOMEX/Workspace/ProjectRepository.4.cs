@@ -357,37 +357,33 @@ namespace OBDEREN.PRINOMEX.Workspace
 
             int idx = 0;
             var chipCounter = 0;
-
-            // Closes the chip in progress: its last page, its global commands and its page names.
-            void addCurrentChip()
-            {
-                pageConfig.Add(pageCommands);
-                currentCfg.GlobalConfig.RegValues = globalConfigCommands.ToArray();
-                currentCfg.PageConfigs = new PageConfig[pageConfig.Count];
-                for (int i = 0; i < pageConfig.Count; i++)
-                {
-                    currentCfg.PageConfigs[i] = new PageConfig();
-                    currentCfg.PageConfigs[i].RegValues = pageConfig[i].ToArray();
-                    // Page names are numbered by chip order and page index, for example
-                    // "System 001 Page 002".
-                    currentCfg.PageConfigs[i].PageName = $"System {chipCounter:000} Page {i:000}";
-                }
-                chipConfigList.Add(currentCfg);
-                chipCounter++;
-            }
-
             do
             {
 
-                var nextLine = lines[idx];
+                // Past the last line, an address no line has (255, as above) flushes the last chip.
+                var nextLine = idx < lines.Count ? lines[idx] : new TextLineInfo { Addr = 255 };
                 // Consecutive lines with the same address form one chip. A chip is flushed when
-                // the address changes, and the last chip is flushed after the loop.
+                // the address changes, and so after the last line.
                 if (nextLine.Addr != inProgressLineInfo.Addr)
                 {
                     if (currentCfg != null)
                     {
-                        addCurrentChip();
+                        pageConfig.Add(pageCommands);
+                        currentCfg.GlobalConfig.RegValues = globalConfigCommands.ToArray();
+                        currentCfg.PageConfigs = new PageConfig[pageConfig.Count];
+                        for (int i = 0; i < pageConfig.Count; i++)
+                        {
+                            currentCfg.PageConfigs[i] = new PageConfig();
+                            currentCfg.PageConfigs[i].RegValues = pageConfig[i].ToArray();
+                            // Page names are numbered by chip order and page index, for example
+                            // "System 001 Page 002".
+                            currentCfg.PageConfigs[i].PageName = $"System {chipCounter:000} Page {i:000}";
+                        }
+                        chipConfigList.Add(currentCfg);
+                        chipCounter++;
                     }
+                    if (idx == lines.Count)
+                        break;
 
                     currentCfg = new ChipConfig();
                     globalConfigCommands = new List<RegValue>();
@@ -436,12 +432,7 @@ namespace OBDEREN.PRINOMEX.Workspace
                     pageCommands.Add(regVal);
                 }
                 idx++;
-            } while (idx < lines.Count);
-
-            if (currentCfg != null)
-            {
-                addCurrentChip();
-            }
+            } while (idx <= lines.Count);
 
             //If file parsed but only a "System comment line" add something
             if ((idx == lines.Count) && (chipConfigList.Count == 0))

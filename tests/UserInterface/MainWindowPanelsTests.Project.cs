@@ -145,6 +145,13 @@ namespace OBDEREN.Tests.UserInterface
             Form dialog = toolCommand<EditAddressCommand>(nodeOf(added));
             controls(dialog).OfType<TextBox>().Single().Text = "5B";
             ((Button)dialog.AcceptButton).PerformClick();
+            // The added chip is renamed in the tree to the name the first chip has.
+            ChipNode node = nodeOf(added);
+            tree.LabelEdit = true;
+            tree.SelectedNode = node;
+            node.BeginEdit();
+            controls(tree).OfType<TextBox>().Single().Text = hierarchy.AllChips.First(c => c != added).NameWithoutAddress;
+            node.EndEdit(false);
             answering(() => click("saveToolStripMenuItem"), edited);
 
             answering(() => click("openToolStripMenuItem"), original);

@@ -75,20 +75,6 @@ namespace OBDEREN.Tests.Workspace
         }
 
         [Test]
-        public void ProjectWithTwoChipsOfTheSameNameSavesAndReadsBack()
-        {
-            ProgramParts.AddNewChip().Name = "U1";
-            ProgramParts.AddNewChip().Name = "U1";
-            var repository = ObjectFactory.GetInstance<IProjectRepository>();
-            ObjectFactory.GetInstance<IProjectConfigState>().CopyAllToCurrent();
-            repository.SaveProject(project(_file));
-
-            ProgramParts.OpenConfig(repository.LoadProject(_file), false);
-
-            Assert.That(ObjectFactory.GetInstance<IProjectHierarchy>().AllChips.Count(), Is.EqualTo(2));
-        }
-
-        [Test]
         public void ProjectExportedToTextFileImportsWithTheSameRegisterValues()
         {
             IChip chip = ProgramParts.AddNewChip();

@@ -189,7 +189,6 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             }
         }
 
-        private static string[] nibbleFormats = { "x1", "x2", "x3", "x4", "x5", "X6", "x7", "x8", "x9" };
         private static Dictionary<Type, int> _numNibbles = new  Dictionary<Type, int>();
 
         /// <summary>

@@ -25,7 +25,7 @@ using UiProgram = OBDEREN.PRINOMEX.UserInterface.Program;
 namespace OBDEREN.Tests.Shell
 {
     /// <summary>
-    /// The command-line modes (issue 23) as Program.Main runs them behind its licence check: its own
+    /// The command-line modes as Program.Main runs them behind its licence check: its own
     /// helpers and steps in its order, up to the exit each mode ends with.
     /// </summary>
     [Apartment(ApartmentState.STA)]

@@ -12,8 +12,8 @@ using PRINOMEX.PropertyStuff;
 namespace OBDEREN.Tests.Workspace
 {
     /// <summary>
-    /// A project with one offline chip saved and read back (issue 9), and exported to a text file and
-    /// imported (issue 13), as ApplicationController does it through the repository.
+    /// A project with one offline chip saved and read back, and exported to a text file and
+    /// imported, as ApplicationController does it through the repository.
     /// </summary>
     [TestFixture]
     [Apartment(System.Threading.ApartmentState.STA)]

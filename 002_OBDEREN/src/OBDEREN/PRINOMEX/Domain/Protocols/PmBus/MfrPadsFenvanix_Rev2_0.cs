@@ -96,8 +96,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             {
                 return "ALL OK";
             }
-            StringBuilder result = new StringBuilder();
-            return result.ToString();
+            return string.Empty;
         }
 
         /// <summary>

@@ -738,7 +738,7 @@ namespace Prodige.Drawing
                 {
                     using (var path = new GraphicsPath())
                     {
-                        float em = font.SizeInPoints * graphics.DpiY / 72f / (graphics.PageUnit == GraphicsUnit.Pixel ? 1f : 1f);
+                        float em = font.SizeInPoints * graphics.DpiY / 72f;
                         path.AddString(text, font.FontFamily, (int)font.Style, em, area, format);
                         if (ta.FillVisible && ta.Fill != null)
                             using (Brush b = ta.Fill.CreateBrush(area, images)) graphics.FillPath(b, path);

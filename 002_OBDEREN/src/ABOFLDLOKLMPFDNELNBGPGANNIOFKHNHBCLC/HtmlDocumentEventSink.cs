@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 using mshtml;
 
-namespace ABOFLDLOKLMPFDNELNBGPGANNIOFKHNHBCLC
+namespace HtmlEventSinks
 {
 	/// <summary>
 	/// No class interface is generated for COM callers. Only interfaces the class declares are

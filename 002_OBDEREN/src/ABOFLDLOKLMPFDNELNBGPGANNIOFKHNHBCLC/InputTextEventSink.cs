@@ -1,4 +1,4 @@
-namespace ABOFLDLOKLMPFDNELNBGPGANNIOFKHNHBCLC {
+namespace HtmlEventSinks {
 	/// <summary>
 	/// Implements the mshtml event interface for a text input box with every handler empty.
 	/// ClassInterfaceType.None means COM callers reach this object only through the event interface

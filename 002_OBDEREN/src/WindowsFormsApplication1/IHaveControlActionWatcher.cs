@@ -1,6 +1,6 @@
 using static OBDEREN.PRINOMEX.UserInterface.Controls.TestBoardMap;
 
-namespace WindowsFormsApplication1
+namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {
     /// <summary>
     /// Exposes the watcher for a control. Whether it may be null is not defined here.

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using Linear.Common;
 using OBDEREN.PRINOMEX;
-using WindowsFormsApplication1;
 using Prodige.Drawing;
 using static OBDEREN.PRINOMEX.UserInterface.Controls.ChipDashboard;
 using OBDEREN.PRINOMEX.UserInterface.Commands;

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Prodige.Drawing;
 using Prodige.Drawing.Styles;
-using WindowsFormsApplication1;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

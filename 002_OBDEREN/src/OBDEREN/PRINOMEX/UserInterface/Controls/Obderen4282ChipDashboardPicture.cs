@@ -6,7 +6,6 @@ using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 using OBDEREN.PRINOMEX.PropertyStuff;
 using OBDEREN.PRINOMEX.UserInterface.Commands;
 using PRINOMEX.PropertyStuff;
-using WindowsFormsApplication1;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

@@ -11,7 +11,6 @@ using Prodige.Drawing.Styles;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using WindowsFormsApplication1;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

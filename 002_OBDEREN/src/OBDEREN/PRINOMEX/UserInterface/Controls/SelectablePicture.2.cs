@@ -1,5 +1,4 @@
 using Linear.Common.Interfaces;
-using WindowsFormsApplication1;
 
 namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {

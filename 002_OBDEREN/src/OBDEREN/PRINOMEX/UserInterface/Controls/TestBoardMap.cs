@@ -15,7 +15,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
-using WindowsFormsApplication1;
 using Linear.Common.Interfaces;
 using static OBDEREN.PRINOMEX.UserInterface.Controls.MultitouchForm;
 using PRINOMEX.PropertyStuff;

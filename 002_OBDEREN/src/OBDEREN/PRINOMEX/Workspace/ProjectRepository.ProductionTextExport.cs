@@ -63,15 +63,13 @@ namespace OBDEREN.PRINOMEX.Workspace
                         crcValues.Add(crc, new List<IProjectItem>());
                     }
 
-                    string typStr = item.IsMultiChipAssembly ? "multiNum" : "singleNum";
-
                     crcValues[crc].Add(item);
 
                     // The checksum is written in lowercase hex without padding, e.g. 0x1A2B
                     // becomes "0x1a2b", matching the "_crc_" suffixes used in the file names
                     // below.
-                    chipInfoStrBld.AppendFormat(string.Format("       <item name=\"{1}\" addr=\"{2}\" crc=\"0x{3:x}\" />\r\n",
-                        typStr, item.NameWithoutAddress, item.SevenBitAddressString, crc));
+                    chipInfoStrBld.AppendFormat(string.Format("       <item name=\"{0}\" addr=\"{1}\" crc=\"0x{2:x}\" />\r\n",
+                        item.NameWithoutAddress, item.SevenBitAddressString, crc));
 
                     if (item.IsMultiChipAssembly)
                     {

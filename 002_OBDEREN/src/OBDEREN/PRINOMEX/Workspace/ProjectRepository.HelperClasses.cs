@@ -293,7 +293,7 @@ namespace OBDEREN.PRINOMEX.Workspace
                     //went through without exception
                     _parseSuccess = true;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                 }
             }
@@ -305,10 +305,7 @@ namespace OBDEREN.PRINOMEX.Workspace
             /// </summary>
             public string FindTopmostNetName(string refDes, int vsensePin)
             {
-                var topNetName = String.Empty;
-
                 //find a list of all first order connections to the chip-channel
-                var firstOrderConnections = new List<NetlistNode>();
                 var chainLists = new Dictionary<NetlistNode, List<string>>();
 
                 //find all nets chip-channel is attached

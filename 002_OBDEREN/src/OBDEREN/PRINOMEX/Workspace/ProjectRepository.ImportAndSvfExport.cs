@@ -111,8 +111,6 @@ namespace OBDEREN.PRINOMEX.Workspace
             {
                 DataRow dr = dtTable.Rows[i];
                 var DeviceAddress = dr.ItemArray[0].ToString();
-                var DevicePage = dr.ItemArray[1].ToString();
-                var DeviceName = dr.ItemArray[2].ToString();
                 var CMDMODEL_CONFIG = dr.ItemArray[3].ToString();
                 var pagenumber = Int32.Parse(dr.ItemArray[4].ToString());
                 var cmdbyte = Convert.ToUInt16(CMDMODEL_CONFIG.Substring(3), 16);
@@ -144,11 +142,6 @@ namespace OBDEREN.PRINOMEX.Workspace
             for (var i = 3; i < dtTable.Rows.Count; i++)
             {
                 DataRow dr = dtTable.Rows[i];
-                var deviceid = dr.ItemArray[0].ToString();
-                var devicepage = dr.ItemArray[1].ToString();
-                var devicename = dr.ItemArray[2].ToString();
-                var outPutValue = dr.ItemArray[3].ToString();
-                var pagenumber = dr.ItemArray[4].ToString();
 
 
                 // Columns from index 5 onward are read in a fixed order. Inserting or moving a
@@ -571,8 +564,6 @@ namespace OBDEREN.PRINOMEX.Workspace
             {
                 // Compression level 6 is used on SharpZipLib's 0 to 9 scale.
                 zipStream.SetLevel(6);
-
-                var dirBytes = new MemoryStream();
 
                 foreach (var chip in p.Hierarchy.AllChips)
                 {

@@ -183,7 +183,7 @@ namespace OBDEREN.PRINOMEX.Workspace
                 List<string> lst = new List<string>();
                 for(int i=0;i<2;++i)
                 {
-                    byte cmdB = (byte)CltPmbusCommand.MFR_FAULTB00_RESPONSE_OBDEREN2978.CommandByte;
+                    byte cmdB = CltPmbusCommand.MFR_FAULTB00_RESPONSE_OBDEREN2978.CommandByte;
                     string name = string.Empty;
                     if (chip.DevicePages.Length == 8)
                     {
@@ -192,25 +192,25 @@ namespace OBDEREN.PRINOMEX.Workspace
                         // at most two names are listed.
                         if (pageBag1.PageRef.PageNum < 4)
                         {
-                            cmdB = (i == 0) ? (byte)CltPmbusCommand.MFR_FAULTB00_RESPONSE_OBDEREN2978.CommandByte : (byte)CltPmbusCommand.MFR_FAULTB01_RESPONSE_OBDEREN2978.CommandByte;
+                            cmdB = (i == 0) ? CltPmbusCommand.MFR_FAULTB00_RESPONSE_OBDEREN2978.CommandByte : CltPmbusCommand.MFR_FAULTB01_RESPONSE_OBDEREN2978.CommandByte;
                             name = string.Format("MFR_FAULTB0{0}_RESPONSE_OBDEREN2978", i);
                         }
                         else
                         {
-                            cmdB = (i == 0) ? (byte)CltPmbusCommand.MFR_FAULTB10_RESPONSE_OBDEREN2978.CommandByte : (byte)CltPmbusCommand.MFR_FAULTB11_RESPONSE_OBDEREN2978.CommandByte;
+                            cmdB = (i == 0) ? CltPmbusCommand.MFR_FAULTB10_RESPONSE_OBDEREN2978.CommandByte : CltPmbusCommand.MFR_FAULTB11_RESPONSE_OBDEREN2978.CommandByte;
                             name = string.Format("MFR_FAULTB1{0}_RESPONSE_OBDEREN2978", i);
                         }
                     }
                     else if (chip.DevicePages.Length == 4)
                     {
                         // OBDEREN2974
-                        cmdB = (i == 0) ? (byte)CltPmbusCommand.MFR_FAULTB0_RESPONSE_OBDEREN2974.CommandByte : (byte)CltPmbusCommand.MFR_FAULTB1_PROPAGATE_OBDEREN2974.CommandByte;
+                        cmdB = (i == 0) ? CltPmbusCommand.MFR_FAULTB0_RESPONSE_OBDEREN2974.CommandByte : CltPmbusCommand.MFR_FAULTB1_PROPAGATE_OBDEREN2974.CommandByte;
                         name = string.Format("MFR_FAULTB{0}_RESPONSE_OBDEREN2974", i);
                     }
                     else if (chip.DevicePages.Length == 2)
                     {
                         // OBDEREN2972
-                        cmdB = (i == 0) ? (byte)CltPmbusCommand.MFR_FAULTB0_RESPONSE_OBDEREN2972.CommandByte : (byte)CltPmbusCommand.MFR_FAULTB1_PROPAGATE_OBDEREN2974.CommandByte;
+                        cmdB = (i == 0) ? CltPmbusCommand.MFR_FAULTB0_RESPONSE_OBDEREN2972.CommandByte : CltPmbusCommand.MFR_FAULTB1_PROPAGATE_OBDEREN2974.CommandByte;
                         name = string.Format("MFR_FAULTB{0}_RESPONSE_OBDEREN2974", i);
                     }
 

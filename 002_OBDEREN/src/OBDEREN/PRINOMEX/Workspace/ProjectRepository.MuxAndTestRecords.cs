@@ -244,7 +244,7 @@ namespace OBDEREN.PRINOMEX.Workspace
 
             // Write protection is cleared first, so the config change and the fault log clear that
             // follow are accepted by the chip.
-            recordManager.AddRecord(writeByteToWriteWordWithPec(sevenBitAddr, (byte)CltPmbusCommand.WRITE_PROTECT.CommandByte, 0));
+            recordManager.AddRecord(writeByteToWriteWordWithPec(sevenBitAddr, CltPmbusCommand.WRITE_PROTECT.CommandByte, 0));
 
             //3880 and 2978 drivers due differ in one major aspect, where PWM mode must be enabled before
             //writing conditions/faultlogs when accessing faultLogs/conditionsLogs on a 2978 device. In order
@@ -288,7 +288,7 @@ namespace OBDEREN.PRINOMEX.Workspace
                 case eMfrType.Obderen7880:
                     // Bit 0x80 is set with PEC in the byte-wide config register, and other bits
                     // are left as they are.
-                    recordManager.AddRecord(new RecordPMBusModifyByte(sevenBitAddr, (byte)CltPmbusCommand.MFR_CONFIG_ALL_FENVANIX.CommandByte, true, 0x00, 0x80));
+                    recordManager.AddRecord(new RecordPMBusModifyByte(sevenBitAddr, CltPmbusCommand.MFR_CONFIG_ALL_FENVANIX.CommandByte, true, 0x00, 0x80));
                     break;
                 case eMfrType.Obderen2974:
                 case eMfrType.Obderen2975:
@@ -305,12 +305,12 @@ namespace OBDEREN.PRINOMEX.Workspace
                 case eMfrType.Obderen2979:
                     // This chip family has a word-wide config register, so the same bit 0x80 is
                     // set with a word modify instead.
-                    recordManager.AddRecord(new RecordPMBusModifyWord(sevenBitAddr, (byte)CltPmbusCommand.MFR_CONFIG_ALL_OBDEREN2974.CommandByte, true, 0x0000, 0x0080));
+                    recordManager.AddRecord(new RecordPMBusModifyWord(sevenBitAddr, CltPmbusCommand.MFR_CONFIG_ALL_OBDEREN2974.CommandByte, true, 0x0000, 0x0080));
                     break;
                 case eMfrType.Lt7182S:
                 case eMfrType.Lt7184S:
                 case eMfrType.Ltm4714:
-                    recordManager.AddRecord(new RecordPMBusModifyWord(sevenBitAddr, (byte)CltPmbusCommand.MFR_CONFIG_ALL_LT7182S.CommandByte, true, 0x0000, 0x0080));
+                    recordManager.AddRecord(new RecordPMBusModifyWord(sevenBitAddr, CltPmbusCommand.MFR_CONFIG_ALL_LT7182S.CommandByte, true, 0x0000, 0x0080));
                     break;
                 // Chip types not listed have no known config register for this step, so building
                 // the sequence fails rather than skipping the step.
@@ -321,7 +321,7 @@ namespace OBDEREN.PRINOMEX.Workspace
 
             // The clear comes after the config bit is set, because the comment above requires that
             // order on some chip families.
-            recordManager.AddRecord(sendByteToWriteByteWithPec(sevenBitAddr, (byte)CltPmbusCommand.MFR_FAULT_LOG_CLEAR_OBDEREN2978.CommandByte));
+            recordManager.AddRecord(sendByteToWriteByteWithPec(sevenBitAddr, CltPmbusCommand.MFR_FAULT_LOG_CLEAR_OBDEREN2978.CommandByte));
 
 
             if (isICTFile)

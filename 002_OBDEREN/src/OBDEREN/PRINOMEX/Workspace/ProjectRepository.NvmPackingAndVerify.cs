@@ -553,7 +553,7 @@ namespace OBDEREN.PRINOMEX.Workspace
                         if (pmbusCommand.NumDataBytes == 1)
                         {
                             recordManager.AddRecord(
-                                new RecordPMBusReadByteExpectedNoPEC((int)chipAddress, pmbusCommand.CommandByte, pair.CurrentValue.ByteValue));
+                                new RecordPMBusReadByteExpectedNoPEC(chipAddress, pmbusCommand.CommandByte, pair.CurrentValue.ByteValue));
                         }
                         else if (pmbusCommand.NumDataBytes == 2)
                         {
@@ -561,9 +561,9 @@ namespace OBDEREN.PRINOMEX.Workspace
                             // code, the low byte at code+1. For example, 0x1234 at 0x40 reads 0x12
                             // from 0x40 and 0x34 from 0x41.
                             recordManager.AddRecord(
-                                new RecordPMBusReadByteExpectedNoPEC((int)chipAddress, pmbusCommand.CommandByte, pair.CurrentValue.WordValue.HighByte));
+                                new RecordPMBusReadByteExpectedNoPEC(chipAddress, pmbusCommand.CommandByte, pair.CurrentValue.WordValue.HighByte));
                             recordManager.AddRecord(
-                                new RecordPMBusReadByteExpectedNoPEC((int)chipAddress, (byte)(pmbusCommand.CommandByte + 1), pair.CurrentValue.WordValue.LowByte));
+                                new RecordPMBusReadByteExpectedNoPEC(chipAddress, (byte)(pmbusCommand.CommandByte + 1), pair.CurrentValue.WordValue.LowByte));
                         }
                         else
                         {
@@ -596,14 +596,14 @@ namespace OBDEREN.PRINOMEX.Workspace
                     if (pmbusCommand.NumDataBytes == 1)
                     {
                         recordManager.AddRecord(
-                            new RecordPMBusReadByteExpectedNoPEC((int)chipAddress, pmbusCommand.CommandByte, pair.CurrentValue.ByteValue));
+                            new RecordPMBusReadByteExpectedNoPEC(chipAddress, pmbusCommand.CommandByte, pair.CurrentValue.ByteValue));
                     }
                     else if (pmbusCommand.NumDataBytes == 2)
                     {
                         recordManager.AddRecord(
-                            new RecordPMBusReadByteExpectedNoPEC((int)chipAddress, pmbusCommand.CommandByte, pair.CurrentValue.WordValue.HighByte));
+                            new RecordPMBusReadByteExpectedNoPEC(chipAddress, pmbusCommand.CommandByte, pair.CurrentValue.WordValue.HighByte));
                         recordManager.AddRecord(
-                            new RecordPMBusReadByteExpectedNoPEC((int)chipAddress, (byte)(pmbusCommand.CommandByte + 1), pair.CurrentValue.WordValue.LowByte));
+                            new RecordPMBusReadByteExpectedNoPEC(chipAddress, (byte)(pmbusCommand.CommandByte + 1), pair.CurrentValue.WordValue.LowByte));
                     }
                     else if (pmbusCommand.NumDataBytes > 2)
                     {
@@ -614,7 +614,7 @@ namespace OBDEREN.PRINOMEX.Workspace
                         for (int i = 0; i < bytes.Length; i++)
                         {
                             recordManager.AddRecord(
-                                new RecordPMBusReadByteExpectedNoPEC((int)chipAddress, (byte)(pmbusCommand.CommandByte + i), bytes[i]));
+                                new RecordPMBusReadByteExpectedNoPEC(chipAddress, (byte)(pmbusCommand.CommandByte + i), bytes[i]));
                         }
                     }
                     else

@@ -314,8 +314,7 @@ namespace OBDEREN.PRINOMEX.Workspace
         static float parseFloat(string strFloat)
         {
             // Only trailing spaces are trimmed. Parsing uses the current culture's number format.
-            var val = float.Parse(strFloat.TrimEnd(' '));
-            return val;
+            return float.Parse(strFloat.TrimEnd(' '));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -149,7 +149,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             // two-element array, and zero channels gives an empty array. The parsed phases are
             // whole numbers widened to float.
             int numChans = _chipInfo.NumChans;
-            // PropertyGrid will only show row for _chipInfo.NumChans. No reason to add anymore angles to the list in that case. DE7421
+            // PropertyGrid will only show row for _chipInfo.NumChans. No reason to add anymore angles to the list in that case.
             for (int i = 0; i < numChans; i++)
             {
                 if (i == 0) toReturn.Add(phase1);

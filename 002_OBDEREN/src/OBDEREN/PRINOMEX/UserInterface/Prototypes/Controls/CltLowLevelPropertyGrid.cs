@@ -156,7 +156,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SetChipModelStatusColor(Property regProp, PropertyEnumerator propEnum, FieldValuePair fvp)
 		{
-			//hack for #75797
 			//Show Red if a register within a chip model is red
 			//Show Yellow if there is no red but there is a yellow
 			if (regProp != null && regProp.Value != null && regProp == propEnum.Property && regProp.Value.PropertyDescriptor.ComponentType.IsSubclassOf(typeof(ChipModel)))

@@ -24,7 +24,6 @@ namespace OBDEREN.PRINOMEX.PropertyStuff {
 			/// use.
 			/// </summary>
 			private FieldValuePair.IWorkingModes _propBag;
-			readonly double un;
 			#endregion Fields
 
 			#region Constructors
@@ -34,7 +33,6 @@ namespace OBDEREN.PRINOMEX.PropertyStuff {
 			/// </summary>
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public PagePropBagWorkingModesWrapper ( PagePropertyBag propBag ) {
-				un = 1 / 23;
 				// The page is held as its interface type and the field is private. Callers get
 				// these interfaces through the wrapper without getting the PagePropertyBag object
 				// itself.

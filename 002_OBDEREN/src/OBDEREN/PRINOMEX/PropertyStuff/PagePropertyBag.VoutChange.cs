@@ -253,14 +253,11 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 					// output has been given time to move.
 					foreach (FieldValuePair _fvp in this.AllPercentOfVOutValues) {
 						float _fv = (float) _fvp.FloatVal;
-						bool _wrote = true;
 						float _percent = (float) Math.Round(_fv / _desiredVout, AppPreferences.Instance.NumberOfOutputPercentDecimalPlaces + 2);
 						if (_percent > 1 && !this._voutPositiveChange) {
 							writeIfPaged(_fvp);
 						} else if (_percent < 1 && this._voutPositiveChange) {
 							writeIfPaged(_fvp);
-						} else {
-							_wrote = false;
 						}
 					}
 				}

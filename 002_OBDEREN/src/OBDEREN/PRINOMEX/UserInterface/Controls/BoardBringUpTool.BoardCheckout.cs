@@ -495,7 +495,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             List<String> disabledCommsChips = new List<String>();
             Dictionary<IChip, List<FieldValueCompare>> allErrors = new Dictionary<IChip,List<FieldValueCompare>>();
 
-            bool connectWorked = false;
             using (hierarchy.DisposableLockWithComms)
             {
                 try
@@ -554,8 +553,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                             chip.Transport.SendDataOnChangeOnly = origTransportDifferenceOnly;
                         }
                     }
-                    // This is reached only when every chip was processed without an exception.
-                    connectWorked = true;
                 }
                 catch (Exception e)
                 {

@@ -630,7 +630,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                 var projectHierarchy = ObjectFactory.GetInstance<IProjectHierarchy>();
                 using (projectHierarchy.DisposableLockWithComms)
                 {
-                    bool wasActuallyConnected = false;
                     using (railPage.Chip.UsingTemporaryConnection)
                     {
                         using (railPage.Chip.UsingTemporaryMuxConnection)

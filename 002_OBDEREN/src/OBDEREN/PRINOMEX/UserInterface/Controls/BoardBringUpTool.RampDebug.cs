@@ -71,8 +71,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                     rampDebugInfo.Add(devicePage, new RampDebugInfo(devicePage, pageBag));
                 }
 
-                var allGood = false;
-                var riseTimeBestGuess = float.MaxValue;
                 // All raw SMBus traffic goes through the first chip's transport. Each device is
                 // selected by its address, and each rail by a PAGE write.
                 var smBusTransport = ObjectFactory.GetInstance<IProjectHierarchy>().FirstChip.Transport
@@ -218,7 +216,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                                     // Make sure it is completely turned off
                                     Stopwatch swWaitForPagesOff = new Stopwatch();
                                     swWaitForPagesOff.Restart();
-                                    bool shouldBreakOut = false;
                                     do
                                     {
                                         Thread.Sleep(150);
@@ -233,7 +230,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                                         // runs in that case.
                                         if ( voutRead < 0.1) // This is our tolerance for output voltage verses time for output falling
                                         {
-                                          shouldBreakOut = true;
                                           break;
                                         }
                                     } while (swWaitForPagesOff.ElapsedMilliseconds < 2000);

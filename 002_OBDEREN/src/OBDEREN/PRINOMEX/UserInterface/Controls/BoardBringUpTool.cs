@@ -437,9 +437,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls {
          // _sequenceOrder order.
          if (_sequenceOrder.Count > 0)
          {
-            int bringUpGroupNumber = 0;
-            double seqDelayTime = -5.0;
-            List<IDevicePage> groupAlreadyDone = null;
             SortedDictionary<double, List<PageInfo>> pagesSortedByOffDelay = new SortedDictionary<double, List<PageInfo>>();
             List<MultiphaseRailGroup> multiphaseRailGroupsDone = new List<MultiphaseRailGroup>();
             IProjectConfigState state = ObjectFactory.GetInstance<IProjectConfigState>();

@@ -51,13 +51,13 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 				// true.
 				if ((_chipInfo.MfrType == eMfrType.Obderen4260) || (_chipInfo.MfrType == eMfrType.Obderen4215) || (_chipInfo.MfrType == eMfrType.Obderen4280))
 				{
-					retVal = (GetFieldValue((int)(CltPmbusCommand.FAULT_D_OBDEREN4215.Command)).CurrentValue.ByteValue & 0x27) != 0;
+					retVal = (GetFieldValue(CltPmbusCommand.FAULT_D_OBDEREN4215.Command).CurrentValue.ByteValue & 0x27) != 0;
 
 					// The status register is read only when the fault register shows nothing, so
 					// either register can raise a fault.
 					if (!retVal)
 					{
-						retVal = (GetFieldValue((int)(CltPmbusCommand.STATUS_C_OBDEREN4215.Command)).CurrentValue.ByteValue & 0x27) != 0;
+						retVal = (GetFieldValue(CltPmbusCommand.STATUS_C_OBDEREN4215.Command).CurrentValue.ByteValue & 0x27) != 0;
 					}
 				}
 
@@ -65,18 +65,18 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 				// the type is not 4261.
 				if (_chipInfo.MfrType == eMfrType.Obderen4261)
 				{
-					retVal = (GetFieldValue((int)(CltPmbusCommand.FAULT_B_OBDEREN4261.Command)).CurrentValue.ByteValue & 0x27) != 0;
+					retVal = (GetFieldValue(CltPmbusCommand.FAULT_B_OBDEREN4261.Command).CurrentValue.ByteValue & 0x27) != 0;
 
 					if (!retVal)
 					{
-						retVal = (GetFieldValue((int)(CltPmbusCommand.STATUS_A_OBDEREN4261.Command)).CurrentValue.ByteValue & 0x27) != 0;
+						retVal = (GetFieldValue(CltPmbusCommand.STATUS_A_OBDEREN4261.Command).CurrentValue.ByteValue & 0x27) != 0;
 					}
 				}
 				else if ((_chipInfo.MfrType == eMfrType.Obderen4305) || (_chipInfo.MfrType == eMfrType.Obderen4306))
 				{
 					// Bits are decoded per channel, keyed by this page's number. Warning bits are
 					// then masked out so that a warning alone never counts as a fault.
-					Obderen4306Reg0RegModel reg0Model = new Obderen4306Reg0RegModel(GetFieldValue((int)CltPmbusCommand.REG0_OBDEREN4305.Command));
+					Obderen4306Reg0RegModel reg0Model = new Obderen4306Reg0RegModel(GetFieldValue(CltPmbusCommand.REG0_OBDEREN4305.Command));
 					eChannelFaults channelFaults = eChannelFaults.None;
 
 					channelFaults = reg0Model.GetChannelFaults(this.PageRef.PageNum);
@@ -88,7 +88,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 				if (_chipInfo.MfrType == eMfrType.TCA9545)
 				{
 					eChannelFaults channelFaults2 = eChannelFaults.None;
-					TCA9545AControlStatusRegModel statusModel = new TCA9545AControlStatusRegModel(GetFieldValue((int)CltPmbusCommand.CONTROL_STATUS_TCA9545A.Command));
+					TCA9545AControlStatusRegModel statusModel = new TCA9545AControlStatusRegModel(GetFieldValue(CltPmbusCommand.CONTROL_STATUS_TCA9545A.Command));
 					channelFaults2 = statusModel.GetChannelFaults(this.PageRef.PageNum);
 					retVal = ((channelFaults2 & ~warningMask) != eChannelFaults.None);
 				}

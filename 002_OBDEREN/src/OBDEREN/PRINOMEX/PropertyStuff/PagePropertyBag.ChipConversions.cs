@@ -285,7 +285,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         {
             // Returns null when the page has no FREQUENCY_SWITCH value. Otherwise the cast
             // truncates toward zero, so 499.9 gives 499.
-            return !this.HasFieldValue(CltPmbusCommand.FREQUENCY_SWITCH.Command) ? (int?)null : (int)(this.GetFieldValue((int)CltPmbusCommand.FREQUENCY_SWITCH.Command).FloatVal);                                                                               
+            return !this.HasFieldValue(CltPmbusCommand.FREQUENCY_SWITCH.Command) ? (int?)null : (int)(this.GetFieldValue(CltPmbusCommand.FREQUENCY_SWITCH.Command).FloatVal);                                                                               
         }
     
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -283,7 +283,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 {
                     // For 297x chips the full MFR_CONFIG word is read. The servo flag is bit 7,
                     // mask 128 = 0x80.
-                    var mfrConfigWord = GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.WordValue.EntireWord;
+                    var mfrConfigWord = GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.WordValue.EntireWord;
                     ushort servoModeMask = 128;
                     servoEnabled = (mfrConfigWord & servoModeMask) == servoModeMask;
                 }
@@ -293,7 +293,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                     // For 388x chips only the low byte of MFR_PWM_MODE is read. The servo flag is
                     // bit 6, mask 64 = 0x40. A different register and bit from the 297x case is
                     // used, so the two branches cannot be merged.
-                    servoEnabled = (GetFieldValue((int)CltPmbusCommand.MFR_PWM_MODE_FENVANIX.Command).CurrentValue.ByteValue & servoModeMask) == servoModeMask;
+                    servoEnabled = (GetFieldValue(CltPmbusCommand.MFR_PWM_MODE_FENVANIX.Command).CurrentValue.ByteValue & servoModeMask) == servoModeMask;
                 }
 
                 return servoEnabled;

@@ -157,7 +157,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             }
             else if (_chipInfo.MfrType == eMfrType.Obderen4284 || _chipInfo.MfrType == eMfrType.Obderen4283)
             {
-                int command = (int)CltPmbusCommand.FAULT_LOG_CONTROL_STATUS_OBDEREN4283__SLASH__4.Command;
+                int command = CltPmbusCommand.FAULT_LOG_CONTROL_STATUS_OBDEREN4283__SLASH__4.Command;
                 const byte FAULT_LOG_ENABLE  = 1 << 7;
                 return (GetFieldValue(command).CurrentValue.ByteValue & FAULT_LOG_ENABLE) == FAULT_LOG_ENABLE;
             }
@@ -198,7 +198,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 _chipInfo.IsDerivedFrom2972)
             {
                 // IsDerivedFrom2972 routes the 2971/2972 family to the 2974 LIVE register.
-                return (GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_ALL_LIVE_OBDEREN2974.Command).CurrentValue.WordValue.EntireWord & (1 << 7)) == (1 << 7);
+                return (GetFieldValue(CltPmbusCommand.MFR_CONFIG_ALL_LIVE_OBDEREN2974.Command).CurrentValue.WordValue.EntireWord & (1 << 7)) == (1 << 7);
             }
             else if (_chipInfo.IsLT718x)
             {
@@ -207,11 +207,11 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             }
             else if (_chipInfo.Is388xDevice)
             {
-                return (GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_ALL_LIVE_OBDEREN388X.Command).CurrentValue.ByteValue & (1 << 7)) == (1 << 7);
+                return (GetFieldValue(CltPmbusCommand.MFR_CONFIG_ALL_LIVE_OBDEREN388X.Command).CurrentValue.ByteValue & (1 << 7)) == (1 << 7);
             }
             else if (_chipInfo.Is4284slash3)
             {
-                return (GetFieldValue((int)CltPmbusCommand.FAULT_LOG_CONTROL_STATUS_OBDEREN4283__SLASH__4.Command).CurrentValue.ByteValue & (1 << 7)) == (1 << 7);
+                return (GetFieldValue(CltPmbusCommand.FAULT_LOG_CONTROL_STATUS_OBDEREN4283__SLASH__4.Command).CurrentValue.ByteValue & (1 << 7)) == (1 << 7);
             }
             else if (_chipInfo.Is880x)
             {

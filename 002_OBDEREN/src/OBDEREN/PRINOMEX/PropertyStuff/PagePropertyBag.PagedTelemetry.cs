@@ -67,7 +67,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 float poutTotalVal = 0;
                 if (performTotalPoutCalc)
                 {
-                    poutTotalVal = GetFieldValue((int)CltPmbusCommand.READ_POUT.Command).FloatVal;
+                    poutTotalVal = GetFieldValue(CltPmbusCommand.READ_POUT.Command).FloatVal;
                 }
                 IProjectConfigState projectConfigState = ObjectFactory.GetInstance<IProjectConfigState>();
                 float adjIout = iOutValue;
@@ -104,7 +104,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 
                                 if (performTotalPoutCalc)
                                 {
-                                    pTotal += pagePropertyRegistry.GetPageBag(bdg.PageRef).GetFieldValue((int)CltPmbusCommand.READ_POUT.Command).FloatVal;
+                                    pTotal += pagePropertyRegistry.GetPageBag(bdg.PageRef).GetFieldValue(CltPmbusCommand.READ_POUT.Command).FloatVal;
                                 }
 
                             }

@@ -308,15 +308,15 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 				}
 				if (this._chipInfo.MfrType == eMfrType.Obderen4260 || this._chipInfo.MfrType == eMfrType.Obderen4215 || this._chipInfo.MfrType == eMfrType.Obderen4280)
 				{
-					return (this.GetFieldValue((int)CltPmbusCommand.STATUS_C_OBDEREN4215.Command).CurrentValue.ByteValue & 128) != 0;
+					return (this.GetFieldValue(CltPmbusCommand.STATUS_C_OBDEREN4215.Command).CurrentValue.ByteValue & 128) != 0;
 				}
 				// Only Obderen4261 is read from its STATUS_A register, bit 7. Every other type
 				// that reaches this line reports true.
-				return this._chipInfo.MfrType != eMfrType.Obderen4261 || (this.GetFieldValue((int)CltPmbusCommand.STATUS_A_OBDEREN4261.Command).CurrentValue.ByteValue & 128) != 0;
+				return this._chipInfo.MfrType != eMfrType.Obderen4261 || (this.GetFieldValue(CltPmbusCommand.STATUS_A_OBDEREN4261.Command).CurrentValue.ByteValue & 128) != 0;
 			}
 			else
 			{
-				return !StatusByte.Create(this.GetFieldValue((int)CltPmbusCommand.STATUS_BYTE.CommandByte).CurrentValue.ByteValue).Off;
+				return !StatusByte.Create(this.GetFieldValue(CltPmbusCommand.STATUS_BYTE.CommandByte).CurrentValue.ByteValue).Off;
 			}
 		}
 

@@ -268,7 +268,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
       if (!GetChipInfo.HasDac)
         return;
 
-      var fvp = GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command);
+      var fvp = GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command);
       // The data length decides which MFR_CONFIG layout is edited. A two-byte command uses the
       // 2977 view, and any other length uses the 2978 view.
       if (fvp.PmbusCommand.NumDataBytes == 2)

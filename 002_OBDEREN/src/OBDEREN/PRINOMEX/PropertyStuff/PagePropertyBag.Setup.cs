@@ -140,14 +140,14 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                     {
                         // The 3882 PWM config is looked up by command code instead of by name. The
                         // code lookup returns the first field stored with that code.
-                        _mfrConfigValue = GetFieldValue((int)CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3882.Command);
+                        _mfrConfigValue = GetFieldValue(CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3882.Command);
                         _mfrPwmModeValueObderen3882 = mFieldValues[CltPmbusCommand.MFR_PWM_MODE_OBDEREN3882.Name];
                     }
                     else if (_chipInfo.MfrType == eMfrType.Obderen3882_1
                         || _chipInfo.MfrType == eMfrType.Obderen3882_2
                         || _chipInfo.MfrType == eMfrType.Obderen7883)
                     {
-                        _mfrConfigValue = GetFieldValue((int)CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3882.Command);
+                        _mfrConfigValue = GetFieldValue(CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3882.Command);
                         _mfrPwmModeValueObderen3882_1 = mFieldValues[CltPmbusCommand.MFR_PWM_MODE_OBDEREN3882_1.Name];
                     }
                     else if (_chipInfo.MfrType == eMfrType.Ltm4676)

@@ -194,7 +194,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 					float _minValBelow1 = float.MaxValue;
 					float _minValAbove1 = float.MinValue;
 					foreach (FieldValuePair _fvp in AllPercentOfVOutValues) {
-						float _fv = (float) _fvp.FloatVal;
+						float _fv = _fvp.FloatVal;
 						// The ratio is rounded to the percent decimal places plus 2, because a
 						// ratio of 1 equals 100%. With 2 places, a 1.05 V limit at 1.0 V gives
 						// 1.0500. A limit exactly equal to Vout is neither above nor below 1, so
@@ -252,7 +252,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 					// Writes the limits on the side not written before VOUT_COMMAND, now that the
 					// output has been given time to move.
 					foreach (FieldValuePair _fvp in this.AllPercentOfVOutValues) {
-						float _fv = (float) _fvp.FloatVal;
+						float _fv = _fvp.FloatVal;
 						float _percent = (float) Math.Round(_fv / _desiredVout, AppPreferences.Instance.NumberOfOutputPercentDecimalPlaces + 2);
 						if (_percent > 1 && !this._voutPositiveChange) {
 							writeIfPaged(_fvp);

@@ -266,7 +266,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 {
                     // The PWM config field is assumed to exist for these types. The cast would
                     // fail on a missing field.
-                    FieldValuePair fenvanixfvp = (FieldValuePair)GetFieldValue((int)CltPmbusCommand.MFR_PWM_CONFIG_FENVANIX.Command);
+                    FieldValuePair fenvanixfvp = GetFieldValue(CltPmbusCommand.MFR_PWM_CONFIG_FENVANIX.Command);
                     // A pending GUI change is enough to warn. The device is read only when nothing
                     // is marked changed, to catch a GUI value that differs from the device.
                     warning = fenvanixfvp.Changed;
@@ -285,7 +285,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                          _chipInfo.MfrType == eMfrType.Obderen3882_2 ||
                          _chipInfo.MfrType == eMfrType.Obderen7883)
                 {
-                    FieldValuePair fenvanixfvp = (FieldValuePair)GetFieldValue((int)CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3882.Command);
+                    FieldValuePair fenvanixfvp = GetFieldValue(CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3882.Command);
                     warning = fenvanixfvp.Changed;
                     if (!warning)
                     {
@@ -300,7 +300,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 }
                 else if (_chipInfo.MfrType == eMfrType.Obderen3883)
                 {
-                    FieldValuePair fenvanixfvp = (FieldValuePair)GetFieldValue(CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3883.Name);
+                    FieldValuePair fenvanixfvp = GetFieldValue(CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3883.Name);
                     warning = fenvanixfvp.Changed;
                     if (!warning)
                     {
@@ -329,7 +329,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 // at most one of the two messages is produced.
                 if (HasFieldValue(CltPmbusCommand.FREQUENCY_SWITCH.Command) && (!warning))
                 {
-                    FieldValuePair freqSwitchFvp = (FieldValuePair)GetFieldValue((int)CltPmbusCommand.FREQUENCY_SWITCH.Command);
+                    FieldValuePair freqSwitchFvp = GetFieldValue(CltPmbusCommand.FREQUENCY_SWITCH.Command);
                     if (freqSwitchFvp.Changed)
                     {
                         // Both sides are decoded from the linear format before comparing. Two
@@ -356,11 +356,11 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             {
                 // Each of these fields is assumed to exist for this type. A missing field would
                 // fail on the cast or dereference below.
-                FieldValuePair obderen7106fvp = (FieldValuePair) GetFieldValue((int) CltPmbusCommand.MFR_DAC_CTRL_OBDEREN7106.Command);
-                FieldValuePair obderen7106fvp2 = (FieldValuePair) GetFieldValue((int) CltPmbusCommand.MFR_IOUT_MAX_OBDEREN7106.Command);
-                FieldValuePair obderen7106fvp3 = (FieldValuePair) GetFieldValue((int) CltPmbusCommand.MFR_IOUT_COMMAND_OBDEREN7106.Command);
-                FieldValuePair obderen7106fvp4 = (FieldValuePair) GetFieldValue((int) CltPmbusCommand.MFR_IOUT_MARGIN_HIGH_OBDEREN7106.Command);
-                FieldValuePair obderen7106fvp5 = (FieldValuePair) GetFieldValue((int) CltPmbusCommand.MFR_IOUT_MARGIN_LOW_OBDEREN7106.Command);
+                FieldValuePair obderen7106fvp = GetFieldValue(CltPmbusCommand.MFR_DAC_CTRL_OBDEREN7106.Command);
+                FieldValuePair obderen7106fvp2 = GetFieldValue(CltPmbusCommand.MFR_IOUT_MAX_OBDEREN7106.Command);
+                FieldValuePair obderen7106fvp3 = GetFieldValue(CltPmbusCommand.MFR_IOUT_COMMAND_OBDEREN7106.Command);
+                FieldValuePair obderen7106fvp4 = GetFieldValue(CltPmbusCommand.MFR_IOUT_MARGIN_HIGH_OBDEREN7106.Command);
+                FieldValuePair obderen7106fvp5 = GetFieldValue(CltPmbusCommand.MFR_IOUT_MARGIN_LOW_OBDEREN7106.Command);
                 // The chip is resolved through the registry from the page of the DAC control
                 // field, not taken from _page.
                 IChip currentChip = ObjectFactory.GetInstance<IPhysicalPageRegistry>().GetPage(obderen7106fvp.WorkingModes.PageRef).Chip;
@@ -372,7 +372,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 byte mask = 0b_1100_0000;
                 if ((deviceValue.ByteValue & mask) != (guiValue.ByteValue & mask))
                 {
-                    FieldValuePair opFvp = (FieldValuePair) GetFieldValue((int) CltPmbusCommand.OPERATION.Command);
+                    FieldValuePair opFvp = GetFieldValue(CltPmbusCommand.OPERATION.Command);
 
                     ushort IoutMaxGuiValue     = obderen7106fvp3.CurrentValue.WordValue.EntireWord;
                     ushort IoutMarginHighValue = obderen7106fvp4.CurrentValue.WordValue.EntireWord;

@@ -582,7 +582,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				if (page.Chip.GetChipInfo.Is297x)
 				{
 					_oldMfrConfig =
-						pageBag.GetFieldValue((int) CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.WordValue.
+						pageBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.WordValue.
 							EntireWord;
 				}
 

@@ -85,48 +85,48 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                             case eMfrType.Obderen2978:
                                 // On these parts controln_sel is a bool, so the pin can only be 0
                                 // or 1.
-                                pn = this.PageBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.MfrConfigObderen2978Value.controln_sel ? 1 : 0;
+                                pn = this.PageBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.MfrConfigObderen2978Value.controln_sel ? 1 : 0;
                                 break;
                             case eMfrType.Obderen2977:
-                                pn = this.PageBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.MfrConfigObderen2978Value.controln_sel ? 1 : 0;
+                                pn = this.PageBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.MfrConfigObderen2978Value.controln_sel ? 1 : 0;
                                 break;
                             case eMfrType.Ltm2987:
-                                pn = this.PageBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.MfrConfigObderen2978Value.controln_sel ? 1 : 0;
+                                pn = this.PageBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.MfrConfigObderen2978Value.controln_sel ? 1 : 0;
                                 break;
                             case eMfrType.Obderen2974:
                                 // On these parts controln_sel is an enum or numeric field and is
                                 // cast straight to the pin number.
-                                pn = (int)this.PageBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2974.Command).CurrentValue.MfrConfigObderen2974Value.controln_sel;
+                                pn = (int)this.PageBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2974.Command).CurrentValue.MfrConfigObderen2974Value.controln_sel;
                                 break;
                             case eMfrType.Obderen2975:
-                                pn = (int)this.PageBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2974.Command).CurrentValue.MfrConfigObderen2974Value.controln_sel;
+                                pn = (int)this.PageBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2974.Command).CurrentValue.MfrConfigObderen2974Value.controln_sel;
                                 break;
                             case eMfrType.Ltm4673:
-                                pn = (int)this.PageBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2974.Command).CurrentValue.MfrConfigObderen2974Value.controln_sel;
+                                pn = (int)this.PageBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2974.Command).CurrentValue.MfrConfigObderen2974Value.controln_sel;
                                 break;
                             case eMfrType.Obderen2980:
-                                pn = this.PageBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.MfrConfigObderen2978Value.controln_sel ? 1 : 0;
+                                pn = this.PageBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.MfrConfigObderen2978Value.controln_sel ? 1 : 0;
                                 break;
                             case eMfrType.Obderen2980_24:
-                                pn = this.PageBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.MfrConfigObderen2978Value.controln_sel ? 1 : 0;
+                                pn = this.PageBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.MfrConfigObderen2978Value.controln_sel ? 1 : 0;
                                 break;
                             case eMfrType.Obderen2979:
-                                pn = this.PageBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.MfrConfigObderen2978Value.controln_sel ? 1 : 0;
+                                pn = this.PageBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.MfrConfigObderen2978Value.controln_sel ? 1 : 0;
                                 break;
                             case eMfrType.Obderen2972:
-                                pn = (int)this.PageBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2972.Command).CurrentValue.MfrConfigObderen2972Value.controln_sel;
+                                pn = (int)this.PageBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2972.Command).CurrentValue.MfrConfigObderen2972Value.controln_sel;
                                 break;
                             case eMfrType.Obderen2971:
-                                pn = (int)this.PageBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2972.Command).CurrentValue.MfrConfigObderen2972Value.controln_sel;
+                                pn = (int)this.PageBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2972.Command).CurrentValue.MfrConfigObderen2972Value.controln_sel;
                                 break;
                             case eMfrType.Obderen2971_1:
-                                pn = (int)this.PageBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2972.Command).CurrentValue.MfrConfigObderen2972Value.controln_sel;
+                                pn = (int)this.PageBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2972.Command).CurrentValue.MfrConfigObderen2972Value.controln_sel;
                                 break;
                             case eMfrType.Obderen2971_2:
-                                pn = (int)this.PageBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2972.Command).CurrentValue.MfrConfigObderen2972Value.controln_sel;
+                                pn = (int)this.PageBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2972.Command).CurrentValue.MfrConfigObderen2972Value.controln_sel;
                                 break;
                             case eMfrType.Obderen2971_3:
-                                pn = (int)this.PageBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2972.Command).CurrentValue.MfrConfigObderen2972Value.controln_sel;
+                                pn = (int)this.PageBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2972.Command).CurrentValue.MfrConfigObderen2972Value.controln_sel;
                                 break;
                             default:
                                 // Any 297x part type not listed here throws, so a new 297x part
@@ -312,7 +312,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                         return "-";
                     // The MFR_CONFIG value is read through the 2978 layout for every part that has
                     // a DAC.
-                    var t = new CltObderen2978MfrConfigDataValue(null, this.PageBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue);
+                    var t = new CltObderen2978MfrConfigDataValue(null, this.PageBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue);
                     return string.Format("{0}", t.dac_mode);
                 }
             }

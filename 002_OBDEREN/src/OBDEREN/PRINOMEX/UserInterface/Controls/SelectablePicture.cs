@@ -4,7 +4,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 {
 	/// <summary>
 	/// Board-map picture for one chip or channel that can be selected. The data it shows comes from
-	/// a telemetry provider (see SelectablePicture.2.cs); subclasses redraw in updateData and show the
+	/// a telemetry provider (see SelectablePicture.ProviderAndWatcher.cs); subclasses redraw in updateData and show the
 	/// offline and not-found overlays through the indicator properties.
 	/// </summary>
 	public partial class SelectablePicture : Picture

@@ -112,7 +112,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                     {
                         // The placeholder keeps only the low byte of the code and is given the
                         // value 1 in the second argument.
-                        return new CltPmbusCommand((ushort)((byte)commandCode), 1, String.Format("Unknown Command 0x{0:x2}",
+                        return new CltPmbusCommand((byte)commandCode, 1, String.Format("Unknown Command 0x{0:x2}",
                                                                                                   (int)commandCode));
                     }
                 }

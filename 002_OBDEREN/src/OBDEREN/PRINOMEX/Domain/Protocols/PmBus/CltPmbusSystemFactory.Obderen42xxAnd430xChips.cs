@@ -80,7 +80,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                                 // Two-byte values are stored one byte per command code, low byte
                                 // first, with a busy wait after each byte. The value above is not
                                 // used by these writes.
-                                mTransport.SmBusTransport.WriteByte(Address, new SmBusCommand((ushort)pmCmd.CommandByte), (byte)val.WordValue.LowByte);
+                                mTransport.SmBusTransport.WriteByte(Address, new SmBusCommand(pmCmd.CommandByte), val.WordValue.LowByte);
                                 bool done = false;
 
                                 do
@@ -90,7 +90,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                                 // The high byte goes to the next command code, CommandByte + 1,
                                 // after the low byte at CommandByte has finished. The cast to byte
                                 // wraps, so a CommandByte of 0xFF would address 0x00.
-                                mTransport.SmBusTransport.WriteByte(Address, new SmBusCommand((ushort)(byte)(pmCmd.CommandByte + 1)), (byte)val.WordValue.HighByte);
+                                mTransport.SmBusTransport.WriteByte(Address, new SmBusCommand((byte)(pmCmd.CommandByte + 1)), val.WordValue.HighByte);
 
                                 done = false;
 
@@ -187,19 +187,19 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
                 if (AppPreferences.Instance.Obderen428XHotSwapClearRamFaultLogOnClear)
                 {
-                    mTransport.SmBusTransport.WriteByte(Address, CltPmbusCommand.FAULT_LOG_OBDEREN4281__SLASH__2, (byte)0);
+                    mTransport.SmBusTransport.WriteByte(Address, CltPmbusCommand.FAULT_LOG_OBDEREN4281__SLASH__2, 0);
                 }
 
                 if (AppPreferences.Instance.Obderen428XHotSwapClearAdcAlertLogOnClear)
                 {
-                    mTransport.SmBusTransport.WriteByte(Address, CltPmbusCommand.ADC_ALERT_LOG_OBDEREN4281__SLASH__2, (byte)0);
+                    mTransport.SmBusTransport.WriteByte(Address, CltPmbusCommand.ADC_ALERT_LOG_OBDEREN4281__SLASH__2, 0);
                 }
 
 
                 // Peaks are reset so the next sample replaces them. Maximums start at 0 and
                 // minimums at 0xFFFF.
-                SmBusWord zeroWord = new SmBusWord((ushort)0);
-                SmBusWord maxWord = new SmBusWord((ushort)0xffff);
+                SmBusWord zeroWord = new SmBusWord(0);
+                SmBusWord maxWord = new SmBusWord(0xffff);
 
                 if (AppPreferences.Instance.Obderen428XHotSwapClearPeaksOnClear)
                 {
@@ -243,12 +243,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
                 if (AppPreferences.Instance.Obderen428XHotSwapClearRamFaultLogOnClear)
                 {
-                    mTransport.SmBusTransport.WriteByte(Address, CltPmbusCommand.FAULT_LOG_OBDEREN4281__SLASH__2, (byte)0);
+                    mTransport.SmBusTransport.WriteByte(Address, CltPmbusCommand.FAULT_LOG_OBDEREN4281__SLASH__2, 0);
                 }
 
                 if (AppPreferences.Instance.Obderen428XHotSwapClearAdcAlertLogOnClear)
                 {
-                    mTransport.SmBusTransport.WriteByte(Address, CltPmbusCommand.ADC_ALERT_LOG_OBDEREN4281__SLASH__2, (byte)0);
+                    mTransport.SmBusTransport.WriteByte(Address, CltPmbusCommand.ADC_ALERT_LOG_OBDEREN4281__SLASH__2, 0);
                 }
             }
 
@@ -400,7 +400,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             public override void CLEAR_FAULTS()
             {           
                 // Writing zero to FAULT_D clears this chip's faults.
-                mTransport.SmBusTransport.WriteByte(Address, CltPmbusCommand.FAULT_D_OBDEREN4215, (byte)0);
+                mTransport.SmBusTransport.WriteByte(Address, CltPmbusCommand.FAULT_D_OBDEREN4215, 0);
             }
 
 
@@ -572,7 +572,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             public override void CLEAR_FAULTS()
             {
                 //  Clear Faults
-                mTransport.SmBusTransport.WriteByte(Address, CltPmbusCommand.REG0_OBDEREN4305, (byte)0);
+                mTransport.SmBusTransport.WriteByte(Address, CltPmbusCommand.REG0_OBDEREN4305, 0);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -739,7 +739,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             public override void CLEAR_FAULTS()
             {
                 //  Clear Faults
-                mTransport.SmBusTransport.WriteByte(Address, CltPmbusCommand.REG0_OBDEREN4305, (byte)0);
+                mTransport.SmBusTransport.WriteByte(Address, CltPmbusCommand.REG0_OBDEREN4305, 0);
             }
 
         }

@@ -256,13 +256,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 }
                 else
                 {
-                    // The real transport needs an IPmbusChip. A chip class that does not implement
-                    // it fails here with InvalidCastException.
-                    newChip.Transport = CltPmbusTransportFactory.CreateRealTransport((IPmbusChip)newChip);
+                    // The real transport needs an IPmbusChip, which every IChip is.
+                    newChip.Transport = CltPmbusTransportFactory.CreateRealTransport(newChip);
                 }
 
                 byte writeAddr = mAddress.AddressWithWriteBit;
-                int numPages = (int)AppPreferences.Instance.GetDeviceNumPages(AppPreferences.Instance.SingleSupportedMfrType);
+                int numPages = AppPreferences.Instance.GetDeviceNumPages(AppPreferences.Instance.SingleSupportedMfrType);
                 int pagesPerChip = simulate ? numPages : numPages;
                 // Never fewer than one page, so a type reporting zero pages still gets one device.
                 pagesPerChip = Math.Max(1, pagesPerChip);		// at least one page/device/wpin
@@ -275,7 +274,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                     for (int pg = 0; pg < pagesPerChip; pg++)
                     {
                         PmBusAddress pmba = new PmBusAddress(writeAddr, pageNum);
-                        ((IPmbusChip)newChip).CreateDevice(pmba, mSimulated, newChip as CltPmbusSimulatedSystem).OfflineMode = !connect;
+                        newChip.CreateDevice(pmba, mSimulated, newChip as CltPmbusSimulatedSystem).OfflineMode = !connect;
                         if (simulate)
                         {
                             // The simulator tells channels apart by odd/even address, so each

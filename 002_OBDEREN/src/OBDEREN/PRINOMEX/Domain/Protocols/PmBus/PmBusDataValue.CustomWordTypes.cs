@@ -750,7 +750,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
 			// The mode goes in bits 7..5 and the exponent in bits 4..0. The mask keeps only the
 			// low five bits of the two's-complement exponent, so -12 becomes 0x14. With mode value
 			// 0 the byte is 0x14.
-			newDv.ByteValue = (byte)((byte)(int)mode << 5 | ((int)exponent & 31));
+			newDv.ByteValue = (byte)((byte)(int)mode << 5 | (exponent & 31));
 			return (newDv);
 		}
 		#endregion

@@ -390,7 +390,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
 						// Best conversion method appears to be to use manufacturer configured VOUT scale loop 
 						if (cmd.Equals(CltPmbusCommand.READ_VOUT))
-							theReturnObject = (float)CltNumberTransforms.LinearFloatingPointValue(RawUShortVal, workingModes.TotalVoutScaleFactor, workingModes.VoutOffsetValue);
+							theReturnObject = CltNumberTransforms.LinearFloatingPointValue(RawUShortVal, workingModes.TotalVoutScaleFactor, workingModes.VoutOffsetValue);
 						break;
 
 					case eDataType.FixedExponentLinear11:
@@ -409,7 +409,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 					case eDataType.Word:
 						ushort valuetoshow = WordValue.EntireWord;
                         if (cmd.Equals(CltPmbusCommand.MFR_READ_IOUT_OBDEREN2974))
-                            return (float)_mfrReadIOutConverter.ConvertTo((object)valuetoshow, typeof(float));
+                            return (float)_mfrReadIOutConverter.ConvertTo(valuetoshow, typeof(float));
                         if (t != typeof(byte))
 							return Enum.Parse(t, WordValue.EntireWord.ToString());
 						theReturnObject = WordValue.EntireWord;
@@ -591,7 +591,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 				// T must have a public constructor taking exactly one FieldValuePair. Otherwise
 				// GetConstructor returns null and the call throws.
 				T theModel = (T)typeof(T).GetConstructor(new Type[] { typeof(FieldValuePair) }).Invoke(new object[] { fvp });
-				_regModel = (RegisterModelBase)theModel;
+				_regModel = theModel;
 			}
 
 			return (_regModel);

@@ -75,11 +75,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                             }
                             else if (pmCmd.NumDataBytes == 2)
                             {
-                                ushort value = (ushort)val.WordValue.EntireWord;
-
                                 // Two-byte values are stored one byte per command code, low byte
-                                // first, with a busy wait after each byte. The value above is not
-                                // used by these writes.
+                                // first, with a busy wait after each byte.
                                 mTransport.SmBusTransport.WriteByte(Address, new SmBusCommand(pmCmd.CommandByte), val.WordValue.LowByte);
                                 bool done = false;
 

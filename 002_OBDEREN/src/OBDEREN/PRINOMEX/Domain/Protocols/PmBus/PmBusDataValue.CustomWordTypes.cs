@@ -715,13 +715,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
 
 		#region Factory Methods
 		public static PmBusDataValue CreateLinearFloat5_11(float value) {
-			PmBusDataValue newDv = new PmBusDataValue(value, eDataType.LinearFloat5_11);
-			return (newDv);
+			return new PmBusDataValue(value, eDataType.LinearFloat5_11);
 		}
 
 		public static PmBusDataValue CreateFixedExponentLinear11(float value, sbyte fixedExponent) {
-			PmBusDataValue newDv = new PmBusDataValue(value, fixedExponent);
-			return (newDv);
+			return new PmBusDataValue(value, fixedExponent);
 		}
 
 		public static PmBusDataValue CreateByte(byte val) {
@@ -741,8 +739,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
 		public static PmBusDataValue CreateClearFaults() {
 			// A send-byte value holds no data. Equals treats every such value as unequal to
 			// everything.
-			PmBusDataValue newDv = mCreateSendByte();
-			return (newDv);
+			return mCreateSendByte();
 		}
 
 		public static PmBusDataValue CreateVOutMode(eVoutMode mode, int exponent) {

@@ -603,15 +603,13 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		{
 			// Reads numBits bits starting at startBit from the 16-bit raw value. GetBitFieldLong
 			// does the same on the 64-bit raw value.
-			ushort theBits = CltNumberTransforms.GetBitField(RawUShortVal, startBit, numBits);
-			return (theBits);
+			return CltNumberTransforms.GetBitField(RawUShortVal, startBit, numBits);
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ulong GetBitFieldLong(int startBit, int numBits)
 		{
-			ulong theBits = CltNumberTransforms.GetBitFieldLong(RawULongVal, startBit, numBits);
-			return (theBits);
+			return CltNumberTransforms.GetBitFieldLong(RawULongVal, startBit, numBits);
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]

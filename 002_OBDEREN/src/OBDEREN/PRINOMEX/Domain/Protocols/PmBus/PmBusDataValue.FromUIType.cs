@@ -625,7 +625,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                           // value used is (entry + 100) × VoutValue / 100. For example, with
                           // VoutValue 1.8 an entry of 25 gives 125 × 1.8 / 100 = 2.25 before
                           // encoding.
-                          if (cmd.ShowValueAsPercentOfVout)// per NTX-272, VOUT_PEAK / VOUT_MIN represent the % of VOUT_COMMAND, so if VOUT_COMMAND = 1.8V and they enter 25%, the VOUT_PEAK / VOUT_MIN = 25% * 1.8V = +0.45V
+                          if (cmd.ShowValueAsPercentOfVout)// VOUT_PEAK / VOUT_MIN represent the % of VOUT_COMMAND, so if VOUT_COMMAND = 1.8V and they enter 25%, the VOUT_PEAK / VOUT_MIN = 25% * 1.8V = +0.45V
                             {
                                 float newvalue = (float)(((float)value + 100.0) * workingModes.VoutValue / 100.0);
                                 // The percent path encodes with VoutModeExponent, while the
@@ -656,7 +656,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                                 // This is the same percent-of-VOUT rule as in the linear case. For
                                 // example, an entry of 25 with VoutValue 1.8 gives 2.25 before
                                 // half-float encoding with the VOUT scale and offset.
-                                if (cmd.ShowValueAsPercentOfVout)// per NTX-272, VOUT_PEAK / VOUT_MIN represent the % of VOUT_COMMAND, so if VOUT_COMMAND = 1.8V and they enter 25%, the VOUT_PEAK / VOUT_MIN = 25% * 1.8V = +0.45V
+                                if (cmd.ShowValueAsPercentOfVout)// VOUT_PEAK / VOUT_MIN represent the % of VOUT_COMMAND, so if VOUT_COMMAND = 1.8V and they enter 25%, the VOUT_PEAK / VOUT_MIN = 25% * 1.8V = +0.45V
                             {
                                 float newvalue = (float)(((float)value + 100.0) * workingModes.VoutValue / 100.0);
                                 WordValue.EntireWord = CltNumberTransforms.FloatingPointToHalfFloatWord((float)newvalue, workingModes.TotalVoutScaleFactor,

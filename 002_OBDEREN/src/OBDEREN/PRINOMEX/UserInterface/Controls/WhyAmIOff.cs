@@ -693,10 +693,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 					{
 						return true;
 					}
-					float floatVal = getCommandValue(CltPmbusCommand.READ_VIN, byName: false).FloatVal;
-					float floatVal2 = getCommandValue(CltPmbusCommand.VIN_OFF, byName: false).FloatVal;
+					float readVin = getCommandValue(CltPmbusCommand.READ_VIN, byName: false).FloatVal;
+					float vinOff = getCommandValue(CltPmbusCommand.VIN_OFF, byName: false).FloatVal;
 					// The comparison is strict. READ_VIN equal to VIN_OFF is not below it.
-					return floatVal < floatVal2;
+					return readVin < vinOff;
 				}
 			}
 
@@ -708,11 +708,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 					if (IsBelowVinOff)
 					{
 						StatusInput statusInput = StatusInput.Create(getCommandValue(CltPmbusCommand.STATUS_INPUT, byName: false).CurrentValue.ByteValue);
-						float floatVal = getCommandValue(CltPmbusCommand.READ_VIN, byName: false).FloatVal;
-						float floatVal2 = getCommandValue(CltPmbusCommand.VIN_OFF, byName: false).FloatVal;
-						float floatVal3 = getCommandValue(CltPmbusCommand.VIN_ON, byName: false).FloatVal;
+						float readVin = getCommandValue(CltPmbusCommand.READ_VIN, byName: false).FloatVal;
+						float vinOff = getCommandValue(CltPmbusCommand.VIN_OFF, byName: false).FloatVal;
+						float vinOn = getCommandValue(CltPmbusCommand.VIN_ON, byName: false).FloatVal;
 						// Format arguments are, in order, the VIN reading, VIN_ON and VIN_OFF.
-						return string.Format(ProtectedStrings.Get(626836), floatVal, floatVal3, floatVal2);
+						return string.Format(ProtectedStrings.Get(626836), readVin, vinOn, vinOff);
 					}
 					return ProtectedStrings.Get(627498);
 				}
@@ -794,16 +794,16 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				{
 					if (DischargeFault)
 					{
-						float floatVal = getCommandValue(CltPmbusCommand.MFR_VOUT_DISCHARGE_THRESHOLD_OBDEREN).FloatVal;
-						float floatVal2 = getCommandValue(CltPmbusCommand.VOUT_COMMAND).FloatVal;
+						float dischargeThreshold = getCommandValue(CltPmbusCommand.MFR_VOUT_DISCHARGE_THRESHOLD_OBDEREN).FloatVal;
+						float voutCommand = getCommandValue(CltPmbusCommand.VOUT_COMMAND).FloatVal;
 						// The threshold is multiplied by VOUT_COMMAND to give the voltage the
 						// output must fall below. For example, a threshold of 2.0 with
 						// VOUT_COMMAND 1.2 gives 2.4.
-						float num = floatVal * floatVal2;
-						float floatVal3 = getCommandValue(CltPmbusCommand.READ_VOUT).FloatVal;
+						float dischargeVoltage = dischargeThreshold * voutCommand;
+						float readVout = getCommandValue(CltPmbusCommand.READ_VOUT).FloatVal;
 						// Arguments are, in order: the VOUT reading, the threshold factor,
 						// VOUT_COMMAND, their product and the page name.
-						return string.Format(ProtectedStrings.Get(627728), floatVal3, floatVal, floatVal2, num, _page.Name);
+						return string.Format(ProtectedStrings.Get(627728), readVout, dischargeThreshold, voutCommand, dischargeVoltage, _page.Name);
 					}
 					return ProtectedStrings.Get(627498);
 				}
@@ -865,12 +865,12 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static string commaSepFaultList(List<eChannelFaults> list)
 			{
-				List<string> list2 = new List<string>();
+				List<string> faultNames = new List<string>();
 				foreach (eChannelFaults item in list)
 				{
-					list2.Add(item.ToString());
+					faultNames.Add(item.ToString());
 				}
-				return string.Join(ProtectedStrings.Get(73142), list2.ToArray());
+				return string.Join(ProtectedStrings.Get(73142), faultNames.ToArray());
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -896,11 +896,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				get
 				{
 					global::PRINOMEX.PropertyStuff.IPagePropertyRegistry instance = ObjectFactory.GetInstance<global::PRINOMEX.PropertyStuff.IPagePropertyRegistry>();
-					List<eChannelFaults> list = FaultHelper.flagRootFaultsToList(instance.GetChipBag(_page.Chip).AllChipLevelFaults);
-					List<eChannelFaults> list2 = FaultHelper.flagRootFaultsToList(_pageBag.AllPageLevelFaults);
+					List<eChannelFaults> chipFaults = FaultHelper.flagRootFaultsToList(instance.GetChipBag(_page.Chip).AllChipLevelFaults);
+					List<eChannelFaults> pageFaults = FaultHelper.flagRootFaultsToList(_pageBag.AllPageLevelFaults);
 					// A root fault on the chip or on this page is enough. A chip fault on its own
 					// makes every page of that chip report AnyFaults.
-					bool result = list.Count > 0 || list2.Count > 0;
+					bool result = chipFaults.Count > 0 || pageFaults.Count > 0;
 					return result;
 				}
 			}
@@ -939,22 +939,22 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				StringBuilder stringBuilder = new StringBuilder();
 				global::PRINOMEX.PropertyStuff.IPagePropertyRegistry instance = ObjectFactory.GetInstance<global::PRINOMEX.PropertyStuff.IPagePropertyRegistry>();
 				IChip chip = _page.Chip;
-				List<eChannelFaults> list = FaultHelper.flagRootFaultsToList(instance.GetChipBag(chip).AllChipLevelFaults);
+				List<eChannelFaults> chipFaults = FaultHelper.flagRootFaultsToList(instance.GetChipBag(chip).AllChipLevelFaults);
 				// chip.AnyFaults can open the chip block even when no root fault survives the
 				// filter. The block is then written with only its header and closing text.
-				if (list.Count > 0 || chip.AnyFaults)
+				if (chipFaults.Count > 0 || chip.AnyFaults)
 				{
 					stringBuilder.AppendFormat(ProtectedStrings.Get(629136), chip.Name);
-					if (list.Count > 0)
+					if (chipFaults.Count > 0)
 					{
-						stringBuilder.AppendFormat(ProtectedStrings.Get(629184), FaultHelper.commaSepFaultList(list));
+						stringBuilder.AppendFormat(ProtectedStrings.Get(629184), FaultHelper.commaSepFaultList(chipFaults));
 					}
 					IDevicePage page = _page;
 					// Page faults are read again from the registry rather than from _pageBag.
-					List<eChannelFaults> list2 = FaultHelper.flagRootFaultsToList(instance.GetPageBag(page.PageRef).AllPageLevelFaults);
-					if (list2.Count > 0)
+					List<eChannelFaults> pageFaults = FaultHelper.flagRootFaultsToList(instance.GetPageBag(page.PageRef).AllPageLevelFaults);
+					if (pageFaults.Count > 0)
 					{
-						stringBuilder.AppendFormat(ProtectedStrings.Get(629228), page.Name, FaultHelper.commaSepFaultList(list2));
+						stringBuilder.AppendFormat(ProtectedStrings.Get(629228), page.Name, FaultHelper.commaSepFaultList(pageFaults));
 					}
 					stringBuilder.Append(ProtectedStrings.Get(629280));
 				}
@@ -1259,14 +1259,14 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				global::PRINOMEX.PropertyStuff.IPagePropertyRegistry instance = ObjectFactory.GetInstance<global::PRINOMEX.PropertyStuff.IPagePropertyRegistry>();
-				bool flag = false;
+				bool anyFaultWritten = false;
 				foreach (IChip allUserVisibleChip in ObjectFactory.GetInstance<IProjectHierarchy>().AllUserVisibleChips)
 				{
 					PagePropertyBag chipBag = instance.GetChipBag(allUserVisibleChip);
-					List<eChannelFaults> list = FaultHelper.flagRootFaultsToList(chipBag.AllChipLevelFaults);
-					if (list.Count > 0 || allUserVisibleChip.AnyFaults)
+					List<eChannelFaults> chipFaults = FaultHelper.flagRootFaultsToList(chipBag.AllChipLevelFaults);
+					if (chipFaults.Count > 0 || allUserVisibleChip.AnyFaults)
 					{
-						List<string> list2 = new List<string>();
+						List<string> drivingFaultPins = new List<string>();
 						// The driving pins come from an analysis of the first page of the chip
 						// being iterated.
 						foreach (IDevicePage firstPage in allUserVisibleChip.DevicePages)
@@ -1274,45 +1274,45 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 							AnalysisBase analysisBase = WhyAmIOffAnalysisBase.Create(firstPage, instance.GetPageBag(firstPage.PageRef));
 							if (analysisBase is LTPmBusAnalysisBase)
 							{
-								list2 = (analysisBase as LTPmBusAnalysisBase).SharedFaults.ListDrivingFaultFaultPins;
+								drivingFaultPins = (analysisBase as LTPmBusAnalysisBase).SharedFaults.ListDrivingFaultFaultPins;
 							}
 							break;
 						}
-						if (list2.Count > 0)
+						if (drivingFaultPins.Count > 0)
 						{
-							stringBuilder.AppendFormat(ProtectedStrings.Get(629822), allUserVisibleChip.Name, string.Join(ProtectedStrings.Get(73142), list2.ToArray()));
-							flag = true;
+							stringBuilder.AppendFormat(ProtectedStrings.Get(629822), allUserVisibleChip.Name, string.Join(ProtectedStrings.Get(73142), drivingFaultPins.ToArray()));
+							anyFaultWritten = true;
 						}
 						else
 						{
 							stringBuilder.AppendFormat(ProtectedStrings.Get(629136), allUserVisibleChip.Name);
 						}
-						if (list.Count > 0)
+						if (chipFaults.Count > 0)
 						{
-							string value = FaultHelper.commaSepFaultList(list);
+							string value = FaultHelper.commaSepFaultList(chipFaults);
 							// The flag is overwritten here rather than OR-ed. A non-empty list
-							// sets it, but it can never be cleared, since list.Count is above 0 so
+							// sets it, but it can never be cleared, since chipFaults.Count is above 0 so
 							// the joined text is not empty.
-							flag = !string.IsNullOrEmpty(value);
+							anyFaultWritten = !string.IsNullOrEmpty(value);
 							stringBuilder.AppendFormat(ProtectedStrings.Get(629184), value);
 						}
 						foreach (IDevicePage devicePage in allUserVisibleChip.DevicePages)
 						{
-							List<eChannelFaults> list3 = FaultHelper.flagRootFaultsToList(instance.GetPageBag(devicePage.PageRef).AllPageLevelFaults);
-							if (list3.Count > 0)
+							List<eChannelFaults> pageFaults = FaultHelper.flagRootFaultsToList(instance.GetPageBag(devicePage.PageRef).AllPageLevelFaults);
+							if (pageFaults.Count > 0)
 							{
-								stringBuilder.AppendFormat(ProtectedStrings.Get(629228), devicePage.Name, FaultHelper.commaSepFaultList(list3));
-								flag = true;
+								stringBuilder.AppendFormat(ProtectedStrings.Get(629228), devicePage.Name, FaultHelper.commaSepFaultList(pageFaults));
+								anyFaultWritten = true;
 							}
 						}
 						stringBuilder.Append(ProtectedStrings.Get(629280));
-						if (list2.Count > 0)
+						if (drivingFaultPins.Count > 0)
 						{
 							stringBuilder.Append(ProtectedStrings.Get(630102));
 						}
 					}
 				}
-				if (!flag)
+				if (!anyFaultWritten)
 				{
 					stringBuilder.AppendFormat(ProtectedStrings.Get(630118));
 				}
@@ -1339,22 +1339,22 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					bool flag = controlIsActive(obderen297XSelectedControlPin);
-					bool flag2 = !operationIsCommandedOff;
+					bool controlPinActive = controlIsActive(obderen297XSelectedControlPin);
+					bool operationOn = !operationIsCommandedOff;
 					// Each of these three conditions needs RespectControlAndOperation. With that
 					// bit clear all three are false, and the getter returns false.
-					bool flag3 = onOffConfig.RespectControlAndOperation && onOffConfig.RespectControlPin;
-					bool flag4 = onOffConfig.RespectControlAndOperation && onOffConfig.RespectOperationCommand;
-					bool flag5 = onOffConfig.RespectControlAndOperation && !onOffConfig.RespectOperationCommand && !onOffConfig.RespectControlPin;
-					if (flag5)
+					bool respectControlPin = onOffConfig.RespectControlAndOperation && onOffConfig.RespectControlPin;
+					bool respectOperation = onOffConfig.RespectControlAndOperation && onOffConfig.RespectOperationCommand;
+					bool ignoresPinAndOperation = onOffConfig.RespectControlAndOperation && !onOffConfig.RespectOperationCommand && !onOffConfig.RespectControlPin;
+					if (ignoresPinAndOperation)
 					{
 						return true;
 					}
-					if (flag3 && !flag)
+					if (respectControlPin && !controlPinActive)
 					{
 						return true;
 					}
-					if (flag4 && !flag2)
+					if (respectOperation && !operationOn)
 					{
 						return true;
 					}
@@ -1371,27 +1371,27 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					bool flag = obderen297xControlHi;
-					bool flag2 = obderen297xControlActiveHi;
-					bool flag3 = !operationIsCommandedOff;
-					bool flag4 = onOffConfig.RespectControlAndOperation && onOffConfig.RespectControlPin;
-					bool flag5 = onOffConfig.RespectControlAndOperation && onOffConfig.RespectOperationCommand;
-					bool flag6 = onOffConfig.RespectControlAndOperation && !onOffConfig.RespectOperationCommand && !onOffConfig.RespectControlPin;
+					bool controlPinHigh = obderen297xControlHi;
+					bool controlPinActiveHigh = obderen297xControlActiveHi;
+					bool operationOn = !operationIsCommandedOff;
+					bool respectControlPin = onOffConfig.RespectControlAndOperation && onOffConfig.RespectControlPin;
+					bool respectOperation = onOffConfig.RespectControlAndOperation && onOffConfig.RespectOperationCommand;
+					bool ignoresPinAndOperation = onOffConfig.RespectControlAndOperation && !onOffConfig.RespectOperationCommand && !onOffConfig.RespectControlPin;
 					List<string> list = new List<string>();
 					string text = string.Empty;
-					if (flag6)
+					if (ignoresPinAndOperation)
 					{
 						text = string.Format(ProtectedStrings.Get(630364), _page.Name);
 					}
-					else if (flag4 && !obderen297xControlPinIsActive)
+					else if (respectControlPin && !obderen297xControlPinIsActive)
 					{
-						string text2 = string.Format(ProtectedStrings.Get(630510), obderen297XSelectedControlPin);
-						text = string.Format(ProtectedStrings.Get(630534), _page.Name, text2);
-						list.Add(string.Format(ProtectedStrings.Get(630640), text2, flag ? ProtectedStrings.Get(630736) : ProtectedStrings.Get(630726)));
-						list.Add(string.Format(ProtectedStrings.Get(630748), text2, flag2 ? ProtectedStrings.Get(630736) : ProtectedStrings.Get(630726)));
+						string controlPinName = string.Format(ProtectedStrings.Get(630510), obderen297XSelectedControlPin);
+						text = string.Format(ProtectedStrings.Get(630534), _page.Name, controlPinName);
+						list.Add(string.Format(ProtectedStrings.Get(630640), controlPinName, controlPinHigh ? ProtectedStrings.Get(630736) : ProtectedStrings.Get(630726)));
+						list.Add(string.Format(ProtectedStrings.Get(630748), controlPinName, controlPinActiveHigh ? ProtectedStrings.Get(630736) : ProtectedStrings.Get(630726)));
 						list.Add(string.Format(ProtectedStrings.Get(630838), _page.Name));
 					}
-					else if (flag5 && !flag3)
+					else if (respectOperation && !operationOn)
 					{
 						text = string.Format(ProtectedStrings.Get(630982), _page.Name);
 						// OPERATION is shown both as its enum name and as its raw byte value.
@@ -1490,16 +1490,16 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					int num = 0;
+					int controlPin = 0;
 					if (obderen2974MfrConfig.controln_sel0)
 					{
-						num |= 1;
+						controlPin |= 1;
 					}
 					if (obderen2974MfrConfig.controln_sel1)
 					{
-						num += 2;
+						controlPin += 2;
 					}
-					return num;
+					return controlPin;
 				}
 			}
 
@@ -1712,21 +1712,21 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					bool flag = obderen2978UsingControl0;
-					bool flag2 = !operationIsCommandedOff;
-					bool flag3 = flag ? control0Active : control1Active;
-					bool flag4 = onOffConfig.RespectControlAndOperation && onOffConfig.RespectControlPin;
-					bool flag5 = onOffConfig.RespectControlAndOperation && onOffConfig.RespectOperationCommand;
-					bool flag6 = onOffConfig.RespectControlAndOperation && !onOffConfig.RespectOperationCommand && !onOffConfig.RespectControlPin;
-					if (flag6)
+					bool usingControl0 = obderen2978UsingControl0;
+					bool operationOn = !operationIsCommandedOff;
+					bool controlPinActive = usingControl0 ? control0Active : control1Active;
+					bool respectControlPin = onOffConfig.RespectControlAndOperation && onOffConfig.RespectControlPin;
+					bool respectOperation = onOffConfig.RespectControlAndOperation && onOffConfig.RespectOperationCommand;
+					bool ignoresPinAndOperation = onOffConfig.RespectControlAndOperation && !onOffConfig.RespectOperationCommand && !onOffConfig.RespectControlPin;
+					if (ignoresPinAndOperation)
 					{
 						return true;
 					}
-					if (flag4 && !flag3)
+					if (respectControlPin && !controlPinActive)
 					{
 						return true;
 					}
-					if (flag5 && !flag2)
+					if (respectOperation && !operationOn)
 					{
 						return true;
 					}
@@ -1739,31 +1739,31 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					bool flag = obderen2978UsingControl0;
-					bool flag2 = flag ? control0Hi : control1Hi;
-					bool flag3 = flag ? control0ActiveHi : control1ActiveHi;
-					bool flag4 = !operationIsCommandedOff;
-					bool flag5 = flag ? control0Active : control1Active;
-					bool flag6 = onOffConfig.RespectControlAndOperation && onOffConfig.RespectControlPin;
-					bool flag7 = onOffConfig.RespectControlAndOperation && onOffConfig.RespectOperationCommand;
-					bool flag8 = onOffConfig.RespectControlAndOperation && !onOffConfig.RespectOperationCommand && !onOffConfig.RespectControlPin;
+					bool usingControl0 = obderen2978UsingControl0;
+					bool controlPinHigh = usingControl0 ? control0Hi : control1Hi;
+					bool controlPinActiveHigh = usingControl0 ? control0ActiveHi : control1ActiveHi;
+					bool operationOn = !operationIsCommandedOff;
+					bool controlPinActive = usingControl0 ? control0Active : control1Active;
+					bool respectControlPin = onOffConfig.RespectControlAndOperation && onOffConfig.RespectControlPin;
+					bool respectOperation = onOffConfig.RespectControlAndOperation && onOffConfig.RespectOperationCommand;
+					bool ignoresPinAndOperation = onOffConfig.RespectControlAndOperation && !onOffConfig.RespectOperationCommand && !onOffConfig.RespectControlPin;
 					List<string> list = new List<string>();
 					string text = string.Empty;
-					if (flag8)
+					if (ignoresPinAndOperation)
 					{
 						text = string.Format(ProtectedStrings.Get(630364), _page.Name);
 					}
-					else if (flag6 && !flag5)
+					else if (respectControlPin && !controlPinActive)
 					{
 						// The pin label depends on whether control 0 or control 1 is selected for
 						// this page.
-						string arg = flag ? ProtectedStrings.Get(356054) : ProtectedStrings.Get(355998);
-						text = string.Format(ProtectedStrings.Get(630534), _page.Name, arg);
-						list.Add(string.Format(ProtectedStrings.Get(630640), arg, flag2 ? ProtectedStrings.Get(630736) : ProtectedStrings.Get(630726)));
-						list.Add(string.Format(ProtectedStrings.Get(630748), arg, flag3 ? ProtectedStrings.Get(630736) : ProtectedStrings.Get(630726)));
+						string controlPinName = usingControl0 ? ProtectedStrings.Get(356054) : ProtectedStrings.Get(355998);
+						text = string.Format(ProtectedStrings.Get(630534), _page.Name, controlPinName);
+						list.Add(string.Format(ProtectedStrings.Get(630640), controlPinName, controlPinHigh ? ProtectedStrings.Get(630736) : ProtectedStrings.Get(630726)));
+						list.Add(string.Format(ProtectedStrings.Get(630748), controlPinName, controlPinActiveHigh ? ProtectedStrings.Get(630736) : ProtectedStrings.Get(630726)));
 						list.Add(string.Format(ProtectedStrings.Get(630838), _page.Name));
 					}
-					else if (flag7 && !flag4)
+					else if (respectOperation && !operationOn)
 					{
 						text = string.Format(ProtectedStrings.Get(630982), _page.Name);
 						list.Add(string.Format(ProtectedStrings.Get(631108), getOperation(), (byte)getOperation()));
@@ -1898,17 +1898,17 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					bool flag = !operationIsCommandedOff;
-					bool flag2 = usingControl0 ? control0Active : control1Active;
-					bool flag3 = usingControl0 ? chipPullingControl0Lo : ChipPullingControl1Lo;
-					bool flag4 = onOffConfig.RespectControlAndOperation && onOffConfig.RespectOperationCommand;
+					bool operationOn = !operationIsCommandedOff;
+					bool controlPinActive = usingControl0 ? control0Active : control1Active;
+					bool chipPullingControlLow = usingControl0 ? chipPullingControl0Lo : ChipPullingControl1Lo;
+					bool respectOperation = onOffConfig.RespectControlAndOperation && onOffConfig.RespectOperationCommand;
 					// A RUN pin held low by the chip is left out here, so a chip-driven low RUN is
 					// not reported as a user command.
-					if (!flag2 && !flag3)
+					if (!controlPinActive && !chipPullingControlLow)
 					{
 						return true;
 					}
-					if (flag4 && !flag)
+					if (respectOperation && !operationOn)
 					{
 						return true;
 					}
@@ -1921,20 +1921,20 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					bool flag = usingControl0;
-					bool flag2 = !operationIsCommandedOff;
-					bool flag3 = flag ? control0Active : control1Active;
-					bool flag4 = flag ? chipPullingControl0Lo : ChipPullingControl1Lo;
-					bool flag5 = !flag3 && !flag4;
-					bool flag6 = onOffConfig.RespectControlAndOperation && onOffConfig.RespectOperationCommand;
+					bool control0Selected = usingControl0;
+					bool operationOn = !operationIsCommandedOff;
+					bool controlPinActive = control0Selected ? control0Active : control1Active;
+					bool chipPullingControlLow = control0Selected ? chipPullingControl0Lo : ChipPullingControl1Lo;
+					bool pinHeldOffByUser = !controlPinActive && !chipPullingControlLow;
+					bool respectOperation = onOffConfig.RespectControlAndOperation && onOffConfig.RespectOperationCommand;
 					List<string> list = new List<string>();
 					string text = string.Empty;
-					if (flag5)
+					if (pinHeldOffByUser)
 					{
-						string arg = flag ? ProtectedStrings.Get(631776) : ProtectedStrings.Get(631764);
-						text = string.Format(ProtectedStrings.Get(631788), _page.Name, arg);
+						string controlPinName = control0Selected ? ProtectedStrings.Get(631776) : ProtectedStrings.Get(631764);
+						text = string.Format(ProtectedStrings.Get(631788), _page.Name, controlPinName);
 					}
-					else if (flag6 && !flag2)
+					else if (respectOperation && !operationOn)
 					{
 						text = string.Format(ProtectedStrings.Get(630982), _page.Name);
 						list.Add(string.Format(ProtectedStrings.Get(631108), getOperation(), (byte)getOperation()));
@@ -1966,19 +1966,19 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					bool flag = usingControl0;
-					bool flag2 = !operationIsCommandedOff;
-					bool flag3 = flag ? control0Active : control1Active;
-					bool flag4 = flag ? chipPullingControl0Lo : ChipPullingControl1Lo;
-					bool flag5 = !flag3 && !flag4;
-					bool flag6 = onOffConfig.RespectControlAndOperation && onOffConfig.RespectOperationCommand;
+					bool control0Selected = usingControl0;
+					bool operationOn = !operationIsCommandedOff;
+					bool controlPinActive = control0Selected ? control0Active : control1Active;
+					bool chipPullingControlLow = control0Selected ? chipPullingControl0Lo : ChipPullingControl1Lo;
+					bool pinHeldOffByUser = !controlPinActive && !chipPullingControlLow;
+					bool respectOperation = onOffConfig.RespectControlAndOperation && onOffConfig.RespectOperationCommand;
 					string result = string.Empty;
-					if (flag5)
+					if (pinHeldOffByUser)
 					{
-						string arg = flag ? ProtectedStrings.Get(631776) : ProtectedStrings.Get(631764);
-						result = string.Format(ProtectedStrings.Get(630534), _page.Name, arg);
+						string controlPinName = control0Selected ? ProtectedStrings.Get(631776) : ProtectedStrings.Get(631764);
+						result = string.Format(ProtectedStrings.Get(630534), _page.Name, controlPinName);
 					}
-					else if (flag6 && !flag2)
+					else if (respectOperation && !operationOn)
 					{
 						result = string.Format(ProtectedStrings.Get(630982), _page.Name);
 					}
@@ -2252,22 +2252,22 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 					// These two fragments are appended after whichever detail text is chosen. The
 					// shared-clock branch below returns before reaching them, so its page lacks
 					// this trailer.
-					string value = ProtectedStrings.Get(632358);
-					string value2 = ProtectedStrings.Get(632884);
+					string trailerStart = ProtectedStrings.Get(632358);
+					string trailerEnd = ProtectedStrings.Get(632884);
 					// This is the default detail when no cause matches. The same string is
 					// returned by each sub-analysis whose condition is false.
-					string text = ProtectedStrings.Get(627498);
+					string detail = ProtectedStrings.Get(627498);
 					if (userCommandedOff.IsCommandedOff)
 					{
-						text = userCommandedOff.DetailedString;
+						detail = userCommandedOff.DetailedString;
 					}
 					else if (_vinOff.IsBelowVinOff)
 					{
-						text = _vinOff.DetailedString;
+						detail = _vinOff.DetailedString;
 					}
 					else if (kVoutOffAnalysis.DischargeFault)
 					{
-						text = kVoutOffAnalysis.DetailedString;
+						detail = kVoutOffAnalysis.DetailedString;
 					}
 					else
 					{
@@ -2279,14 +2279,14 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 						}
 						if (_basicFaultAnalalysis.AnyFaults)
 						{
-							text = _basicFaultAnalalysis.DetailedString;
+							detail = _basicFaultAnalalysis.DetailedString;
 						}
 						else if (sharedFaultAnalysis.HasResponded)
 						{
-							text = sharedFaultAnalysis.DetailedString;
+							detail = sharedFaultAnalysis.DetailedString;
 						}
 					}
-					return text + value + value2;
+					return detail + trailerStart + trailerEnd;
 				}
 			}
 
@@ -2490,16 +2490,16 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 					{
 						return string.Format(ProtectedStrings.Get(634132), _page.Name);
 					}
-					string value = ProtectedStrings.Get(634196);
-					string value2 = ProtectedStrings.Get(634900);
-					string text = ProtectedStrings.Get(627498);
+					string trailerStart = ProtectedStrings.Get(634196);
+					string trailerEnd = ProtectedStrings.Get(634900);
+					string detail = ProtectedStrings.Get(627498);
 					if (_userCommandedOff.IsCommandedOff)
 					{
-						text = _userCommandedOff.DetailedString;
+						detail = _userCommandedOff.DetailedString;
 					}
 					else if (_vinOff.IsBelowVinOff)
 					{
-						text = _vinOff.DetailedString;
+						detail = _vinOff.DetailedString;
 					}
 					else
 					{
@@ -2509,14 +2509,14 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 						}
 						if (_basicFaultAnalalysis.AnyFaults)
 						{
-							text = _basicFaultAnalalysis.DetailedString;
+							detail = _basicFaultAnalalysis.DetailedString;
 						}
 						else if (SharedFaults.RespondedToFaultb(0) || SharedFaults.RespondedToFaultb(1))
 						{
-							text = SharedFaults.DetailedString;
+							detail = SharedFaults.DetailedString;
 						}
 					}
-					return text + value + value2;
+					return detail + trailerStart + trailerEnd;
 				}
 			}
 
@@ -2670,7 +2670,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					bool flag = obderen2978UsingControl0;
+					bool usingControl0 = obderen2978UsingControl0;
 					return true;
 				}
 			}
@@ -2761,7 +2761,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					ushort num = 0;
+					ushort mfrPads = 0;
 					switch (_pageBag.MfrType)
 					{
 					case eMfrType.Fenvanix:
@@ -2786,14 +2786,14 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 					case eMfrType.Obderen3887:
 						// The 3880 pads register is read by command number, not by name. Every
 						// other case here uses the by-name lookup.
-						num = getWordVal(CltPmbusCommand.MFR_PADS_FENVANIX, byName: false);
+						mfrPads = getWordVal(CltPmbusCommand.MFR_PADS_FENVANIX, byName: false);
 						break;
 					case eMfrType.Obderen3882Pre:
 					case eMfrType.Obderen3882:
 					case eMfrType.Obderen3882_1:
 					case eMfrType.Obderen3882_2:
 					case eMfrType.Obderen7883:
-						num = getWordVal(CltPmbusCommand.MFR_PADS_OBDEREN3882);
+						mfrPads = getWordVal(CltPmbusCommand.MFR_PADS_OBDEREN3882);
 						break;
 					case eMfrType.Ltm4706:
 					case eMfrType.Obderen3886:
@@ -2801,20 +2801,20 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 					case eMfrType.Ltm4766:
 					case eMfrType.Obderen3889:
 					case eMfrType.Obderen7880:
-						num = getWordVal(CltPmbusCommand.MFR_PADS_OBDEREN3886);
+						mfrPads = getWordVal(CltPmbusCommand.MFR_PADS_OBDEREN3886);
 						break;
 					case eMfrType.Obderen3888:
 					case eMfrType.Obderen3888_1:
 					case eMfrType.Obderen3888_9:
-						num = getWordVal(CltPmbusCommand.MFR_PADS_OBDEREN3888);
+						mfrPads = getWordVal(CltPmbusCommand.MFR_PADS_OBDEREN3888);
 						break;
 					case eMfrType.Obderen3883:
-						num = getWordVal(CltPmbusCommand.MFR_PADS_OBDEREN3883);
+						mfrPads = getWordVal(CltPmbusCommand.MFR_PADS_OBDEREN3883);
 						break;
 					default:
 						throw new ArgumentOutOfRangeException();
 					}
-					return MfrPadsFenvanix.Create(num);
+					return MfrPadsFenvanix.Create(mfrPads);
 				}
 			}
 
@@ -2921,8 +2921,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				get
 				{
 					// Chips without MFR_CHAN_CONFIG are assumed to always honour the share clock.
-					bool flag = _pageBag.HasFieldValue(CltPmbusCommand.MFR_CHAN_CONFIG_OBDEREN388X.Name);
-					if (!flag)
+					bool hasChanConfig = _pageBag.HasFieldValue(CltPmbusCommand.MFR_CHAN_CONFIG_OBDEREN388X.Name);
+					if (!hasChanConfig)
 					{
 						return true;
 					}
@@ -3090,20 +3090,20 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					bool flag = controlIsActive(obderen297XSelectedControlPin);
-					bool flag2 = !operationIsCommandedOff;
-					bool flag3 = onOffConfig.RespectControlAndOperation && onOffConfig.RespectControlPin;
-					bool flag4 = onOffConfig.RespectControlAndOperation && onOffConfig.RespectOperationCommand;
-					bool flag5 = onOffConfig.RespectControlAndOperation && !onOffConfig.RespectOperationCommand && !onOffConfig.RespectControlPin;
-					if (flag5)
+					bool controlPinActive = controlIsActive(obderen297XSelectedControlPin);
+					bool operationOn = !operationIsCommandedOff;
+					bool respectControlPin = onOffConfig.RespectControlAndOperation && onOffConfig.RespectControlPin;
+					bool respectOperation = onOffConfig.RespectControlAndOperation && onOffConfig.RespectOperationCommand;
+					bool ignoresPinAndOperation = onOffConfig.RespectControlAndOperation && !onOffConfig.RespectOperationCommand && !onOffConfig.RespectControlPin;
+					if (ignoresPinAndOperation)
 					{
 						return true;
 					}
-					if (flag3 && !flag)
+					if (respectControlPin && !controlPinActive)
 					{
 						return true;
 					}
-					if (flag4 && !flag2)
+					if (respectOperation && !operationOn)
 					{
 						return true;
 					}
@@ -3116,27 +3116,27 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					bool flag = obderen297xControlHi;
-					bool flag2 = obderen297xControlActiveHi;
-					bool flag3 = !operationIsCommandedOff;
-					bool flag4 = onOffConfig.RespectControlAndOperation && onOffConfig.RespectControlPin;
-					bool flag5 = onOffConfig.RespectControlAndOperation && onOffConfig.RespectOperationCommand;
-					bool flag6 = onOffConfig.RespectControlAndOperation && !onOffConfig.RespectOperationCommand && !onOffConfig.RespectControlPin;
+					bool controlPinHigh = obderen297xControlHi;
+					bool controlPinActiveHigh = obderen297xControlActiveHi;
+					bool operationOn = !operationIsCommandedOff;
+					bool respectControlPin = onOffConfig.RespectControlAndOperation && onOffConfig.RespectControlPin;
+					bool respectOperation = onOffConfig.RespectControlAndOperation && onOffConfig.RespectOperationCommand;
+					bool ignoresPinAndOperation = onOffConfig.RespectControlAndOperation && !onOffConfig.RespectOperationCommand && !onOffConfig.RespectControlPin;
 					List<string> list = new List<string>();
 					string text = string.Empty;
-					if (flag6)
+					if (ignoresPinAndOperation)
 					{
 						text = string.Format(ProtectedStrings.Get(630364), _page.Name);
 					}
-					else if (flag4 && !obderen297xControlPinIsActive)
+					else if (respectControlPin && !obderen297xControlPinIsActive)
 					{
-						string text2 = string.Format(ProtectedStrings.Get(630510), obderen297XSelectedControlPin);
-						text = string.Format(ProtectedStrings.Get(630534), _page.Name, text2);
-						list.Add(string.Format(ProtectedStrings.Get(630640), text2, flag ? ProtectedStrings.Get(630736) : ProtectedStrings.Get(630726)));
-						list.Add(string.Format(ProtectedStrings.Get(630748), text2, flag2 ? ProtectedStrings.Get(630736) : ProtectedStrings.Get(630726)));
+						string controlPinName = string.Format(ProtectedStrings.Get(630510), obderen297XSelectedControlPin);
+						text = string.Format(ProtectedStrings.Get(630534), _page.Name, controlPinName);
+						list.Add(string.Format(ProtectedStrings.Get(630640), controlPinName, controlPinHigh ? ProtectedStrings.Get(630736) : ProtectedStrings.Get(630726)));
+						list.Add(string.Format(ProtectedStrings.Get(630748), controlPinName, controlPinActiveHigh ? ProtectedStrings.Get(630736) : ProtectedStrings.Get(630726)));
 						list.Add(string.Format(ProtectedStrings.Get(630838), _page.Name));
 					}
-					else if (flag5 && !flag3)
+					else if (respectOperation && !operationOn)
 					{
 						text = string.Format(ProtectedStrings.Get(630982), _page.Name);
 						list.Add(string.Format(ProtectedStrings.Get(631108), getOperation(), (byte)getOperation()));
@@ -3203,16 +3203,16 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					int num = 0;
+					int controlPin = 0;
 					if (obderen2972MfrConfig.controln_sel0)
 					{
-						num |= 1;
+						controlPin |= 1;
 					}
 					if (obderen2972MfrConfig.controln_sel1)
 					{
-						num += 2;
+						controlPin += 2;
 					}
-					return num;
+					return controlPin;
 				}
 			}
 

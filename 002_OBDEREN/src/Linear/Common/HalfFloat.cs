@@ -34,28 +34,28 @@ namespace Linear.Common
 
     public static float toFloat(int hbits)
     {
-      int num1 = hbits & 1023;
-      int num2 = hbits & 31744;
-      if (num2 == 31744)
-        num2 = 261120;
-      else if (num2 != 0)
+      int mantissa = hbits & 1023;
+      int exponent = hbits & 31744;
+      if (exponent == 31744)
+        exponent = 261120;
+      else if (exponent != 0)
       {
-        num2 += 114688;
-        if (num1 == 0 && num2 > 115712)
-          return BitConverter.ToSingle(BitConverter.GetBytes((hbits & 32768) << 16 | num2 << 13 | 1023), 0);
+        exponent += 114688;
+        if (mantissa == 0 && exponent > 115712)
+          return BitConverter.ToSingle(BitConverter.GetBytes((hbits & 32768) << 16 | exponent << 13 | 1023), 0);
       }
-      else if (num1 != 0)
+      else if (mantissa != 0)
       {
-        num2 = 115712;
+        exponent = 115712;
         do
         {
-          num1 <<= 1;
-          num2 -= 1024;
+          mantissa <<= 1;
+          exponent -= 1024;
         }
-        while ((num1 & 1024) == 0);
-        num1 &= 1023;
+        while ((mantissa & 1024) == 0);
+        mantissa &= 1023;
       }
-      return BitConverter.ToSingle(BitConverter.GetBytes((hbits & 32768) << 16 | (num2 | num1) << 13), 0);
+      return BitConverter.ToSingle(BitConverter.GetBytes((hbits & 32768) << 16 | (exponent | mantissa) << 13), 0);
     }
 
     public static unsafe float halfFloatToSingle(ushort raw)
@@ -63,9 +63,9 @@ namespace Linear.Common
       // The table index comes from the sign and exponent (raw >> 10, 0..63). The offset is 0 for
       // exponent zero (index 0 and 32) and 1024 otherwise, so only those values read the converted
       // lower half of mantissaTable.
-      uint num1 = HalfFloat.mantissaTable[(int) HalfFloat.offsetTable[(int) raw >> 10] + ((int) raw & 1023)] + HalfFloat.exponentTable[(int) raw >> 10];
+      uint singleBits = HalfFloat.mantissaTable[(int) HalfFloat.offsetTable[(int) raw >> 10] + ((int) raw & 1023)] + HalfFloat.exponentTable[(int) raw >> 10];
         HalfFloat.toFloat((int)raw);
-      return *(float*) &num1;
+      return *(float*) &singleBits;
     }
 
     private static void init()
@@ -104,8 +104,8 @@ namespace Linear.Common
       // negative ones. They differ only in sign bit 32768.
       for (int index = 0; index < 256; ++index)
       {
-        sbyte num = (sbyte) (127 - index);
-        if ((int) num > 24)
+        sbyte negatedExponent = (sbyte) (127 - index);
+        if ((int) negatedExponent > 24)
         {
           HalfFloat.baseTable[index | 0] = (ushort) 0;
           HalfFloat.baseTable[index | 256] = (ushort) 32768;
@@ -113,23 +113,23 @@ namespace Linear.Common
           HalfFloat.shiftTable[index | 0] = (sbyte) 24;
           HalfFloat.shiftTable[index | 256] = (sbyte) 24;
         }
-        else if ((int) num > 14)
+        else if ((int) negatedExponent > 14)
         {
-          HalfFloat.baseTable[index | 0] = (ushort) (1024 >> 18 + (int) num);
-          HalfFloat.baseTable[index | 256] = (ushort) (1024 >> 18 + (int) num | 32768);
-          HalfFloat.shiftTable[index | 0] = (sbyte) ((int) num - 1);
-          HalfFloat.shiftTable[index | 256] = (sbyte) ((int) num - 1);
+          HalfFloat.baseTable[index | 0] = (ushort) (1024 >> 18 + (int) negatedExponent);
+          HalfFloat.baseTable[index | 256] = (ushort) (1024 >> 18 + (int) negatedExponent | 32768);
+          HalfFloat.shiftTable[index | 0] = (sbyte) ((int) negatedExponent - 1);
+          HalfFloat.shiftTable[index | 256] = (sbyte) ((int) negatedExponent - 1);
         }
-        else if ((int) num >= -15)
+        else if ((int) negatedExponent >= -15)
         {
-          // Example: 1.0f has exponent 127, so num is 0, the base is 15 << 10 = 15360, and the
+          // Example: 1.0f has exponent 127, so negatedExponent is 0, the base is 15 << 10 = 15360, and the
           // shifted mantissa adds 0.
-          HalfFloat.baseTable[index | 0] = (ushort) (15 - (int) num << 10);
-          HalfFloat.baseTable[index | 256] = (ushort) (15 - (int) num << 10 | 32768);
+          HalfFloat.baseTable[index | 0] = (ushort) (15 - (int) negatedExponent << 10);
+          HalfFloat.baseTable[index | 256] = (ushort) (15 - (int) negatedExponent << 10 | 32768);
           HalfFloat.shiftTable[index | 0] = (sbyte) 13;
           HalfFloat.shiftTable[index | 256] = (sbyte) 13;
         }
-        else if ((int) num > -128)
+        else if ((int) negatedExponent > -128)
         {
           HalfFloat.baseTable[index | 0] = (ushort) 31744;
           HalfFloat.baseTable[index | 256] = (ushort) 64512;
@@ -149,33 +149,33 @@ namespace Linear.Common
 
     private static uint convertMantissa(int i)
     {
-      uint num1 = (uint) (i << 13);
-      uint num2 = 0;
+      uint mantissa = (uint) (i << 13);
+      uint exponent = 0;
       // Each shift lowers the exponent by one step until bit 23 is set; i = 1 needs ten shifts.
-      while (((int) num1 & 8388608) == 0)
+      while (((int) mantissa & 8388608) == 0)
       {
-        num2 -= 8388608U;
-        num1 <<= 1;
+        exponent -= 8388608U;
+        mantissa <<= 1;
       }
-      uint num3 = num1 & 4286578687U;
-      uint num4 = num2 + 947912704U;
-      return num3 | num4;
+      uint strippedMantissa = mantissa & 4286578687U;
+      uint biasedExponent = exponent + 947912704U;
+      return strippedMantissa | biasedExponent;
     }
 
     public static unsafe ushort SingleToHalfFloat(float floatVal)
     {
-      uint num1 = *(uint*) &floatVal;
-      ushort num2 = (ushort) ((uint) HalfFloat.baseTable[num1 >> 23 & 511] + ((num1 & 8388607U) >> (int) HalfFloat.shiftTable[num1 >> 23 & 511]));
-      // Skipped for 65535 so raw cannot wrap to 0. Otherwise the next half up is kept when it lies
+      uint singleBits = *(uint*) &floatVal;
+      ushort half = (ushort) ((uint) HalfFloat.baseTable[singleBits >> 23 & 511] + ((singleBits & 8388607U) >> (int) HalfFloat.shiftTable[singleBits >> 23 & 511]));
+      // Skipped for 65535 so nextHalf cannot wrap to 0. Otherwise the next half up is kept when it lies
       // closer to the input.
-      if ((int) num2 < (int) ushort.MaxValue)
+      if ((int) half < (int) ushort.MaxValue)
       {
-        float floatVal1 = HalfFloat.halfFloatToSingle(num2);
-        ushort raw = (ushort) ((int) num2 + 1);
-        if ((double) Math.Abs(HalfFloat.halfFloatToSingle(raw) - floatVal) < (double) Math.Abs(floatVal1 - floatVal))
-          num2 = raw;
+        float halfAsSingle = HalfFloat.halfFloatToSingle(half);
+        ushort nextHalf = (ushort) ((int) half + 1);
+        if ((double) Math.Abs(HalfFloat.halfFloatToSingle(nextHalf) - floatVal) < (double) Math.Abs(halfAsSingle - floatVal))
+          half = nextHalf;
       }
-      return num2;
+      return half;
     }
 
     /// <summary>

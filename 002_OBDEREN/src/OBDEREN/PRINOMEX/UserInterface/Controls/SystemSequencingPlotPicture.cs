@@ -50,10 +50,10 @@ public class SystemSequencingPlotPicture : Picture
 		_plotRectangle.Height -= outlinedLabel1.Height;
 		_plotRectangle.Translate(new Vector(0f, outlinedLabel1.Height));
 		_parameters = parameters;
-		float num = 0f;
-		float num2 = 0f;
-		float num4 = float.MinValue;
-		float num6 = float.MinValue;
+		float minVout = 0f;
+		float maxVout = 0f;
+		float latestTurnOnEnd = float.MinValue;
+		float latestTurnOffEnd = float.MinValue;
 		// Resetting the palette index gives each rail the same colour on every redraw, as long as
 		// the list order is unchanged.
 		ColorManager.Instance.ResetColorIndex();
@@ -75,35 +75,35 @@ public class SystemSequencingPlotPicture : Picture
 				{
 					parameter.ToffMaxWarnLimit = parameter.TonMaxFaultLimit;
 				}
-				// num4 and num6 track the latest turn-on and turn-off end times; num and num2
+				// latestTurnOnEnd and latestTurnOffEnd track the turn-on and turn-off end times; minVout and maxVout
 				// track the voltage span, which always includes 0.
-				if (parameter.TonDelay + parameter.TonRise > num4)
+				if (parameter.TonDelay + parameter.TonRise > latestTurnOnEnd)
 				{
-					num4 = parameter.TonDelay + parameter.TonRise;
+					latestTurnOnEnd = parameter.TonDelay + parameter.TonRise;
 				}
-				if (parameter.ToffDelay + parameter.ToffFall > num6)
+				if (parameter.ToffDelay + parameter.ToffFall > latestTurnOffEnd)
 				{
-					num6 = parameter.ToffDelay + parameter.ToffFall;
+					latestTurnOffEnd = parameter.ToffDelay + parameter.ToffFall;
 				}
-				if (parameter.VoutNom > num2)
+				if (parameter.VoutNom > maxVout)
 				{
-					num2 = parameter.VoutNom;
+					maxVout = parameter.VoutNom;
 				}
-				if (parameter.VoutNom < num)
+				if (parameter.VoutNom < minVout)
 				{
-					num = parameter.VoutNom;
+					minVout = parameter.VoutNom;
 				}
 			}
 		}
-		List<Element> list = new List<Element>(new Element[4] { plotOutline, polyline1, outlinedLabel1, outlinedLabelHover });
+		List<Element> keptElements = new List<Element>(new Element[4] { plotOutline, polyline1, outlinedLabel1, outlinedLabelHover });
 		// A floor of 1 keeps the time range non-zero when every delay is 0 or there are no rails.
-		num4 = Math.Max(1f, num4);
-		num6 = Math.Max(1f, num6);
+		latestTurnOnEnd = Math.Max(1f, latestTurnOnEnd);
+		latestTurnOffEnd = Math.Max(1f, latestTurnOffEnd);
 		// Old waveforms are disposed, but the reusable members are kept because they are added
 		// back below.
 		foreach (Element element in group1.Elements)
 		{
-			if (element != null && !list.Contains(element))
+			if (element != null && !keptElements.Contains(element))
 			{
 				element.Dispose();
 			}
@@ -121,72 +121,72 @@ public class SystemSequencingPlotPicture : Picture
 			group1.Elements.Add(pointText);
 			group1.Elements.Add(outlinedLabel1);
 			group1.Elements.Add(outlinedLabelHover);
-			float num7 = 1f * (num6 + num4);
-			float num8 = num2 - num;
+			float totalTime = 1f * (latestTurnOffEnd + latestTurnOnEnd);
+			float voutSpan = maxVout - minVout;
 			// Time axis starts 20% of the total time before zero and is 1.4 times that total wide.
-			// Example: num4=10, num6=5 gives Left=-3, Width=21.
-			_plotRange = new FRectangle((0.0 - (double)num7) * 0.2, (double)num2 + (double)num8 * 0.2, (double)num7 * 1.4, (double)num8 * 1.5);
-			SequencingWaveform sequencingWaveform = null;
-			foreach (SequencingParameters parameter2 in parameters)
+			// Example: latestTurnOnEnd=10, latestTurnOffEnd=5 gives Left=-3, Width=21.
+			_plotRange = new FRectangle((0.0 - (double)totalTime) * 0.2, (double)maxVout + (double)voutSpan * 0.2, (double)totalTime * 1.4, (double)voutSpan * 1.5);
+			SequencingWaveform selectedWaveform = null;
+			foreach (SequencingParameters railParameters in parameters)
 			{
-				SequencingWaveform sequencingWaveform2 = new SequencingWaveform();
+				SequencingWaveform waveform = new SequencingWaveform();
 				_tOn = 0f;
-				_tOff = (float)(num4 * 1.1);
-				sequencingWaveform2.SetScales(_plotRectangle, _plotRange, _tOn, _tOff);
+				_tOff = (float)(latestTurnOnEnd * 1.1);
+				waveform.SetScales(_plotRectangle, _plotRange, _tOn, _tOff);
 				// The selected rail is held back so it can be added last and drawn on top of the
 				// rest.
-				float weight = (parameter2.SelectedInGui ? 8 : 4);
-				sequencingWaveform2.SetSequencingParameters(parameter2, _tOff, _tOn, ColorManager.Instance.NextColor(), weight, 1f);
-				if (parameter2.SelectedInGui)
+				float weight = (railParameters.SelectedInGui ? 8 : 4);
+				waveform.SetSequencingParameters(railParameters, _tOff, _tOn, ColorManager.Instance.NextColor(), weight, 1f);
+				if (railParameters.SelectedInGui)
 				{
-					sequencingWaveform = sequencingWaveform2;
+					selectedWaveform = waveform;
 				}
 				else
 				{
-					group1.Elements.Add(sequencingWaveform2);
+					group1.Elements.Add(waveform);
 				}
 			}
-			if (sequencingWaveform != null)
+			if (selectedWaveform != null)
 			{
-				SequencingWaveform sequencingWaveform3 = new SequencingWaveform();
+				SequencingWaveform blackHalo = new SequencingWaveform();
 				// Wider black and white copies of the selected waveform are added behind it to
 				// form a halo.
-				sequencingWaveform3.SetSequencingParameters(sequencingWaveform, Color.Black, 25f, 0.6f);
-				SequencingWaveform sequencingWaveform4 = new SequencingWaveform();
-				sequencingWaveform4.SetSequencingParameters(sequencingWaveform, Color.White, 15f, 0.5f);
-				group1.Elements.Add(sequencingWaveform4);
-				group1.Elements.Add(sequencingWaveform3);
-				group1.Elements.Add(sequencingWaveform);
-				outlinedLabel1.Label = string.Format(sequencingWaveform.SequencingParameters.RailName);
+				blackHalo.SetSequencingParameters(selectedWaveform, Color.Black, 25f, 0.6f);
+				SequencingWaveform whiteHalo = new SequencingWaveform();
+				whiteHalo.SetSequencingParameters(selectedWaveform, Color.White, 15f, 0.5f);
+				group1.Elements.Add(whiteHalo);
+				group1.Elements.Add(blackHalo);
+				group1.Elements.Add(selectedWaveform);
+				outlinedLabel1.Label = string.Format(selectedWaveform.SequencingParameters.RailName);
 				outlinedLabel1.Location = new Vector(plotOutline.Location.X + 5f, plotOutline.Location.Y + 5f);
 				if (_fillStaticSelected == null)
 				{
-					_fillStaticSelected = new SolidFill(sequencingWaveform.PlotColor);
+					_fillStaticSelected = new SolidFill(selectedWaveform.PlotColor);
 				}
-				_fillStaticSelected.Color = sequencingWaveform.PlotColor;
+				_fillStaticSelected.Color = selectedWaveform.PlotColor;
 				outlinedLabel1.BackgroundFill = _fillStaticSelected;
 				// Keeps the label's aspect ratio while stretching it to the outline width less a
 				// 5-unit margin on each side.
-				float num12 = outlinedLabel1.Width / outlinedLabel1.Height;
+				float aspectRatio = outlinedLabel1.Width / outlinedLabel1.Height;
 				outlinedLabel1.Width = plotOutline.Width - 10f;
-				outlinedLabel1.Height = outlinedLabel1.Width / num12;
+				outlinedLabel1.Height = outlinedLabel1.Width / aspectRatio;
 				outlinedLabel1.Visible = true;
 			}
 			else
 			{
 				outlinedLabel1.Visible = false;
 			}
-			float num13 = 0.1f;
-			float num14 = 0.02f;
-			polyline1.Points[0] = new Vector(timeToXCoord(_plotRange.Left), VToYCoordAlignBottom(num14));
-			polyline1.Points[1] = new Vector(timeToXCoord(_tOn), VToYCoordAlignBottom(num14));
-			polyline1.Points[2] = new Vector(timeToXCoord(_tOn), VToYCoordAlignBottom(num13));
-			polyline1.Points[3] = new Vector(timeToXCoord(_tOff), VToYCoordAlignBottom(num13));
-			polyline1.Points[4] = new Vector(timeToXCoord(_tOff), VToYCoordAlignBottom(num14));
-			polyline1.Points[5] = new Vector(timeToXCoord(_plotRange.Right), VToYCoordAlignBottom(num14));
+			float enableHighLevel = 0.1f;
+			float enableLowLevel = 0.02f;
+			polyline1.Points[0] = new Vector(timeToXCoord(_plotRange.Left), VToYCoordAlignBottom(enableLowLevel));
+			polyline1.Points[1] = new Vector(timeToXCoord(_tOn), VToYCoordAlignBottom(enableLowLevel));
+			polyline1.Points[2] = new Vector(timeToXCoord(_tOn), VToYCoordAlignBottom(enableHighLevel));
+			polyline1.Points[3] = new Vector(timeToXCoord(_tOff), VToYCoordAlignBottom(enableHighLevel));
+			polyline1.Points[4] = new Vector(timeToXCoord(_tOff), VToYCoordAlignBottom(enableLowLevel));
+			polyline1.Points[5] = new Vector(timeToXCoord(_plotRange.Right), VToYCoordAlignBottom(enableLowLevel));
 			// Places the axis caption about halfway between the low and high levels of the enable
 			// step.
-			float y = (VToYCoordAlignBottom(num14) + VToYCoordAlignBottom(num13)) / 2.01f;
+			float y = (VToYCoordAlignBottom(enableLowLevel) + VToYCoordAlignBottom(enableHighLevel)) / 2.01f;
 			pointText.Location = new Vector(timeToXCoord(_plotRange.Left) + pointText.TextAppearance.Size, y);
 			polyline1.Stroke = new Stroke(Color.White);
 			polyline1.Stroke.Color = Color.White;
@@ -220,8 +220,8 @@ public class SystemSequencingPlotPicture : Picture
 
 	private float VToYCoord(float v)
 	{
-		float num = (_plotRange.Top - v) / _plotRange.Height;
-		return _plotRectangle.Top + num * _plotRectangle.Height;
+		float fraction = (_plotRange.Top - v) / _plotRange.Height;
+		return _plotRectangle.Top + fraction * _plotRectangle.Height;
 	}
 
 	private float VToYCoordAlignBottom(float v)
@@ -234,8 +234,8 @@ public class SystemSequencingPlotPicture : Picture
 	{
 		// Linear map from the plot range to the plot area; at time = _plotRange.Left it gives
 		// _plotRectangle.Left.
-		float num = (time - _plotRange.Left) / _plotRange.Width;
-		return num * _plotRectangle.Width + _plotRectangle.Left;
+		float fraction = (time - _plotRange.Left) / _plotRange.Width;
+		return fraction * _plotRectangle.Width + _plotRectangle.Left;
 	}
 
 	private void InitializeComponent()

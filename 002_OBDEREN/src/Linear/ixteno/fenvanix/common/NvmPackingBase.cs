@@ -40,12 +40,12 @@ namespace Linear.ixteno.fenvanix.common
 			// BinarySearch matches a CommandInfo against a bare int location. It only works if
 			// definedCommands is fully filled and sorted by ascending location, so AddCommand
 			// calls must come in that order.
-			int num = Array.BinarySearch(definedCommands, location);
-			if (num < 0)
+			int index = Array.BinarySearch(definedCommands, location);
+			if (index < 0)
 			{
 				throw new ApplicationException("The requested command is not defined.");
 			}
-			return definedCommands[num];
+			return definedCommands[index];
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -54,10 +54,10 @@ namespace Linear.ixteno.fenvanix.common
 			byte[] result = null;
 			// The first byte is the block length. A zero length returns null rather than an empty
 			// array, mirroring MakeBlockData's handling of null.
-			int num = dataBytes[position++];
-			if (num > 0)
+			int blockLength = dataBytes[position++];
+			if (blockLength > 0)
 			{
-				result = new byte[num];
+				result = new byte[blockLength];
 				Array.Copy(dataBytes, position, result, 0, result.Length);
 				position += result.Length;
 			}
@@ -67,92 +67,92 @@ namespace Linear.ixteno.fenvanix.common
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static byte[] MakeBlockData(byte[] blockData)
 		{
-			int num = 1;
+			int packedLength = 1;
 			if (blockData != null)
 			{
-				num += blockData.Length;
+				packedLength += blockData.Length;
 			}
-			byte[] array = new byte[num];
+			byte[] packed = new byte[packedLength];
 			// The length prefix is a single byte, so a block must stay at or under 255 bytes to
 			// round-trip. A null block packs as one zero byte.
-			array[0] = (byte)(array.Length - 1);
+			packed[0] = (byte)(packed.Length - 1);
 			if (blockData != null)
 			{
-				Array.Copy(blockData, 0, array, 1, blockData.Length);
+				Array.Copy(blockData, 0, packed, 1, blockData.Length);
 			}
-			return array;
+			return packed;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal PMBus.NvmByteStream GetUserByteStream()
 		{
-			byte[] array = new byte[maxNvmDataBytes];
-			for (int i = 0; i < array.Length; i++)
+			byte[] image = new byte[maxNvmDataBytes];
+			for (int i = 0; i < image.Length; i++)
 			{
 				// Every byte past the last packed value keeps this fill value.
-				array[i] = 170;
+				image[i] = 170;
 			}
-			int num = 0;
-			int num2 = 0;
+			int position = 0;
+			int location = 0;
 			// The image order is all global user-NVM commands in ascending location, then each
 			// page's paged commands in ascending location. SetUserByteStream walks the same order,
 			// so a change to one breaks the other.
-			while (num2 < 256)
+			while (location < 256)
 			{
 				// FetchCommand throws for undefined locations, so it is only called after
 				// CommandDefined succeeds.
-				CommandInfo commandInfo = (!CommandDefined(num2)) ? null : FetchCommand(num2);
+				CommandInfo commandInfo = (!CommandDefined(location)) ? null : FetchCommand(location);
 				if (commandInfo != null && commandInfo.Global && commandInfo.UserNvm)
 				{
 					if (commandInfo.DataType == LabInterfaces.PMBusDataType.Byte)
 					{
-						array[num++] = commandInfo.GetDataByte();
+						image[position++] = commandInfo.GetDataByte();
 					}
 					if (commandInfo.DataType == LabInterfaces.PMBusDataType.Word)
 					{
 						ushort dataWord = commandInfo.GetDataWord();
 						// Words are stored high byte first, so 0x1234 packs as 0x12, 0x34.
-						array[num++] = (byte)(dataWord >> 8);
-						array[num++] = (byte)dataWord;
+						image[position++] = (byte)(dataWord >> 8);
+						image[position++] = (byte)dataWord;
 					}
 					if (commandInfo.DataType == LabInterfaces.PMBusDataType.Block)
 					{
-						byte[] array2 = MakeBlockData(commandInfo.GetDataBlock());
-						Array.Copy(array2, 0, array, num, array2.Length);
-						num += array2.Length;
+						byte[] blockBytes = MakeBlockData(commandInfo.GetDataBlock());
+						Array.Copy(blockBytes, 0, image, position, blockBytes.Length);
+						position += blockBytes.Length;
 					}
 				}
-				num2++;
+				location++;
 			}
-			for (int i2 = 0; i2 < nPages; i2++)
+			for (int page = 0; page < nPages; page++)
 			{
-				int num3 = 0;
-				while (num3 < 256)
+				int pagedLocation = 0;
+				while (pagedLocation < 256)
 				{
-					CommandInfo commandInfo2 = (!CommandDefined(num3)) ? null : FetchCommand(num3);
-					if (commandInfo2 != null && !commandInfo2.Global && commandInfo2.UserNvm)
+					CommandInfo pagedCommandInfo = (!CommandDefined(pagedLocation)) ? null : FetchCommand(pagedLocation);
+					if (pagedCommandInfo != null && !pagedCommandInfo.Global && pagedCommandInfo.UserNvm)
 					{
-						if (commandInfo2.DataType == LabInterfaces.PMBusDataType.Byte)
+						if (pagedCommandInfo.DataType == LabInterfaces.PMBusDataType.Byte)
 						{
-							array[num++] = commandInfo2.GetDataByte(i2);
+							image[position++] = pagedCommandInfo.GetDataByte(page);
 						}
-						if (commandInfo2.DataType == LabInterfaces.PMBusDataType.Word)
+						if (pagedCommandInfo.DataType == LabInterfaces.PMBusDataType.Word)
 						{
-							ushort dataWord2 = commandInfo2.GetDataWord(i2);
-							array[num++] = (byte)(dataWord2 >> 8);
-							array[num++] = (byte)dataWord2;
+							ushort pagedDataWord = pagedCommandInfo.GetDataWord(page);
+							image[position++] = (byte)(pagedDataWord >> 8);
+							image[position++] = (byte)pagedDataWord;
 						}
-						if (commandInfo2.DataType == LabInterfaces.PMBusDataType.Block)
+						if (pagedCommandInfo.DataType == LabInterfaces.PMBusDataType.Block)
 						{
-							byte[] array3 = MakeBlockData(commandInfo2.GetDataBlock(i2));
-							Array.Copy(array3, 0, array, num, array3.Length);
-							num += array3.Length;
+							byte[] pagedBlockBytes = MakeBlockData(pagedCommandInfo.GetDataBlock(page));
+							Array.Copy(pagedBlockBytes, 0, image, position, pagedBlockBytes.Length);
+							position += pagedBlockBytes.Length;
 						}
 					}
-					num3++;
+					pagedLocation++;
 				}
 			}
-			return new PMBus.NvmByteStream(array);
+			return new PMBus.NvmByteStream(image);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -166,9 +166,9 @@ namespace Linear.ixteno.fenvanix.common
 			{
 				throw new ArgumentException("Too many NVM data bytes.", "rawNvmDataBytes");
 			}
-			for (int num = 0; num < 256; num++)
+			for (int location = 0; location < 256; location++)
 			{
-				CommandInfo commandInfo = (!CommandDefined(num)) ? null : FetchCommand(num);
+				CommandInfo commandInfo = (!CommandDefined(location)) ? null : FetchCommand(location);
 				if (commandInfo != null && commandInfo.Global && commandInfo.UserNvm)
 				{
 					if (commandInfo.DataType == LabInterfaces.PMBusDataType.Byte)
@@ -188,29 +188,29 @@ namespace Linear.ixteno.fenvanix.common
 					}
 				}
 			}
-			for (int i = 0; i < nPages; i++)
+			for (int page = 0; page < nPages; page++)
 			{
-				int num2 = 0;
-				while (num2 < 256)
+				int pagedLocation = 0;
+				while (pagedLocation < 256)
 				{
-					CommandInfo commandInfo2 = (!CommandDefined(num2)) ? null : FetchCommand(num2);
-					if (commandInfo2 != null && !commandInfo2.Global && commandInfo2.UserNvm)
+					CommandInfo pagedCommandInfo = (!CommandDefined(pagedLocation)) ? null : FetchCommand(pagedLocation);
+					if (pagedCommandInfo != null && !pagedCommandInfo.Global && pagedCommandInfo.UserNvm)
 					{
-						if (commandInfo2.DataType == LabInterfaces.PMBusDataType.Byte)
+						if (pagedCommandInfo.DataType == LabInterfaces.PMBusDataType.Byte)
 						{
-							commandInfo2.SetDataByte(rawNvmDataBytes[position++], i);
+							pagedCommandInfo.SetDataByte(rawNvmDataBytes[position++], page);
 						}
-						if (commandInfo2.DataType == LabInterfaces.PMBusDataType.Word)
+						if (pagedCommandInfo.DataType == LabInterfaces.PMBusDataType.Word)
 						{
-							ushort data2 = (ushort)((rawNvmDataBytes[position++] << 8) | rawNvmDataBytes[position++]);
-							commandInfo2.SetDataWord(data2, i);
+							ushort pagedData = (ushort)((rawNvmDataBytes[position++] << 8) | rawNvmDataBytes[position++]);
+							pagedCommandInfo.SetDataWord(pagedData, page);
 						}
-						if (commandInfo2.DataType == LabInterfaces.PMBusDataType.Block)
+						if (pagedCommandInfo.DataType == LabInterfaces.PMBusDataType.Block)
 						{
-							commandInfo2.SetDataBlock(StripBlockData(rawNvmDataBytes, ref position), i);
+							pagedCommandInfo.SetDataBlock(StripBlockData(rawNvmDataBytes, ref position), page);
 						}
 					}
-					num2++;
+					pagedLocation++;
 				}
 			}
 		}
@@ -381,20 +381,20 @@ namespace Linear.ixteno.fenvanix.common
 			}
 			// The NVM area starts at byte 64 of the 512-byte dump and spans 32 bytes per page.
 			// With 4 pages that is bytes 64..191, so 64 + nNvmPages * 32 must not exceed 512.
-			byte[] array = new byte[nNvmPages * 32];
-			Array.Copy(byteData, 64, array, 0, nNvmPages * 32);
+			byte[] nvmArea = new byte[nNvmPages * 32];
+			Array.Copy(byteData, 64, nvmArea, 0, nNvmPages * 32);
 			LabInterfaces.Crc8Calculator crc8Calculator = new LabInterfaces.Crc8Calculator();
 			// The CRC-8 runs over each page's trailing 32nd byte too, so a valid dump yields zero.
-			if (crc8Calculator.Calculate(array) != 0)
+			if (crc8Calculator.Calculate(nvmArea) != 0)
 			{
 				throw new ApplicationException("The NVM data CRC check failed.");
 			}
-			byte[] array2 = new byte[maxNvmDataBytes];
+			byte[] userBytes = new byte[maxNvmDataBytes];
 			for (int i = 0; i < nNvmPages; i++)
 			{
-				Array.Copy(array, i * 32, array2, i * 31, 31);
+				Array.Copy(nvmArea, i * 32, userBytes, i * 31, 31);
 			}
-			SetUserByteStream(array2);
+			SetUserByteStream(userBytes);
 			StreamWriter streamWriter = new StreamWriter(fileName, false, Encoding.ASCII);
 			// The timestamp is taken once in UTC, so every field in the CLASS line comes from the
 			// same instant.
@@ -408,12 +408,12 @@ namespace Linear.ixteno.fenvanix.common
 				{
 					CommandInfo commandInfo = (!CommandDefined(j)) ? null : FetchCommand(j);
 					CommandRxInfo commandRxInfo = (commandInfo != null) ? commandInfo.CommandRxInfo : null;
-					bool flag = true;
+					bool includeInCrc = true;
 					if (commandRxInfo != null && !commandRxInfo.IsWritable)
 					{
-						flag = false;
+						includeInCrc = false;
 					}
-					if ((commandInfo != null && commandInfo.Nvm) && flag)
+					if ((commandInfo != null && commandInfo.Nvm) && includeInCrc)
 					{
 						if (commandInfo.Global)
 						{
@@ -449,30 +449,30 @@ namespace Linear.ixteno.fenvanix.common
 				streamWriter.WriteLine("log(LtProd2.fileEou, ['OPERATION', 0, 'LtProd2', 0, 0, 0, 0, 2, '', ''])");
 				for (int l = 0; l < 512; l++)
 				{
-					CommandInfo commandInfo2 = (!CommandDefined(l)) ? null : FetchCommand(l);
-					CommandRxInfo commandRxInfo2 = (commandInfo2 != null) ? commandInfo2.CommandRxInfo : null;
-					bool flag2 = false;
-					if (commandRxInfo2 != null && !commandRxInfo2.IsWritable)
+					CommandInfo scriptCommandInfo = (!CommandDefined(l)) ? null : FetchCommand(l);
+					CommandRxInfo scriptCommandRxInfo = (scriptCommandInfo != null) ? scriptCommandInfo.CommandRxInfo : null;
+					bool commentCommand = false;
+					if (scriptCommandRxInfo != null && !scriptCommandRxInfo.IsWritable)
 					{
-						flag2 = true;
+						commentCommand = true;
 					}
 					// Locations from 256 up never produce a line, so the script lists the same
 					// commands the CRC pass covered.
 					if (l >= 256)
 					{
-						flag2 = true;
+						commentCommand = true;
 					}
-					if (commandInfo2 != null && commandInfo2.Nvm)
+					if (scriptCommandInfo != null && scriptCommandInfo.Nvm)
 					{
-						if (commandInfo2.Global)
+						if (scriptCommandInfo.Global)
 						{
-							WriteLtProdLine(streamWriter, commandInfo2, flag2);
+							WriteLtProdLine(streamWriter, scriptCommandInfo, commentCommand);
 						}
 						else
 						{
 							for (int m = 0; m < nPages; m++)
 							{
-								WriteLtProdLine(streamWriter, commandInfo2, flag2, m);
+								WriteLtProdLine(streamWriter, scriptCommandInfo, commentCommand, m);
 							}
 						}
 					}
@@ -521,18 +521,18 @@ namespace Linear.ixteno.fenvanix.common
 		{
 			// The page number is appended to the name so each paged command's lines can be told
 			// apart.
-			string text = string.Format("{0} (page {1})", ReworkCommandName(ci), page);
+			string pagedName = string.Format("{0} (page {1})", ReworkCommandName(ci), page);
 			if (commentCommand)
 			{
 				return;
 			}
 			if (ci.DataType == LabInterfaces.PMBusDataType.Byte)
 			{
-				ltprodFile.WriteLine("log(LtProd2.fileEou, ['NVM_PACKING', 0x{0:X2}, 0x{1:X2}, 0xFF, 0, 0, 0, 0, 0, '', '', '{2}', ''])", ci.CommandLocation, ci.GetDataByte(page), text);
+				ltprodFile.WriteLine("log(LtProd2.fileEou, ['NVM_PACKING', 0x{0:X2}, 0x{1:X2}, 0xFF, 0, 0, 0, 0, 0, '', '', '{2}', ''])", ci.CommandLocation, ci.GetDataByte(page), pagedName);
 			}
 			if (ci.DataType == LabInterfaces.PMBusDataType.Word)
 			{
-				ltprodFile.WriteLine("log(LtProd2.fileEou, ['NVM_PACKING', 0x{0:X2}, 0x{1:X5}, 0xFF, 0, 0, 0, 0, 1, '', '', '{2}', ''])", ci.CommandLocation, ci.GetDataWord(page), text);
+				ltprodFile.WriteLine("log(LtProd2.fileEou, ['NVM_PACKING', 0x{0:X2}, 0x{1:X5}, 0xFF, 0, 0, 0, 0, 1, '', '', '{2}', ''])", ci.CommandLocation, ci.GetDataWord(page), pagedName);
 			}
 		}
 

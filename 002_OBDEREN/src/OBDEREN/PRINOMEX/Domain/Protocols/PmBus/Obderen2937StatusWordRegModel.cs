@@ -312,20 +312,20 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override Color GetRegisterColor()
 		{
-			bool flag = seq_control_fault || seq_down_fault || seq_up_fault || sv_fault || sf_channel != 0 || other_fault || ov_fault || uv_fault;
-			bool flag2 = mb_state;
-			Color color = ColorDefs.GetColor(ColorDefs.eStatusColor.GoodColor);
-			Color color2 = ColorDefs.GetColor(ColorDefs.eStatusColor.BadColor);
-			Color color3 = ColorDefs.GetColor(ColorDefs.eStatusColor.WarnColor);
-			if (flag)
+			bool anyFault = seq_control_fault || seq_down_fault || seq_up_fault || sv_fault || sf_channel != 0 || other_fault || ov_fault || uv_fault;
+			bool monitorBackupWarning = mb_state;
+			Color goodColor = ColorDefs.GetColor(ColorDefs.eStatusColor.GoodColor);
+			Color badColor = ColorDefs.GetColor(ColorDefs.eStatusColor.BadColor);
+			Color warnColor = ColorDefs.GetColor(ColorDefs.eStatusColor.WarnColor);
+			if (anyFault)
 			{
-				return color2;
+				return badColor;
 			}
-			if (flag2)
+			if (monitorBackupWarning)
 			{
-				return color3;
+				return warnColor;
 			}
-			return color;
+			return goodColor;
 		}
 
 		/// <summary>
@@ -335,12 +335,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static FieldDef[] calcFields()
 		{
-			FieldDef[] array = new FieldDef[12]
+			FieldDef[] fieldDefs = new FieldDef[12]
 			{
 				fieldSequenceChannelFault, fieldMonitorBackupStatus, fieldDeviceSequencingStatus, fieldGroupSequencingStatus, fieldSequenceUpFault, fieldSequenceDownFault, fieldVoutOV, fieldVoutUV, fieldSupervisorFault, fieldAllDischarged,
 				fieldControlFault, fieldOther
 			};
-			_fieldDefs = array;
+			_fieldDefs = fieldDefs;
 			return _fieldDefs;
 		}
 
@@ -351,20 +351,20 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void updateColors()
 		{
-			Color color = ColorDefs.GetColor(ColorDefs.eStatusColor.GoodColor);
-			Color color2 = ColorDefs.GetColor(ColorDefs.eStatusColor.BadColor);
-			Color color3 = ColorDefs.GetColor(ColorDefs.eStatusColor.WarnColor);
+			Color goodColor = ColorDefs.GetColor(ColorDefs.eStatusColor.GoodColor);
+			Color badColor = ColorDefs.GetColor(ColorDefs.eStatusColor.BadColor);
+			Color warnColor = ColorDefs.GetColor(ColorDefs.eStatusColor.WarnColor);
 			setFieldColor("group_seq_status", getSequenceColor(group_seq_status));
 			setFieldColor("local_seq_status", getSequenceColor(local_seq_status));
-			setFieldColor("mb_state", mb_state ? color3 : color);
-			setFieldColor("other_fault", other_fault ? color2 : color);
-			setFieldColor("ov_fault", ov_fault ? color2 : color);
-			setFieldColor("seq_control_fault", seq_control_fault ? color2 : color);
-			setFieldColor("seq_down_fault", seq_down_fault ? color2 : color);
-			setFieldColor("seq_up_fault", seq_up_fault ? color2 : color);
-			setFieldColor("sf_channel", sf_channel != 0 ? color2 : color);
-			setFieldColor("sv_fault", sv_fault ? color2 : color);
-			setFieldColor("uv_fault", uv_fault ? color2 : color);
+			setFieldColor("mb_state", mb_state ? warnColor : goodColor);
+			setFieldColor("other_fault", other_fault ? badColor : goodColor);
+			setFieldColor("ov_fault", ov_fault ? badColor : goodColor);
+			setFieldColor("seq_control_fault", seq_control_fault ? badColor : goodColor);
+			setFieldColor("seq_down_fault", seq_down_fault ? badColor : goodColor);
+			setFieldColor("seq_up_fault", seq_up_fault ? badColor : goodColor);
+			setFieldColor("sf_channel", sf_channel != 0 ? badColor : goodColor);
+			setFieldColor("sv_fault", sv_fault ? badColor : goodColor);
+			setFieldColor("uv_fault", uv_fault ? badColor : goodColor);
 		}
 
 		/// <summary>

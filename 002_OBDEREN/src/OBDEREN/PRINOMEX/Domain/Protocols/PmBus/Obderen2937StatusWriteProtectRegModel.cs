@@ -108,15 +108,15 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override Color GetRegisterColor()
 		{
-			bool flag = hw_lock_bit || sw_lock_bit;
-			Color color = ColorDefs.GetColor(ColorDefs.eStatusColor.GoodColor);
-			Color color2 = ColorDefs.GetColor(ColorDefs.eStatusColor.BadColor);
-			Color color3 = ColorDefs.GetColor(ColorDefs.eStatusColor.WarnColor);
-			if (!flag)
+			bool locked = hw_lock_bit || sw_lock_bit;
+			Color goodColor = ColorDefs.GetColor(ColorDefs.eStatusColor.GoodColor);
+			Color badColor = ColorDefs.GetColor(ColorDefs.eStatusColor.BadColor);
+			Color warnColor = ColorDefs.GetColor(ColorDefs.eStatusColor.WarnColor);
+			if (!locked)
 			{
-				return color;
+				return goodColor;
 			}
-			return color3;
+			return warnColor;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -134,11 +134,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void updateColors()
 		{
-			Color color = ColorDefs.GetColor(ColorDefs.eStatusColor.GoodColor);
+			Color goodColor = ColorDefs.GetColor(ColorDefs.eStatusColor.GoodColor);
 			_ = ColorDefs.GetColor(ColorDefs.eStatusColor.BadColor);
-			Color color2 = ColorDefs.GetColor(ColorDefs.eStatusColor.WarnColor);
-			setFieldColor("hw_lock_bit", hw_lock_bit ? color2 : color);
-			setFieldColor("sw_lock_bit", sw_lock_bit ? color2 : color);
+			Color warnColor = ColorDefs.GetColor(ColorDefs.eStatusColor.WarnColor);
+			setFieldColor("hw_lock_bit", hw_lock_bit ? warnColor : goodColor);
+			setFieldColor("sw_lock_bit", sw_lock_bit ? warnColor : goodColor);
 		}
 	}
 }

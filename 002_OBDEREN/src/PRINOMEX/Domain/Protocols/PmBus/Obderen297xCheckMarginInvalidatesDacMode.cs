@@ -30,31 +30,31 @@ namespace PRINOMEX.Domain.Protocols.PmBus
 				return true;
 			}
 			eOperation operationValue = bag.GetFieldValue(CltPmbusCommand.OPERATION.Name).CurrentValue.OperationValue;
-			bool flag = operationValue == eOperation.MarginHigh || operationValue == eOperation.MarginHighIgnoreFaults || operationValue == eOperation.MarginLow || operationValue == eOperation.MarginLowIgnoreFaults;
-			bool flag2 = false;
+			bool marginSelected = operationValue == eOperation.MarginHigh || operationValue == eOperation.MarginHighIgnoreFaults || operationValue == eOperation.MarginLow || operationValue == eOperation.MarginLowIgnoreFaults;
+			bool dacModeOn = false;
 			// Only the first config present is read, checked in the order 2978, 2977, 2974, 2972.
 			if (bag.HasFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Name))
 			{
-				flag2 = bag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Name).CurrentValue.MfrConfigObderen2978Value.dac_mode != 0;
+				dacModeOn = bag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Name).CurrentValue.MfrConfigObderen2978Value.dac_mode != 0;
 			}
 			else if (bag.HasFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2977.Name))
 			{
-				flag2 = bag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2977.Name).CurrentValue.MfrConfigObderen2978Value.dac_mode != 0;
+				dacModeOn = bag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2977.Name).CurrentValue.MfrConfigObderen2978Value.dac_mode != 0;
 			}
 			else if (bag.HasFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2974.Name))
 			{
-				flag2 = bag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2974.Name).CurrentValue.MfrConfigObderen2974Value.dac_mode != 0;
+				dacModeOn = bag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2974.Name).CurrentValue.MfrConfigObderen2974Value.dac_mode != 0;
 			}
 			else if (bag.HasFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2972.Name))
 			{
-				flag2 = bag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2972.Name).CurrentValue.MfrConfigObderen2972Value.dac_mode != 0;
+				dacModeOn = bag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2972.Name).CurrentValue.MfrConfigObderen2972Value.dac_mode != 0;
 			}
 			// The result is filled on every path past the early returns, even when the rule
 			// passes.
 			result = new DRCResult(bag, base._ruleType, "Obderen297x_Check_Margin_Invalidates_DAC_Mode", "Margining is selected, but this could invalidate settings made by the Dac Utility.");
 			// The warning fires only when margining and DAC mode are both on; either one alone
 			// passes.
-			return !(flag2 && flag);
+			return !(dacModeOn && marginSelected);
 		}
 	}
 }

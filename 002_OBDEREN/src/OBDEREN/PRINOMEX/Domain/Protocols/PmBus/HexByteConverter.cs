@@ -20,7 +20,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
-            object obj2 = null;
+            object converted = null;
             string valueToConvert = value as string;
             byte result;
             // Used only when the text parses and a property descriptor exists; otherwise the base
@@ -34,42 +34,42 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // An unknown property is given the raw byte.
                 if (info == null || info.PropertyType == typeof (byte))
                 {
-                    obj2 = result;
+                    converted = result;
                 }
                 else if (info.PropertyType.IsSubclassOf(typeof (RegisterModelBase)))
                 {
-                    RegisterModelBase base2 = info.GetValue(context.Instance, null) as RegisterModelBase;
-                    if (base2 != null)
+                    RegisterModelBase registerModel = info.GetValue(context.Instance, null) as RegisterModelBase;
+                    if (registerModel != null)
                     {
                         // The register model is updated in place, and that same instance is
                         // returned to the grid.
-                        base2.UShortVal = result;
-                        obj2 = base2;
+                        registerModel.UShortVal = result;
+                        converted = registerModel;
                     }
                 }
             }
-            return (obj2 ?? base.ConvertFrom(context, culture, value));
+            return (converted ?? base.ConvertFrom(context, culture, value));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value,
             Type destinationType)
         {
-            object obj2 = null;
+            object converted = null;
             if (destinationType == typeof (string))
             {
                 if (value.GetType() == typeof (HexByteRegModel))
                 {
                     // Truncated to the low byte, so 0x1234 shows as 0x34.
-                    obj2 = this.convertByte((byte) ((HexByteRegModel) value).UShortVal);
+                    converted = this.convertByte((byte) ((HexByteRegModel) value).UShortVal);
                 }
                 else
                 {
                     // Convert.ToByte throws if the value does not fit in a byte.
-                    obj2 = this.convertByte(Convert.ToByte(value));
+                    converted = this.convertByte(Convert.ToByte(value));
                 }
             }
-            return obj2 ?? base.ConvertTo(context, culture, value, destinationType);
+            return converted ?? base.ConvertTo(context, culture, value, destinationType);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -81,19 +81,19 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool convertString(string valueToConvert, out byte result)
         {
-            bool flag = false;
+            bool parsed = false;
             try
             {
                 // Base 16 accepts an optional "0x" prefix, so "0x1F" and "1F" both give 31; values
                 // over 0xFF fail.
                 result = Convert.ToByte(valueToConvert, 0x10);
-                flag = true;
+                parsed = true;
             }
             catch
             {
                 result = 0;
             }
-            return flag;
+            return parsed;
         }
     }
 }

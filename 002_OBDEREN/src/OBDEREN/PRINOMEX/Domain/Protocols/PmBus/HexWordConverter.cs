@@ -20,7 +20,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
-            object obj2 = null;
+            object converted = null;
             string valueToConvert = value as string;
             ushort result;
             // Used only when the text parses and a property descriptor exists; otherwise the base
@@ -34,41 +34,41 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // An unknown property is given the raw word.
                 if (info == null || info.PropertyType == typeof (ushort))
                 {
-                    obj2 = result;
+                    converted = result;
                 }
                 else if (info.PropertyType.IsSubclassOf(typeof (RegisterModelBase)))
                 {
-                    RegisterModelBase base2 = info.GetValue(context.Instance, null) as RegisterModelBase;
-                    if (base2 != null)
+                    RegisterModelBase registerModel = info.GetValue(context.Instance, null) as RegisterModelBase;
+                    if (registerModel != null)
                     {
                         // The register model is updated in place, and that same instance is
                         // returned to the grid.
-                        base2.UShortVal = result;
-                        obj2 = base2;
+                        registerModel.UShortVal = result;
+                        converted = registerModel;
                     }
                 }
             }
-            return (obj2 ?? base.ConvertFrom(context, culture, value));
+            return (converted ?? base.ConvertFrom(context, culture, value));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value,
             Type destinationType)
         {
-            object obj2 = null;
+            object converted = null;
             if (destinationType == typeof (string))
             {
                 if (value.GetType() == typeof (HexWordRegModel))
                 {
-                    obj2 = this.convertWord(((HexWordRegModel) value).UShortVal);
+                    converted = this.convertWord(((HexWordRegModel) value).UShortVal);
                 }
                 else
                 {
                     // Convert.ToUInt16 throws if the value is negative or above 0xFFFF.
-                    obj2 = this.convertWord(Convert.ToUInt16(value));
+                    converted = this.convertWord(Convert.ToUInt16(value));
                 }
             }
-            return obj2 ?? base.ConvertTo(context, culture, value, destinationType);
+            return converted ?? base.ConvertTo(context, culture, value, destinationType);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -81,19 +81,19 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool convertString(string valueToConvert, out ushort result)
         {
-            bool flag = false;
+            bool parsed = false;
             try
             {
                 // Base 16 accepts an optional "0x" prefix; values above 0xFFFF fail and return
                 // false.
                 result = Convert.ToUInt16(valueToConvert, 0x10);
-                flag = true;
+                parsed = true;
             }
             catch
             {
                 result = 0;
             }
-            return flag;
+            return parsed;
         }
     }
 }

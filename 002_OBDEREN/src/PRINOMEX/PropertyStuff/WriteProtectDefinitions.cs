@@ -91,7 +91,7 @@ namespace PRINOMEX.PropertyStuff
         _defs.Add(eMfrType.UberLinTMon, OnOffObjNoVout);
 
         // Lt3880/3884/4699/7132/3887/3886/4766/3888/7880/3889 - End
-        object[] obj = new object[]
+        object[] reverseOrderObj = new object[]
         {
           eWriteProtect.DisableAllExceptWriteProtect, "Disable all writes except WRITE_PROTECT",
           eWriteProtect.DisableAllExceptWriteProtectOperationPage, "Disable all writes except WRITE_PROTECT, OPERATION, and PAGE",
@@ -101,21 +101,21 @@ namespace PRINOMEX.PropertyStuff
 
         // This group lists its levels from most to least restrictive, the reverse of the arrays
         // above, so callers should look up by value rather than by position.
-        _defs.Add(eMfrType.Fenvanix, obj);
-        _defs.Add(eMfrType.Obderen3884, obj);
-        _defs.Add(eMfrType.Ltm4699, obj);
-        _defs.Add(eMfrType.Obderen7132, obj);
-        _defs.Add(eMfrType.Obderen3887, obj);
-        _defs.Add(eMfrType.Obderen3886, obj);
-        _defs.Add(eMfrType.Obderen3886_1, obj);
-        _defs.Add(eMfrType.Ltm4766, obj);
-        _defs.Add(eMfrType.Obderen3888, obj);
-        _defs.Add(eMfrType.Obderen3888_1, obj);
-        _defs.Add(eMfrType.Obderen3888_9, obj);
-        _defs.Add(eMfrType.Obderen7880, obj);
-        _defs.Add(eMfrType.Obderen3889, obj);
-        _defs.Add(eMfrType.Ltm4706, obj);
-        _defs.Add(eMfrType.Ltm4675, obj);
+        _defs.Add(eMfrType.Fenvanix, reverseOrderObj);
+        _defs.Add(eMfrType.Obderen3884, reverseOrderObj);
+        _defs.Add(eMfrType.Ltm4699, reverseOrderObj);
+        _defs.Add(eMfrType.Obderen7132, reverseOrderObj);
+        _defs.Add(eMfrType.Obderen3887, reverseOrderObj);
+        _defs.Add(eMfrType.Obderen3886, reverseOrderObj);
+        _defs.Add(eMfrType.Obderen3886_1, reverseOrderObj);
+        _defs.Add(eMfrType.Ltm4766, reverseOrderObj);
+        _defs.Add(eMfrType.Obderen3888, reverseOrderObj);
+        _defs.Add(eMfrType.Obderen3888_1, reverseOrderObj);
+        _defs.Add(eMfrType.Obderen3888_9, reverseOrderObj);
+        _defs.Add(eMfrType.Obderen7880, reverseOrderObj);
+        _defs.Add(eMfrType.Obderen3889, reverseOrderObj);
+        _defs.Add(eMfrType.Ltm4706, reverseOrderObj);
+        _defs.Add(eMfrType.Ltm4675, reverseOrderObj);
 
         // Lt3880/3884 - End
 
@@ -124,26 +124,26 @@ namespace PRINOMEX.PropertyStuff
         // Lucky - End
 
         // Powersmart digital 
-        _defs.Add(eMfrType.Ltm4686, obj);
-        _defs.Add(eMfrType.Ltm4686B, obj);
-        _defs.Add(eMfrType.Ltm4685, obj);
-        _defs.Add(eMfrType.Ltm4676, obj);
-        _defs.Add(eMfrType.Ltm4676A, obj);
-        _defs.Add(eMfrType.Ltm4677, obj);
-        _defs.Add(eMfrType.Ltm4678, obj);
-        _defs.Add(eMfrType.Ltm4678A, obj);
-        _defs.Add(eMfrType.Ltm4683, obj);
-        _defs.Add(eMfrType.Ltm4682, obj);
-        _defs.Add(eMfrType.Ltm4681, obj);
-        _defs.Add(eMfrType.Ltm4680, obj);
-        _defs.Add(eMfrType.Ltm4664, obj);
-        _defs.Add(eMfrType.Ltm4700, obj);
-        _defs.Add(eMfrType.Obderen3883, obj);
-        _defs.Add(eMfrType.Obderen3882Pre, obj);
-        _defs.Add(eMfrType.Obderen3882, obj);
-        _defs.Add(eMfrType.Obderen3882_1, obj);
-        _defs.Add(eMfrType.Obderen3882_2, obj);
-        _defs.Add(eMfrType.Obderen7883, obj);
+        _defs.Add(eMfrType.Ltm4686, reverseOrderObj);
+        _defs.Add(eMfrType.Ltm4686B, reverseOrderObj);
+        _defs.Add(eMfrType.Ltm4685, reverseOrderObj);
+        _defs.Add(eMfrType.Ltm4676, reverseOrderObj);
+        _defs.Add(eMfrType.Ltm4676A, reverseOrderObj);
+        _defs.Add(eMfrType.Ltm4677, reverseOrderObj);
+        _defs.Add(eMfrType.Ltm4678, reverseOrderObj);
+        _defs.Add(eMfrType.Ltm4678A, reverseOrderObj);
+        _defs.Add(eMfrType.Ltm4683, reverseOrderObj);
+        _defs.Add(eMfrType.Ltm4682, reverseOrderObj);
+        _defs.Add(eMfrType.Ltm4681, reverseOrderObj);
+        _defs.Add(eMfrType.Ltm4680, reverseOrderObj);
+        _defs.Add(eMfrType.Ltm4664, reverseOrderObj);
+        _defs.Add(eMfrType.Ltm4700, reverseOrderObj);
+        _defs.Add(eMfrType.Obderen3883, reverseOrderObj);
+        _defs.Add(eMfrType.Obderen3882Pre, reverseOrderObj);
+        _defs.Add(eMfrType.Obderen3882, reverseOrderObj);
+        _defs.Add(eMfrType.Obderen3882_1, reverseOrderObj);
+        _defs.Add(eMfrType.Obderen3882_2, reverseOrderObj);
+        _defs.Add(eMfrType.Obderen7883, reverseOrderObj);
 
         // ControllerDuo - End
         object[] duoObj = new object[]
@@ -167,7 +167,7 @@ namespace PRINOMEX.PropertyStuff
         _defs.Add(eMfrType.Max16550, new object[] { });
         _defs.Add(eMfrType.Max16545, new object[] { });
 
-        object[] obj24 = new object[]
+        object[] reverseOrderAltWordingObj = new object[]
         {
           eWriteProtect.DisableAllExceptWriteProtect, "Disable all writes except WRITE_PROTECT",
           eWriteProtect.DisableAllExceptWriteProtectOperationPage, "Disable all writes except WRITE_PROTECT, OPERATION and PAGE",
@@ -175,16 +175,16 @@ namespace PRINOMEX.PropertyStuff
           eWriteProtect.EnableAllWrites, "Enable all writes"
         };
 
-        // Same levels and order as obj, with slightly different wording.
-        _defs.Add(eMfrType.Lt7182S, obj24);
-        _defs.Add(eMfrType.Lt7184S, obj24);
-        _defs.Add(eMfrType.Ltm4714, obj24);
-        _defs.Add(eMfrType.Lt7171, obj24);
-        _defs.Add(eMfrType.Lt7171_1, obj24);
-        _defs.Add(eMfrType.Lt7173, obj24);
-        _defs.Add(eMfrType.Lt7170, obj24);
-        _defs.Add(eMfrType.Lt7170_1, obj24);
-        _defs.Add(eMfrType.Lt7172, obj24);
+        // Same levels and order as reverseOrderObj, with slightly different wording.
+        _defs.Add(eMfrType.Lt7182S, reverseOrderAltWordingObj);
+        _defs.Add(eMfrType.Lt7184S, reverseOrderAltWordingObj);
+        _defs.Add(eMfrType.Ltm4714, reverseOrderAltWordingObj);
+        _defs.Add(eMfrType.Lt7171, reverseOrderAltWordingObj);
+        _defs.Add(eMfrType.Lt7171_1, reverseOrderAltWordingObj);
+        _defs.Add(eMfrType.Lt7173, reverseOrderAltWordingObj);
+        _defs.Add(eMfrType.Lt7170, reverseOrderAltWordingObj);
+        _defs.Add(eMfrType.Lt7170_1, reverseOrderAltWordingObj);
+        _defs.Add(eMfrType.Lt7172, reverseOrderAltWordingObj);
 
         _defs.Add(eMfrType.Lt8665S, OnOffObj);
       }

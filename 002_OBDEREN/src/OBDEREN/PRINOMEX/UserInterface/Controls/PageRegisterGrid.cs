@@ -102,9 +102,9 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 		/// </summary>
 		private void updateHeaderInfo()
 		{
-			bool flag = _page != null;
-			string text = flag ? (string.IsNullOrEmpty(_page.Name) ? _page.Chip.Name : _page.Name) : string.Empty;
-			lblSelectedItem.Text = (flag ? string.Format("Edit settings for {0}", text) : "No chip selected");
+			bool hasPage = _page != null;
+			string pageName = hasPage ? (string.IsNullOrEmpty(_page.Name) ? _page.Chip.Name : _page.Name) : string.Empty;
+			lblSelectedItem.Text = (hasPage ? string.Format("Edit settings for {0}", pageName) : "No chip selected");
 			lblSelectedItem.Visible = true;
 			lblSelectedItem.Height = (IsFloat ? 26 : 52);
 			panel1.Visible = true;
@@ -184,16 +184,16 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				_allFilterRadios = new List<System.Windows.Forms.RadioButton>();
 				flowPanelFilters.SuspendLayout();
 				flowPanelFilters.Controls.Clear();
-				List<string> list = allFilterNames;
-				bool flag = list.Count > 1;
-				foreach (string item in list)
+				List<string> filterNames = allFilterNames;
+				bool showFilters = filterNames.Count > 1;
+				foreach (string item in filterNames)
 				{
 					System.Windows.Forms.RadioButton radioButton = new System.Windows.Forms.RadioButton();
 					radioButton.Text = item;
 					radioButton.Appearance = Appearance.Normal;
 					radioButton.AutoSize = true;
 					radioButton.Click += filter_Click;
-					radioButton.Visible = flag;
+					radioButton.Visible = showFilters;
 					_allFilterRadios.Add(radioButton);
 					flowPanelFilters.Controls.Add(radioButton);
 				}
@@ -303,9 +303,9 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 					// B is checked.
 					if (_selectedFilter == null && _allFilterRadios.Count >= 1)
 					{
-						int num = (_allFilterRadios.Count >= 2) ? 1 : 0;
-						_allFilterRadios[num].Checked = true;
-						_selectedFilter = _allFilterRadios[num].Text;
+						int defaultIndex = (_allFilterRadios.Count >= 2) ? 1 : 0;
+						_allFilterRadios[defaultIndex].Checked = true;
+						_selectedFilter = _allFilterRadios[defaultIndex].Text;
 					}
 					else
 					{
@@ -352,8 +352,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 		{
 			get
 			{
-				List<string> list = new List<string>();
-				List<string> list2 = new List<string>();
+				List<string> foundTabs = new List<string>();
+				List<string> tabNames = new List<string>();
 				List<string> tabOrder = TabNames.TabOrder;
 				if (_page != null)
 				{
@@ -365,11 +365,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 					foreach (FieldValuePair allCurrentValue in pageBag.AllCurrentValues)
 					{
 						string tabNameForCategory = TabNames.GetTabNameForCategory(allCurrentValue.Category);
-						if (!allCurrentValue.IsStatus && !list.Contains(tabNameForCategory) && !allCurrentValue.IsFilteredOut(_selectedFilter))
+						if (!allCurrentValue.IsStatus && !foundTabs.Contains(tabNameForCategory) && !allCurrentValue.IsFilteredOut(_selectedFilter))
 						{
 							if (tabNameForCategory != null)
 							{
-								list.Add(tabNameForCategory);
+								foundTabs.Add(tabNameForCategory);
 							}
 							// Only the first register found in each category is checked for
 							// paging, because later registers of an already listed category are
@@ -382,42 +382,42 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 					}
 					if (_anyPagedRegisters)
 					{
-						list2.Add("Setup");
-						list2.Add("Configuration");
-						list2.Add("Configuration (by page)");
+						tabNames.Add("Setup");
+						tabNames.Add("Configuration");
+						tabNames.Add("Configuration (by page)");
 					}
 					else
 					{
-						list2.Add("Setup");
+						tabNames.Add("Setup");
 						if (pageBag.GetChipInfo.SupportsPage)
 						{
-							list2.Add("Configuration");
+							tabNames.Add("Configuration");
 						}
 						else
 						{
-							list2.Add("None");
+							tabNames.Add("None");
 						}
 					}
 					foreach (string item in tabOrder)
 					{
-						if (list.Contains(item))
+						if (foundTabs.Contains(item))
 						{
-							list2.Add(item);
+							tabNames.Add(item);
 						}
 					}
-					List<string> list3 = new List<string>();
-					foreach (string item2 in list)
+					List<string> unorderedTabs = new List<string>();
+					foreach (string tab in foundTabs)
 					{
-						if (!tabOrder.Contains(item2))
+						if (!tabOrder.Contains(tab))
 						{
-							list3.Add(item2);
+							unorderedTabs.Add(tab);
 						}
 					}
-					list3.Sort();
-					list2.AddRange(list3);
+					unorderedTabs.Sort();
+					tabNames.AddRange(unorderedTabs);
 				}
 
-				return list2;
+				return tabNames;
 			}
 		}
 
@@ -573,7 +573,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				bool focused = Grid.Focused;
 				cltLowLevelPagePropertyGrid1.DisplayPageRegisters(page);
 				updateHeaderInfo();
-				bool flag = false;
+				bool categorySelected = false;
 				// 293x chips and the 2937 jump straight to the tab for the focused page. Page
 				// numbers are zero-based, so page 0 maps to "Rail 1" or "Page: 1 - Sequence".
 				if (_page.Chip.GetChipInfo.Is293x || _page.Chip.GetChipInfo.MfrType == eMfrType.Obderen2937)
@@ -591,10 +591,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 							selectCategory($"Rail {_page.PageRef.PageNum + 1}");
 							break;
 						}
-						flag = true;
+						categorySelected = true;
 					}
 				}
-				if (!flag)
+				if (!categorySelected)
 				{
 					if (_selectedCategory == null)
 					{
@@ -852,11 +852,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				return;
 			}
 			PagePropertyBag pageBag = Linear.Common.ObjectFactory.GetInstance<global::PRINOMEX.PropertyStuff.IPagePropertyRegistry>().GetPageBag(_page.PageRef);
-			bool flag = false;
+			bool searchByCommandCode = false;
 			byte result = 0;
 			if (cboSearchProperty.Text.StartsWith("0x"))
 			{
-				flag = true;
+				searchByCommandCode = true;
 				try
 				{
 					result = Convert.ToByte(cboSearchProperty.Text, 16);
@@ -867,7 +867,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			}
 			foreach (FieldValuePair allCurrentValue in pageBag.AllCurrentValues)
 			{
-				if (flag && allCurrentValue.PmbusCommand.Command == result)
+				if (searchByCommandCode && allCurrentValue.PmbusCommand.Command == result)
 				{
 					selectCategoryForFvp(allCurrentValue);
 					break;
@@ -1026,9 +1026,9 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				// Multiline is turned on first so that RowCount shows how many rows the tabs need.
 				// More than 5 rows switches to single-line normal tabs, which scroll instead.
 				tabControl1.Multiline = true;
-				bool flag = tabControl1.RowCount > 5;
-				tabControl1.Multiline = !flag;
-				tabControl1.Appearance = (flag ? TabAppearance.Normal : TabAppearance.Buttons);
+				bool tooManyRows = tabControl1.RowCount > 5;
+				tabControl1.Multiline = !tooManyRows;
+				tabControl1.Appearance = (tooManyRows ? TabAppearance.Normal : TabAppearance.Buttons);
 			}
 			if (lblSelectedItem != null && IsHandleCreated)
 			{

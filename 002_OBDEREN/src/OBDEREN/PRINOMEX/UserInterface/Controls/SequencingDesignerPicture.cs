@@ -138,10 +138,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                     this._lastScaling = element.Scaling;
                     // Enlarges the shape by 10% on each axis.
                     element.Scaling = new Scaling(1.1, 1.1);
-                    bool flag2 = element.Style == "Arrow2";
+                    bool isArrow2 = element.Style == "Arrow2";
                     // Shapes styled "Arrow2" get the hatched highlight, and every other shape gets
                     // the solid fill.
-                    element.Style = flag2 ? "ArrowHatch" : "ArrowSolid";
+                    element.Style = isArrow2 ? "ArrowHatch" : "ArrowSolid";
                     // Moved last in the collection so it draws on top of overlapping shapes.
                     this.Elements.MoveToTail(element);
                 }

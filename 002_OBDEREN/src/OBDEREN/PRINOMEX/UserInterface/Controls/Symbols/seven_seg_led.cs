@@ -163,13 +163,13 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls.Symbols
         private void updateSegments()
         {
             eSegFlags flags = this.digitToSegments[this._displayDigit];
-            byte num = (byte) flags;
+            byte segmentBits = (byte) flags;
             // Only the seven digit segments are set here, so the decimal point keeps its state.
             // For digit 1 the flags are 0x48, and i = 2 tests 1 << 3 = 8, which lights Seg3.
             for (int i = 0; i < 7; i++)
             {
-                byte num3 = (byte) (1 << (i + 1));
-                bool light = (num3 & num) == num3;
+                byte segmentMask = (byte) (1 << (i + 1));
+                bool light = (segmentMask & segmentBits) == segmentMask;
                 this.lightSegment((eSegment) i, light);
             }
         }

@@ -581,26 +581,26 @@ namespace Linear.Common.ProjectConfig.V3
             // Customer text is stored in XmlConvert name-encoded form and is decoded here.
             // WriteXml encodes it with EncodeLocalName, so the two must stay paired.
             _customerComments = XmlConvert.DecodeName(reader.GetAttribute(Tags.CustomerComment));
-            string attribute = reader.GetAttribute(Tags.IsTestBench);
+            string isTestBenchText = reader.GetAttribute(Tags.IsTestBench);
             // The flag is reset before reading so that an old value does not survive a reload.
             // With no attribute, only the OBDEREN2637 and OBDEREN2499 models count as test benches.
             _isTestBench = false;
-            if (!string.IsNullOrEmpty(attribute))
+            if (!string.IsNullOrEmpty(isTestBenchText))
 
-                _isTestBench = Convert.ToBoolean(attribute);
+                _isTestBench = Convert.ToBoolean(isTestBenchText);
             else
                 if (_modelNumber == eModelNumber.OBDEREN2637 || _modelNumber == eModelNumber.OBDEREN2499)
                     _isTestBench = true;
 
             _customerPartNumber = XmlConvert.DecodeName(reader.GetAttribute(Tags.CustomerPartNumber));
             _customerReferenceDesignator = XmlConvert.DecodeName(reader.GetAttribute(Tags.CustomerReferenceDesignator));
-            string attribute2 = reader.GetAttribute(chipCrc);
+            string chipCrcText = reader.GetAttribute(chipCrc);
             // A missing or empty attribute leaves the checksum at 0, and HasCrc reads 0 as no
             // checksum.
             _chipCrc = 0u;
-            if (!string.IsNullOrEmpty(attribute2))
+            if (!string.IsNullOrEmpty(chipCrcText))
             {
-                _chipCrc = Convert.ToUInt32(attribute2, 16);
+                _chipCrc = Convert.ToUInt32(chipCrcText, 16);
             }
 
             // Both indices reset to 0 so that older files without these attributes load as the
@@ -621,65 +621,65 @@ namespace Linear.Common.ProjectConfig.V3
             // value already held, which is the constructor default on a fresh object. double.Parse
             // uses the invariant culture, as does the string.Format in WriteXml, so a file reads back
             // the same under any decimal separator.
-            string attribute3 = reader.GetAttribute(Tags.HSRSenseValue);
-            if (!string.IsNullOrEmpty(attribute3))
+            string hsRSenseText = reader.GetAttribute(Tags.HSRSenseValue);
+            if (!string.IsNullOrEmpty(hsRSenseText))
             {
-                _hsRSenseValue = double.Parse(attribute3, CultureInfo.InvariantCulture);
+                _hsRSenseValue = double.Parse(hsRSenseText, CultureInfo.InvariantCulture);
             }
 
-            string attribute4 = reader.GetAttribute(Tags.HSRSense1Value);
-            if (!string.IsNullOrEmpty(attribute4))
+            string hsRSense1Text = reader.GetAttribute(Tags.HSRSense1Value);
+            if (!string.IsNullOrEmpty(hsRSense1Text))
             {
-                _hsRSense1Value = double.Parse(attribute4, CultureInfo.InvariantCulture);
+                _hsRSense1Value = double.Parse(hsRSense1Text, CultureInfo.InvariantCulture);
             }
 
-            string attribute5 = reader.GetAttribute(Tags.HSRSense2Value);
-            if (!string.IsNullOrEmpty(attribute5))
+            string hsRSense2Text = reader.GetAttribute(Tags.HSRSense2Value);
+            if (!string.IsNullOrEmpty(hsRSense2Text))
             {
-                _hsRSense2Value = double.Parse(attribute5, CultureInfo.InvariantCulture);
+                _hsRSense2Value = double.Parse(hsRSense2Text, CultureInfo.InvariantCulture);
             }
 
-            string attribute6 = reader.GetAttribute(Tags.MonitorRSenseValue);
-            if (!string.IsNullOrEmpty(attribute6))
+            string monitorRSenseText = reader.GetAttribute(Tags.MonitorRSenseValue);
+            if (!string.IsNullOrEmpty(monitorRSenseText))
             {
-                _monitorRSenseValue = double.Parse(attribute6, CultureInfo.InvariantCulture);
+                _monitorRSenseValue = double.Parse(monitorRSenseText, CultureInfo.InvariantCulture);
             }
 
-            string attribute7 = reader.GetAttribute(Tags.Gpio2ScaleFactor);
-            if (!string.IsNullOrEmpty(attribute7))
+            string gpio2ScaleFactorText = reader.GetAttribute(Tags.Gpio2ScaleFactor);
+            if (!string.IsNullOrEmpty(gpio2ScaleFactorText))
             {
-                _gpio2ScaleFactor = double.Parse(attribute7, CultureInfo.InvariantCulture);
+                _gpio2ScaleFactor = double.Parse(gpio2ScaleFactorText, CultureInfo.InvariantCulture);
             }
 
-            string attribute8 = reader.GetAttribute(Tags.Gpio2OffsetValue);
-            if (!string.IsNullOrEmpty(attribute8))
+            string gpio2OffsetText = reader.GetAttribute(Tags.Gpio2OffsetValue);
+            if (!string.IsNullOrEmpty(gpio2OffsetText))
             {
-                _gpio2OffsetValue = double.Parse(attribute8, CultureInfo.InvariantCulture);
+                _gpio2OffsetValue = double.Parse(gpio2OffsetText, CultureInfo.InvariantCulture);
             }
 
-            string attribute9 = reader.GetAttribute(Tags.Gpio3ScaleFactor);
-            if (!string.IsNullOrEmpty(attribute9))
+            string gpio3ScaleFactorText = reader.GetAttribute(Tags.Gpio3ScaleFactor);
+            if (!string.IsNullOrEmpty(gpio3ScaleFactorText))
             {
-                _gpio3ScaleFactor = double.Parse(attribute9, CultureInfo.InvariantCulture);
+                _gpio3ScaleFactor = double.Parse(gpio3ScaleFactorText, CultureInfo.InvariantCulture);
             }
 
-            string attribute10 = reader.GetAttribute(Tags.MuxChan);
-            if (!string.IsNullOrEmpty(attribute10))
+            string muxChanText = reader.GetAttribute(Tags.MuxChan);
+            if (!string.IsNullOrEmpty(muxChanText))
             {
-                _muxChan = attribute10;
+                _muxChan = muxChanText;
             }
 
-            string attribute11 = reader.GetAttribute(Tags.Gpio3OffsetValue);
-            if (!string.IsNullOrEmpty(attribute11))
+            string gpio3OffsetText = reader.GetAttribute(Tags.Gpio3OffsetValue);
+            if (!string.IsNullOrEmpty(gpio3OffsetText))
             {
-                _gpio3OffsetValue = double.Parse(attribute11, CultureInfo.InvariantCulture);
+                _gpio3OffsetValue = double.Parse(gpio3OffsetText, CultureInfo.InvariantCulture);
             }
             // The id is kept only when it is present. WriteXml writes it only when asked, so files
             // saved without ids load with whatever id the object already had.
-            string attribute12 = reader.GetAttribute(Tags.ChipId);
-            if (!string.IsNullOrEmpty(attribute12))
+            string chipIdText = reader.GetAttribute(Tags.ChipId);
+            if (!string.IsNullOrEmpty(chipIdText))
             {
-                _chipId = Guid.Parse(attribute12);
+                _chipId = Guid.Parse(chipIdText);
             }
 
             readDoubleAttribute(reader, Tags.Item0ScaleFactor, ref _item0ScaleFactor);

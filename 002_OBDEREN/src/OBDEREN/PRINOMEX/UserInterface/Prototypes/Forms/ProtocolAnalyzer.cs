@@ -146,11 +146,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
           for (int i = 0; i < 16; i++)
           {
             ushort mask = (ushort)(1 << i);
-            bool b = ((newVal & mask) == mask);
-            bool b2 = ((oldVal & mask) == mask);
-            if (b != b2)
+            bool newBit = ((newVal & mask) == mask);
+            bool oldBit = ((oldVal & mask) == mask);
+            if (newBit != oldBit)
             {
-              sw.WriteLine("{0}{1}", b ? "1" : "0", shortcutchars[i]);
+              sw.WriteLine("{0}{1}", newBit ? "1" : "0", shortcutchars[i]);
             }
           }
           if (anyMarkerChange)

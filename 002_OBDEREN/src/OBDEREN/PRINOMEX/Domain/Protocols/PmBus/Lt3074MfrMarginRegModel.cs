@@ -79,9 +79,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             {
                 // Removing the prefix leaves the percent number, so MarginPercent_10 shows as
                 // "10".
-                string str = MARGIN_HIGH.ToString().Replace("MarginPercent_", "");
-                string str2 = MARGIN_LOW.ToString().Replace("MarginPercent_", "");
-                return string.Format("MarginHigh={0}, MarginLow={1}", str, str2);
+                string marginHighText = MARGIN_HIGH.ToString().Replace("MarginPercent_", "");
+                string marginLowText = MARGIN_LOW.ToString().Replace("MarginPercent_", "");
+                return string.Format("MarginHigh={0}, MarginLow={1}", marginHighText, marginLowText);
             }
         }
 

@@ -292,9 +292,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                string str2 = gpioSummaryString(Gpio2TypeAndPolarity, Gpio2DelayOnRelease);
-                string str3 = gpioSummaryString(Gpio3TypeAndPolarity, Gpio3DelayOnRelease);
-                return $"GPIO2:{str2} {gpio2MappingString(Gpio2Mapping)} / GPIO3:{str3} {gpio3MappingString(Gpio3Mapping)}";
+                string gpio2Summary = gpioSummaryString(Gpio2TypeAndPolarity, Gpio2DelayOnRelease);
+                string gpio3Summary = gpioSummaryString(Gpio3TypeAndPolarity, Gpio3DelayOnRelease);
+                return $"GPIO2:{gpio2Summary} {gpio2MappingString(Gpio2Mapping)} / GPIO3:{gpio3Summary} {gpio3MappingString(Gpio3Mapping)}";
             }
         }
 
@@ -406,8 +406,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 default:
                     throw new ArgumentOutOfRangeException("Error while decoding bits-->GpioTypeAndPolarity");
             }
-            string str2 = delayOnReleaseString(delayOnRelease);
-            return $"{str}-{str2}";
+            string delayText = delayOnReleaseString(delayOnRelease);
+            return $"{str}-{delayText}";
         }
 
         string delayOnReleaseString( Obderen2933Gpoi1ConfigRegModel.eDelayOnRelease delayOnRelease )

@@ -57,10 +57,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // Converts back to 80 µs steps, with halves rounding to even under the default
                 // Math.Round, then clamps to 0..8191. For example, 8 ms stores 100, 1000 ms (12500
                 // steps) stores 8191, and negative input stores 0.
-                float value2 = (float)Math.Round(value * 1e-003f / 80E-006f);
-                value2 = Math.Min(8191, value2);
-                value2 = Math.Max(0, value2);
-                this.ton_delay_raw = (ushort)value2;
+                float rawSteps = (float)Math.Round(value * 1e-003f / 80E-006f);
+                rawSteps = Math.Min(8191, rawSteps);
+                rawSteps = Math.Max(0, rawSteps);
+                this.ton_delay_raw = (ushort)rawSteps;
             }
         }
 

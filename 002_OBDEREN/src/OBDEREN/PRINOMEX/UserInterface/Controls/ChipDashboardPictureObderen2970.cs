@@ -217,24 +217,24 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls {
         /// </summary>
         public event EventHandler ChipSelected {
             add {
-                EventHandler eventHandler = ChipSelectedEvent;
-                EventHandler eventHandler2;
+                EventHandler current = ChipSelectedEvent;
+                EventHandler original;
                 do {
-                    eventHandler2 = eventHandler;
-                    EventHandler value2 = (EventHandler)Delegate.Combine(eventHandler2, value);
-                    eventHandler = Interlocked.CompareExchange(ref ChipSelectedEvent, value2, eventHandler2);
+                    original = current;
+                    EventHandler updated = (EventHandler)Delegate.Combine(original, value);
+                    current = Interlocked.CompareExchange(ref ChipSelectedEvent, updated, original);
                 }
-                while ((object)eventHandler != eventHandler2);
+                while ((object)current != original);
             }
             remove {
-                EventHandler eventHandler = ChipSelectedEvent;
-                EventHandler eventHandler2;
+                EventHandler current = ChipSelectedEvent;
+                EventHandler original;
                 do {
-                    eventHandler2 = eventHandler;
-                    EventHandler value2 = (EventHandler)Delegate.Remove(eventHandler2, value);
-                    eventHandler = Interlocked.CompareExchange(ref ChipSelectedEvent, value2, eventHandler2);
+                    original = current;
+                    EventHandler updated = (EventHandler)Delegate.Remove(original, value);
+                    current = Interlocked.CompareExchange(ref ChipSelectedEvent, updated, original);
                 }
-                while ((object)eventHandler != eventHandler2);
+                while ((object)current != original);
             }
         }
 
@@ -276,8 +276,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls {
             }
             // An ADC_MON word of exactly zero means monitoring is off, and the warning overlay is
             // shown. Any nonzero word hides it.
-            bool flag = chipBag.GetFieldValuePair(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.ADC_MON_OBDEREN2970.Name).CurrentValue.WordValue.EntireWord == 0;
-            txtAdcMonDisabled.Visible = flag;
+            bool adcMonitoringOff = chipBag.GetFieldValuePair(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.ADC_MON_OBDEREN2970.Name).CurrentValue.WordValue.EntireWord == 0;
+            txtAdcMonDisabled.Visible = adcMonitoringOff;
             ledV12OV.IsLedActive = faultObderen.v12_ov;
             ledV12UV.IsLedActive = faultObderen.v12_uv;
             ledVDDOV.IsLedActive = faultObderen.vdd_ov;
@@ -297,10 +297,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls {
             FieldValuePair fieldValuePair = chipBag.GetFieldValuePair(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.IO_READ_OBDEREN2970.Name);
             // GPIO0 is bit 4 (0x10) and GPIO1 is bit 5 (0x20) of IO_READ. For example, 0x30 lights
             // both, 0x10 lights only GPIO0, and 0x0F lights neither.
-            bool isLedActive = (fieldValuePair.CurrentValue.RawUShortVal & 0x10) != 0;
-            bool isLedActive2 = (fieldValuePair.CurrentValue.RawUShortVal & 0x20) != 0;
-            ledGPIO0.IsLedActive = isLedActive;
-            ledGPIO1.IsLedActive = isLedActive2;
+            bool gpio0Active = (fieldValuePair.CurrentValue.RawUShortVal & 0x10) != 0;
+            bool gpio1Active = (fieldValuePair.CurrentValue.RawUShortVal & 0x20) != 0;
+            ledGPIO0.IsLedActive = gpio0Active;
+            ledGPIO1.IsLedActive = gpio1Active;
             PagePropertyBag chipBag2 = instance.GetChipBag(chip);
         }
 

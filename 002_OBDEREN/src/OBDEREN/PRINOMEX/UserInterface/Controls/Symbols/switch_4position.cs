@@ -58,19 +58,19 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls.Symbols
 				// it differs from the stored position.
 				if (_nodeSelected != value)
 				{
-					int num = value;
+					int wrappedNode = value;
 					// Out-of-range values wrap to the opposite end, not by modulo: 4 or 7 become
 					// 0, and -1 or -5 become 3. This keeps the index used in updateDisplay within
 					// 0..3.
 					if (value > 3)
 					{
-						num = 0;
+						wrappedNode = 0;
 					}
 					else if (value < 0)
 					{
-						num = 3;
+						wrappedNode = 3;
 					}
-					_nodeSelected = num;
+					_nodeSelected = wrappedNode;
 					if (this.bbe != null)
 					{
 						this.bbe(this, new EventArgs());
@@ -86,30 +86,30 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls.Symbols
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			add
 			{
-				EventHandler eventHandler = this.bbe;
-				EventHandler eventHandler2;
+				EventHandler current = this.bbe;
+				EventHandler original;
 				// Retries if another thread changed the handler list between the read and the
 				// swap.
 				do
 				{
-					eventHandler2 = eventHandler;
-					EventHandler value2 = (EventHandler)Delegate.Combine(eventHandler2, value);
-					eventHandler = System.Threading.Interlocked.CompareExchange(ref this.bbe, value2, eventHandler2);
+					original = current;
+					EventHandler updated = (EventHandler)Delegate.Combine(original, value);
+					current = System.Threading.Interlocked.CompareExchange(ref this.bbe, updated, original);
 				}
-				while (eventHandler != eventHandler2);
+				while (current != original);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			remove
 			{
-				EventHandler eventHandler = this.bbe;
-				EventHandler eventHandler2;
+				EventHandler current = this.bbe;
+				EventHandler original;
 				do
 				{
-					eventHandler2 = eventHandler;
-					EventHandler value2 = (EventHandler)Delegate.Remove(eventHandler2, value);
-					eventHandler = System.Threading.Interlocked.CompareExchange(ref this.bbe, value2, eventHandler2);
+					original = current;
+					EventHandler updated = (EventHandler)Delegate.Remove(original, value);
+					current = System.Threading.Interlocked.CompareExchange(ref this.bbe, updated, original);
 				}
-				while (eventHandler != eventHandler2);
+				while (current != original);
 			}
 		}
 

@@ -460,7 +460,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                                     {
                                         // The page number picks the same bit as the probe. For
                                         // example, page 2 gives 0x80 >> 2, which is 0x20.
-                                        byte data = (byte)(0x80 >> (int)(dev.PageRef.PageNum));
+                                        byte data = (byte)(0x80 >> dev.PageRef.PageNum);
                                         I2CTransport.WriteByte(ic2Mux.Address, CltPmbusCommand.REG0_OBDEREN4305, 0x00);
                                         I2CTransport.WriteByte(ic2Mux.Address, CltPmbusCommand.REG3_CONFIG_OBDEREN4305, data);
                                         byte reg3 = I2CTransport.ReadByte(ic2Mux.Address, CltPmbusCommand.REG3_CONFIG_OBDEREN4305);
@@ -494,7 +494,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                                     {
                                         //TCA9545A is a traslator mux
                                         //so we just need to select the channel given by the physical page number
-                                        byte data = (byte)(0x01 << (int)(dev.PageRef.PageNum));
+                                        byte data = (byte)(0x01 << dev.PageRef.PageNum);
                                         I2CTransport.SendByte(ic2Mux.Address, data);
                                         byte receive = I2CTransport.ReceiveByte(ic2Mux.Address);
                                         // On the TCA9545 only the low four bits of the read-back
@@ -517,7 +517,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                                     {
                                         //TCA9548A is a traslator mux
                                         //so we just need to select the channel given by the physical page number
-                                        byte data = (byte)(0x01 << (int)(dev.PageRef.PageNum));
+                                        byte data = (byte)(0x01 << dev.PageRef.PageNum);
                                         I2CTransport.SendByte(ic2Mux.Address, data);
                                         byte receive = I2CTransport.ReceiveByte(ic2Mux.Address);
                                         // On the TCA9548 the whole read-back byte must match.
@@ -605,7 +605,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
                     // The elapsed time is measured from the clock restart before the dongle check.
                     System.Diagnostics.Trace.WriteLine(String.Format("<--  DetectAndAddChips. Elapsed Time: {0:0.000} seconds",
-                        ((double)stopwatch.ElapsedMilliseconds) / 1000.0));
+                        stopwatch.ElapsedMilliseconds / 1000.0));
                 }
             }
         }

@@ -431,7 +431,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                         }
                         else if (destBag.HasFieldValue(f.PmbusCommand.Command))
                         {
-                            FieldValuePair destValue = destBag.GetFieldValue((int)f.PmbusCommand.Command);
+                            FieldValuePair destValue = destBag.GetFieldValue(f.PmbusCommand.Command);
                             {
                                 string sourceName = f.FieldInformation.Name;
                                 string destName = destValue.PmbusCommand.Name;

@@ -457,9 +457,9 @@ namespace OBDEREN.PRINOMEX.UserInterface
 								// the loop, leaving earlier pages already changed.
 								if (chip.GetChipInfo.Is297x)
 								{
-									FieldValuePair fieldValue = pageBag.GetFieldValue((int)CltPmbusCommand.MFR_FAULTB1_PROPAGATE_OBDEREN2974.Command);
+									FieldValuePair fieldValue = pageBag.GetFieldValue(CltPmbusCommand.MFR_FAULTB1_PROPAGATE_OBDEREN2974.Command);
 									fieldValue.CurrentValue.ByteValue = (byte)(enable ? 1 : 0);
-									fieldValue = pageBag.GetFieldValue((int)CltPmbusCommand.MFR_FAULTB0_PROPAGATE_OBDEREN2974.Command);
+									fieldValue = pageBag.GetFieldValue(CltPmbusCommand.MFR_FAULTB0_PROPAGATE_OBDEREN2974.Command);
 									fieldValue.CurrentValue.ByteValue = (byte)(enable ? 1 : 0);
 									byte byteValue = 0;
 									if (enable)
@@ -476,17 +476,17 @@ namespace OBDEREN.PRINOMEX.UserInterface
 											byteValue = 15;
 										}
 									}
-									fieldValue = pageBag.GetFieldValue((int)CltPmbusCommand.MFR_FAULTB00_RESPONSE_OBDEREN2978.Command);
+									fieldValue = pageBag.GetFieldValue(CltPmbusCommand.MFR_FAULTB00_RESPONSE_OBDEREN2978.Command);
 									fieldValue.CurrentValue.ByteValue = byteValue;
-									fieldValue = pageBag.GetFieldValue((int)CltPmbusCommand.MFR_FAULTB01_RESPONSE_OBDEREN2978.Command);
+									fieldValue = pageBag.GetFieldValue(CltPmbusCommand.MFR_FAULTB01_RESPONSE_OBDEREN2978.Command);
 									fieldValue.CurrentValue.ByteValue = byteValue;
 									// The second pair of response registers is written only on
 									// chips with more than four pages.
 									if (chip.DevicePages.Length > 4)
 									{
-										fieldValue = pageBag.GetFieldValue((int)CltPmbusCommand.MFR_FAULTB10_RESPONSE_OBDEREN2978.Command);
+										fieldValue = pageBag.GetFieldValue(CltPmbusCommand.MFR_FAULTB10_RESPONSE_OBDEREN2978.Command);
 										fieldValue.CurrentValue.ByteValue = byteValue;
-										fieldValue = pageBag.GetFieldValue((int)CltPmbusCommand.MFR_FAULTB11_RESPONSE_OBDEREN2978.Command);
+										fieldValue = pageBag.GetFieldValue(CltPmbusCommand.MFR_FAULTB11_RESPONSE_OBDEREN2978.Command);
 										fieldValue.CurrentValue.ByteValue = byteValue;
 									}
 								}
@@ -503,7 +503,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 										{
 											propagateDefault = iCustomCommands.GetDefaultValue(pageBag, CltPmbusCommand.MFR_GPIO__SLASH__FAULT_PROPAGATE_OBDEREN388X).WordValue.EntireWord;
 										}
-										FieldValuePair fieldValue = pageBag.GetFieldValue((int)CltPmbusCommand.MFR_GPIO__SLASH__FAULT_PROPAGATE_OBDEREN388X.Command);
+										FieldValuePair fieldValue = pageBag.GetFieldValue(CltPmbusCommand.MFR_GPIO__SLASH__FAULT_PROPAGATE_OBDEREN388X.Command);
 										// An existing nonzero propagate setting is left untouched
 										// whether sharing is being enabled or disabled. Only a
 										// zero word is replaced, with the chip's default when
@@ -522,7 +522,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 											}
 											wordValue.EntireWord = (ushort)entireWord;
 										}
-										fieldValue = pageBag.GetFieldValue((int)CltPmbusCommand.MFR_GPIO__SLASH__FAULT_RESPONSE_OBDEREN388X.Command);
+										fieldValue = pageBag.GetFieldValue(CltPmbusCommand.MFR_GPIO__SLASH__FAULT_RESPONSE_OBDEREN388X.Command);
 										fieldValue.CurrentValue.RawUShortVal = (ushort)(enable ? 192 : 0);
 									}
 									else

@@ -369,10 +369,10 @@ namespace OBDEREN.PRINOMEX.UserInterface
                                         // value, 1 or 0. GetFieldValue is called without a
                                         // HasFieldValue check, so every page of these chip types
                                         // must carry both fields.
-                                        var fvp = bag.GetFieldValue((int) CltPmbusCommand.MFR_FAULTB0_PROPAGATE_OBDEREN2974.Command);
+                                        var fvp = bag.GetFieldValue(CltPmbusCommand.MFR_FAULTB0_PROPAGATE_OBDEREN2974.Command);
 
                                         fvp.CurrentValue.ByteValue = (byte) (propagate ? 1 : 0);
-                                        fvp = bag.GetFieldValue((int) CltPmbusCommand.MFR_FAULTB1_PROPAGATE_OBDEREN2974.Command);
+                                        fvp = bag.GetFieldValue(CltPmbusCommand.MFR_FAULTB1_PROPAGATE_OBDEREN2974.Command);
 
                                         fvp.CurrentValue.ByteValue = (byte) (propagate ? 1 : 0);
                                     }
@@ -414,7 +414,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                                 case eMfrType.Obderen3888_9:
                                 case eMfrType.Obderen7880:
                                     {
-                                        var fvp = bag.GetFieldValue((int) CltPmbusCommand.MFR_GPIO__SLASH__FAULT_PROPAGATE_OBDEREN388X.Command);
+                                        var fvp = bag.GetFieldValue(CltPmbusCommand.MFR_GPIO__SLASH__FAULT_PROPAGATE_OBDEREN388X.Command);
 
                                         // When propagate is true, the entire 16-bit word is
                                         // replaced with 0x2997; when it is false, the word becomes
@@ -430,7 +430,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                                     {
                                         // This case repeats the 388X register and value for these
                                         // chip types.
-                                        var fvp = bag.GetFieldValue((int)CltPmbusCommand.MFR_GPIO__SLASH__FAULT_PROPAGATE_OBDEREN388X.Command);
+                                        var fvp = bag.GetFieldValue(CltPmbusCommand.MFR_GPIO__SLASH__FAULT_PROPAGATE_OBDEREN388X.Command);
 
                                         fvp.CurrentValue.WordValue.EntireWord = (ushort)(propagate ? 0x2997 : 0);
                                     }

@@ -648,13 +648,13 @@ namespace OBDEREN.PRINOMEX.UserInterface
                                 case eMfrType.Obderen2980:
                                 case eMfrType.Obderen2980_24:
                                 case eMfrType.Obderen2979:
-                                    FieldValuePair faultb0Propagate = pageBag.GetFieldValue((int)CltPmbusCommand.MFR_FAULTB0_PROPAGATE_OBDEREN2974.Command);
+                                    FieldValuePair faultb0Propagate = pageBag.GetFieldValue(CltPmbusCommand.MFR_FAULTB0_PROPAGATE_OBDEREN2974.Command);
                                     // These part types need both FAULTB0 and FAULTB1 propagation
                                     // set to exactly 1. Any other byte value, including other set
                                     // bits, counts as not enabled.
                                     returnFlag2 = returnFlag2 && faultb0Propagate.CurrentValue.ByteValue == 0x1;
 
-                                    FieldValuePair faultb1Propagate = pageBag.GetFieldValue((int)CltPmbusCommand.MFR_FAULTB1_PROPAGATE_OBDEREN2974.Command);
+                                    FieldValuePair faultb1Propagate = pageBag.GetFieldValue(CltPmbusCommand.MFR_FAULTB1_PROPAGATE_OBDEREN2974.Command);
                                     returnFlag2 = returnFlag2 && faultb1Propagate.CurrentValue.ByteValue == 0x1;
                                     break;
 
@@ -693,7 +693,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                                 case eMfrType.Obderen3888_1:
                                 case eMfrType.Obderen3888_9:
                                 case eMfrType.Obderen7880:
-                                    FieldValuePair faultPropagate = pageBag.GetFieldValue((int)CltPmbusCommand.MFR_GPIO__SLASH__FAULT_PROPAGATE_OBDEREN388X.Command);
+                                    FieldValuePair faultPropagate = pageBag.GetFieldValue(CltPmbusCommand.MFR_GPIO__SLASH__FAULT_PROPAGATE_OBDEREN388X.Command);
                                     // For these parts, any nonzero propagate word counts as
                                     // enabled. No individual bits are checked.
                                     returnFlag2 = returnFlag2 && faultPropagate.CurrentValue.WordValue.EntireWord != 0;
@@ -701,7 +701,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                                 case eMfrType.Lt7182S:
                                 case eMfrType.Lt7184S:
                                 case eMfrType.Ltm4714:
-                                    FieldValuePair lt7182sPropagate = pageBag.GetFieldValue((int)CltPmbusCommand.MFR_GPIO__SLASH__FAULT_PROPAGATE_OBDEREN388X.Command);
+                                    FieldValuePair lt7182sPropagate = pageBag.GetFieldValue(CltPmbusCommand.MFR_GPIO__SLASH__FAULT_PROPAGATE_OBDEREN388X.Command);
                                     returnFlag2 = returnFlag2 && lt7182sPropagate.CurrentValue.WordValue.EntireWord != 0;
                                     break;
                                 default:

@@ -381,8 +381,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
             {
                 // Paste needs both a current context and a copy source, and the current context
                 // decides if that source is compatible.
-                bool retval = _currentContext != null && _copySourceContext != null && _currentContext.CanPasteFrom(_copySourceContext);
-                return retval;
+                return _currentContext != null && _copySourceContext != null && _currentContext.CanPasteFrom(_copySourceContext);
             }
         }
 

@@ -233,8 +233,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
             [MethodImpl(MethodImplOptions.NoInlining)]
             public static TreeViewScrollMemento Create(TreeView tv)
             {
-                TreeViewScrollMemento t = new TreeViewScrollMemento(tv);
-                return t;
+                return new TreeViewScrollMemento(tv);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -631,8 +630,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
                             PagePropertyBag pageBag = registry.GetPageBag(page.PageRef);
                             // The part type is taken from the chip, while the exclusion lists
                             // above read it from the page bag's ChipInfo.
-                            eMfrType foo = deviceChip.GetChipInfo.MfrType;
-                            switch (foo)
+                            switch (deviceChip.GetChipInfo.MfrType)
                             {
                                 case eMfrType.Obderen2978:
                                 case eMfrType.Obderen2974:

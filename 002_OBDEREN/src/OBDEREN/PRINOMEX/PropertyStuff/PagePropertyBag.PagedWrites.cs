@@ -20,43 +20,43 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public List<FieldValueCompare> VerifyPagedValues(RegValue[] regValues)
 		{
-			List<FieldValueCompare> list = new List<FieldValueCompare>();
-			List<FieldValuePair> list2 = new List<FieldValuePair>();
-			List<FieldValuePair> list3 = new List<FieldValuePair>();
-			// Only persistent, paged, writable and verifiable fields are compared. list2 holds the
-			// live fields and list3 holds copies at the same indexes.
+			List<FieldValueCompare> mismatches = new List<FieldValueCompare>();
+			List<FieldValuePair> liveFields = new List<FieldValuePair>();
+			List<FieldValuePair> fieldCopies = new List<FieldValuePair>();
+			// Only persistent, paged, writable and verifiable fields are compared. liveFields holds the
+			// live fields and fieldCopies holds copies at the same indexes.
 			foreach (FieldValuePair fieldValuePair in this.mFieldValues.Values)
 			{
 				if (!fieldValuePair.IsMomentary && !fieldValuePair.PmbusCommand.Global && !fieldValuePair.IsStatus && !fieldValuePair.IsReadOnly && !fieldValuePair.DoNotVerify)
 				{
-					list2.Add(fieldValuePair);
-					list3.Add(fieldValuePair.Copy());
+					liveFields.Add(fieldValuePair);
+					fieldCopies.Add(fieldValuePair.Copy());
 				}
 			}
-			// num indexes list2 and list3 together. It must rise once for every element, skipped
+			// index walks liveFields and fieldCopies together. It must rise once for every element, skipped
 			// ones included, or the copies get out of step with their fields.
-			int num = 0;
-			foreach (FieldValuePair fieldValuePair2 in list2)
+			int index = 0;
+			foreach (FieldValuePair liveField in liveFields)
 			{
 				// A DAC register whose DAC is disconnected or left at the default mode is not
-				// compared. num still advances before the continue.
-				if (fieldValuePair2.PmbusCommand.Equals(CltPmbusCommand.MFR_DAC_OBDEREN) && (fieldValuePair2.WorkingModes.DacMode == CltObderen2978MfrConfigDataValue.eDacMode.DacDisconnected || fieldValuePair2.WorkingModes.DacMode == default(CltObderen2978MfrConfigDataValue.eDacMode)))
+				// compared. index still advances before the continue.
+				if (liveField.PmbusCommand.Equals(CltPmbusCommand.MFR_DAC_OBDEREN) && (liveField.WorkingModes.DacMode == CltObderen2978MfrConfigDataValue.eDacMode.DacDisconnected || liveField.WorkingModes.DacMode == default(CltObderen2978MfrConfigDataValue.eDacMode)))
 				{
-					num++;
+					index++;
 					continue;
 				}
-				ushort command = list2[num].PmbusCommand.Command;
+				ushort command = liveFields[index].PmbusCommand.Command;
 				RegValue regValue = this.getRegValue(regValues, command);
 				// A register the file does not hold (not saved to it) is not compared, as below.
-				if (fieldValuePair2.DataType == PmBusDataValue.eDataType.String && regValue != null)
+				if (liveField.DataType == PmBusDataValue.eDataType.String && regValue != null)
 				{
-					if (!regValue.StringValue.Equals(fieldValuePair2.CurrentValue.StringValue))
+					if (!regValue.StringValue.Equals(liveField.CurrentValue.StringValue))
 					{
-						list3[num].CurrentValue.StringValue = regValue.StringValue;
-						list.Add(new FieldValueCompare(fieldValuePair2, list3[num].CurrentValue));
+						fieldCopies[index].CurrentValue.StringValue = regValue.StringValue;
+						mismatches.Add(new FieldValueCompare(liveField, fieldCopies[index].CurrentValue));
 					}
 				}
-				else if (fieldValuePair2.PmbusCommand.NumDataBytes > 8 && regValue != null)
+				else if (liveField.PmbusCommand.NumDataBytes > 8 && regValue != null)
 				{
 					// Formats the block as two lowercase hex digits per byte so it can be compared
 					// with HexValueString. For example, bytes 0x1A and 0x05 give "1a05".
@@ -65,10 +65,10 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 					{
 						stringBuilder.AppendFormat("{0:x2}", b);
 					}
-					if (stringBuilder.ToString() != fieldValuePair2.CurrentValue.HexValueString)
+					if (stringBuilder.ToString() != liveField.CurrentValue.HexValueString)
 					{
-						list3[num].CurrentValue.ByteBlockValue = regValue.ByteArray;
-						list.Add(new FieldValueCompare(fieldValuePair2, list3[num].CurrentValue));
+						fieldCopies[index].CurrentValue.ByteBlockValue = regValue.ByteArray;
+						mismatches.Add(new FieldValueCompare(liveField, fieldCopies[index].CurrentValue));
 					}
 				}
 				else if (regValue != null)
@@ -76,17 +76,17 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 					// Only the bits set in the verification mask count. With mask 0x00FF, register
 					// 0x1234 and setting 0x5634 match, because both low bytes are 0x34.
 					ulong value = regValue.Value;
-					ulong rawULongVal = fieldValuePair2.CurrentValue.RawULongVal;
-					ulong verificationMask = fieldValuePair2.VerificationMask;
+					ulong rawULongVal = liveField.CurrentValue.RawULongVal;
+					ulong verificationMask = liveField.VerificationMask;
 					if ((value & verificationMask) != (rawULongVal & verificationMask))
 					{
-						list3[num].CurrentValue.RawULongVal = regValue.Value;
-						list.Add(new FieldValueCompare(fieldValuePair2, list3[num].CurrentValue));
+						fieldCopies[index].CurrentValue.RawULongVal = regValue.Value;
+						mismatches.Add(new FieldValueCompare(liveField, fieldCopies[index].CurrentValue));
 					}
 				}
-				num++;
+				index++;
 			}
-			return list;
+			return mismatches;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -107,59 +107,59 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 			this._statusIsKnown = false;
 			// The member ordering lists are copied, so the range-change handlers can add names for
 			// this call without changing the stored order.
-			List<string> list = new List<string>();
-			list.AddRange(this.mFirstToWrite);
-			List<string> list2 = new List<string>();
-			list2.AddRange(this.mLastToWrite);
-			bool flag = false;
+			List<string> firstToWrite = new List<string>();
+			firstToWrite.AddRange(this.mFirstToWrite);
+			List<string> lastToWrite = new List<string>();
+			lastToWrite.AddRange(this.mLastToWrite);
+			bool handledVoutChangeAlready = false;
 			if (this._chipInfo.Is388x)
 			{
-				// When this handler sets flag, it has already dealt with the output voltage, so
+				// When this handler sets handledVoutChangeAlready, it has already dealt with the output voltage, so
 				// the separate change step below is skipped.
-				this.mHandleVoutRangeChange(list, list2, waitVOut, ref flag);
+				this.mHandleVoutRangeChange(firstToWrite, lastToWrite, waitVOut, ref handledVoutChangeAlready);
 			}
 			if (this._chipInfo.MfrType == eMfrType.Obderen3888_1)
 			{
-				this.mHandle3888_1ScaleLoopChange(list, list2, waitVOut);
+				this.mHandle3888_1ScaleLoopChange(firstToWrite, lastToWrite, waitVOut);
 			}
-			foreach (string text in list)
+			foreach (string firstName in firstToWrite)
 			{
 				FieldValuePair fvp;
-				if (this.mFieldValues.TryGetValue(text, out fvp))
+				if (this.mFieldValues.TryGetValue(firstName, out fvp))
 				{
 					this.writeIfPaged(fvp);
 				}
 			}
-			if (!flag)
+			if (!handledVoutChangeAlready)
 			{
 				this.mHandleVOutChange(waitVOut);
 			}
-			bool flag2 = false;
+			bool anyNeedsGo = false;
 			foreach (FieldValuePair fieldValuePair in this.mFieldValues.Values)
 			{
 				string name = fieldValuePair.FieldInformation.Name;
 				// Names in either ordering list are written in their own pass, so they are skipped
 				// here to avoid writing them twice.
-				if (!list.Contains(name) && !list2.Contains(name))
+				if (!firstToWrite.Contains(name) && !lastToWrite.Contains(name))
 				{
 					this.writeIfPaged(fieldValuePair);
 				}
 				if (this.needsFilterGo(fieldValuePair.PmbusCommand))
 				{
-					flag2 = true;
+					anyNeedsGo = true;
 				}
 			}
-			foreach (string text2 in list2)
+			foreach (string lastName in lastToWrite)
 			{
-				FieldValuePair fvp2;
-				if (this.mFieldValues.TryGetValue(text2, out fvp2))
+				FieldValuePair fvp;
+				if (this.mFieldValues.TryGetValue(lastName, out fvp))
 				{
-					this.writeIfPaged(fvp2);
+					this.writeIfPaged(fvp);
 				}
 			}
 			// The GO command is sent once, after all writes, and only when the page actually has
 			// that command.
-			if (flag2 && this.mFieldValues.ContainsKey(CltPmbusCommand.MFR_GO_CMD_LTP88XX.Name))
+			if (anyNeedsGo && this.mFieldValues.ContainsKey(CltPmbusCommand.MFR_GO_CMD_LTP88XX.Name))
 			{
 				this._page.Transport.SmBusTransport.WriteByte(this._page.Address, CltPmbusCommand.MFR_GO_CMD_LTP88XX, byte.MaxValue);
 			}

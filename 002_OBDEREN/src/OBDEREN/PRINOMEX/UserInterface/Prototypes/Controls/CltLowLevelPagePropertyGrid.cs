@@ -184,11 +184,11 @@ public override bool ShouldDisplayThisProperty(FieldValuePair fvp)
                 {
                     if (_selectedTabName != null && _selectedTabName.StartsWith(TabNames.TAB_throwawayPre))
                     {
-                        bool flag1 = (_selectedTabName == TabNames.TAB_throwawayGlobal || _selectedTabName == TabNames.TAB_throwawayAll);
+                        bool globalOrAllTab = (_selectedTabName == TabNames.TAB_throwawayGlobal || _selectedTabName == TabNames.TAB_throwawayAll);
                         // Global tab shows only global commands, and the All tab shows every
                         // command. Any other tab with the same prefix shows only non-global
-                        // commands, because flag1 is false and must equal Global.
-                        ret = flag1 == fvp.PmbusCommand.Global || (_selectedTabName == TabNames.TAB_throwawayAll);
+                        // commands, because globalOrAllTab is false and must equal Global.
+                        ret = globalOrAllTab == fvp.PmbusCommand.Global || (_selectedTabName == TabNames.TAB_throwawayAll);
                     } else {
                         ret = isCategoryVisible(fvp);
                     }

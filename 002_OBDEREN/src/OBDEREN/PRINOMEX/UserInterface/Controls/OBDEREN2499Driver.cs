@@ -109,7 +109,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         public double PollChan(ISmBusTransport transport, int chan, byte sevenBitAddress, int numAvgs)
         {
             int cmd = cmdWords[chan];
-            bool hadError = false;
             string recString = string.Empty;
             // The same address appears twice, once shifted for the write and once shifted plus one
             // for the read. For example, 0x14 gives "S 28 .. S 29".
@@ -177,7 +176,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         public void BeginPoll(ISmBusTransport transport, int chan, byte sevenBitAddress)
         {
             int cmd = cmdWords[chan];
-            bool hadError = false;
             string recString = string.Empty;
             string sendString = string.Format("S {0:X2} {1:X2} S {2:X2} rbbbbbbbb P\n", sevenBitAddress << 1, cmd, (sevenBitAddress << 1) + 1);
 

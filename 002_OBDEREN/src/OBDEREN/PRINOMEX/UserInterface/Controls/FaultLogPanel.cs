@@ -428,7 +428,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
                     BuildRtfDisplay();
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     richTextBox1.Text = "No Valid Fault Log Provided.";
                 }
@@ -846,7 +846,6 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             if (_chip != null && _lastReadFaultLogs.ContainsKey(_chip.ChipId))
             {
                 DialogResult rslt = saveFileDialog.ShowDialog();
-                byte[] data = null;
                 if (rslt == DialogResult.OK)
                 {
                     using (StreamWriter stream = new StreamWriter(saveFileDialog.FileName))

@@ -1288,7 +1288,7 @@ namespace PRINOMEX.Engine
                             }
                         }
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         // ignore
                     }

@@ -700,7 +700,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 				else
 					e.Cancel = true;
 			}
-			catch ( System.NullReferenceException ex )
+			catch ( System.NullReferenceException )
 			{
 				Trace.WriteLine(string.Format("error trapped in treeView_BeforeSelect - e.node [{0}], e.node.CommandMemento[{1}], _applicationController[{2}], _menuManager[{3}]",
 					node == null ? "is null" : "NOT null",

@@ -481,7 +481,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                         }
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // Any failure, including the RailDebugException above, leaves the item marked
                     // DoneProblem and is rethrown so the recipe stops.

@@ -325,7 +325,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                         }
                     }));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // On an exception the failing step becomes current again, so it is repeated on the
                 // next attempt, and success stays false.

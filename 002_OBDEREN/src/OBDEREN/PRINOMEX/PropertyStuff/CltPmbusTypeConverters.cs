@@ -39,7 +39,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff {
           // The target depends on the owner. A page bag updates the stored MFR_CONFIG field, while
           // a wrapper updates its own value.
           if (context.Instance is PagePropertyBag) {
-            FieldValuePair fvp = (context.Instance as PagePropertyBag).GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN7841.Command);
+            FieldValuePair fvp = (context.Instance as PagePropertyBag).GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN7841.Command);
             fvp.CurrentValue.SetInternalValue((ushort)val);
             return fvp.CurrentValue.MfrConfigObderen7841Value;
           } else if (context.Instance is MfrConfigObderen7841ValueWrapper) {

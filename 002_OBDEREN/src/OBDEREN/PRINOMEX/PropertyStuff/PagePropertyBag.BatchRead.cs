@@ -504,7 +504,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 case Linear.Common.Interfaces.eMfrType.Ltm4699:
                 case Linear.Common.Interfaces.eMfrType.Obderen7132:
 				case Linear.Common.Interfaces.eMfrType.Obderen3887:
-                    return this.GetFieldValue((int)Domain.Protocols.PmBus.CltPmbusCommand.MFR_PWM_CONFIG_FENVANIX.Command).CurrentValue.MfrPhaseFenvanixValue.PHASE.ToString();
+                    return this.GetFieldValue(Domain.Protocols.PmBus.CltPmbusCommand.MFR_PWM_CONFIG_FENVANIX.Command).CurrentValue.MfrPhaseFenvanixValue.PHASE.ToString();
                 case Linear.Common.Interfaces.eMfrType.Ltm4706:
                 case Linear.Common.Interfaces.eMfrType.Obderen3886:
                 case Linear.Common.Interfaces.eMfrType.Obderen3886_1:
@@ -524,7 +524,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 case Linear.Common.Interfaces.eMfrType.Obderen7883:
                     return this.GetFieldValue(Domain.Protocols.PmBus.CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3882.Name).CurrentValue.MfrPhaseObderen3882Value.PHASE.ToString();
                 case Linear.Common.Interfaces.eMfrType.Obderen3882Pre:
-                    return this.GetFieldValue((int)Domain.Protocols.PmBus.CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3882.Command).CurrentValue.MfrPhaseObderen3882PreValue.PHASE.ToString();
+                    return this.GetFieldValue(Domain.Protocols.PmBus.CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3882.Command).CurrentValue.MfrPhaseObderen3882PreValue.PHASE.ToString();
                 default:
                     throw new System.NotImplementedException();
             }

@@ -41,7 +41,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 case eMfrType.Ltm4681:
                 case eMfrType.Obderen3887:
                     var v3880 = (OBDEREN.PRINOMEX.Domain.Protocols.PmBus.eMfrPhase3880)Enum.Parse(typeof(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.eMfrPhase3880), enumString);
-                    GetFieldValue((int)OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.MFR_PWM_CONFIG_FENVANIX.Command).CurrentValue.MfrPhaseFenvanixValue.PHASE = v3880;
+                    GetFieldValue(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.MFR_PWM_CONFIG_FENVANIX.Command).CurrentValue.MfrPhaseFenvanixValue.PHASE = v3880;
                     break;
                 case eMfrType.Ltm4706:
                 case eMfrType.Obderen3886:
@@ -96,7 +96,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                             // code instead of by name.
                             enumString = MultiphaseChipConfig.GetMaxMDEnum<OBDEREN.PRINOMEX.Domain.Protocols.PmBus.eMfrPhase3882Pre>(phaseAngles[0], phaseAngles[1]).ToString();
                             var singlePre = (OBDEREN.PRINOMEX.Domain.Protocols.PmBus.eMfrPhase3882Pre)Enum.Parse(typeof(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.eMfrPhase3882Pre), enumString);
-                            GetFieldValue((int)OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3882.Command).CurrentValue.MfrPhaseObderen3882PreValue.PHASE = singlePre;
+                            GetFieldValue(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3882.Command).CurrentValue.MfrPhaseObderen3882PreValue.PHASE = singlePre;
                         }
                         else
                         {
@@ -121,7 +121,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                     if (_chipInfo.MfrType == eMfrType.Obderen3882Pre)
                     {
                         var v3882Pre = (OBDEREN.PRINOMEX.Domain.Protocols.PmBus.eMfrPhase3882Pre)Enum.Parse(typeof(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.eMfrPhase3882Pre), enumString);
-                        GetFieldValue((int)OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3882.Command).CurrentValue.MfrPhaseObderen3882PreValue.PHASE = v3882Pre;
+                        GetFieldValue(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3882.Command).CurrentValue.MfrPhaseObderen3882PreValue.PHASE = v3882Pre;
                     }
                     else
                     {

@@ -410,9 +410,9 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             _commandIdLookup = new Dictionary<int, FieldValuePair>();
             foreach (var fvp in mFieldValues.Values)
             {
-                if (!_commandIdLookup.ContainsKey((int)fvp.PmbusCommand.Command))
+                if (!_commandIdLookup.ContainsKey(fvp.PmbusCommand.Command))
                 {
-                    _commandIdLookup.Add((int)fvp.PmbusCommand.Command, fvp);
+                    _commandIdLookup.Add(fvp.PmbusCommand.Command, fvp);
                 }
             }
         }

@@ -203,7 +203,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
                             ushort padsValue = 0;
                             if (chip.GetChipInfo.Is388x)
                             {
-                                padsValue = padsBag.GetFieldValue((int)CltPmbusCommand.MFR_PADS_FENVANIX.Command).CurrentValue.WordValue.EntireWord;
+                                padsValue = padsBag.GetFieldValue(CltPmbusCommand.MFR_PADS_FENVANIX.Command).CurrentValue.WordValue.EntireWord;
                             }
                             var mfrPadsLt3880 = MfrPadsFenvanix.Create(padsValue);
                             bool allDevicePadsRunning = true;

@@ -456,7 +456,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands {
             var mfrConfigAll = CltMfrConfigAllFenvanixDataValue.Create(chip.Transport.SmBusTransport.ReadByte(chip.Address, CltPmbusCommand.MFR_CONFIG_ALL_FENVANIX));
             ignoreRConfigPins = mfrConfigAll.IgnoreRConfigPins;
           } else {
-            var mfrConfigAll = CltMfrConfigAllFenvanixDataValue.Create(chipBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_ALL_FENVANIX.Command).CurrentValue.ByteValue);
+            var mfrConfigAll = CltMfrConfigAllFenvanixDataValue.Create(chipBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_ALL_FENVANIX.Command).CurrentValue.ByteValue);
             ignoreRConfigPins = mfrConfigAll.IgnoreRConfigPins;
           }
         } else if( chipInfo.IsLT717x ) {
@@ -464,7 +464,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands {
             var mfrConfigAll717x = CltMfrConfigAllLt717xDataValue.Create(chip.Transport.SmBusTransport.ReadWord(chip.Address, CltPmbusCommand.MFR_CONFIG_ALL_LT717X).EntireWord);
             ignoreRConfigPins = mfrConfigAll717x.IgnoreRConfigPins;
           } else {
-            var mfrConfigAll717x = CltMfrConfigAllLt717xDataValue.Create(chipBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_ALL_LT717X.Command).CurrentValue.WordValue.EntireWord);
+            var mfrConfigAll717x = CltMfrConfigAllLt717xDataValue.Create(chipBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_ALL_LT717X.Command).CurrentValue.WordValue.EntireWord);
             ignoreRConfigPins = mfrConfigAll717x.IgnoreRConfigPins;
           }
         } else if (chipInfo.IsLT718x) {
@@ -472,7 +472,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands {
             var mfrConfigAll7182S = CltMfrConfigAllLt7182SDataValue.Create(chip.Transport.SmBusTransport.ReadWord(chip.Address, CltPmbusCommand.MFR_CONFIG_ALL_LT7182S).EntireWord);
             ignoreRConfigPins = mfrConfigAll7182S.IgnoreRConfigPins;
           } else {
-            var mfrConfigAll7182S = CltMfrConfigAllLt7182SDataValue.Create(chipBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_ALL_LT7182S.Command).CurrentValue.WordValue.EntireWord);
+            var mfrConfigAll7182S = CltMfrConfigAllLt7182SDataValue.Create(chipBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_ALL_LT7182S.Command).CurrentValue.WordValue.EntireWord);
             ignoreRConfigPins = mfrConfigAll7182S.IgnoreRConfigPins;
           }
         }

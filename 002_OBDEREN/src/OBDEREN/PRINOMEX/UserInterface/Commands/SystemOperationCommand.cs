@@ -1106,7 +1106,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
                             else if (chip.GetChipInfo.Is297x)
                                 {
                                 ushort maskFF = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetChipBag(chip)
-                                                           .GetFieldValue((int)CltPmbusCommand.MFR_PAGE_FF_MASK_OBDEREN2978.Command).CurrentValue.RawUShortVal;
+                                                           .GetFieldValue(CltPmbusCommand.MFR_PAGE_FF_MASK_OBDEREN2978.Command).CurrentValue.RawUShortVal;
                                 // Only the low byte of the mask is used; a page whose bit is clear
                                 // was not operated on, so its cache is left alone.
                                 maskFF = (byte)(maskFF & 0xff);
@@ -1145,7 +1145,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
                             {
                             var chipBagVal = ObjectFactory.GetInstance<IPagePropertyRegistry>()
                                                     .GetChipBag(chip)
-                                                    .GetFieldValue((int)CltPmbusCommand.CONTROL_OBDEREN4281__SLASH__2.Command);
+                                                    .GetFieldValue(CltPmbusCommand.CONTROL_OBDEREN4281__SLASH__2.Command);
 
                             switch (operation)
                                 {
@@ -1173,7 +1173,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
                             {
                             var chipBagVal = ObjectFactory.GetInstance<IPagePropertyRegistry>()
                                                     .GetChipBag(chip)
-                                                    .GetFieldValue((int)CltPmbusCommand.CONTROL_OBDEREN4283__SLASH__4.Command);
+                                                    .GetFieldValue(CltPmbusCommand.CONTROL_OBDEREN4283__SLASH__4.Command);
 
                             switch (operation)
                                 {
@@ -1199,7 +1199,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
                         {
                         var chipBagVal = ObjectFactory.GetInstance<IPagePropertyRegistry>()
                                                     .GetChipBag(chip)
-                                                    .GetFieldValue((int)CltPmbusCommand.ON_OFF_CONTROL_OBDEREN2937.Command);
+                                                    .GetFieldValue(CltPmbusCommand.ON_OFF_CONTROL_OBDEREN2937.Command);
                         ushort val = chipBagVal.CurrentValue.WordValue.EntireWord;
                         switch (operation)
                             {

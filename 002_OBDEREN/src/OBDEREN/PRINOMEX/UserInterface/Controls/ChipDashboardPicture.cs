@@ -242,7 +242,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			// Because the control has controls for data from the pages and the chip,
 			// the list repositories are brought here for usage
 			PagePropertyBag chipLevelFvps = pageRegistry.GetChipBag(chip);
-			float inputV = chipLevelFvps.GetFieldValue((int)CltPmbusCommand.READ_VIN.Command).FloatVal;
+			float inputV = chipLevelFvps.GetFieldValue(CltPmbusCommand.READ_VIN.Command).FloatVal;
 			float inputT = chipLevelFvps.GetFieldValue(CltPmbusCommand.READ_TEMPERATURE_1_GLOBAL.Name).FloatVal;
 
             // Current is passed as 0. lblVIinput has ShowI set to false.

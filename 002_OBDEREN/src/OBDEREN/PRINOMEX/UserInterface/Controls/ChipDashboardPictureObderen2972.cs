@@ -239,7 +239,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
       }
       PagePropertyBag chipBag = pr.GetChipBag(chip);
       // READ_VIN is looked up by its command code, while the other fields are looked up by name.
-      float vin = chipBag.GetFieldValue((int)CltPmbusCommand.READ_VIN.Command).FloatVal;
+      float vin = chipBag.GetFieldValue(CltPmbusCommand.READ_VIN.Command).FloatVal;
       float vinTemp = chipBag.GetFieldValue(CltPmbusCommand.READ_TEMPERATURE_2.Name).FloatVal;
       float iin = chipBag.GetFieldValue(CltPmbusCommand.READ_IIN.Name).FloatVal;
 

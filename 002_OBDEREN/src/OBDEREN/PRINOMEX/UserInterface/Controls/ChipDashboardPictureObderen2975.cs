@@ -271,7 +271,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             }
 
             var chipBag2 = registry.GetChipBag(chip);
-            var vin = chipBag2.GetFieldValue((int)CltPmbusCommand.READ_VIN.Command).FloatVal;
+            var vin = chipBag2.GetFieldValue(CltPmbusCommand.READ_VIN.Command).FloatVal;
             var tempC2 = chipBag2.GetFieldValue(CltPmbusCommand.READ_TEMPERATURE_2.Name).FloatVal;
             var iin = chipBag2.GetFieldValue(CltPmbusCommand.READ_IIN.Name).FloatVal;
 

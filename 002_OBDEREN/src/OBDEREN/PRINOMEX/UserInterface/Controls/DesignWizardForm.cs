@@ -811,14 +811,14 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
           // The input current gain is set to 5 or 2 for the types listed. Other types keep
           // whatever value they already had.
           if (aChip.GetChipInfo.MfrType == eMfrType.Obderen3883)
-            pageBag.GetFieldValue((int)CltPmbusCommand.MFR_IIN_CAL_GAIN_OBDEREN.Command).CurrentValue
+            pageBag.GetFieldValue(CltPmbusCommand.MFR_IIN_CAL_GAIN_OBDEREN.Command).CurrentValue
               .LinearFloatValue5_11 = 5;
           else if (aChip.GetChipInfo.MfrType == eMfrType.Obderen3886 ||
                    aChip.GetChipInfo.MfrType == eMfrType.Obderen3886_1 ||
                    aChip.GetChipInfo.MfrType == eMfrType.Ltm4766 ||
                    aChip.GetChipInfo.MfrType == eMfrType.Obderen3889 ||
                    aChip.GetChipInfo.MfrType == eMfrType.Ltm4706)
-            pageBag.GetFieldValue((int)CltPmbusCommand.MFR_IIN_CAL_GAIN_OBDEREN.Command).CurrentValue
+            pageBag.GetFieldValue(CltPmbusCommand.MFR_IIN_CAL_GAIN_OBDEREN.Command).CurrentValue
               .LinearFloatValue5_11 = 5;
           else if (aChip.GetChipInfo.MfrType == eMfrType.Ltm4678 ||
                    aChip.GetChipInfo.MfrType == eMfrType.Ltm4678A ||
@@ -828,14 +828,14 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                    aChip.GetChipInfo.MfrType == eMfrType.Ltm4680 ||
                    aChip.GetChipInfo.MfrType == eMfrType.Ltm4664 ||
                    aChip.GetChipInfo.MfrType == eMfrType.Ltm4700)
-            pageBag.GetFieldValue((int)CltPmbusCommand.MFR_IIN_CAL_GAIN_OBDEREN.Command).CurrentValue
+            pageBag.GetFieldValue(CltPmbusCommand.MFR_IIN_CAL_GAIN_OBDEREN.Command).CurrentValue
               .LinearFloatValue5_11 = 2;
 
-          pageBag.GetFieldValue((int)CltPmbusCommand.VIN_ON.Command).FloatVal = presentTemplate.VIN_ON;
-          pageBag.GetFieldValue((int)CltPmbusCommand.VIN_OFF.Command).FloatVal = presentTemplate.VIN_OFF;
+          pageBag.GetFieldValue(CltPmbusCommand.VIN_ON.Command).FloatVal = presentTemplate.VIN_ON;
+          pageBag.GetFieldValue(CltPmbusCommand.VIN_OFF.Command).FloatVal = presentTemplate.VIN_OFF;
           if (pageBag.HasFieldValue(CltPmbusCommand.VIN_OV_FAULT_LIMIT.Name))
-            pageBag.GetFieldValue((int)CltPmbusCommand.VIN_OV_FAULT_LIMIT.Command).FloatVal = presentTemplate.VIN_OV_FAULT_LIMIT;
-          pageBag.GetFieldValue((int)CltPmbusCommand.VIN_UV_WARN_LIMIT.Command).FloatVal = presentTemplate.VIN_UV_WARN_LIMIT;
+            pageBag.GetFieldValue(CltPmbusCommand.VIN_OV_FAULT_LIMIT.Command).FloatVal = presentTemplate.VIN_OV_FAULT_LIMIT;
+          pageBag.GetFieldValue(CltPmbusCommand.VIN_UV_WARN_LIMIT.Command).FloatVal = presentTemplate.VIN_UV_WARN_LIMIT;
 
           // The low nibble of the chip's seven-bit address is replaced with 0xF. For example, a
           // chip at 0x41 gets 0x4F.
@@ -862,7 +862,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
           if (pageBag.HasFieldValue(CltPmbusCommand.IIN_OC_WARN_LIMIT.Command))
           {
-            pageBag.GetFieldValue((int)CltPmbusCommand.IIN_OC_WARN_LIMIT.Command).FloatVal = 4;
+            pageBag.GetFieldValue(CltPmbusCommand.IIN_OC_WARN_LIMIT.Command).FloatVal = 4;
           }
 
           if (pageBag.HasFieldValue(CltPmbusCommand.MFR_SYNC_CONFIG_LT71XX.Name))
@@ -873,8 +873,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             // Chips with paged VIN_ON get the same on/off voltages on every page as at chip level.
             if (pageBag2.HasFieldValue(CltPmbusCommand.VIN_ON_PAGED.Name))
             {
-              pageBag2.GetFieldValue((int)CltPmbusCommand.VIN_ON.Command).FloatVal = presentTemplate.VIN_ON;
-              pageBag2.GetFieldValue((int)CltPmbusCommand.VIN_OFF.Command).FloatVal = presentTemplate.VIN_OFF;
+              pageBag2.GetFieldValue(CltPmbusCommand.VIN_ON.Command).FloatVal = presentTemplate.VIN_ON;
+              pageBag2.GetFieldValue(CltPmbusCommand.VIN_OFF.Command).FloatVal = presentTemplate.VIN_OFF;
             }
 
             if (pageBag2.HasFieldValue(CltPmbusCommand.VOUT_OV_FAULT_RESPONSE.Name))
@@ -956,14 +956,14 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             enableServo(aPageBag, phase == 0 || aPageBag.IsGxVoltageMode);
             setIlimitLowRange(aPageBag, aRailConfig.RailUsesLowRangeILimit);
 
-            var pairValue = aPageBag.GetFieldValue((int)CltPmbusCommand.VOUT_COMMAND.Command);
+            var pairValue = aPageBag.GetFieldValue(CltPmbusCommand.VOUT_COMMAND.Command);
             pairValue.FloatVal = aRailConfig.NominalVoltage;
 
 
             // Set the VOUT_MAX when available
             if (aPageBag.HasFieldValue(CltPmbusCommand.VOUT_MAX.Name))
             {
-              pairValue = aPageBag.GetFieldValue((int)CltPmbusCommand.VOUT_MAX.Command);
+              pairValue = aPageBag.GetFieldValue(CltPmbusCommand.VOUT_MAX.Command);
               // VOUT_MAX uses the same 1.1 factor as the OV fault limit below.
               pairValue.FloatVal = aRailConfig.NominalVoltage * 1.1f;
             }
@@ -976,23 +976,23 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             // All limits scale from the nominal voltage. For a 1.0 V rail: OV fault 1.1 V, OV warn
             // 1.075 V, margin high 1.05 V, margin low 0.95 V, UV warn 0.925 V, UV fault 0.9 V.
             // Where power-good exists, it is on at 0.93 V and off at 0.92 V.
-            aPageBag.GetFieldValue((int)CltPmbusCommand.VOUT_OV_FAULT_LIMIT.Command).FloatVal =
+            aPageBag.GetFieldValue(CltPmbusCommand.VOUT_OV_FAULT_LIMIT.Command).FloatVal =
               aRailConfig.NominalVoltage * 1.1f;
-            aPageBag.GetFieldValue((int)CltPmbusCommand.VOUT_OV_WARN_LIMIT.Command).FloatVal =
+            aPageBag.GetFieldValue(CltPmbusCommand.VOUT_OV_WARN_LIMIT.Command).FloatVal =
               aRailConfig.NominalVoltage * 1.075f;
-            aPageBag.GetFieldValue((int)CltPmbusCommand.VOUT_MARGIN_HIGH.Command).FloatVal =
+            aPageBag.GetFieldValue(CltPmbusCommand.VOUT_MARGIN_HIGH.Command).FloatVal =
               aRailConfig.NominalVoltage * 1.05f;
-            aPageBag.GetFieldValue((int)CltPmbusCommand.VOUT_MARGIN_LOW.Command).FloatVal =
+            aPageBag.GetFieldValue(CltPmbusCommand.VOUT_MARGIN_LOW.Command).FloatVal =
               aRailConfig.NominalVoltage * 0.95f;
-            aPageBag.GetFieldValue((int)CltPmbusCommand.VOUT_UV_WARN_LIMIT.Command).FloatVal =
+            aPageBag.GetFieldValue(CltPmbusCommand.VOUT_UV_WARN_LIMIT.Command).FloatVal =
               aRailConfig.NominalVoltage * 0.925f;
-            aPageBag.GetFieldValue((int)CltPmbusCommand.VOUT_UV_FAULT_LIMIT.Command).FloatVal =
+            aPageBag.GetFieldValue(CltPmbusCommand.VOUT_UV_FAULT_LIMIT.Command).FloatVal =
               aRailConfig.NominalVoltage * 0.9f;
             if (aPageBag.HasFieldValue(CltPmbusCommand.POWER_GOOD_ON.Name))
             {
-              aPageBag.GetFieldValue((int)CltPmbusCommand.POWER_GOOD_ON.Command).FloatVal =
+              aPageBag.GetFieldValue(CltPmbusCommand.POWER_GOOD_ON.Command).FloatVal =
                 aRailConfig.NominalVoltage * 0.93f;
-              aPageBag.GetFieldValue((int)CltPmbusCommand.POWER_GOOD_OFF.Command).FloatVal =
+              aPageBag.GetFieldValue(CltPmbusCommand.POWER_GOOD_OFF.Command).FloatVal =
                 aRailConfig.NominalVoltage * 0.92f;
             }
 
@@ -1018,14 +1018,14 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 
               if (aPageBag.HasFieldValue(CltPmbusCommand.MFR_IOUT_CAL_GAIN_TC.Name))
               {
-                pairValue = aPageBag.GetFieldValue((int)CltPmbusCommand.MFR_IOUT_CAL_GAIN_TC.Command);
+                pairValue = aPageBag.GetFieldValue(CltPmbusCommand.MFR_IOUT_CAL_GAIN_TC.Command);
                 // The temperature coefficient is written as a raw 16-bit word, not through
                 // FloatVal.
                 pairValue.CurrentValue.WordValue.EntireWord = (UInt16)aRailConfig.IOutCalGainTempCo;
               }
               else if (aPageBag.HasFieldValue(CltPmbusCommand.MFR_IIN_CAL_GAIN_TC_PAGED_OBDEREN7880.Name))
               {
-                pairValue = aPageBag.GetFieldValue((int)CltPmbusCommand.MFR_IIN_CAL_GAIN_TC_PAGED_OBDEREN7880.Command);
+                pairValue = aPageBag.GetFieldValue(CltPmbusCommand.MFR_IIN_CAL_GAIN_TC_PAGED_OBDEREN7880.Command);
                 pairValue.CurrentValue.WordValue.EntireWord = (UInt16)aRailConfig.IOutCalGainTempCo;
               }
 
@@ -1033,18 +1033,18 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
               // Otherwise it goes to the paged IIN limit.
               if (aPageBag.HasFieldValue(CltPmbusCommand.IOUT_OC_FAULT_LIMIT.Command))
               {
-                pairValue = aPageBag.GetFieldValue((int)CltPmbusCommand.IOUT_OC_FAULT_LIMIT.Command);
+                pairValue = aPageBag.GetFieldValue(CltPmbusCommand.IOUT_OC_FAULT_LIMIT.Command);
                 pairValue.FloatVal = current;
               }
               else if (aPageBag.HasFieldValue(CltPmbusCommand.IIN_OC_FAULT_LIMIT_PAGED.Command))
               {
-                pairValue = aPageBag.GetFieldValue((int)CltPmbusCommand.IIN_OC_FAULT_LIMIT_PAGED.Command);
+                pairValue = aPageBag.GetFieldValue(CltPmbusCommand.IIN_OC_FAULT_LIMIT_PAGED.Command);
                 pairValue.FloatVal = current;
               }
 
               if (aPageBag.HasFieldValue(CltPmbusCommand.IOUT_OC_WARN_LIMIT.Command))
               {
-                pairValue = aPageBag.GetFieldValue((int)CltPmbusCommand.IOUT_OC_WARN_LIMIT.Command);
+                pairValue = aPageBag.GetFieldValue(CltPmbusCommand.IOUT_OC_WARN_LIMIT.Command);
                 pairValue.FloatVal = (float)(current * .95f);
               }
             }
@@ -1168,17 +1168,17 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         case eMfrType.Obderen3887:
         case eMfrType.Obderen3889:
         case eMfrType.Obderen7880:
-          pageBag.GetFieldValue((int)CltPmbusCommand.MFR_PWM_MODE_OBDEREN3886.Command).CurrentValue.PwmModeObderen3886Value.VOUT_USES_LO_RANGE = railUsesLowVoltageRange;
+          pageBag.GetFieldValue(CltPmbusCommand.MFR_PWM_MODE_OBDEREN3886.Command).CurrentValue.PwmModeObderen3886Value.VOUT_USES_LO_RANGE = railUsesLowVoltageRange;
           break;
         case eMfrType.Lt7182S:
-          pairValue = pageBag.GetFieldValue((int)CltPmbusCommand.MFR_PWM_MODE_LT7182S.Command);
+          pairValue = pageBag.GetFieldValue(CltPmbusCommand.MFR_PWM_MODE_LT7182S.Command);
           pairValue.CurrentValue.PwmModeLt7182SValue.ENABLE_LOW_VOUT_MODE = (railUsesLowVoltageRange
             ? CltPwmModeLt7182SDataValue.eEnableLowVoutMode.Enable_LowVoutMode
             : CltPwmModeLt7182SDataValue.eEnableLowVoutMode.Disable_LowVoutMode);
           break;
         case eMfrType.Lt7184S:
         case eMfrType.Ltm4714:
-          pairValue = pageBag.GetFieldValue((int)CltPmbusCommand.MFR_PWM_MODE_LT7184S.Command);
+          pairValue = pageBag.GetFieldValue(CltPmbusCommand.MFR_PWM_MODE_LT7184S.Command);
           pairValue.CurrentValue.PwmModeLt7184SValue.ENABLE_LOW_VOUT_MODE = (railUsesLowVoltageRange
             ? CltPwmModeLt7184SDataValue.eEnableLowVoutMode.Enable_LowVoutMode
             : CltPwmModeLt7184SDataValue.eEnableLowVoutMode.Disable_LowVoutMode);
@@ -1232,7 +1232,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         case eMfrType.Obderen7132:
         case eMfrType.Obderen3889:
         case eMfrType.Obderen7880:
-          pageBag.GetFieldValue((int)CltPmbusCommand.MFR_PWM_MODE_OBDEREN3886.Command).CurrentValue.PwmModeObderen3886Value.ILIMIT_USES_HI_RANGE = !railUsesLowRangeILimit;
+          pageBag.GetFieldValue(CltPmbusCommand.MFR_PWM_MODE_OBDEREN3886.Command).CurrentValue.PwmModeObderen3886Value.ILIMIT_USES_HI_RANGE = !railUsesLowRangeILimit;
           break;
         case eMfrType.Ltm4675:
         case eMfrType.Ltm4686:
@@ -1269,17 +1269,17 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
       // instead. Any other family throws.
       if (pageBag.ChipInfo.Is388xDevice)
       {
-        pageBag.GetFieldValue((int)CltPmbusCommand.MFR_PWM_MODE_OBDEREN3886.Command).CurrentValue.PwmModeObderen3886Value.ENABLE_SERVO = b;
+        pageBag.GetFieldValue(CltPmbusCommand.MFR_PWM_MODE_OBDEREN3886.Command).CurrentValue.PwmModeObderen3886Value.ENABLE_SERVO = b;
       }
 
       else if (pageBag.ChipInfo.IsLT717x)
       {
-        pageBag.GetFieldValue((int)CltPmbusCommand.MFR_CHAN_CONFIG_LT717X.Command).CurrentValue.MfrChanConfigLt717XDataValue.POLYPHASE_FOLLOWER_ENABLE = b;
+        pageBag.GetFieldValue(CltPmbusCommand.MFR_CHAN_CONFIG_LT717X.Command).CurrentValue.MfrChanConfigLt717XDataValue.POLYPHASE_FOLLOWER_ENABLE = b;
       }
 
       else if (pageBag.ChipInfo.IsLT718x)
       {
-        pageBag.GetFieldValue((int)CltPmbusCommand.MFR_CHAN_CONFIG_LT718X.Command).CurrentValue.MfrChanConfigLt718XDataValue.POLYPHASE_FOLLOWER_ENABLE = b;
+        pageBag.GetFieldValue(CltPmbusCommand.MFR_CHAN_CONFIG_LT718X.Command).CurrentValue.MfrChanConfigLt718XDataValue.POLYPHASE_FOLLOWER_ENABLE = b;
       }
       else throw new NotImplementedException();
     }

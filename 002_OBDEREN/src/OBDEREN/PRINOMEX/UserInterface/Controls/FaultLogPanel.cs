@@ -692,7 +692,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                 // The early return still disposes the lock because it is inside the using block.
                 if (Is388x || Is297x || _chipInfo.IsLT718x)
                 {
-                    cfg = bag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_ALL_OBDEREN2978.Command);
+                    cfg = bag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_ALL_OBDEREN2978.Command);
                     raw = cfg.CurrentValue.RawUShortVal;
                     if (enable)
                         raw |= (ushort)mask;

@@ -67,10 +67,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			if (_care == null)
 			{
 				_care = new List<int>();
-				_care.Add((int)CltPmbusCommand.MFR_PWM_MODE_OBDEREN3883.Command);
-				_care.Add((int)CltPmbusCommand.FREQUENCY_SWITCH.Command);
+				_care.Add(CltPmbusCommand.MFR_PWM_MODE_OBDEREN3883.Command);
+				_care.Add(CltPmbusCommand.FREQUENCY_SWITCH.Command);
 			}
-			return _care.Contains((int)fvp.PmbusCommand.Command);
+			return _care.Contains(fvp.PmbusCommand.Command);
 		}
 
 		void anyFvpChanged(FieldValuePair fvp)

@@ -133,17 +133,17 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 			if (_care == null)
 			{
 				_care = new List<int>();
-				_care.Add((int)OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.TON_RISE.Command);
-				_care.Add((int)OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.TON_MAX_FAULT_LIMIT.Command);
-				_care.Add((int)OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.TOFF_MAX_WARN_LIMIT.Command);
-				_care.Add((int)OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.TON_DELAY.Command);
-				_care.Add((int)OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.TOFF_DELAY.Command);
-				_care.Add((int)OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.TOFF_FALL.Command);
-				_care.Add((int)OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.TOFF_FALL.Command);
-				_care.Add((int)OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.MFR_CONFIG_ALL_LT717X.Command);
-				_care.Add((int)OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.MFR_CONFIG_ALL_LT7182S.Command);
+				_care.Add(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.TON_RISE.Command);
+				_care.Add(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.TON_MAX_FAULT_LIMIT.Command);
+				_care.Add(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.TOFF_MAX_WARN_LIMIT.Command);
+				_care.Add(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.TON_DELAY.Command);
+				_care.Add(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.TOFF_DELAY.Command);
+				_care.Add(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.TOFF_FALL.Command);
+				_care.Add(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.TOFF_FALL.Command);
+				_care.Add(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.MFR_CONFIG_ALL_LT717X.Command);
+				_care.Add(OBDEREN.PRINOMEX.Domain.Protocols.PmBus.CltPmbusCommand.MFR_CONFIG_ALL_LT7182S.Command);
 			}
-			return _care.Contains((int)fvp.PmbusCommand.Command);
+			return _care.Contains(fvp.PmbusCommand.Command);
         }
 
         private void anyFvpChanged(FieldValuePair fvp)
@@ -219,20 +219,20 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				if(bag != null)
 				if ( bag.ChipInfo.SupportsPmbusSequencing && devicePage.VoutDisplayUnit == "V" )
 				{
-					float tonDelay = bag.GetFieldValue( (int)CltPmbusCommand.TON_DELAY.Command ).FloatVal;
+					float tonDelay = bag.GetFieldValue( CltPmbusCommand.TON_DELAY.Command ).FloatVal;
 					float tonRise = -1.0f;
 					if ( bag.HasFieldValue( CltPmbusCommand.TON_RISE.Command ) )
 					{
-						tonRise = bag.GetFieldValue( (int)CltPmbusCommand.TON_RISE.Command ).FloatVal;
+						tonRise = bag.GetFieldValue( CltPmbusCommand.TON_RISE.Command ).FloatVal;
 					}
 					// With no TON_MAX_FAULT_LIMIT the fault limit falls back to the rise time, so
 					// a page lacking TON_RISE too stays at -1 and is left out by the check below.
 					float tonMaxFaultLimit = tonRise;
 					if ( bag.HasFieldValue( CltPmbusCommand.TON_MAX_FAULT_LIMIT.Command ) )
 					{
-						tonMaxFaultLimit = bag.GetFieldValue( (int)CltPmbusCommand.TON_MAX_FAULT_LIMIT.Command ).FloatVal;
+						tonMaxFaultLimit = bag.GetFieldValue( CltPmbusCommand.TON_MAX_FAULT_LIMIT.Command ).FloatVal;
 					}
-					float toffDelay = bag.GetFieldValue( (int)CltPmbusCommand.TOFF_DELAY.Command ).FloatVal;
+					float toffDelay = bag.GetFieldValue( CltPmbusCommand.TOFF_DELAY.Command ).FloatVal;
 					float toffFall = -1.0f;
 					bool selectedInGui = false;
 					// The focused page is flagged so the plot can highlight its rail.
@@ -244,12 +244,12 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                     }
 					if ( bag.HasFieldValue( CltPmbusCommand.TOFF_FALL.Command ) )
 					{
-						toffFall = bag.GetFieldValue( (int)CltPmbusCommand.TOFF_FALL.Command ).FloatVal;
+						toffFall = bag.GetFieldValue( CltPmbusCommand.TOFF_FALL.Command ).FloatVal;
 					}
 					float toffMaxWarnLimit = -1.0f;
 					if ( bag.HasFieldValue( CltPmbusCommand.TOFF_MAX_WARN_LIMIT.Command ) )
 					{
-						toffMaxWarnLimit = bag.GetFieldValue( (int)CltPmbusCommand.TOFF_MAX_WARN_LIMIT.Command ).FloatVal;
+						toffMaxWarnLimit = bag.GetFieldValue( CltPmbusCommand.TOFF_MAX_WARN_LIMIT.Command ).FloatVal;
 					}
 
 					// -1 marks a missing value. Delays, rise time and fault limit must all be

@@ -653,7 +653,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				{
 					return _pageBag.GetFieldValue(cmd.Name);
 				}
-				return _pageBag.GetFieldValue((int)cmd.Command);
+				return _pageBag.GetFieldValue(cmd.Command);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -663,7 +663,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 				{
 					return _chipBag.GetFieldValue(cmd.Name);
 				}
-				return _chipBag.GetFieldValue((int)cmd.Command);
+				return _chipBag.GetFieldValue(cmd.Command);
 			}
 		}
 
@@ -2926,7 +2926,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 					{
 						return true;
 					}
-					eFenvanixChanConfig eFenvanixChanConfig = (eFenvanixChanConfig)_pageBag.GetFieldValue((int)CltPmbusCommand.MFR_CHAN_CONFIG_OBDEREN388X.Command).CurrentValue.ByteValue;
+					eFenvanixChanConfig eFenvanixChanConfig = (eFenvanixChanConfig)_pageBag.GetFieldValue(CltPmbusCommand.MFR_CHAN_CONFIG_OBDEREN388X.Command).CurrentValue.ByteValue;
 					// The channel config is tested by command number, although its presence was
 					// tested by name.
 					return (eFenvanixChanConfig & eFenvanixChanConfig.ShareClkControl) != 0;
@@ -2999,7 +2999,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 					// listed.
 					if (allUserVisibleChip.GetChipInfo.IsStandardPmbusDevice)
 					{
-						StatusInput statusInput = StatusInput.Create(chipBag.GetFieldValue((int)CltPmbusCommand.STATUS_INPUT.Command).CurrentValue.ByteValue);
+						StatusInput statusInput = StatusInput.Create(chipBag.GetFieldValue(CltPmbusCommand.STATUS_INPUT.Command).CurrentValue.ByteValue);
 						if (statusInput.UnitIsOfForInsufficientInputVoltage)
 						{
 							list.Add(allUserVisibleChip);

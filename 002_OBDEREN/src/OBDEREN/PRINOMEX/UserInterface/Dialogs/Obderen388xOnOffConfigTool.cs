@@ -49,7 +49,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
             PagePropertyBag chipbag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetChipBag(page.Chip);
             PagePropertyBag bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(page.PageRef);
             CltOnOffConfigDataValue val = bag.GetFieldValue(CltPmbusCommand.ON_OFF_CONFIG.Name).CurrentValue.OnOffConfigValue;
-            eFenvanixChanConfig cc = (eFenvanixChanConfig)bag.GetFieldValue((int)CltPmbusCommand.MFR_CHAN_CONFIG_OBDEREN388X.Command).CurrentValue.ByteValue;
+            eFenvanixChanConfig cc = (eFenvanixChanConfig)bag.GetFieldValue(CltPmbusCommand.MFR_CHAN_CONFIG_OBDEREN388X.Command).CurrentValue.ByteValue;
             bool share = ((cc & eFenvanixChanConfig.ShareClkControl) != 0);
 
             // GPIO inhibit reads as on only when the whole byte equals 0xC0. Any other value reads
@@ -91,14 +91,14 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
             val.RespectOperationCommand = _obderen388xOnOffConfig1.RequireOperationCommand;
             val.ImmediateOff = _obderen388xOnOffConfig1.ControlPinIsImmediateOff;
 
-            eFenvanixChanConfig cc = (eFenvanixChanConfig) pagebag.GetFieldValue((int)CltPmbusCommand.MFR_CHAN_CONFIG_OBDEREN388X.Command).CurrentValue.ByteValue;
+            eFenvanixChanConfig cc = (eFenvanixChanConfig) pagebag.GetFieldValue(CltPmbusCommand.MFR_CHAN_CONFIG_OBDEREN388X.Command).CurrentValue.ByteValue;
             // Only the ShareClkControl bit is changed. All other channel-config bits are written
             // back as they were.
             if (_obderen388xOnOffConfig1.ShareClkInhibit)
                 cc = cc | eFenvanixChanConfig.ShareClkControl;
             else
                 cc = cc & ~eFenvanixChanConfig.ShareClkControl;
-            pagebag.GetFieldValue((int)CltPmbusCommand.MFR_CHAN_CONFIG_OBDEREN388X.Command).CurrentValue.ByteValue = (byte)cc;
+            pagebag.GetFieldValue(CltPmbusCommand.MFR_CHAN_CONFIG_OBDEREN388X.Command).CurrentValue.ByteValue = (byte)cc;
 
             // The whole byte is replaced with 0xC0 or 0x00, so any other bits it held are not
             // kept.

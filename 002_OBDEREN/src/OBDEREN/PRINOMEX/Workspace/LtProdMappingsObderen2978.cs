@@ -123,7 +123,7 @@ namespace OBDEREN.PRINOMEX.Workspace
 			// Dictionary.Add throws ArgumentException on a repeated key, so each command code may
 			// be registered only once; listing the same command twice, or two commands that share
 			// a code, makes the whole table fail to build.
-			dictionary.Add((Int32)cmd.Command, new LtProdCommandInfo(cmd.Command, name));
+			dictionary.Add(cmd.Command, new LtProdCommandInfo(cmd.Command, name));
 		}
 
 		/// <summary>

@@ -19,9 +19,9 @@ namespace OBDEREN.PRINOMEX.Workspace
         {
             // The first name added for a command code wins; later commands with the same code are
             // skipped rather than throwing on a duplicate key.
-            if (!dictionary.ContainsKey((int)cmd.Command))
+            if (!dictionary.ContainsKey(cmd.Command))
             {
-                dictionary.Add((int)cmd.Command, new LtProdCommandInfo(cmd.Command, name));
+                dictionary.Add(cmd.Command, new LtProdCommandInfo(cmd.Command, name));
             }
         }
 
@@ -64,7 +64,7 @@ namespace OBDEREN.PRINOMEX.Workspace
         protected void replaceDictionary(Dictionary<int, LtProdCommandInfo> dictionary, CltPmbusCommand cmd, string name)
         {
             // Unlike addDictionary, this overwrites any existing entry for the code.
-            dictionary[(int)cmd.Command] = new LtProdCommandInfo(cmd.Command, name);
+            dictionary[cmd.Command] = new LtProdCommandInfo(cmd.Command, name);
         }
     }
 }

@@ -41,9 +41,9 @@ namespace OBDEREN.PRINOMEX.Workspace
         {
             // Only the first entry per command code is kept; duplicates in the command set are
             // ignored without error.
-            if (!dictionary.ContainsKey((int)cmd.Command))
+            if (!dictionary.ContainsKey(cmd.Command))
             {
-                dictionary.Add((int)cmd.Command, new LtProdCommandInfo(cmd.Command, name));
+                dictionary.Add(cmd.Command, new LtProdCommandInfo(cmd.Command, name));
             }
         }
 

@@ -115,13 +115,13 @@ namespace OBDEREN.PRINOMEX.Workspace
             }
             else if (chip.ChipInfo.Is297x)
             {
-                CltOnOffConfigDataValue onOffConfig = pageBag1.GetFieldValue((int)CltPmbusCommand.ON_OFF_CONFIG.Command).CurrentValue.OnOffConfigValue;
+                CltOnOffConfigDataValue onOffConfig = pageBag1.GetFieldValue(CltPmbusCommand.ON_OFF_CONFIG.Command).CurrentValue.OnOffConfigValue;
                 bool respondsToControl = onOffConfig.RespectControlAndOperation && onOffConfig.RespectControlPin;
 
-                ushort miscConfiguration = pageBag1.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.RawUShortVal;
+                ushort miscConfiguration = pageBag1.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.RawUShortVal;
 
                 // check All Rails aux mode to see if it is all the same or per rail configurable
-                ushort miscConfigurationAll = pageBag1.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_ALL_OBDEREN2978.Command).CurrentValue.RawUShortVal;
+                ushort miscConfigurationAll = pageBag1.GetFieldValue(CltPmbusCommand.MFR_CONFIG_ALL_OBDEREN2978.Command).CurrentValue.RawUShortVal;
 
                 // rail that we are looking at
                 int railNum = 0;
@@ -173,7 +173,7 @@ namespace OBDEREN.PRINOMEX.Workspace
             string unmaskedFaultResponse = "N/A";
             if (chip.ChipInfo.Is388x)
             {
-                if (pageBag1.GetFieldValue((int)CltPmbusCommand.MFR_GPIO__SLASH__FAULT_RESPONSE_OBDEREN388X.Command).CurrentValue.RawUShortVal != 0)
+                if (pageBag1.GetFieldValue(CltPmbusCommand.MFR_GPIO__SLASH__FAULT_RESPONSE_OBDEREN388X.Command).CurrentValue.RawUShortVal != 0)
                 {
                     unmaskedFaultResponse = string.Format("GPIO{0}", pageBag1.PageRef.PageNum);
                 }

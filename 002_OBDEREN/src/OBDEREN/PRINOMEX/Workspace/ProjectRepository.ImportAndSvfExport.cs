@@ -265,10 +265,10 @@ namespace OBDEREN.PRINOMEX.Workspace
                 tmp = parseFloat(v_VIN_ON);
                 // These are looked up by command code rather than by name, so the same code
                 // resolves in either bag.
-                chipBag.GetFieldValue((int)CltPmbusCommand.VIN_ON.Command).FloatVal = tmp;
+                chipBag.GetFieldValue(CltPmbusCommand.VIN_ON.Command).FloatVal = tmp;
                 //v_VIN_OFF
                 tmp = parseFloat(v_VIN_OFF);
-                chipBag.GetFieldValue((int)CltPmbusCommand.VIN_OFF.Command).FloatVal = tmp;
+                chipBag.GetFieldValue(CltPmbusCommand.VIN_OFF.Command).FloatVal = tmp;
                 //PWRGD_EN Bit
                 //use this approach to keep the 'base' setting(other bits would preserved as is)
                 if (mybag.HasFieldValue(CltPmbusCommand.MFR_PWRGD_EN_OBDEREN2978.Name) ||
@@ -662,7 +662,7 @@ namespace OBDEREN.PRINOMEX.Workspace
             //go and find it
             if (crBag.HasFieldValue(CltPmbusCommand.WRITE_PROTECT.Name))
             {
-                var writeProtFv = crBag.GetFieldValue((int)CltPmbusCommand.WRITE_PROTECT.Command);
+                var writeProtFv = crBag.GetFieldValue(CltPmbusCommand.WRITE_PROTECT.Command);
                 writeSvfData(sw, writeProtFv, chip);
             }
         }

@@ -274,11 +274,11 @@ namespace OBDEREN.PRINOMEX.Workspace
                 SortedDictionary<int, List<CltPmbusCommand>> bagCommands_noCustom = new SortedDictionary<int, List<CltPmbusCommand>>();
                 foreach (CltPmbusCommand cmd in global::PRINOMEX.Domain.Protocols.PmBus.CustomCommandRegistry.Instance[MFR].Commands)
                 {
-                    if (!bagCommands_noCustom.ContainsKey((Int32)cmd.Command))
+                    if (!bagCommands_noCustom.ContainsKey(cmd.Command))
                     {
-                            bagCommands_noCustom.Add((Int32)cmd.Command, new List<CltPmbusCommand>());
+                            bagCommands_noCustom.Add(cmd.Command, new List<CltPmbusCommand>());
                     }
-                    bagCommands_noCustom[(Int32)cmd.Command].Add(cmd);
+                    bagCommands_noCustom[cmd.Command].Add(cmd);
                 }
 
                 foreach (List<CltPmbusCommand> cmds in bagCommands_noCustom.Values)
@@ -299,11 +299,11 @@ namespace OBDEREN.PRINOMEX.Workspace
                 SortedDictionary<int, List<CltPmbusCommand>> bagCommands = new SortedDictionary<int, List<CltPmbusCommand>>();
                 foreach (FieldValuePair fvp in bag.AllCurrentValues)
                 {
-                    if (!bagCommands.ContainsKey((Int32)fvp.PmbusCommand.Command))
+                    if (!bagCommands.ContainsKey(fvp.PmbusCommand.Command))
                     {
-                        bagCommands.Add((Int32)fvp.PmbusCommand.Command, new List<CltPmbusCommand>());
+                        bagCommands.Add(fvp.PmbusCommand.Command, new List<CltPmbusCommand>());
                     }
-                    bagCommands[(Int32)fvp.PmbusCommand.Command].Add(fvp.PmbusCommand);
+                    bagCommands[fvp.PmbusCommand.Command].Add(fvp.PmbusCommand);
                 }
 
                 foreach (List<CltPmbusCommand> cmds in bagCommands.Values)
@@ -361,11 +361,11 @@ namespace OBDEREN.PRINOMEX.Workspace
             List<CltPmbusCommand> outList = new List<CltPmbusCommand>();
             foreach (FieldValuePair fvp in bag.AllCurrentValues)
             {
-                if (!bagCommands.ContainsKey((Int32)fvp.PmbusCommand.Command))
+                if (!bagCommands.ContainsKey(fvp.PmbusCommand.Command))
                 {
-                    bagCommands.Add((Int32)fvp.PmbusCommand.Command, new List<CltPmbusCommand>());
+                    bagCommands.Add(fvp.PmbusCommand.Command, new List<CltPmbusCommand>());
                 }
-                bagCommands[(Int32)fvp.PmbusCommand.Command].Add(fvp.PmbusCommand);
+                bagCommands[fvp.PmbusCommand.Command].Add(fvp.PmbusCommand);
             }
 
             foreach (List<CltPmbusCommand> cmds in bagCommands.Values)
@@ -492,7 +492,7 @@ namespace OBDEREN.PRINOMEX.Workspace
             // value.
             if (!isICTFile)
             {
-                var mfrConfigAllVal = CltObderen2978MfrConfigAllDataValue.Create(bag.GetFieldValue((Int32)CltPmbusCommand.MFR_CONFIG_ALL_OBDEREN2978.Command).CurrentValue.ByteValue);
+                var mfrConfigAllVal = CltObderen2978MfrConfigAllDataValue.Create(bag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_ALL_OBDEREN2978.Command).CurrentValue.ByteValue);
                 mfrConfigAllVal.FaultLogEnabled = false;
                 recordManager.AddRecord(writeByteToWriteWordWithPec(chipAddress,
                     CltPmbusCommand.MFR_CONFIG_ALL_OBDEREN2978.CommandByte, mfrConfigAllVal.PmbusDataValue.ByteValue));
@@ -524,7 +524,7 @@ namespace OBDEREN.PRINOMEX.Workspace
 
             //Restore WRITE_PROTECT to original value
             recordManager.AddRecord(writeByteToWriteWordWithPec(chipAddress,
-                CltPmbusCommand.WRITE_PROTECT.CommandByte, bag.GetFieldValue((Int32)CltPmbusCommand.WRITE_PROTECT.Command).CurrentValue.ByteValue));
+                CltPmbusCommand.WRITE_PROTECT.CommandByte, bag.GetFieldValue(CltPmbusCommand.WRITE_PROTECT.Command).CurrentValue.ByteValue));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -128,7 +128,7 @@ namespace OBDEREN.PRINOMEX.Workspace
 			PagePropertyBag bag = p.ConfigState.GetBag(new PageRef(chip.ChipId, 0));
 			byte sevenBitAddress = chip.Address.SevenBitAddress;
 			int deviceAddress = sevenBitAddress;
-			FieldValuePair fieldValue = bag.GetFieldValue((int)CltPmbusCommand.WRITE_PROTECT_OBDEREN2933.Command);
+			FieldValuePair fieldValue = bag.GetFieldValue(CltPmbusCommand.WRITE_PROTECT_OBDEREN2933.Command);
 			// This first modify targets write protection, before any register write in this
 			// sequence. Write protection is then written back with its project value near the end.
 			recordManager.AddRecord(new RecordPMBusModifyWord(deviceAddress, fieldValue.PmbusCommand.CommandByte, false, 0, 1));
@@ -167,7 +167,7 @@ namespace OBDEREN.PRINOMEX.Workspace
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void appendObderen2937RecordsGotoGroundState(RecordManager recordManager, PagePropertyBag chipBag, int deviceAddress)
 		{
-			FieldValuePair fieldValue = chipBag.GetFieldValue((int)CltPmbusCommand.WRITE_PROTECTION_OBDEREN2937.Command);
+			FieldValuePair fieldValue = chipBag.GetFieldValue(CltPmbusCommand.WRITE_PROTECTION_OBDEREN2937.Command);
 			recordManager.AddRecord(new RecordPMBusModifyWord(deviceAddress, fieldValue.PmbusCommand.CommandByte, false, 0, 1));
 			recordManager.AddRecord(new RecordPMBusWriteWordNoPEC(deviceAddress, 42, 0));
 			recordManager.AddRecord(new RecordPMBusModifyWord(deviceAddress, 35, false, 0, 256));
@@ -209,9 +209,9 @@ namespace OBDEREN.PRINOMEX.Workspace
 			// every other register, in that order. Write protection stays last so that it cannot
 			// block the writes before it. Both values are ANDed with their VerificationMask, just
 			// like the loop writes.
-			recordManager.AddRecord(new RecordPMBusWriteWordNoPEC(deviceAddress, 2, (ushort)(chipBag.GetFieldValue((int)CltPmbusCommand.ON_OFF_CONTROL_OBDEREN2937.Command).CurrentValue.WordValue.EntireWord & chipBag.GetFieldValue((int)CltPmbusCommand.ON_OFF_CONTROL_OBDEREN2937.Command).VerificationMask)));
+			recordManager.AddRecord(new RecordPMBusWriteWordNoPEC(deviceAddress, 2, (ushort)(chipBag.GetFieldValue(CltPmbusCommand.ON_OFF_CONTROL_OBDEREN2937.Command).CurrentValue.WordValue.EntireWord & chipBag.GetFieldValue(CltPmbusCommand.ON_OFF_CONTROL_OBDEREN2937.Command).VerificationMask)));
 			Trace.WriteLine(string.Format("{0} [{1:X02}h] is stored in E2PROM", CltPmbusCommand.WRITE_PROTECTION_OBDEREN2937.Name, CltPmbusCommand.WRITE_PROTECTION_OBDEREN2937.CommandByte));
-			recordManager.AddRecord(new RecordPMBusWriteWordNoPEC(deviceAddress, 0, (ushort)(chipBag.GetFieldValue((int)CltPmbusCommand.WRITE_PROTECTION_OBDEREN2937.Command).CurrentValue.WordValue.EntireWord & chipBag.GetFieldValue((int)CltPmbusCommand.WRITE_PROTECTION_OBDEREN2937.Command).VerificationMask)));
+			recordManager.AddRecord(new RecordPMBusWriteWordNoPEC(deviceAddress, 0, (ushort)(chipBag.GetFieldValue(CltPmbusCommand.WRITE_PROTECTION_OBDEREN2937.Command).CurrentValue.WordValue.EntireWord & chipBag.GetFieldValue(CltPmbusCommand.WRITE_PROTECTION_OBDEREN2937.Command).VerificationMask)));
 			// The store command comes only after every register, including write protection, has
 			// been written. Otherwise the stored image would miss the last writes.
 			recordManager.AddRecord(new RecordPMBusSendByteNoPEC(deviceAddress, CltPmbusCommand.STORE_USER_ALL_OBDEREN2937.CommandByte));

@@ -154,11 +154,11 @@ namespace OBDEREN.PRINOMEX.Workspace {
 				// allowed, so the DAC mode is in place before DAC and other page values arrive.
 				bool dacControlToProgram = obderen2978PageDacWritable(pageBag);
 				recordManager.AddRecord(new RecordPMBusWriteWordNoPEC(linearChipAddress, CltPmbusCommand.MFR_CONFIG_OBDEREN2978.CommandByte,
-				                                                      pageBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.WordValue.EntireWord));
+				                                                      pageBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.WordValue.EntireWord));
 				recordManager.AddRecord(pollAck(chipAddress));
 				if(dacControlToProgram) {
 					recordManager.AddRecord(new RecordPMBusWriteWordNoPEC(linearChipAddress, CltPmbusCommand.MFR_DAC_OBDEREN.CommandByte, 
-					pageBag.GetFieldValue((int)CltPmbusCommand.MFR_DAC_OBDEREN.Command).CurrentValue.WordValue.EntireWord));
+					pageBag.GetFieldValue(CltPmbusCommand.MFR_DAC_OBDEREN.Command).CurrentValue.WordValue.EntireWord));
 				}
 				foreach(FieldValuePair pair in pageBag.SortedCurrentWritableValues) {
 					//Have special cases for config and operation.
@@ -188,21 +188,21 @@ namespace OBDEREN.PRINOMEX.Workspace {
 				}
 				//Set operation to current value...
 				recordManager.AddRecord(new RecordPMBusWriteByteNoPEC(linearChipAddress, CltPmbusCommand.OPERATION.CommandByte,
-				                                                      pageBag.GetFieldValue((int)CltPmbusCommand.OPERATION.Command).CurrentValue.ByteValue));
+				                                                      pageBag.GetFieldValue(CltPmbusCommand.OPERATION.Command).CurrentValue.ByteValue));
 			}
 			//Write the global vout op settings.
-			byte thingHere = (byte)(globalBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_ALL_OBDEREN2978.Command).CurrentValue.ByteValue & (0x20 | 0x10 | 0x01)); //Remove any exponent overflow from a load. This can and will screw up the writes.
+			byte thingHere = (byte)(globalBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_ALL_OBDEREN2978.Command).CurrentValue.ByteValue & (0x20 | 0x10 | 0x01)); //Remove any exponent overflow from a load. This can and will screw up the writes.
 			byte truth = (byte)(0x4A | thingHere);
 			recordManager.AddRecord(new RecordPMBusWriteByteNoPEC(linearChipAddress, CltPmbusCommand.MFR_CONFIG_ALL_OBDEREN2978.CommandByte, truth));
 			recordManager.AddRecord(pollAck(chipAddress));
 			//Rewrite VIN ON and OFF values
 			recordManager.AddRecord(new RecordPMBusWriteWordNoPEC(linearChipAddress, CltPmbusCommand.VIN_OFF.CommandByte,
-			                                                      globalBag.GetFieldValue((int)CltPmbusCommand.VIN_OFF.Command).CurrentValue.WordValue.EntireWord));
+			                                                      globalBag.GetFieldValue(CltPmbusCommand.VIN_OFF.Command).CurrentValue.WordValue.EntireWord));
 			// pollAck after each of these writes waits until the chip accepts commands again
 			// before the next write.
 			recordManager.AddRecord(pollAck(chipAddress));
 			recordManager.AddRecord(new RecordPMBusWriteWordNoPEC(linearChipAddress, CltPmbusCommand.VIN_ON.CommandByte,
-			                                                      globalBag.GetFieldValue((int)CltPmbusCommand.VIN_ON.Command).CurrentValue.WordValue.EntireWord));
+			                                                      globalBag.GetFieldValue(CltPmbusCommand.VIN_ON.Command).CurrentValue.WordValue.EntireWord));
 			recordManager.AddRecord(pollAck(chipAddress));
 			//Write the on-off-config-s.
 			foreach(IPageStructurePersistence page in chip.DevicePages) {
@@ -210,36 +210,36 @@ namespace OBDEREN.PRINOMEX.Workspace {
 				recordManager.AddRecord(new RecordPMBusWriteByteNoPEC(linearChipAddress, (byte)0x00, pageNum));
 				PagePropertyBag pageBag = p.ConfigState.GetBag(page.PageRef);
 				recordManager.AddRecord(new RecordPMBusWriteByteNoPEC(linearChipAddress, CltPmbusCommand.ON_OFF_CONFIG.CommandByte,
-				                                                      pageBag.GetFieldValue((int)CltPmbusCommand.ON_OFF_CONFIG.Command).CurrentValue.ByteValue));
+				                                                      pageBag.GetFieldValue(CltPmbusCommand.ON_OFF_CONFIG.Command).CurrentValue.ByteValue));
 			}
 			//Rewrite the GBC.
 			recordManager.AddRecord(new RecordPMBusWriteByteNoPEC(linearChipAddress, CltPmbusCommand.MFR_CONFIG_ALL_OBDEREN2978.CommandByte,
-			                                                      globalBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_ALL_OBDEREN2978.Command).CurrentValue.ByteValue));
+			                                                      globalBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_ALL_OBDEREN2978.Command).CurrentValue.ByteValue));
 			recordManager.AddRecord(pollAck(chipAddress));
 			//Write write protect.
 			recordManager.AddRecord(writeByteToWriteWordWithPec(chipAddress, CltPmbusCommand.WRITE_PROTECT.CommandByte,
-			                                                    globalBag.GetFieldValue((int)CltPmbusCommand.WRITE_PROTECT.Command).CurrentValue.ByteValue));
+			                                                    globalBag.GetFieldValue(CltPmbusCommand.WRITE_PROTECT.Command).CurrentValue.ByteValue));
 			recordManager.AddRecord(pollAck(chipAddress));
 			recordManager.AddRecord(sendByteToWriteByteWithPec(chipAddress, CltPmbusCommand.STORE_USER_ALL.CommandByte));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private ushort obderen2978PageGetExpectedMfrConfigValue(PagePropertyBag pageBag) {
-			byte operationVal = (byte)(pageBag.GetFieldValue((int)CltPmbusCommand.OPERATION.Command).CurrentValue.ByteValue & (byte)(0x10 | 0x20));
+			byte operationVal = (byte)(pageBag.GetFieldValue(CltPmbusCommand.OPERATION.Command).CurrentValue.ByteValue & (byte)(0x10 | 0x20));
 			if(operationVal != 0) {
-				if(pageBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.MfrConfigObderen2978Value.dac_mode
+				if(pageBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.MfrConfigObderen2978Value.dac_mode
 				    == CltObderen2978MfrConfigDataValue.eDacMode.DacDisconnected) {
-					return (ushort)(pageBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.WordValue.EntireWord & (ushort)0x0fcf);
+					return (ushort)(pageBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.WordValue.EntireWord & (ushort)0x0fcf);
 				}
 			}
-			return pageBag.GetFieldValue((int)CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.WordValue.EntireWord;
+			return pageBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.WordValue.EntireWord;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private bool obderen2978PageDacWritable(PagePropertyBag pageBag) {
-			bool returnValue = pageBag.GetFieldValue((int) CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.MfrConfigObderen2978Value.dac_mode == CltObderen2978MfrConfigDataValue.eDacMode.DacManualHardConnect;
+			bool returnValue = pageBag.GetFieldValue(CltPmbusCommand.MFR_CONFIG_OBDEREN2978.Command).CurrentValue.MfrConfigObderen2978Value.dac_mode == CltObderen2978MfrConfigDataValue.eDacMode.DacManualHardConnect;
 			if(returnValue) {
-				eOperation operation = (eOperation) pageBag.GetFieldValue((int) CltPmbusCommand.OPERATION.Command).CurrentValue.ByteValue;
+				eOperation operation = (eOperation) pageBag.GetFieldValue(CltPmbusCommand.OPERATION.Command).CurrentValue.ByteValue;
 				if(operation == eOperation.MarginHigh || operation == eOperation.MarginHighIgnoreFaults
 				    || operation == eOperation.MarginLow || operation == eOperation.MarginLowIgnoreFaults) {
 					returnValue = false;

@@ -279,7 +279,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 
                     // '00' is a reserved field name in the FCI. Also, zero value makes no sense as
                     // a flag.
-                    if ((int)val != 0 && name != "00")
+                    if (val != 0 && name != "00")
                     {
                         ret.Add(creator.CreateSingleBitFieldDescriptor(shiftBits, name, context, definedColors[n]));
                     }

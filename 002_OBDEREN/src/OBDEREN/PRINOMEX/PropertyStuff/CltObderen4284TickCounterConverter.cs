@@ -57,7 +57,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 for (int i = 3; i >= 0; i--)
                 {
                     countValue <<= 8;
-                    countValue |= (UInt64)tick_count[i];
+                    countValue |= tick_count[i];
                 }
             }
             return countValue;
@@ -89,7 +89,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 for (int i = 0; i <= 3; i++)
                 {
                     countValue <<= 8;
-                    countValue |= (UInt64)Bytes[i];
+                    countValue |= Bytes[i];
                 }
             }
             return countValue;

@@ -108,7 +108,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 for (int i = 7; i >= 0; i--)
                 {
                     countValue <<= 8;
-                    countValue |= (UInt64)Bytes[i];
+                    countValue |= Bytes[i];
                 }
             }
             return countValue;
@@ -124,7 +124,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 for (int i = 11; i >= 8; i--)
                 {
                     countValue <<= 8;
-                    countValue |= (UInt64)Bytes[i];
+                    countValue |= Bytes[i];
                 }
             }
             return countValue;

@@ -78,14 +78,14 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             // Here the result is cast straight to UInt16, so it must lie in 0..65535 codes; this
             // differs from the signed cast on the input side.
             UInt16 v = (UInt16)Math.Round(volts / VOLTS_PER_CODE);
-            return (UInt16)v;
+            return v;
         }
         public static UInt16 ConvertDisplayUnitValueToRaw(FieldValuePair fvp, float displayUnitValue)
         {
             // Inverse of GetDisplayUnitValue; the result is cast to UInt16, so it must lie in
             // 0..65535 codes.
             UInt16 v = (UInt16)Math.Round((displayUnitValue * fvp.WorkingModes.Obderen7841_IoutScaleFactor + fvp.WorkingModes.Obderen7841_IoutOffsetValue) / VOLTS_PER_CODE);
-            return (UInt16)v;
+            return v;
         }
     }
 }

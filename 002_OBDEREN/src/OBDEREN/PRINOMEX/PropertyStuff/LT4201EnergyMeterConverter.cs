@@ -52,7 +52,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             int exponent = 1;
             double currentLsb = LT4201helpers.CURRENT_LSB(fvp.WorkingModes);
             double divisor = 2560.0 / currentLsb;
-            return (((GetEnergyCounter(fvp) * Math.Pow((double) 10, (double) -exponent)) / divisor) * getSamplingInterval(fvp));
+            return (((GetEnergyCounter(fvp) * Math.Pow(10, -exponent)) / divisor) * getSamplingInterval(fvp));
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 
         public static double GetTimeinSeconds(FieldValuePair fvp)
         {
-            return ((double) GetTickCount(fvp) * getSamplingInterval(fvp));
+            return (GetTickCount(fvp) * getSamplingInterval(fvp));
         }
 
         private static double getSamplingInterval(FieldValuePair fvp)

@@ -97,7 +97,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
     public class MfrIoutSenseVoltageAbsoluteMillivoltsConverter : CltDirectModeConverter
     {
         public MfrIoutSenseVoltageAbsoluteMillivoltsConverter(FieldValuePair.IWorkingModes modes)
-                : base((int)16, 0.000078125f/9f, 0f, 3, false)// zero scale field is unsigned.
+                : base(16, 0.000078125f/9f, 0f, 3, false)// zero scale field is unsigned.
         {
             _modes = modes;
         }
@@ -133,7 +133,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         }
 
         public MfrReadVoutObderen4286Converter(FieldValuePair.IWorkingModes modes)
-                : base((int)16, 0.000078125f/9f, 0f, 3, false)// zero scale field is unsigned.
+                : base(16, 0.000078125f/9f, 0f, 3, false)// zero scale field is unsigned.
         {
             _modes = modes;
         }
@@ -164,7 +164,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         /// 16-bit words span about ±81.92.
         /// </summary>
         public MfrReadIOutConverter()
-                : base((int)16, 25f*1/10000, 0f, 4, true)
+                : base(16, 25f*1/10000, 0f, 4, true)
         {
         }
 
@@ -425,11 +425,11 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         {
             if (twosComp)
             {
-                return (float)(((float) clipAndSignExtend(wordVal,valueMask) * m + b) * Math.Pow(10.0, -r));
+                return (float)((clipAndSignExtend(wordVal,valueMask) * m + b) * Math.Pow(10.0, -r));
             }
             else
             {
-                return (float)(((float)(wordVal & valueMask) * m + b) * Math.Pow(10.0, -r));
+                return (float)(((wordVal & valueMask) * m + b) * Math.Pow(10.0, -r));
             }
         }
 

@@ -48,7 +48,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             // Each lockout reads the live chip value rather than the cached one, so the comparison
             // reflects what the hardware currently holds.
             var readFromChipVal = readFromChip.Transport.ReadCommandValue(readFromChip.Address, CltPmbusCommand.FAULT_RESPONSE_OBDEREN2937);
-            var currentValue = fvp.CurrentValue as PmBusDataValue;
+            var currentValue = fvp.CurrentValue;
             ushort OBDEREN2937_FAULT_RESPONSE_MASK = 0x3F; // first 6 bits
 
             // Only the low six bits are compared, so edits to the upper bits of the word never
@@ -68,7 +68,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
               if (fvp.PmbusCommand.Equals(frCommand))
               {
                 var readFromChipVal = readFromChip.Transport.ReadCommandValue(readFromChip.Address, frCommand);
-                var currentValue = fvp.CurrentValue as PmBusDataValue;
+                var currentValue = fvp.CurrentValue;
 
                 // Any set bit in the low ten bits counts as taking part in sequencing. Only a
                 // change between zero and nonzero is reported, so moving from one nonzero position
@@ -100,7 +100,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
               if (fvp.PmbusCommand.Equals(syncCommand))
               {
                 var readFromChipVal = readFromChip.Transport.ReadCommandValue(readFromChip.Address, syncCommand);
-                var currentValue = fvp.CurrentValue as PmBusDataValue;
+                var currentValue = fvp.CurrentValue;
 
                 // Bit 0x0400 is compared on its own, apart from the ten position bits above, so a
                 // sync/async change on an up position is caught even when the position itself is
@@ -167,7 +167,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         if (ReferenceEquals(fvp.PmbusCommand, CltPmbusCommand.MFR_DAC_CTRL_OBDEREN7106))
         {
           var readFromChipVal = readFromChip.Transport.ReadCommandValue(readFromChip.Address, CltPmbusCommand.MFR_DAC_CTRL_OBDEREN7106);
-          var currentValue = fvp.CurrentValue as PmBusDataValue;
+          var currentValue = fvp.CurrentValue;
           byte OBDEREN7106_DAC_CONFIG_MASK = 0xC0; // top 2 bits
 
           // Only a change in the top two bits (mask 0xC0) triggers the load warning. Edits to the
@@ -345,8 +345,8 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
       var mfrPwmConfig = chipBag.GetFieldValuePair(CltPmbusCommand.MFR_CONFIG_ALL_OBDEREN3886.Name);
       // These two bits are cleared after the restore, so the copied-over value cannot bring them
       // back.
-      mfrPwmConfig.CurrentValue.RawUShortVal = (ushort)((ushort)mfrPwmConfig.CurrentValue.RawUShortVal & ~0x20);
-      mfrPwmConfig.CurrentValue.RawUShortVal = (ushort)((ushort)mfrPwmConfig.CurrentValue.RawUShortVal & ~0x0008);
+      mfrPwmConfig.CurrentValue.RawUShortVal = (ushort)(mfrPwmConfig.CurrentValue.RawUShortVal & ~0x20);
+      mfrPwmConfig.CurrentValue.RawUShortVal = (ushort)(mfrPwmConfig.CurrentValue.RawUShortVal & ~0x0008);
 
       // Loop pages
       for (int i = 0; i < 2; ++i)
@@ -355,16 +355,16 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 
         // Mfr Chan Config
         var CHAN_CONFIG = page.GetFieldValuePair(CltPmbusCommand.MFR_CHAN_CONFIG_OBDEREN388X.Name);
-        CHAN_CONFIG.CurrentValue.RawUShortVal = (ushort)((ushort)CHAN_CONFIG.CurrentValue.RawUShortVal & ~0x02);
+        CHAN_CONFIG.CurrentValue.RawUShortVal = (ushort)(CHAN_CONFIG.CurrentValue.RawUShortVal & ~0x02);
 
         var PWM_CONFIG = page.GetFieldValuePair(CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3887.Name);
-        PWM_CONFIG.CurrentValue.RawUShortVal = (ushort)((ushort)PWM_CONFIG.CurrentValue.RawUShortVal & ~0x80);
+        PWM_CONFIG.CurrentValue.RawUShortVal = (ushort)(PWM_CONFIG.CurrentValue.RawUShortVal & ~0x80);
 
         // 4676A Should be polling PGOOD 
         if ((io[CltPmbusCommand.MFR_CONFIG_ALL_FENVANIX.Name].CurrentValue.RawUShortVal & 0x0008) != 0) // If FENVANIX driving PGOOD
         {
           PWM_CONFIG = page.GetFieldValuePair(CltPmbusCommand.MASK_STATUS_MFR_SPECIFIC_OBDEREN388X.Name); // Mask VOUT OV individually per page
-          PWM_CONFIG.CurrentValue.RawUShortVal = (ushort)((ushort)PWM_CONFIG.CurrentValue.RawUShortVal | 0x10);
+          PWM_CONFIG.CurrentValue.RawUShortVal = (ushort)(PWM_CONFIG.CurrentValue.RawUShortVal | 0x10);
         }
 
         // This reads the backup, not the restored page, because the bit was already cleared on the
@@ -372,7 +372,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         if ((backLists[i][CltPmbusCommand.MFR_CHAN_CONFIG_OBDEREN388X.Command].CurrentValue.RawUShortVal & 0x02) != 0) // If LTM4676 not pin configurable
         {
           PWM_CONFIG = page.GetFieldValuePair(CltPmbusCommand.MASK_STATUS_MFR_SPECIFIC_OBDEREN388X.Name); // Mask VOUT UV here
-          PWM_CONFIG.CurrentValue.RawUShortVal = (ushort)((ushort)PWM_CONFIG.CurrentValue.RawUShortVal | 0x01);
+          PWM_CONFIG.CurrentValue.RawUShortVal = (ushort)(PWM_CONFIG.CurrentValue.RawUShortVal | 0x01);
         }
 
         // FENVANIX uses 3886 MODE bit for pin detect(1). Page 0 if set to PWM polarity 4676=3886  else 4676 !=3886
@@ -383,12 +383,12 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
           if ((io[CltPmbusCommand.MFR_PWM_CONFIG_FENVANIX.Name].CurrentValue.RawUShortVal & 0x0040) == 0)
           {
             PWM_CONFIG = page.GetFieldValuePair(CltPmbusCommand.MFR_PWM_MODE_OBDEREN3887.Name);
-            PWM_CONFIG.CurrentValue.RawUShortVal = (ushort)((ushort)PWM_CONFIG.CurrentValue.RawUShortVal & ~0x02);
+            PWM_CONFIG.CurrentValue.RawUShortVal = (ushort)(PWM_CONFIG.CurrentValue.RawUShortVal & ~0x02);
           }
           else
           {
             PWM_CONFIG = page.GetFieldValuePair(CltPmbusCommand.MFR_PWM_MODE_OBDEREN3887.Name);
-            PWM_CONFIG.CurrentValue.RawUShortVal = (ushort)((ushort)PWM_CONFIG.CurrentValue.RawUShortVal | 0x02);
+            PWM_CONFIG.CurrentValue.RawUShortVal = (ushort)(PWM_CONFIG.CurrentValue.RawUShortVal | 0x02);
           }
         }
         else if (i == 1)
@@ -397,12 +397,12 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
           if ((io[CltPmbusCommand.MFR_PWM_CONFIG_FENVANIX.Name].CurrentValue.RawUShortVal & 0x0020) == 0)
           {
             PWM_CONFIG = page.GetFieldValuePair(CltPmbusCommand.MFR_PWM_MODE_OBDEREN3887.Name);
-            PWM_CONFIG.CurrentValue.RawUShortVal = (ushort)((ushort)PWM_CONFIG.CurrentValue.RawUShortVal & ~0x02);
+            PWM_CONFIG.CurrentValue.RawUShortVal = (ushort)(PWM_CONFIG.CurrentValue.RawUShortVal & ~0x02);
           }
           else
           {
             PWM_CONFIG = page.GetFieldValuePair(CltPmbusCommand.MFR_PWM_MODE_OBDEREN3887.Name);
-            PWM_CONFIG.CurrentValue.RawUShortVal = (ushort)((ushort)PWM_CONFIG.CurrentValue.RawUShortVal | 0x02);
+            PWM_CONFIG.CurrentValue.RawUShortVal = (ushort)(PWM_CONFIG.CurrentValue.RawUShortVal | 0x02);
           }
         }
 
@@ -416,10 +416,10 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         {
             case CltPwmModeLtm4676DataValue.ePwmMode.Burst_Mode: // Also OBDEREN3887 Page 1 option
             case CltPwmModeLtm4676DataValue.ePwmMode.Forced_Continuous: // Both Page 1 & 2
-                PWM_CONFIG.CurrentValue.RawUShortVal = (ushort)((ushort)PWM_CONFIG.CurrentValue.RawUShortVal | 0x01);
+                PWM_CONFIG.CurrentValue.RawUShortVal = (ushort)(PWM_CONFIG.CurrentValue.RawUShortVal | 0x01);
                 break;
             case CltPwmModeLtm4676DataValue.ePwmMode.Discontinuous: //OBDEREN3887 Page 1 option
-                PWM_CONFIG.CurrentValue.RawUShortVal = (ushort)((ushort)PWM_CONFIG.CurrentValue.RawUShortVal & ~0x01);
+                PWM_CONFIG.CurrentValue.RawUShortVal = (ushort)(PWM_CONFIG.CurrentValue.RawUShortVal & ~0x01);
                 break;
             default:
                   throw new ArgumentOutOfRangeException();

@@ -534,7 +534,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 if (GetChipInfo.MfrType == eMfrType.Obderen4282 || GetChipInfo.MfrType == eMfrType.Obderen4281)
                 {
                     // The GPIO_MODE bit set selects Gpio2, clear selects Gpio3.
-                    mode = (eGpioMode)((GetFieldValue(CltPmbusCommand.ILIM_ADJUST_OBDEREN4281__SLASH__2.Name).CurrentValue.RawUShortVal & (ushort)eGpioModeMask.Obderen4281_And_Obderen4282_GpioMask) == (ushort)eGpioModeMask.Obderen4281_And_Obderen4282_GpioMask ? eGpioMode.Gpio2 : eGpioMode.Gpio3);
+                    mode = ((GetFieldValue(CltPmbusCommand.ILIM_ADJUST_OBDEREN4281__SLASH__2.Name).CurrentValue.RawUShortVal & (ushort)eGpioModeMask.Obderen4281_And_Obderen4282_GpioMask) == (ushort)eGpioModeMask.Obderen4281_And_Obderen4282_GpioMask ? eGpioMode.Gpio2 : eGpioMode.Gpio3);
                 }
                 return mode;
             }
@@ -553,7 +553,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 // Only the low three bits select the resolution. Codes 0, 2, 4, 6 and 1 map to
                 // 2^8, 2^10, 2^12, 2^14 and 2^16 counts. Codes 3, 5 and 7 match no case, so
                 // adcResolution stays 0 and the property returns -1, not a full-scale count.
-                switch ((byte)((ushort)GetFieldValue(CltPmbusCommand.PGIO_CONFIG_OBDEREN4283__SLASH__4.Name).CurrentValue.RawUShortVal & 0x7))
+                switch ((byte)(GetFieldValue(CltPmbusCommand.PGIO_CONFIG_OBDEREN4283__SLASH__4.Name).CurrentValue.RawUShortVal & 0x7))
                 {
                     case 0:
                         // Math.Pow returns a double. The cast to int is exact for powers of two up
@@ -790,7 +790,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 // of PGIO_CONFIG, which is the same register used for OBDEREN4284_ADC_Resolution.
                 if (GetChipInfo.Is4283_or_4)
                 {
-                    switch ((byte)((ushort)GetFieldValue(CltPmbusCommand.PGIO_CONFIG_OBDEREN4283__SLASH__4.Name).CurrentValue.RawUShortVal & (byte)eObderen4281Obderen4283AdcAveragingMask.OBDEREN4281__SLASH__4283_Mask))
+                    switch ((byte)(GetFieldValue(CltPmbusCommand.PGIO_CONFIG_OBDEREN4283__SLASH__4.Name).CurrentValue.RawUShortVal & (byte)eObderen4281Obderen4283AdcAveragingMask.OBDEREN4281__SLASH__4283_Mask))
                     {
                         case (byte)(eObderen4281Obderen4283AdcAveraging.eSamples256):
                             return 1.004016064257028e-3;

@@ -143,7 +143,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             }
             else if (_chipInfo.Is388xDevice)
             {
-                ushort command = (ushort)CltPmbusCommand.MFR_CONFIG_ALL_FENVANIX.Command;
+                ushort command = CltPmbusCommand.MFR_CONFIG_ALL_FENVANIX.Command;
                 var rvalue =
                     CltMfrConfigAllFenvanixDataValue.Create(GetFieldValue(command).CurrentValue.ByteValue).FaultLogEnable;
                 return rvalue;

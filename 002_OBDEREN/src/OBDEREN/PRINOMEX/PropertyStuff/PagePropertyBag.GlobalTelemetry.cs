@@ -243,7 +243,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                         }
                         else if (fvp.PmbusCommand.Equals(CltPmbusCommand.TICK_COUNTER_OBDEREN4283__SLASH__4))
                         {
-                            smoothable = (float)CltObderen4284TickCounterConverter.GetTickCount(fvp);
+                            smoothable = CltObderen4284TickCounterConverter.GetTickCount(fvp);
 
                             GetFieldValue(CltPmbusCommand.TICK_COUNTER_OBDEREN4283__SLASH__4.Name).CurrentValue.ByteBlockValue = fvp.CurrentValue.ByteBlockValue;
                         }

@@ -110,10 +110,10 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                             }
                             // Average temperature over the folded members, used as the reference
                             // for the temperature deviation.
-                            adjTemp /= (float)numberOfPhases;
+                            adjTemp /= numberOfPhases;
                             // Per-phase average current, used as the reference for this phase's
                             // current deviation.
-                            iOutAdjTot = iTotal * 1.0f / (float)numberOfPhases;
+                            iOutAdjTot = iTotal * 1.0f / numberOfPhases;
                         }
                         else
                         {
@@ -125,8 +125,8 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                             adjTemp = tempValue;
                         }
                         //Get the factor we need to apply the measured slave values to...
-                        iOutValue = iTotal * (1.0f + ((ratio / (float)numberOfPhases) * (float)numSlaves));
-                        poutTotalVal = pTotal * (1.0f + ((ratio / (float)numberOfPhases) * (float)numSlaves));
+                        iOutValue = iTotal * (1.0f + ((ratio / numberOfPhases) * numSlaves));
+                        poutTotalVal = pTotal * (1.0f + ((ratio / numberOfPhases) * numSlaves));
                         // The raw rail current keeps the measured sum, without the slave sharing
                         // factor.
                         adjIout = iTotal;

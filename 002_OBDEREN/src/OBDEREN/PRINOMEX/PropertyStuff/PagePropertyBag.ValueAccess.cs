@@ -153,7 +153,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 				var maxOcFaultLimit = GetFieldValue(CltPmbusCommand.IOUT_OC_FAULT_LIMIT.Name).FloatVal;
 				// Rounding to three decimals lets a limit that equals a choice apart from float
 				// error still match that choice.
-				maxOcFaultLimit = (float)Math.Round(maxOcFaultLimit, (int)3);
+				maxOcFaultLimit = (float)Math.Round(maxOcFaultLimit, 3);
 				foreach (var choice in iLimitChoices)
 				{
 					// Assumes the choices are in ascending order; the loop keeps the largest

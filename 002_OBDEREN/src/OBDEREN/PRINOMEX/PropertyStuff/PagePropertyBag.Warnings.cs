@@ -291,7 +291,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                     {
                         // Select this page before reading the paged register
                         _page.Chip.Transport.SmBusTransport.WriteByte(_page.Chip.Address, CltPmbusCommand.PAGE, (byte)_page.PageRef.PageNum);
-                        byte deviceValue = (byte)_page.Chip.Transport.ReadCommandValueRaw(_page.Address, CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3882).ByteValue;
+                        byte deviceValue = _page.Chip.Transport.ReadCommandValueRaw(_page.Address, CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3882).ByteValue;
                         if (fenvanixfvp.CurrentValue.ByteValue != deviceValue)
                         {
                             warning = true;
@@ -304,7 +304,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                     warning = fenvanixfvp.Changed;
                     if (!warning)
                     {
-                        byte deviceValue = (byte)_page.Chip.Transport.ReadCommandValue(_page.Chip.Address, CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3883).ByteValue;
+                        byte deviceValue = _page.Chip.Transport.ReadCommandValue(_page.Chip.Address, CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3883).ByteValue;
                         if (fenvanixfvp.CurrentValue.ByteValue != deviceValue)
                         {
                             warning = true;
@@ -522,8 +522,8 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 (_chipInfo.MfrType == eMfrType.Obderen4287))
             {
                 // The indices come from the cached values, not a fresh device read.
-                var readdex = (ushort)(GetCurrentValue(CltPmbusCommand.MFR_LOG_RIDX.Name) as PmBusDataValue).WordValue.EntireWord;
-                var writedex = (ushort)(GetCurrentValue(CltPmbusCommand.MFR_LOG_WIDX.Name) as PmBusDataValue).WordValue.EntireWord;
+                var readdex = (GetCurrentValue(CltPmbusCommand.MFR_LOG_RIDX.Name) as PmBusDataValue).WordValue.EntireWord;
+                var writedex = (GetCurrentValue(CltPmbusCommand.MFR_LOG_WIDX.Name) as PmBusDataValue).WordValue.EntireWord;
                 // The subtraction is done in int, so any difference counts. For example, read 3
                 // and write 7 gives -4, which means a log is present. Equal indices mean no log.
                 return !((readdex - writedex) == 0);

@@ -232,7 +232,7 @@ namespace OBDEREN.PRINOMEX.Workspace
                     // chips use the word-with-PEC form.
                     if (currentChip.ChipInfo.Is880x)
                     {
-                        manager.AddRecord(new Linear.common.mh.LabInterfaces.Records.RecordPMBusWriteByte(sevenBitAddress, CltPmbusCommand.WRITE_PROTECT.CommandByte, (byte)0));
+                        manager.AddRecord(new Linear.common.mh.LabInterfaces.Records.RecordPMBusWriteByte(sevenBitAddress, CltPmbusCommand.WRITE_PROTECT.CommandByte, 0));
                     }
                     else
                     {
@@ -368,11 +368,11 @@ namespace OBDEREN.PRINOMEX.Workspace
                 // for the 2937.
                 if (currentChip.ChipInfo.Is880x)
                 {
-                    manager.AddRecord(new Linear.common.mh.LabInterfaces.Records.RecordDelay((ushort)35));
+                    manager.AddRecord(new Linear.common.mh.LabInterfaces.Records.RecordDelay(35));
                 }
                 else if (currentChip.MfrType != eMfrType.Obderen2937)
                 {
-                    manager.AddRecord(new Linear.common.mh.LabInterfaces.Records.RecordDelay((ushort)10));
+                    manager.AddRecord(new Linear.common.mh.LabInterfaces.Records.RecordDelay(10));
                 }
                 if (isICTFile || (nvmChips.Count > 1))
                 {
@@ -540,7 +540,7 @@ namespace OBDEREN.PRINOMEX.Workspace
                             manager.AddRecord(sendByteToWriteByteWithPec(sevenBitAddress, CltPmbusCommand.RESTORE_USER_ALL.CommandByte));
                             // LTP88xx needs a short delay after RESTORE_USER_ALL before the bus is
                             // touched again.
-                            manager.AddRecord(new Linear.common.mh.LabInterfaces.Records.RecordDelay((ushort)1));
+                            manager.AddRecord(new Linear.common.mh.LabInterfaces.Records.RecordDelay(1));
                             break;
                         }
                         default:
@@ -550,7 +550,7 @@ namespace OBDEREN.PRINOMEX.Workspace
                 else if (currentChip.ChipInfo.Is880x)
                 {
                     manager.AddRecord(sendByteToWriteByteWithPec(sevenBitAddress, CltPmbusCommand.RESTORE_USER_ALL.CommandByte));
-                    manager.AddRecord(new Linear.common.mh.LabInterfaces.Records.RecordDelay((ushort)1));
+                    manager.AddRecord(new Linear.common.mh.LabInterfaces.Records.RecordDelay(1));
                 }
                 // 0xff marks a base address that was never set. Only PMBus chips with a
                 // programmable base address replace it.
@@ -571,7 +571,7 @@ namespace OBDEREN.PRINOMEX.Workspace
                     // A delay of 500 follows restore or reset. For an assembly, the shared address
                     // 0x5b is then polled until bit 0x40 of MFR_COMMON is set, then base addresses
                     // are rewritten because the reset reverted them.
-                    manager.AddRecord(new Linear.common.mh.LabInterfaces.Records.RecordDelay((ushort)0x1f4));
+                    manager.AddRecord(new Linear.common.mh.LabInterfaces.Records.RecordDelay(0x1f4));
                     if ((!isICTFile && (projectItem != null)) && projectItem.IsMultiChipAssembly)
                     {
                         manager.AddRecord(pollAck(0x5b));
@@ -738,10 +738,10 @@ namespace OBDEREN.PRINOMEX.Workspace
                 // clear. 388x chips also check bit 0x20 of their manufacturer status.
                 if ((!isICTFile && (currentChip.ChipInfo.IsBlockProgrammable)))
                 {
-                    manager.AddRecord(new Linear.common.mh.LabInterfaces.Records.RecordPMBusReadByteExpectedMaskNoPEC(currentChip.Address.SevenBitAddress, CltPmbusCommand.STATUS_CML.CommandByte, (byte)0, (byte)16));
+                    manager.AddRecord(new Linear.common.mh.LabInterfaces.Records.RecordPMBusReadByteExpectedMaskNoPEC(currentChip.Address.SevenBitAddress, CltPmbusCommand.STATUS_CML.CommandByte, 0, 16));
                     if ((currentChip.ChipInfo.Is388x))
                     {
-                        manager.AddRecord(new Linear.common.mh.LabInterfaces.Records.RecordPMBusReadByteExpectedMaskNoPEC(currentChip.Address.SevenBitAddress, CltPmbusCommand.STATUS_MFR_SPECIFIC_OBDEREN388X.CommandByte, (byte)0, (byte)32));
+                        manager.AddRecord(new Linear.common.mh.LabInterfaces.Records.RecordPMBusReadByteExpectedMaskNoPEC(currentChip.Address.SevenBitAddress, CltPmbusCommand.STATUS_MFR_SPECIFIC_OBDEREN388X.CommandByte, 0, 32));
                     }
                 }
                 // After verify in ICT mode, each non-880x PMBus chip is re-protected with

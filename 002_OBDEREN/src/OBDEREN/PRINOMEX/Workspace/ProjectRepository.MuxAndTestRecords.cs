@@ -157,7 +157,7 @@ namespace OBDEREN.PRINOMEX.Workspace
                     // The loop-mask read of command 0xEF runs once with mask and expected value
                     // both 0xFF; the CLEAR_FAULTS commands that follow check that the bus still
                     // works after it.
-                    recordManager.AddRecord(new RecordPMBusReadByteLoopMask(sevenBitAddress, (byte)0xEF, false, 0xFF, 0xFF));
+                    recordManager.AddRecord(new RecordPMBusReadByteLoopMask(sevenBitAddress, 0xEF, false, 0xFF, 0xFF));
                     recordManager.AddRecord(new RecordPMBusSendByte(sevenBitAddress, CltPmbusCommand.CLEAR_FAULTS.CommandByte));
                 }
                 else

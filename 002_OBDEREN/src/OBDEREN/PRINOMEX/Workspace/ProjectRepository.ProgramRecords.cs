@@ -12,7 +12,7 @@ namespace OBDEREN.PRINOMEX.Workspace {
 	public partial class ProjectRepository :IProjectRepository {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void appendObderen4284ProgramRecords(RecordManager recordManager, PersistedProject p, IChipStructurePersistence chip) {
-			PagePropertyBag bag = p.ConfigState.GetBag(new PageRef(chip.ChipId, (byte) 0x00));
+			PagePropertyBag bag = p.ConfigState.GetBag(new PageRef(chip.ChipId, 0x00));
 			byte chipAddress = chip.Address.SevenBitAddress;
 			// The unlock byte is written to 0xE9 and then read back, expecting the same value, so
 			// that a failed unlock stops the sequence before any EEPROM register is touched.
@@ -92,11 +92,11 @@ namespace OBDEREN.PRINOMEX.Workspace {
 			// interchangeably.
 			byte linearChipAddress = chipAddress;
 			recordManager.AddRecord(pollAck(chipAddress));
-			recordManager.AddRecord(writeByteToWriteWordWithPec(chipAddress, CltPmbusCommand.WRITE_PROTECT.CommandByte, (byte)0x00));
+			recordManager.AddRecord(writeByteToWriteWordWithPec(chipAddress, CltPmbusCommand.WRITE_PROTECT.CommandByte, 0x00));
 			recordManager.AddRecord(pollAck(chipAddress));
 			recordManager.AddRecord(sendByteToWriteByteWithPec(chipAddress, globalFaultLogCommand.CommandByte));
 			recordManager.AddRecord(pollAck(chipAddress));
-			recordManager.AddRecord(writeByteToWriteWordWithPec(chipAddress, globalConfigCommand.CommandByte, (byte)123));//Disable all DACs.
+			recordManager.AddRecord(writeByteToWriteWordWithPec(chipAddress, globalConfigCommand.CommandByte, 123));//Disable all DACs.
 			recordManager.AddRecord(pollAck(chipAddress));
 			// VIN_OFF/VIN_ON are temporarily set to 15 V / 20 V in Linear 5.11 format while
 			// programming. The saved values are rewritten after the page commands.
@@ -106,9 +106,9 @@ namespace OBDEREN.PRINOMEX.Workspace {
 			// to 0 before anything else is programmed.
 			foreach(IPageStructurePersistence page in chip.DevicePages) {
 				byte pageNum = (byte)page.PageRef.PageNum;
-				recordManager.AddRecord(new RecordPMBusWriteByteNoPEC(linearChipAddress, (byte)0x00, pageNum));
-				recordManager.AddRecord(new RecordPMBusWriteByteNoPEC(linearChipAddress, (byte)0x02, 18));
-				recordManager.AddRecord(new RecordPMBusWriteByteNoPEC(linearChipAddress, (byte)0x01, 0));
+				recordManager.AddRecord(new RecordPMBusWriteByteNoPEC(linearChipAddress, 0x00, pageNum));
+				recordManager.AddRecord(new RecordPMBusWriteByteNoPEC(linearChipAddress, 0x02, 18));
+				recordManager.AddRecord(new RecordPMBusWriteByteNoPEC(linearChipAddress, 0x01, 0));
 			}
 			//Write all global writable commands.
 			foreach(FieldValuePair pair in globalBag.SortedCurrentWritableValues) {
@@ -148,7 +148,7 @@ namespace OBDEREN.PRINOMEX.Workspace {
 			//Write all page commands.
 			foreach(IPageStructurePersistence page in chip.DevicePages) {
 				byte pageNum = (byte)page.PageRef.PageNum;
-				recordManager.AddRecord(new RecordPMBusWriteByteNoPEC(linearChipAddress, (byte)0x00, pageNum));
+				recordManager.AddRecord(new RecordPMBusWriteByteNoPEC(linearChipAddress, 0x00, pageNum));
 				PagePropertyBag pageBag = p.ConfigState.GetBag(page.PageRef);
 				// MFR_CONFIG is written before the per-page loop, and MFR_DAC is written only when
 				// allowed, so the DAC mode is in place before DAC and other page values arrive.
@@ -207,7 +207,7 @@ namespace OBDEREN.PRINOMEX.Workspace {
 			//Write the on-off-config-s.
 			foreach(IPageStructurePersistence page in chip.DevicePages) {
 				byte pageNum = (byte)page.PageRef.PageNum;
-				recordManager.AddRecord(new RecordPMBusWriteByteNoPEC(linearChipAddress, (byte)0x00, pageNum));
+				recordManager.AddRecord(new RecordPMBusWriteByteNoPEC(linearChipAddress, 0x00, pageNum));
 				PagePropertyBag pageBag = p.ConfigState.GetBag(page.PageRef);
 				recordManager.AddRecord(new RecordPMBusWriteByteNoPEC(linearChipAddress, CltPmbusCommand.ON_OFF_CONFIG.CommandByte,
 				                                                      pageBag.GetFieldValue(CltPmbusCommand.ON_OFF_CONFIG.Command).CurrentValue.ByteValue));
@@ -279,7 +279,7 @@ namespace OBDEREN.PRINOMEX.Workspace {
 			recordManager.AddRecord(new RecordPMBusWriteByte(chipAddress, CltPmbusCommand.OPERATION.CommandByte, 0x00));
 			foreach(ushort command in commands) {
 				if(bag.HasFieldValue(command)) {
-					FieldValuePair fvp = bag.GetFieldValue((int)command);
+					FieldValuePair fvp = bag.GetFieldValue(command);
 					if(fvp.PmbusCommand.NumDataBytes == 1) {
 						// Extended codes need the extended-command records. Codes at or below
 						// 0x8000 are cast to a single command byte.

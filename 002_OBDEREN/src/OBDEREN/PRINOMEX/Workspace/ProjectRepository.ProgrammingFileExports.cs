@@ -362,14 +362,14 @@ namespace OBDEREN.PRINOMEX.Workspace
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		RecordHeader GetSerialNumberRecord()
 		{
-			return new RecordVariableMetaData((ushort)1, new byte[] { 0x00, 0x00 });
+			return new RecordVariableMetaData(1, new byte[] { 0x00, 0x00 });
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public IEnumerable<RecordHeader> GetSystemBaseAddressRecords(IPersistedProjectHierarchy hierarchy, IProjectItem projectItem, bool isICTFile)
 		{
 			List<byte> bytesForPec = new List<byte>();
-			bytesForPec.Add((byte)PmBusCommandCode.MfrAlgoSelect6);
+			bytesForPec.Add(PmBusCommandCode.MfrAlgoSelect6);
 			bytesForPec.Add((byte)(isICTFile ? 0x02 : 0x03));
 			if ((isICTFile) || (hierarchy.AllProjectItems.Count() == 1))
 			{
@@ -398,11 +398,11 @@ namespace OBDEREN.PRINOMEX.Workspace
 		public RecordHeader GetSystemBaseAddressMetaRecord(byte baseAddress)
 		{
 			List<byte> bytesForPec = new List<byte>();
-			bytesForPec.Add((byte)0xB6);
-			bytesForPec.Add((byte)0xE6);
+			bytesForPec.Add(0xB6);
+			bytesForPec.Add(0xE6);
 			bytesForPec.Add(baseAddress);
 			byte bPec = PECCalc.Instance.GetTxPEC(bytesForPec.ToArray());
-			return new RecordVariableMetaData((ushort)0, new byte[] { baseAddress, bPec });
+			return new RecordVariableMetaData(0, new byte[] { baseAddress, bPec });
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -469,7 +469,7 @@ namespace OBDEREN.PRINOMEX.Workspace
                 {
                     //lookup the field and stick the value in.
 
-                    var fv = pageBagForChips[(int)nextLine.ChipId][pageIndx].GetFieldValue((int)nextLine.CmdId);
+                    var fv = pageBagForChips[nextLine.ChipId][pageIndx].GetFieldValue(nextLine.CmdId);
                     if (nextLine.WriteProtocol == eWriteProtocol.WK ||
                         nextLine.WriteProtocol == eWriteProtocol.WX)
                     {

@@ -143,9 +143,9 @@ namespace OBDEREN.PRINOMEX.Workspace
                 case eMfrType.Fenvanix:
                     // Older fixed-size images of 1024 bytes, with no command list and no page
                     // count.
-                    return new Linear.ixteno.fenvanix.common.NvmData((ushort)1024, justInit, privateInit);
+                    return new Linear.ixteno.fenvanix.common.NvmData(1024, justInit, privateInit);
                 case eMfrType.Obderen3883:
-                    return new Linear.ixteno.obderen3883.common.NvmData((ushort)1024, justInit, privateInit);
+                    return new Linear.ixteno.obderen3883.common.NvmData(1024, justInit, privateInit);
                 case eMfrType.Obderen3882:
                     return new GxPackingLibraryBase(
                         getDradaViaands(chip),
@@ -169,7 +169,7 @@ namespace OBDEREN.PRINOMEX.Workspace
                         justInit,
                         privateInit);
                 case eMfrType.Ltm4676:
-                    return new Linear.ixteno.ltm4676.common.NvmData((ushort)1024, justInit, privateInit);
+                    return new Linear.ixteno.ltm4676.common.NvmData(1024, justInit, privateInit);
                 // The 297x-family packers take no page count and no fixed code.
                 case eMfrType.Obderen2974:
                     return new Obderen2974PackingLibrary(
@@ -343,7 +343,7 @@ namespace OBDEREN.PRINOMEX.Workspace
                             pmbusCommand.Global == false);
                         // Add throws if two entries in outList have the same command code. Each
                         // code must reach this point at most once.
-                        dradaViaands.Add((Int32)ci.CommandCode, ci);
+                        dradaViaands.Add(ci.CommandCode, ci);
                     }
                 }
             }
@@ -408,7 +408,7 @@ namespace OBDEREN.PRINOMEX.Workspace
                             pmbusCommand.Command,
                             dataType, !pmbusCommand.Global);
                         // Add throws if a command code shows up twice in outList.
-                        dradaViaands.Add((Int32)ci.CommandCode, ci);
+                        dradaViaands.Add(ci.CommandCode, ci);
                     }
                 }
             }

@@ -122,22 +122,22 @@ namespace PRINOMEX
 			// accepts never reaches its own case.
 			if( MfrIsStandardPmbusDevice( type ) )
 			{
-				return ( byte )0x5B; // 0x5B == 91 decimal
+				return 0x5B; // 0x5B == 91 decimal
 			}
 
 			switch( type )
 			{
 			case eMfrType.Ltm4698:
-				return ( byte )0x5B; // 0x5B == 91 decimal
+				return 0x5B; // 0x5B == 91 decimal
 
 			case eMfrType.Obderen2933:
-				return ( byte )0x1B; // 0x1B == 27 decimal
+				return 0x1B; // 0x1B == 27 decimal
 
 			case eMfrType.Obderen2936:
-				return ( byte )0x73; // 0x73 == 115 decimal
+				return 0x73; // 0x73 == 115 decimal
 
 			case eMfrType.Obderen2937:
-				return ( byte )0x36; // 0x36 == 54 decimal
+				return 0x36; // 0x36 == 54 decimal
 
 			case eMfrType.Obderen2970:
 				// Fall Thru
@@ -161,40 +161,40 @@ namespace PRINOMEX
 				// Fall Thru
 
 			case eMfrType.Obderen7842:
-				return ( byte )0x5B;
+				return 0x5B;
 
 			case eMfrType.Obderen4282:
 				// Fall Thru
 			case eMfrType.Obderen4281:
-				return ( byte )0x5F;
+				return 0x5F;
 
 			case eMfrType.Obderen4284:
 				// Fall Thru
 			case eMfrType.Obderen4283:
-				return ( byte )0x1F;
+				return 0x1F;
 
 			case eMfrType.Obderen4287:
 				// Fall Thru
 			case eMfrType.Obderen4286:
-				return ( byte )0x0F;
+				return 0x0F;
 
 			case eMfrType.LT4201:
-				return ( byte )0x0F;
+				return 0x0F;
 
 			case eMfrType.Lt3074:
-				return ( byte )0x0F;
+				return 0x0F;
 
 			case eMfrType.Obderen4305:
-				return ( byte )0x5E;
+				return 0x5E;
 
 			case eMfrType.Obderen4306:
-				return ( byte )0x5D;
+				return 0x5D;
 
 			case eMfrType.TCA9545:
-				return ( byte )0x5D;
+				return 0x5D;
 
 			case eMfrType.TCA9548:
-				return ( byte )0x5D;
+				return 0x5D;
 
 			case eMfrType.Ltp8800:
 			case eMfrType.Ltp8800_1A:
@@ -209,7 +209,7 @@ namespace PRINOMEX
 			case eMfrType.Ltp8803_1A:
 				// This list repeats MfrIs880x; keep it in step with that method and with the
 				// matching lists in MfrIsBlockProgrammable and MfrNumChans.
-				return ( byte )0x40;
+				return 0x40;
 
 			case eMfrType.Obderen4215:
 				// Fall Thru
@@ -261,7 +261,7 @@ namespace PRINOMEX
 				// Unknown types get 0x00, which means no global address; this method never throws.
 				// The cases listed just above only document which types deliberately have no
 				// global address.
-				return ( byte )0x00;
+				return 0x00;
 			}
 		}
 

@@ -31,7 +31,7 @@ namespace PRINOMEX.Engine
 			// and repeats of 0x4F are then skipped.
 			if (addr == 0 || _lastSevenBitAddress == 0 || _lastSevenBitAddress != addr)
 			{
-				if ((addr != (byte)0x00) || forceSend)
+				if ((addr != 0x00) || forceSend)
 				{
 					lib.SendString(String.Format("D0 A {0:x}", addr));
 				}
@@ -44,7 +44,7 @@ namespace PRINOMEX.Engine
 		public void Connect(IDc590Device lib)
 		{
 			// Forgets the address so the first one after connecting is sent.
-			_lastSevenBitAddress = (byte)0x00;
+			_lastSevenBitAddress = 0x00;
 		}
 	}
 }

@@ -1247,7 +1247,7 @@ namespace PRINOMEX.Engine
                                                 if (updatePlotHistory)
                                                 {
                                                     var pmBusParamNameId = GroupPropertyBag.PropertyIdentifiers.Get(ucPageRef, fvp.PmbusCommand.Name, fvp.PmbusCommand.Global);
-                                                    CltParameterDataManager<string>.Instance.AddOne(pmBusParamNameId.FullyQualifiedName, dtime, (float)value, false);
+                                                    CltParameterDataManager<string>.Instance.AddOne(pmBusParamNameId.FullyQualifiedName, dtime, value, false);
                                                     if (updateFieldValuePairStatus)
                                                     {
                                                         fvp.CurrentValue.RawUShortVal = value;

@@ -302,7 +302,7 @@ namespace PRINOMEX.Engine
                                     }
                                     else
                                     {
-                                        oldPage = (byte)chip.DevicePages[0].PAGE;
+                                        oldPage = chip.DevicePages[0].PAGE;
                                     }
                                 }
 
@@ -393,7 +393,7 @@ namespace PRINOMEX.Engine
                                             {
                                                 if ((!chip.GetChipInfo.CommandPlusCapable || !AppPreferences.Instance.UseCommandPlusToPollTelemetry) && ((!chip.GetChipInfo.PagePlusCapable || !AppPreferences.Instance.UsePagePlusToPollTelemetry)))
                                                 {
-                                                    chip.DevicePages[0].WriteCommandValueRaw(CltPmbusCommand.PAGE, new PmBusDataValue(((byte)(oldPage))));
+                                                    chip.DevicePages[0].WriteCommandValueRaw(CltPmbusCommand.PAGE, new PmBusDataValue(oldPage));
                                                 }
                                             }
                                             else

@@ -286,7 +286,7 @@ namespace PRINOMEX.PropertyStuff {
             _maxValue = _trackFloatVals[_trackFloatVals.Count - 1];
             _minValue = _trackFloatVals[0];
 
-            float actualPerentage = ((float)_desiredVal - _minValue) / (_maxValue - _minValue);
+            float actualPerentage = (_desiredVal - _minValue) / (_maxValue - _minValue);
             DesiredPercent = actualPerentage;
 
             // While the actual marker is being dragged, the desired percent is still refreshed.

@@ -665,7 +665,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 			{
 				// A right click shows the context menu for the clicked node, which may not be the
 				// selected one, at the mouse position.
-				ITreeNode node = (ITreeNode) (TreeNode) e.Node;
+				ITreeNode node = (ITreeNode) e.Node;
 
 				this._menuManager.ContextMenuRequested( node );
 				this._contextMenuStrip.Show( this, e.Location );
@@ -674,7 +674,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
 		private void treeView_NodeMouseDoubleClick( object sender, System.Windows.Forms.TreeNodeMouseClickEventArgs e )
 		{
-			ITreeNode node = (ITreeNode) (TreeNode) e.Node;
+			ITreeNode node = (ITreeNode) e.Node;
 
 			this._applicationController.OpenScreenFromNode( node );
 		}
@@ -714,7 +714,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
 		private void treeView_BeforeLabelEdit( object sender, System.Windows.Forms.NodeLabelEditEventArgs e )
 		{
-			ITreeNode n = (ITreeNode) (TreeNode) e.Node;
+			ITreeNode n = (ITreeNode) e.Node;
 			if ( n != null && n.ScreenSubject != null )
 			{
 				// The first label edit on a chip turns on customer reference designators and saves

@@ -247,7 +247,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
             {
                 if (c is IChipDashboardControl)
                 {
-                    toBeRemoved = c as Control;
+                    toBeRemoved = c;
                     toBeRemoved.Visible = false;
                 }
             }

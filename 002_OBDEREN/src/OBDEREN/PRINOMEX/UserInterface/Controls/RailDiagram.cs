@@ -129,7 +129,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 					// marker is turned by the negated phase angle to sweep clockwise from the 3
 					// o'clock position.
 					polyE.Rotate(-rC.PhaseAngle, phaseOriginE);
-					polyE.Stroke = (Stroke)railStroke.Clone();
+					polyE.Stroke = railStroke.Clone();
 					Elements.Add(polyE);
 
 					// Degree Marker Label
@@ -172,7 +172,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 					chanMarker.Add(new Vector(r_x, chanY));
 
 					Polyline chanLine = new Polyline(chanMarker.ToArray(), false);
-					chanLine.Stroke = (Stroke)railStroke.Clone();
+					chanLine.Stroke = railStroke.Clone();
 					Elements.Add(chanLine);
 
 					// Label
@@ -218,7 +218,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 						rSw.Add(r_end);
 
 						Polyline rSwitch = new Polyline(rSw.ToArray(), false);
-						rSwitch.Stroke = (Stroke)railStroke.Clone();
+						rSwitch.Stroke = railStroke.Clone();
 						Elements.Add(rSwitch);
 
 						// Above the rail switch label
@@ -232,7 +232,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 							Vector y_end = new Vector(r_x + multiChanSwitchGap, (PreR_y + chanY) / 2);
 							ndPt.Add(y_end);
 							Polyline m2 = new Polyline(ndPt.ToArray(), false);
-							m2.Stroke = (Stroke)railStroke.Clone();
+							m2.Stroke = railStroke.Clone();
 							Elements.Add(m2);
 
 							PointText m_rail = new PointText();

@@ -55,7 +55,6 @@ namespace Linear.Common.HardwareLibrary
                 // write.
                 bool cRegisterIsReadOnly = true;
                 Type cRegisterImplType = null;
-                int cRegisterBitSize = 16;
                 Type cRegisterInterfaceType = null, cInterfaceRegisterCtorArgType = null;
                 // The protocol decides the base class, the interface, the data type and whether
                 // fields are writable. An unknown protocol aborts generation.
@@ -63,7 +62,6 @@ namespace Linear.Common.HardwareLibrary
                 {
                     case eProtocol.ReadWriteByte:
                         cRegisterImplType = typeof(ReadWriteByteRegister);
-                        cRegisterBitSize = 8;
                         cRegisterInterfaceType = typeof(IReadWriteRegByte);
                         cInterfaceRegisterCtorArgType = typeof(byte);
                         cRegisterIsReadOnly = false;
@@ -71,19 +69,16 @@ namespace Linear.Common.HardwareLibrary
                     case eProtocol.ReadByte:
                         cRegisterImplType = typeof(ReadByteRegister);
                         cRegisterInterfaceType = typeof(IReadRegByte);
-                        cRegisterBitSize = 8;
                         cInterfaceRegisterCtorArgType = typeof(byte);
                         break;
                     case eProtocol.ReadWord:
                         cRegisterImplType = typeof(ReadWordRegister);
                         cRegisterInterfaceType = typeof(IReadRegWord);
-                        cRegisterBitSize = 16;
                         cInterfaceRegisterCtorArgType = typeof(ushort);
                         break;
                     case eProtocol.ReadWriteWord:
                         cRegisterImplType = typeof(ReadWriteWordRegister);
                         cRegisterInterfaceType = typeof(IReadWriteRegWord);
-                        cRegisterBitSize = 16;
                         cInterfaceRegisterCtorArgType = typeof(ushort);
                         cRegisterIsReadOnly = false;
                         break;

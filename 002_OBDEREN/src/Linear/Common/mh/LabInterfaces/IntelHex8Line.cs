@@ -116,7 +116,6 @@ namespace Linear.common.mh.LabInterfaces
             }
             int _LengthofDataSection;
             int _LineCheckSum;
-            int _CalculatedCheckSum;
             try
             {
                 // A short line that claims more data than it holds fails in Substring here and

@@ -213,7 +213,7 @@ namespace Linear.common.mh.LabInterfaces
 
 			// Only a real device is read. In test mode DefaultVoutMode is used unchanged.
 			if (!testMode)
-				vm = ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, VOUT_MODE);
+				vm = Master.ReadByte(DeviceAddress, VOUT_MODE);
 				
 			
 
@@ -228,7 +228,7 @@ namespace Linear.common.mh.LabInterfaces
 				vm -= 32;
 
 			// Example: exponent -12 gives 2^-12 = 0.000244140625 volts per count.
-			voutModeMultiplier = (Math.Pow(2.0, (double)vm));
+			voutModeMultiplier = (Math.Pow(2.0, vm));
 			}
 
 		/// <summary>
@@ -588,19 +588,19 @@ namespace Linear.common.mh.LabInterfaces
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void ClearFaults()
 			{
-			((ISMBusMaster2p0)Master).SendCommand(DeviceAddress, CLEAR_FAULTS);
+			Master.SendCommand(DeviceAddress, CLEAR_FAULTS);
 			}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void StoreUserAll()
 			{
-			((ISMBusMaster2p0)Master).SendCommand(DeviceAddress, STORE_USER_ALL);
+			Master.SendCommand(DeviceAddress, STORE_USER_ALL);
 			}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void RestoreUserAll()
 			{
-			((ISMBusMaster2p0)Master).SendCommand(DeviceAddress, RESTORE_USER_ALL);
+			Master.SendCommand(DeviceAddress, RESTORE_USER_ALL);
 			}
 
 		/// <summary>
@@ -641,7 +641,7 @@ namespace Linear.common.mh.LabInterfaces
                 {
                 // The raw word is treated as an unsigned count and scaled by 2^exponent. Example:
                 // 4915 at 1/4096 is about 1.19995 V.
-                return VoutModeMultiplier * ((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, VOUT_COMMAND);
+                return VoutModeMultiplier * Master.ReadWord(DeviceAddress, VOUT_COMMAND);
                 }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -657,7 +657,7 @@ namespace Linear.common.mh.LabInterfaces
                 // The cast truncates, so 4915.2 is written as 4915. The value read back can be up
                 // to one count below the value requested.
                 ushort argu1 = (ushort)temp;
-                ((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, VOUT_COMMAND, argu1);
+                Master.WriteWord(DeviceAddress, VOUT_COMMAND, argu1);
                 }
             }
 
@@ -671,7 +671,7 @@ namespace Linear.common.mh.LabInterfaces
 			get
 				{
 				// Unsigned count times the cached VOUT_MODE multiplier.
-				return VoutModeMultiplier * ((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, VOUT_MAX);
+				return VoutModeMultiplier * Master.ReadWord(DeviceAddress, VOUT_MAX);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -684,7 +684,7 @@ namespace Linear.common.mh.LabInterfaces
 					throw new System.ArgumentOutOfRangeException("value", "Valid values need to be between 0 ~ 65535");
 
 				ushort argu1 = (ushort)temp;
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, VOUT_MAX, argu1);
+				Master.WriteWord(DeviceAddress, VOUT_MAX, argu1);
 				}
 			}
 
@@ -698,7 +698,7 @@ namespace Linear.common.mh.LabInterfaces
 			get
 				{
 				// Unsigned count times the cached VOUT_MODE multiplier.
-				return VoutModeMultiplier * ((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, VOUT_MARGIN_LOW);
+				return VoutModeMultiplier * Master.ReadWord(DeviceAddress, VOUT_MARGIN_LOW);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -711,7 +711,7 @@ namespace Linear.common.mh.LabInterfaces
 					throw new System.ArgumentOutOfRangeException("value", "Valid values need to be between 0 ~ 65535");
 
 				ushort argu1 = (ushort)temp;
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, VOUT_MARGIN_LOW, argu1);
+				Master.WriteWord(DeviceAddress, VOUT_MARGIN_LOW, argu1);
 				}
 			}
 
@@ -725,7 +725,7 @@ namespace Linear.common.mh.LabInterfaces
 			get
 				{
 				// Unsigned count times the cached VOUT_MODE multiplier.
-				return VoutModeMultiplier * ((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, VOUT_MARGIN_HIGH);
+				return VoutModeMultiplier * Master.ReadWord(DeviceAddress, VOUT_MARGIN_HIGH);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -738,7 +738,7 @@ namespace Linear.common.mh.LabInterfaces
 					throw new System.ArgumentOutOfRangeException("value", "Valid values need to be between 0 ~ 65535");
 
 				ushort argu1 = (ushort)temp;
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, VOUT_MARGIN_HIGH, argu1);
+				Master.WriteWord(DeviceAddress, VOUT_MARGIN_HIGH, argu1);
 				}
 			}
 
@@ -752,7 +752,7 @@ namespace Linear.common.mh.LabInterfaces
 			get
 				{
 				// Unsigned count times the cached VOUT_MODE multiplier.
-				return VoutModeMultiplier * ((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, VOUT_OV_FAULT_LIMIT);
+				return VoutModeMultiplier * Master.ReadWord(DeviceAddress, VOUT_OV_FAULT_LIMIT);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -765,7 +765,7 @@ namespace Linear.common.mh.LabInterfaces
 					throw new System.ArgumentOutOfRangeException("value", "Valid values need to be between 0 ~ 65535");
 
 				ushort argu1 = (ushort)temp;
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, VOUT_OV_FAULT_LIMIT, argu1);
+				Master.WriteWord(DeviceAddress, VOUT_OV_FAULT_LIMIT, argu1);
 				}
 			}
 
@@ -779,7 +779,7 @@ namespace Linear.common.mh.LabInterfaces
 			get
 				{
 				// Unsigned count times the cached VOUT_MODE multiplier.
-				return VoutModeMultiplier * ((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, VOUT_OV_WARN_LIMIT);
+				return VoutModeMultiplier * Master.ReadWord(DeviceAddress, VOUT_OV_WARN_LIMIT);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -792,7 +792,7 @@ namespace Linear.common.mh.LabInterfaces
 					throw new System.ArgumentOutOfRangeException("value", "Valid values need to be between 0 ~ 65535");
 
 				ushort argu1 = (ushort)temp;
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, VOUT_OV_WARN_LIMIT, argu1);
+				Master.WriteWord(DeviceAddress, VOUT_OV_WARN_LIMIT, argu1);
 				}
 			}
 
@@ -806,7 +806,7 @@ namespace Linear.common.mh.LabInterfaces
 			get
 				{
 				// Unsigned count times the cached VOUT_MODE multiplier.
-				return VoutModeMultiplier * ((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, VOUT_UV_WARN_LIMIT);
+				return VoutModeMultiplier * Master.ReadWord(DeviceAddress, VOUT_UV_WARN_LIMIT);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -819,7 +819,7 @@ namespace Linear.common.mh.LabInterfaces
 					throw new System.ArgumentOutOfRangeException("value", "Valid values need to be between 0 ~ 65535");
 
 				ushort argu1 = (ushort)temp;
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, VOUT_UV_WARN_LIMIT, argu1);
+				Master.WriteWord(DeviceAddress, VOUT_UV_WARN_LIMIT, argu1);
 				}
 			}
 
@@ -833,7 +833,7 @@ namespace Linear.common.mh.LabInterfaces
 			get
 				{
 				// Unsigned count times the cached VOUT_MODE multiplier.
-				return VoutModeMultiplier * ((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, VOUT_UV_FAULT_LIMIT);
+				return VoutModeMultiplier * Master.ReadWord(DeviceAddress, VOUT_UV_FAULT_LIMIT);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -846,7 +846,7 @@ namespace Linear.common.mh.LabInterfaces
 					throw new System.ArgumentOutOfRangeException("value", "Valid values need to be between 0 ~ 65535");
 
 				ushort argu1 = (ushort)temp;
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, VOUT_UV_FAULT_LIMIT, argu1);
+				Master.WriteWord(DeviceAddress, VOUT_UV_FAULT_LIMIT, argu1);
 				}
 			}
 
@@ -859,7 +859,7 @@ namespace Linear.common.mh.LabInterfaces
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return VoutModeMultiplier * ((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, POWER_GOOD_ON);
+                return VoutModeMultiplier * Master.ReadWord(DeviceAddress, POWER_GOOD_ON);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -872,7 +872,7 @@ namespace Linear.common.mh.LabInterfaces
                     throw new System.ArgumentOutOfRangeException("value", "Valid values need to be between 0 ~ 65535");
 
                 ushort arg = (ushort)temp;
-                ((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, POWER_GOOD_ON, arg);
+                Master.WriteWord(DeviceAddress, POWER_GOOD_ON, arg);
             }
         }
 
@@ -885,7 +885,7 @@ namespace Linear.common.mh.LabInterfaces
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return VoutModeMultiplier * ((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, POWER_GOOD_OFF);
+                return VoutModeMultiplier * Master.ReadWord(DeviceAddress, POWER_GOOD_OFF);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -898,7 +898,7 @@ namespace Linear.common.mh.LabInterfaces
                     throw new System.ArgumentOutOfRangeException("value", "Valid values need to be between 0 ~ 65535");
 
                 ushort arg = (ushort)temp;
-                ((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, POWER_GOOD_OFF, arg);
+                Master.WriteWord(DeviceAddress, POWER_GOOD_OFF, arg);
             }
         }
 		
@@ -913,7 +913,7 @@ namespace Linear.common.mh.LabInterfaces
 			get
 				{
 				// Measured output in volts, using the same VOUT_MODE scaling as the set points.
-				return VoutModeMultiplier * ((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, READ_VOUT);
+				return VoutModeMultiplier * Master.ReadWord(DeviceAddress, READ_VOUT);
 				}
 			}
 
@@ -926,13 +926,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, VOUT_OV_FAULT_RESPONSE);
+				return Master.ReadByte(DeviceAddress, VOUT_OV_FAULT_RESPONSE);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, VOUT_OV_FAULT_RESPONSE, (byte)value);
+				Master.WriteByte(DeviceAddress, VOUT_OV_FAULT_RESPONSE, value);
 				}
 			}
 
@@ -944,13 +944,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, VOUT_UV_FAULT_RESPONSE);
+				return Master.ReadByte(DeviceAddress, VOUT_UV_FAULT_RESPONSE);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, VOUT_UV_FAULT_RESPONSE, (byte)value);
+				Master.WriteByte(DeviceAddress, VOUT_UV_FAULT_RESPONSE, value);
 				}
 			}
 
@@ -964,13 +964,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, IOUT_OC_FAULT_RESPONSE);
+				return Master.ReadByte(DeviceAddress, IOUT_OC_FAULT_RESPONSE);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, IOUT_OC_FAULT_RESPONSE, (byte)value);
+				Master.WriteByte(DeviceAddress, IOUT_OC_FAULT_RESPONSE, value);
 				}
 			}
 
@@ -982,13 +982,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, IOUT_UC_FAULT_RESPONSE);
+				return Master.ReadByte(DeviceAddress, IOUT_UC_FAULT_RESPONSE);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, IOUT_UC_FAULT_RESPONSE, (byte)value);
+				Master.WriteByte(DeviceAddress, IOUT_UC_FAULT_RESPONSE, value);
 				}
 			}
 
@@ -1003,7 +1003,7 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, IOUT_CAL_GAIN));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, IOUT_CAL_GAIN));
 				}
 
 			// Linear11 encoding truncates toward zero and throws ArgumentOutOfRangeException for
@@ -1012,7 +1012,7 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, IOUT_CAL_GAIN, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, IOUT_CAL_GAIN, ToLinear11Signed(value));
 				}
 			}
 
@@ -1026,13 +1026,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, IOUT_CAL_OFFSET));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, IOUT_CAL_OFFSET));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, IOUT_CAL_OFFSET, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, IOUT_CAL_OFFSET, ToLinear11Signed(value));
 				}
 			}
 
@@ -1046,13 +1046,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, IOUT_OC_FAULT_LIMIT));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, IOUT_OC_FAULT_LIMIT));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, IOUT_OC_FAULT_LIMIT, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, IOUT_OC_FAULT_LIMIT, ToLinear11Signed(value));
 				}
 			}
 
@@ -1066,13 +1066,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, IOUT_OC_WARN_LIMIT));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, IOUT_OC_WARN_LIMIT));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, IOUT_OC_WARN_LIMIT, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, IOUT_OC_WARN_LIMIT, ToLinear11Signed(value));
 				}
 			}
 
@@ -1086,13 +1086,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, IOUT_UC_FAULT_LIMIT));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, IOUT_UC_FAULT_LIMIT));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, IOUT_UC_FAULT_LIMIT, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, IOUT_UC_FAULT_LIMIT, ToLinear11Signed(value));
 				}
 			}
 
@@ -1106,7 +1106,7 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, READ_IOUT));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, READ_IOUT));
 				}
 			}
 
@@ -1124,7 +1124,7 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, READ_POUT));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, READ_POUT));
 				}
 			}
 
@@ -1142,13 +1142,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, IIN_OC_FAULT_LIMIT));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, IIN_OC_FAULT_LIMIT));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, IIN_OC_FAULT_LIMIT, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, IIN_OC_FAULT_LIMIT, ToLinear11Signed(value));
 				}
 			}
 
@@ -1162,13 +1162,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, IIN_OC_WARN_LIMIT));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, IIN_OC_WARN_LIMIT));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, IIN_OC_WARN_LIMIT, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, IIN_OC_WARN_LIMIT, ToLinear11Signed(value));
 				}
 			}
 
@@ -1184,13 +1184,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, VIN_OV_FAULT_RESPONSE);
+				return Master.ReadByte(DeviceAddress, VIN_OV_FAULT_RESPONSE);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, VIN_OV_FAULT_RESPONSE, (byte)value);
+				Master.WriteByte(DeviceAddress, VIN_OV_FAULT_RESPONSE, value);
 				}
 			}
 
@@ -1204,13 +1204,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, VIN_OV_FAULT_LIMIT));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, VIN_OV_FAULT_LIMIT));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, VIN_OV_FAULT_LIMIT, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, VIN_OV_FAULT_LIMIT, ToLinear11Signed(value));
 				}
 			}
 
@@ -1224,13 +1224,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, VIN_OV_WARN_LIMIT));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, VIN_OV_WARN_LIMIT));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, VIN_OV_WARN_LIMIT, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, VIN_OV_WARN_LIMIT, ToLinear11Signed(value));
 				}
 			}
 
@@ -1244,13 +1244,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, VIN_UV_WARN_LIMIT));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, VIN_UV_WARN_LIMIT));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, VIN_UV_WARN_LIMIT, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, VIN_UV_WARN_LIMIT, ToLinear11Signed(value));
 				}
 			}
 
@@ -1262,13 +1262,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, VIN_UV_FAULT_RESPONSE);
+				return Master.ReadByte(DeviceAddress, VIN_UV_FAULT_RESPONSE);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, VIN_UV_FAULT_RESPONSE, (byte)value);
+				Master.WriteByte(DeviceAddress, VIN_UV_FAULT_RESPONSE, value);
 				}
 			}
 
@@ -1282,13 +1282,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, VIN_UV_FAULT_LIMIT));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, VIN_UV_FAULT_LIMIT));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, VIN_UV_FAULT_LIMIT, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, VIN_UV_FAULT_LIMIT, ToLinear11Signed(value));
 				}
 			}
 
@@ -1302,13 +1302,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, VIN_ON));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, VIN_ON));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, VIN_ON, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, VIN_ON, ToLinear11Signed(value));
 				}
 			}
 
@@ -1322,13 +1322,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, VIN_OFF));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, VIN_OFF));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, VIN_OFF, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, VIN_OFF, ToLinear11Signed(value));
 				}
 			}
 
@@ -1342,7 +1342,7 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, READ_VIN));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, READ_VIN));
 				}
 			}
 
@@ -1356,7 +1356,7 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, READ_IIN));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, READ_IIN));
 				}
 			}
 
@@ -1370,7 +1370,7 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, READ_PIN));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, READ_PIN));
 				}
 			}
 
@@ -1388,13 +1388,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, VOUT_TRANSITION_RATE));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, VOUT_TRANSITION_RATE));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, VOUT_TRANSITION_RATE, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, VOUT_TRANSITION_RATE, ToLinear11Signed(value));
 				}
 			}
 
@@ -1408,13 +1408,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, FREQUENCY_SWITCH));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, FREQUENCY_SWITCH));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, FREQUENCY_SWITCH, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, FREQUENCY_SWITCH, ToLinear11Signed(value));
 				}
 			}
 
@@ -1428,7 +1428,7 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, READ_FREQUENCY));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, READ_FREQUENCY));
 				}
 			}
 
@@ -1442,7 +1442,7 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, READ_DUTY_CYCLE));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, READ_DUTY_CYCLE));
 				}
 			}
 		#endregion Frequency
@@ -1459,13 +1459,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, TON_DELAY));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, TON_DELAY));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, TON_DELAY, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, TON_DELAY, ToLinear11Signed(value));
 				}
 			}
 
@@ -1479,13 +1479,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, TON_RISE));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, TON_RISE));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, TON_RISE, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, TON_RISE, ToLinear11Signed(value));
 				}
 			}
 
@@ -1499,13 +1499,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, TON_MAX_FAULT_LIMIT));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, TON_MAX_FAULT_LIMIT));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, TON_MAX_FAULT_LIMIT, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, TON_MAX_FAULT_LIMIT, ToLinear11Signed(value));
 				}
 			}
 
@@ -1517,13 +1517,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, TON_MAX_FAULT_RESPONSE);
+				return Master.ReadByte(DeviceAddress, TON_MAX_FAULT_RESPONSE);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, TON_MAX_FAULT_RESPONSE, (byte)value);
+				Master.WriteByte(DeviceAddress, TON_MAX_FAULT_RESPONSE, value);
 				}
 			}
 
@@ -1537,13 +1537,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, TOFF_DELAY));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, TOFF_DELAY));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, TOFF_DELAY, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, TOFF_DELAY, ToLinear11Signed(value));
 				}
 			}
 
@@ -1557,13 +1557,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, TOFF_FALL));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, TOFF_FALL));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, TOFF_FALL, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, TOFF_FALL, ToLinear11Signed(value));
 				}
 			}
 
@@ -1577,13 +1577,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, TOFF_MAX_WARN_LIMIT));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, TOFF_MAX_WARN_LIMIT));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, TOFF_MAX_WARN_LIMIT, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, TOFF_MAX_WARN_LIMIT, ToLinear11Signed(value));
 				}
 			}
 		#endregion TIMING
@@ -1600,13 +1600,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, OT_FAULT_LIMIT));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, OT_FAULT_LIMIT));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, OT_FAULT_LIMIT, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, OT_FAULT_LIMIT, ToLinear11Signed(value));
 				}
 			}
 
@@ -1618,13 +1618,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, OT_FAULT_RESPONSE);
+				return Master.ReadByte(DeviceAddress, OT_FAULT_RESPONSE);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, OT_FAULT_RESPONSE, (byte)value);
+				Master.WriteByte(DeviceAddress, OT_FAULT_RESPONSE, value);
 				}
 			}
 
@@ -1638,13 +1638,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, OT_WARN_LIMIT));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, OT_WARN_LIMIT));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, OT_WARN_LIMIT, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, OT_WARN_LIMIT, ToLinear11Signed(value));
 				}
 			}
 
@@ -1658,13 +1658,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, UT_WARN_LIMIT));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, UT_WARN_LIMIT));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, UT_WARN_LIMIT, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, UT_WARN_LIMIT, ToLinear11Signed(value));
 				}
 			}
 
@@ -1678,13 +1678,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, UT_FAULT_LIMIT));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, UT_FAULT_LIMIT));
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, UT_FAULT_LIMIT, ToLinear11Signed(value));
+				Master.WriteWord(DeviceAddress, UT_FAULT_LIMIT, ToLinear11Signed(value));
 				}
 			}
 
@@ -1696,13 +1696,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, UT_FAULT_RESPONSE);
+				return Master.ReadByte(DeviceAddress, UT_FAULT_RESPONSE);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, UT_FAULT_RESPONSE, (byte)value);
+				Master.WriteByte(DeviceAddress, UT_FAULT_RESPONSE, value);
 				}
 			}
 
@@ -1716,7 +1716,7 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, READ_TEMPERATURE_1));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, READ_TEMPERATURE_1));
 				}
 			}
 		public double ReadTemperatiure2
@@ -1724,7 +1724,7 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, READ_TEMPERATURE_2));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, READ_TEMPERATURE_2));
 				}
 			}
 		public double ReadTemperatiure3
@@ -1732,7 +1732,7 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return FromLinear11Signed(((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, READ_TEMPERATURE_3));
+				return FromLinear11Signed(Master.ReadWord(DeviceAddress, READ_TEMPERATURE_3));
 				}
 			}
 
@@ -1993,7 +1993,7 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, STATUS_BYTE);
+				return Master.ReadByte(DeviceAddress, STATUS_BYTE);
 				}
 
 			// Writes the byte as given. Whether the device accepts a write to a status register
@@ -2001,7 +2001,7 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, STATUS_BYTE, (byte)value);
+				Master.WriteByte(DeviceAddress, STATUS_BYTE, value);
 				}
 			}
 
@@ -2013,13 +2013,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return ((ISMBusMaster2p0)Master).ReadWord(DeviceAddress, STATUS_WORD);
+				return Master.ReadWord(DeviceAddress, STATUS_WORD);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteWord(DeviceAddress, STATUS_WORD, (ushort)value);
+				Master.WriteWord(DeviceAddress, STATUS_WORD, value);
 				}
 			}
 
@@ -2031,13 +2031,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, STATUS_VOUT);
+				return Master.ReadByte(DeviceAddress, STATUS_VOUT);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, STATUS_VOUT, (byte)value);
+				Master.WriteByte(DeviceAddress, STATUS_VOUT, value);
 				}
 			}
 
@@ -2049,13 +2049,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, STATUS_IOUT);
+				return Master.ReadByte(DeviceAddress, STATUS_IOUT);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, STATUS_IOUT, (byte)value);
+				Master.WriteByte(DeviceAddress, STATUS_IOUT, value);
 				}
 			}
 
@@ -2067,13 +2067,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, STATUS_CML);
+				return Master.ReadByte(DeviceAddress, STATUS_CML);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, STATUS_CML, (byte)value);
+				Master.WriteByte(DeviceAddress, STATUS_CML, value);
 				}
 			}
 
@@ -2085,13 +2085,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, STATUS_INPUT);
+				return Master.ReadByte(DeviceAddress, STATUS_INPUT);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, STATUS_INPUT, (byte)value);
+				Master.WriteByte(DeviceAddress, STATUS_INPUT, value);
 				}
 			}
 
@@ -2103,13 +2103,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, STATUS_TEMPERATURE);
+				return Master.ReadByte(DeviceAddress, STATUS_TEMPERATURE);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, STATUS_TEMPERATURE, (byte)value);
+				Master.WriteByte(DeviceAddress, STATUS_TEMPERATURE, value);
 				}
 			}
 
@@ -2121,13 +2121,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, STATUS_MFR_SPECIFIC);
+				return Master.ReadByte(DeviceAddress, STATUS_MFR_SPECIFIC);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, STATUS_MFR_SPECIFIC, (byte)value);
+				Master.WriteByte(DeviceAddress, STATUS_MFR_SPECIFIC, value);
 				}
 			}
 
@@ -2179,13 +2179,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, PAGE);
+				return Master.ReadByte(DeviceAddress, PAGE);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, PAGE, (byte)value);
+				Master.WriteByte(DeviceAddress, PAGE, value);
 				}
 			}
 
@@ -2197,13 +2197,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, WRITE_PROTECT);
+				return Master.ReadByte(DeviceAddress, WRITE_PROTECT);
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, WRITE_PROTECT, (byte)value);
+				Master.WriteByte(DeviceAddress, WRITE_PROTECT, value);
 				}
 			}
 
@@ -2217,7 +2217,7 @@ namespace Linear.common.mh.LabInterfaces
 			get
 				{
 				// The top two bits 00 mean immediate off.
-				return (((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, OPERATION) & 0xc0) == 0;
+				return (Master.ReadByte(DeviceAddress, OPERATION) & 0xc0) == 0;
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -2227,7 +2227,7 @@ namespace Linear.common.mh.LabInterfaces
 				// the low bits become 0.
 				if (value)
 					{
-					((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, OPERATION, (byte)0);
+					Master.WriteByte(DeviceAddress, OPERATION, 0);
 					}
 				}
 			}
@@ -2238,7 +2238,7 @@ namespace Linear.common.mh.LabInterfaces
 			get
 				{
 				// The top two bits 01 mean soft off.
-				return (((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, OPERATION) & 0xc0) == 0x40;
+				return (Master.ReadByte(DeviceAddress, OPERATION) & 0xc0) == 0x40;
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -2246,7 +2246,7 @@ namespace Linear.common.mh.LabInterfaces
 				{
 				if (value)
 					{
-					((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, OPERATION, (byte)0x40);
+					Master.WriteByte(DeviceAddress, OPERATION, 0x40);
 					}
 				}
 			}
@@ -2258,7 +2258,7 @@ namespace Linear.common.mh.LabInterfaces
 				{
 				// The top two bits 10 mean on. The margin states also set bit 7, so this is true
 				// in them too.
-				return (((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, OPERATION) & 0xc0) == 0x80;
+				return (Master.ReadByte(DeviceAddress, OPERATION) & 0xc0) == 0x80;
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -2266,7 +2266,7 @@ namespace Linear.common.mh.LabInterfaces
 				{
 				if (value)
 					{
-					((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, OPERATION, (byte)0x80);
+					Master.WriteByte(DeviceAddress, OPERATION, 0x80);
 					}
 				}
 			}
@@ -2280,7 +2280,7 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return (((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, OPERATION) & 0xfc) == 0x98;
+				return (Master.ReadByte(DeviceAddress, OPERATION) & 0xfc) == 0x98;
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -2290,7 +2290,7 @@ namespace Linear.common.mh.LabInterfaces
 				// nothing.
 				if (value)
 					{
-					((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, OPERATION, (byte)0x98);
+					Master.WriteByte(DeviceAddress, OPERATION, 0x98);
 					}
 				}
 			}
@@ -2300,7 +2300,7 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return (((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, OPERATION) & 0xfc) == 0x94;
+				return (Master.ReadByte(DeviceAddress, OPERATION) & 0xfc) == 0x94;
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -2308,7 +2308,7 @@ namespace Linear.common.mh.LabInterfaces
 				{
 				if (value)
 					{
-					((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, OPERATION, (byte)0x94);
+					Master.WriteByte(DeviceAddress, OPERATION, 0x94);
 					}
 				}
 			}
@@ -2318,7 +2318,7 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return (((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, OPERATION) & 0xfc) == 0xa8;
+				return (Master.ReadByte(DeviceAddress, OPERATION) & 0xfc) == 0xa8;
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -2326,7 +2326,7 @@ namespace Linear.common.mh.LabInterfaces
 				{
 				if (value)
 					{
-					((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, OPERATION, (byte)0xa8);
+					Master.WriteByte(DeviceAddress, OPERATION, 0xa8);
 					}
 				}
 			}
@@ -2336,7 +2336,7 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return (((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, OPERATION) & 0xfc) == 0xa4;
+				return (Master.ReadByte(DeviceAddress, OPERATION) & 0xfc) == 0xa4;
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -2344,7 +2344,7 @@ namespace Linear.common.mh.LabInterfaces
 				{
 				if (value)
 					{
-					((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, OPERATION, (byte)0xa4);
+					Master.WriteByte(DeviceAddress, OPERATION, 0xa4);
 					}
 				}
 			}
@@ -2361,13 +2361,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return (((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, ON_OFF_CONFIG) & 0x10) != 0;
+				return (Master.ReadByte(DeviceAddress, ON_OFF_CONFIG) & 0x10) != 0;
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				byte b = ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, ON_OFF_CONFIG);
+				byte b = Master.ReadByte(DeviceAddress, ON_OFF_CONFIG);
 				if (value)
 					{
 					b |= 0x10;
@@ -2378,10 +2378,10 @@ namespace Linear.common.mh.LabInterfaces
 					b &= 0xEF;
 					}
 
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, ON_OFF_CONFIG, b);
+				Master.WriteByte(DeviceAddress, ON_OFF_CONFIG, b);
 				// The whole byte is compared, not just bit 4. A change in any other bit between
 				// the write and the read-back also throws.
-				if (b != ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, ON_OFF_CONFIG))
+				if (b != Master.ReadByte(DeviceAddress, ON_OFF_CONFIG))
 					{
 					throw new System.ApplicationException("Couldn't program power-up control requirement");
 					}
@@ -2393,13 +2393,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return (((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, ON_OFF_CONFIG) & 0x08) != 0;
+				return (Master.ReadByte(DeviceAddress, ON_OFF_CONFIG) & 0x08) != 0;
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				byte b = ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, ON_OFF_CONFIG);
+				byte b = Master.ReadByte(DeviceAddress, ON_OFF_CONFIG);
 				if (value)
 					{
 					b |= 0x08;
@@ -2410,8 +2410,8 @@ namespace Linear.common.mh.LabInterfaces
 					b &= 0xF7;
 					}
 
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, ON_OFF_CONFIG, b);
-				if (b != ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, ON_OFF_CONFIG))
+				Master.WriteByte(DeviceAddress, ON_OFF_CONFIG, b);
+				if (b != Master.ReadByte(DeviceAddress, ON_OFF_CONFIG))
 					{
 					throw new System.ApplicationException("Couldn't program power-up operation flag");
 					}
@@ -2423,13 +2423,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return (((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, ON_OFF_CONFIG) & 0x04) != 0;
+				return (Master.ReadByte(DeviceAddress, ON_OFF_CONFIG) & 0x04) != 0;
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				byte b = ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, ON_OFF_CONFIG);
+				byte b = Master.ReadByte(DeviceAddress, ON_OFF_CONFIG);
 				if (value)
 					{
 					b |= 0x04;
@@ -2440,8 +2440,8 @@ namespace Linear.common.mh.LabInterfaces
 					b &= 0xFB;
 					}
 
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, ON_OFF_CONFIG, b);
-				if (b != ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, ON_OFF_CONFIG))
+				Master.WriteByte(DeviceAddress, ON_OFF_CONFIG, b);
+				if (b != Master.ReadByte(DeviceAddress, ON_OFF_CONFIG))
 					{
 					throw new System.ApplicationException("Couldn't program control required");
 					}
@@ -2453,13 +2453,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return (((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, ON_OFF_CONFIG) & 0x02) != 0;
+				return (Master.ReadByte(DeviceAddress, ON_OFF_CONFIG) & 0x02) != 0;
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				byte b = ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, ON_OFF_CONFIG);
+				byte b = Master.ReadByte(DeviceAddress, ON_OFF_CONFIG);
 				if (value)
 					{
 					b |= 0x02;
@@ -2470,8 +2470,8 @@ namespace Linear.common.mh.LabInterfaces
 					b &= 0xFD;
 					}
 
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, ON_OFF_CONFIG, b);
-				if (b != ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, ON_OFF_CONFIG))
+				Master.WriteByte(DeviceAddress, ON_OFF_CONFIG, b);
+				if (b != Master.ReadByte(DeviceAddress, ON_OFF_CONFIG))
 					{
 					throw new System.ApplicationException("Couldn't program control polarity");
 					}
@@ -2483,13 +2483,13 @@ namespace Linear.common.mh.LabInterfaces
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 				{
-				return (((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, ON_OFF_CONFIG) & 0x01) != 0;
+				return (Master.ReadByte(DeviceAddress, ON_OFF_CONFIG) & 0x01) != 0;
 				}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 				{
-				byte b = ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, ON_OFF_CONFIG);
+				byte b = Master.ReadByte(DeviceAddress, ON_OFF_CONFIG);
 				if (value)
 					{
 					b |= 0x01;
@@ -2500,8 +2500,8 @@ namespace Linear.common.mh.LabInterfaces
 					b &= 0xFE;
 					}
 
-				((ISMBusMaster2p0)Master).WriteByte(DeviceAddress, ON_OFF_CONFIG, b);
-				if (b != ((ISMBusMaster2p0)Master).ReadByte(DeviceAddress, ON_OFF_CONFIG))
+				Master.WriteByte(DeviceAddress, ON_OFF_CONFIG, b);
+				if (b != Master.ReadByte(DeviceAddress, ON_OFF_CONFIG))
 					{
 					throw new System.ApplicationException("Couldn't program control unit-reset");
 					}

@@ -58,24 +58,24 @@ namespace Linear.common.mh.LabInterfaces
             // Bits 5..3 hold the retry field. 0 means retries are off, 0x38 (all three bits) means
             // infinite retry, and anything else is a count. For example, 0x18 >> 3 gives "3
             // retries".
-            switch (RawValue & (byte)0x38)
+            switch (RawValue & 0x38)
             {
-                case (byte)0:
+                case 0:
                     str = "InfRetry-Off ";
                     break;
-                case (byte)0x38:
+                case 0x38:
                     str = "InfRetry-On ";
                     break;
                 default:
-                    str = string.Format("{0} retries ", (RawValue & (byte)0x38) >> 3);
+                    str = string.Format("{0} retries ", (RawValue & 0x38) >> 3);
                     break;
             }
             // Retry text is only kept for response types 0x40 and 0x80. For the other two types
             // the retry bits do not apply, so the text is blanked.
-            switch (RawValue & (byte)0xc0)
+            switch (RawValue & 0xc0)
             {
-                case (byte)0x40:
-                case (byte)0x80:
+                case 0x40:
+                case 0x80:
                     break;
                 default:
                     str = "";
@@ -96,14 +96,14 @@ namespace Linear.common.mh.LabInterfaces
 
             // The top two bits (7..6) choose one of four responses. Each case appends its text to
             // the hex from the base ToString.
-            switch (RawValue & (byte)0xc0)
+            switch (RawValue & 0xc0)
             {
-                case (byte)0: str += "shutdown and latch off the failed rail"; break;
-                case (byte)0x40: str += "brickwall with auto-retry - " + ToStringRetryBits(); break;
+                case 0: str += "shutdown and latch off the failed rail"; break;
+                case 0x40: str += "brickwall with auto-retry - " + ToStringRetryBits(); break;
                 // The delay is bits 2..0 times DelayScale. For example, raw 0x85 with scale 1.0
                 // gives "brickwall for 5mS ...".
-                case (byte)0x80: str += "brickwall for " + ((RawValue & (byte)0x7) * DelayScale) + DelayUOM + " with auto-retry - " + ToStringRetryBits(); break;
-                case (byte)0xc0: str += "Disable output"; break;
+                case 0x80: str += "brickwall for " + ((RawValue & 0x7) * DelayScale) + DelayUOM + " with auto-retry - " + ToStringRetryBits(); break;
+                case 0xc0: str += "Disable output"; break;
             }
             return str;
         }
@@ -119,15 +119,15 @@ namespace Linear.common.mh.LabInterfaces
                 // reason.
                 PMBusCurrentFaultResponseReason reason = PMBusCurrentFaultResponseReason.Brickwall;
                 
-                switch (Value & (byte)0xC0)
+                switch (Value & 0xC0)
                 {
                     case 0x40:
                         reason = PMBusCurrentFaultResponseReason.BrickwallWhileIoutAboveUvLimit;
                         break;
-                    case (byte)0x80:
+                    case 0x80:
                         reason = PMBusCurrentFaultResponseReason.BrickwallForDelayTime;
                         break;
-                    case (byte)0xc0:
+                    case 0xc0:
                         reason = PMBusCurrentFaultResponseReason.Disable;
                         break;
                 }
@@ -150,7 +150,7 @@ namespace Linear.common.mh.LabInterfaces
                         break;
                 }
 
-                Value = (byte)((Value & (byte)0x3F) | mask);
+                Value = (byte)((Value & 0x3F) | mask);
             }
         }
 
@@ -164,20 +164,20 @@ namespace Linear.common.mh.LabInterfaces
                 // The retry and delay fields only apply when the top two bits are nonzero. With
                 // response 00 every accessor below throws ApplicationException instead of
                 // returning a value.
-                if ((Value & (byte)0xC0) == 0)
+                if ((Value & 0xC0) == 0)
                     throw new System.ApplicationException("Can not NO-Retry field not present!");
 
-                return ((Value & (byte)0x38) == 0);
+                return ((Value & 0x38) == 0);
             }
             set
             {
-                if ((Value & (byte)0xC0) == 0)
+                if ((Value & 0xC0) == 0)
                     throw new System.ApplicationException("Can not NO-Retry field not present!");
 
                 // AND with 0xC7 clears only bits 5..3 and keeps the response and delay bits.
                 // Passing false changes nothing.
                 if (value)
-                    Value = (byte)(Value & (byte)0xC7);
+                    Value = (byte)(Value & 0xC7);
             }
         }
 
@@ -188,12 +188,12 @@ namespace Linear.common.mh.LabInterfaces
         {
             get
             {
-                if ((Value & (byte)0xC0) == 0)
+                if ((Value & 0xC0) == 0)
                     throw new System.ApplicationException("Can not NO-Retry field not present!");
 
                 // Example: 0x58 & 0x38 = 0x18, and 0x18 >> 3 = 3 retries. A result of 7 reads the
                 // same bits that InfiniteRetry reports as true.
-                return (Value & (byte)0x38) >> 3;
+                return (Value & 0x38) >> 3;
             }
             set
             {
@@ -207,14 +207,14 @@ namespace Linear.common.mh.LabInterfaces
                 if (value > 7)
                     throw new ArgumentOutOfRangeException("value", "Illegal retry value - more than seven");
 
-                if ((Value & (byte)0xC0) == 0)
+                if ((Value & 0xC0) == 0)
                     throw new System.ApplicationException("Can not NO-Retry field not present!");
 
                 // The count is shifted into bits 5..3. For example, 3 becomes 0x18. The mask keeps
                 // the result inside the field.
                 retry = value << 3;
-                retry &= (byte)0x38;
-                Value = (byte)((Value & (byte)0xC7) | retry);
+                retry &= 0x38;
+                Value = (byte)((Value & 0xC7) | retry);
             }
         }
         /// <summary>
@@ -224,15 +224,15 @@ namespace Linear.common.mh.LabInterfaces
         {
             get
             {
-                if ((Value & (byte)0xC0) == 0)
+                if ((Value & 0xC0) == 0)
                     throw new System.ApplicationException("Can not NO-Retry field not present!");
 
                 // True only when all three retry bits are set, which is the 0x38 pattern.
-                return ((Value & (byte)0x38) == 0x38);
+                return ((Value & 0x38) == 0x38);
             }
             set
             {
-                if ((Value & (byte)0xC0) == 0)
+                if ((Value & 0xC0) == 0)
                     throw new System.ApplicationException("Can not NO-Retry field not present!");
 
                 // OR with 0x38 sets all retry bits. Passing false changes nothing.
@@ -248,12 +248,12 @@ namespace Linear.common.mh.LabInterfaces
         {
             get
             {
-                if ((Value & (byte)0xC0) == 0)
+                if ((Value & 0xC0) == 0)
                     throw new System.ApplicationException("Can not NO-Retry field not present!");
 
                 // This is the raw delay count, 0..7, with no units. Multiply by DelayScale to get
                 // a time in DelayUOM.
-                return Value & (byte)0x07;
+                return Value & 0x07;
             }
             set
             {
@@ -265,13 +265,13 @@ namespace Linear.common.mh.LabInterfaces
                 if (value > 7)
                     throw new ArgumentOutOfRangeException("value", "Illegal test para value - more than seven");
 
-                if ((Value & (byte)0xC0) == 0)
+                if ((Value & 0xC0) == 0)
                     throw new System.ApplicationException("Can not NO-Retry field not present!");
 
                 // The mask keeps the value inside bits 2..0. The range checks above already limit
                 // it to 0..7.
-                retry = value & (byte)0x07;
-                Value = (byte)((Value & (byte)0xF8) | retry);
+                retry = value & 0x07;
+                Value = (byte)((Value & 0xF8) | retry);
             }
         }
 
@@ -346,23 +346,23 @@ namespace Linear.common.mh.LabInterfaces
 
             // Bits 5..3: 0 means retries off, 0x38 means infinite, and anything else is a count.
             // For example, 0x28 >> 3 gives "5 retries".
-            switch (RawValue & (byte)0x38)
+            switch (RawValue & 0x38)
             {
-                case (byte)0:
+                case 0:
                     str = "InfRetry-Off ";
                     break;
-                case (byte)0x38:
+                case 0x38:
                     str = "InfRetry-On ";
                     break;
                 default:
-                    str = string.Format("{0} retries ", (RawValue & (byte)0x38) >> 3);
+                    str = string.Format("{0} retries ", (RawValue & 0x38) >> 3);
                     break;
             }
             // Retry text is kept only for response types 0x40 and 0x80, and is blank otherwise.
-            switch (RawValue & (byte)0xc0)
+            switch (RawValue & 0xc0)
             {
-                case (byte)0x40:
-                case (byte)0x80:
+                case 0x40:
+                case 0x80:
                     break;
                 default:
                     str = "";
@@ -381,15 +381,15 @@ namespace Linear.common.mh.LabInterfaces
         {
             string str = base.ToString();
 
-            switch (RawValue & (byte)0xc0)
+            switch (RawValue & 0xc0)
             {
-                case (byte)0: str += "continue without interruption"; break;
+                case 0: str += "continue without interruption"; break;
                 // Example: raw 0x42 with scale 1.0 gives "continue for 2mS then shutdown -
                 // InfRetry-Off ".
-                case (byte)0x40: str += "continue for " + ((RawValue & (byte)0x7) * DelayScale) + DelayUOM + " then shutdown - " + ToStringRetryBits(); break;
+                case 0x40: str += "continue for " + ((RawValue & 0x7) * DelayScale) + DelayUOM + " then shutdown - " + ToStringRetryBits(); break;
                 // Here the retry text comes first and the scaled delay is appended after it.
-                case (byte)0x80: str += "shutdown and attempt to restart per RetryLimit - " + ToStringRetryBits() + ((RawValue & (byte)0x7) * DelayScale) + DelayUOM; break;
-                case (byte)0xc0: str += "Disable output"; break;
+                case 0x80: str += "shutdown and attempt to restart per RetryLimit - " + ToStringRetryBits() + ((RawValue & 0x7) * DelayScale) + DelayUOM; break;
+                case 0xc0: str += "Disable output"; break;
             }
             return str;
         }
@@ -404,15 +404,15 @@ namespace Linear.common.mh.LabInterfaces
                 // Top bits 00 fall through to Continue.
                 PMBusFaultResponseReason reason = PMBusFaultResponseReason.Continue;
 
-                switch (Value & (byte)0xC0)
+                switch (Value & 0xC0)
                 {
                     case 0x40:
                         reason = PMBusFaultResponseReason.ContinueForDelay;
                         break;
-                    case (byte)0x80:
+                    case 0x80:
                         reason = PMBusFaultResponseReason.Disable;
                         break;
-                    case (byte)0xc0:
+                    case 0xc0:
                         reason = PMBusFaultResponseReason.DisableWhilePresent;
                         break;
                 }
@@ -437,7 +437,7 @@ namespace Linear.common.mh.LabInterfaces
                         break;
                 }
                 
-                Value = (byte)((Value & (byte)0x3F) | mask);
+                Value = (byte)((Value & 0x3F) | mask);
             }
         }
 
@@ -451,23 +451,23 @@ namespace Linear.common.mh.LabInterfaces
                 // Unlike the current fault type, this type treats the retry and delay fields as
                 // absent for both response 00 and response 11. Every accessor below throws for
                 // either one.
-                if ((Value & (byte)0xC0) == 0)
+                if ((Value & 0xC0) == 0)
                     throw new System.ApplicationException("Can not NO-Retry if Reason field not present!");
-                if ((Value & (byte)0xC0) == 0xC0)
+                if ((Value & 0xC0) == 0xC0)
                     throw new System.ApplicationException("Can not NO-Retry if Reason is \"Disable while fault present\"!");
 
-                return ((Value & (byte)0x38) == 0);
+                return ((Value & 0x38) == 0);
             }
             set 
             {
-                if ((Value & (byte)0xC0) == 0)
+                if ((Value & 0xC0) == 0)
                     throw new System.ApplicationException("Can not NO-Retry if Reason field not present!");
-                if ((Value & (byte)0xC0) == 0xC0)
+                if ((Value & 0xC0) == 0xC0)
                     throw new System.ApplicationException("Can not NO-Retry if Reason is \"Disable while fault present\"!");
 
                 // AND with 0xC7 clears only the retry bits 5..3. Passing false changes nothing.
                 if (value)
-                    Value = (byte)(Value & (byte)0xC7);
+                    Value = (byte)(Value & 0xC7);
             }
         }
 
@@ -478,13 +478,13 @@ namespace Linear.common.mh.LabInterfaces
         {
             get 
             {
-                if ((Value & (byte)0xC0) == 0)
+                if ((Value & 0xC0) == 0)
                     throw new System.ApplicationException("Can not NO-Retry if Reason field not present!");
-                if ((Value & (byte)0xC0) == 0xC0)
+                if ((Value & 0xC0) == 0xC0)
                     throw new System.ApplicationException("Can not NO-Retry if Reason is \"Disable while fault present\"!");
 
                 // Example: 0x98 & 0x38 = 0x18, and 0x18 >> 3 = 3.
-                return (Value & (byte)0x38) >> 3;
+                return (Value & 0x38) >> 3;
             }
             set 
             {
@@ -495,16 +495,16 @@ namespace Linear.common.mh.LabInterfaces
                 if (value > 7)
                     throw new ArgumentOutOfRangeException("value", "Illegal retry value - more than seven");
                 
-                if ((Value & (byte)0xC0) == 0)
+                if ((Value & 0xC0) == 0)
                     throw new System.ApplicationException("Can not NO-Retry if Reason field not present!");
-                if ((Value & (byte)0xC0) == 0xC0)
+                if ((Value & 0xC0) == 0xC0)
                     throw new System.ApplicationException("Can not NO-Retry if Reason is \"Disable while fault present\"!");
 
                 // The count is shifted into bits 5..3. For example, 7 becomes 0x38, the same
                 // pattern InfiniteRetry reports.
                 retry = value << 3;
-                retry &= (byte)0x38;
-                Value = (byte)((Value & (byte)0xC7) | retry);
+                retry &= 0x38;
+                Value = (byte)((Value & 0xC7) | retry);
             }
         }
         /// <summary>
@@ -514,18 +514,18 @@ namespace Linear.common.mh.LabInterfaces
         {
             get 
             {
-                if ((Value & (byte)0xC0) == 0)
+                if ((Value & 0xC0) == 0)
                     throw new System.ApplicationException("Can not NO-Retry if Reason field not present!");
-                if ((Value & (byte)0xC0) == 0xC0)
+                if ((Value & 0xC0) == 0xC0)
                     throw new System.ApplicationException("Can not NO-Retry if Reason is \"Disable while fault present\"!");
 
-                return ((Value & (byte)0x38) == 0x38);
+                return ((Value & 0x38) == 0x38);
              }
             set 
             {
-                if ((Value & (byte)0xC0) == 0)
+                if ((Value & 0xC0) == 0)
                     throw new System.ApplicationException("Can not NO-Retry if Reason field not present!");
-                if ((Value & (byte)0xC0) == 0xC0)
+                if ((Value & 0xC0) == 0xC0)
                     throw new System.ApplicationException("Can not NO-Retry if Reason is \"Disable while fault present\"!");
                 
                 // OR with 0x38 sets all retry bits. Passing false changes nothing.
@@ -541,13 +541,13 @@ namespace Linear.common.mh.LabInterfaces
         {
             get 
             {
-                if ((Value & (byte)0xC0) == 0)
+                if ((Value & 0xC0) == 0)
                     throw new System.ApplicationException("Can not NO-Retry if Reason field not present!");
-                if ((Value & (byte)0xC0) == 0xC0)
+                if ((Value & 0xC0) == 0xC0)
                     throw new System.ApplicationException("Can not NO-Retry if Reason is \"Disable while fault present\"!");
 
                 // This is the raw delay count, 0..7. It is scaled by DelayScale for display.
-                return Value & (byte)0x07;
+                return Value & 0x07;
             }
             set 
             {
@@ -558,13 +558,13 @@ namespace Linear.common.mh.LabInterfaces
                 if (value > 7)
                     throw new ArgumentOutOfRangeException("value", "Illegal test para value - more than seven");
                 
-                if ((Value & (byte)0xC0) == 0)
+                if ((Value & 0xC0) == 0)
                     throw new System.ApplicationException("Can not NO-Retry if Reason field not present!");
-                if ((Value & (byte)0xC0) == 0xC0)
+                if ((Value & 0xC0) == 0xC0)
                     throw new System.ApplicationException("Can not NO-Retry if Reason is \"Disable while fault present\"!");
 
-                retry = value & (byte)0x07;
-                Value = (byte)((Value & (byte)0xF8) | retry);
+                retry = value & 0x07;
+                Value = (byte)((Value & 0xF8) | retry);
             }
         }
 

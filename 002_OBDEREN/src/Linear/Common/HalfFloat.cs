@@ -63,8 +63,8 @@ namespace Linear.Common
       // The table index comes from the sign and exponent (raw >> 10, 0..63). The offset is 0 for
       // exponent zero (index 0 and 32) and 1024 otherwise, so only those values read the converted
       // lower half of mantissaTable.
-      uint singleBits = HalfFloat.mantissaTable[(int) HalfFloat.offsetTable[(int) raw >> 10] + ((int) raw & 1023)] + HalfFloat.exponentTable[(int) raw >> 10];
-        HalfFloat.toFloat((int)raw);
+      uint singleBits = HalfFloat.mantissaTable[HalfFloat.offsetTable[raw >> 10] + (raw & 1023)] + HalfFloat.exponentTable[raw >> 10];
+        HalfFloat.toFloat(raw);
       return *(float*) &singleBits;
     }
 
@@ -92,9 +92,9 @@ namespace Linear.Common
       HalfFloat.exponentTable[32] = 2147483648U;
       HalfFloat.exponentTable[63] = 3347054592U;
       for (int index = 1; index < 64; ++index)
-        HalfFloat.offsetTable[index] = (ushort) 1024;
-      HalfFloat.offsetTable[0] = (ushort) 0;
-      HalfFloat.offsetTable[32] = (ushort) 0;
+        HalfFloat.offsetTable[index] = 1024;
+      HalfFloat.offsetTable[0] = 0;
+      HalfFloat.offsetTable[32] = 0;
       HalfFloat.buildReverseTables();
     }
 
@@ -105,44 +105,44 @@ namespace Linear.Common
       for (int index = 0; index < 256; ++index)
       {
         sbyte negatedExponent = (sbyte) (127 - index);
-        if ((int) negatedExponent > 24)
+        if (negatedExponent > 24)
         {
-          HalfFloat.baseTable[index | 0] = (ushort) 0;
-          HalfFloat.baseTable[index | 256] = (ushort) 32768;
+          HalfFloat.baseTable[index | 0] = 0;
+          HalfFloat.baseTable[index | 256] = 32768;
           // A shift of 24 drops all 23 mantissa bits, so these magnitudes become signed zero.
-          HalfFloat.shiftTable[index | 0] = (sbyte) 24;
-          HalfFloat.shiftTable[index | 256] = (sbyte) 24;
+          HalfFloat.shiftTable[index | 0] = 24;
+          HalfFloat.shiftTable[index | 256] = 24;
         }
-        else if ((int) negatedExponent > 14)
+        else if (negatedExponent > 14)
         {
-          HalfFloat.baseTable[index | 0] = (ushort) (1024 >> 18 + (int) negatedExponent);
-          HalfFloat.baseTable[index | 256] = (ushort) (1024 >> 18 + (int) negatedExponent | 32768);
-          HalfFloat.shiftTable[index | 0] = (sbyte) ((int) negatedExponent - 1);
-          HalfFloat.shiftTable[index | 256] = (sbyte) ((int) negatedExponent - 1);
+          HalfFloat.baseTable[index | 0] = (ushort) (1024 >> 18 + negatedExponent);
+          HalfFloat.baseTable[index | 256] = (ushort) (1024 >> 18 + negatedExponent | 32768);
+          HalfFloat.shiftTable[index | 0] = (sbyte) (negatedExponent - 1);
+          HalfFloat.shiftTable[index | 256] = (sbyte) (negatedExponent - 1);
         }
-        else if ((int) negatedExponent >= -15)
+        else if (negatedExponent >= -15)
         {
           // Example: 1.0f has exponent 127, so negatedExponent is 0, the base is 15 << 10 = 15360, and the
           // shifted mantissa adds 0.
-          HalfFloat.baseTable[index | 0] = (ushort) (15 - (int) negatedExponent << 10);
-          HalfFloat.baseTable[index | 256] = (ushort) (15 - (int) negatedExponent << 10 | 32768);
-          HalfFloat.shiftTable[index | 0] = (sbyte) 13;
-          HalfFloat.shiftTable[index | 256] = (sbyte) 13;
+          HalfFloat.baseTable[index | 0] = (ushort) (15 - negatedExponent << 10);
+          HalfFloat.baseTable[index | 256] = (ushort) (15 - negatedExponent << 10 | 32768);
+          HalfFloat.shiftTable[index | 0] = 13;
+          HalfFloat.shiftTable[index | 256] = 13;
         }
-        else if ((int) negatedExponent > -128)
+        else if (negatedExponent > -128)
         {
-          HalfFloat.baseTable[index | 0] = (ushort) 31744;
-          HalfFloat.baseTable[index | 256] = (ushort) 64512;
-          HalfFloat.shiftTable[index | 0] = (sbyte) 24;
-          HalfFloat.shiftTable[index | 256] = (sbyte) 24;
+          HalfFloat.baseTable[index | 0] = 31744;
+          HalfFloat.baseTable[index | 256] = 64512;
+          HalfFloat.shiftTable[index | 0] = 24;
+          HalfFloat.shiftTable[index | 256] = 24;
         }
         else
         {
           // Only exponent 255 lands here; shift 13 keeps the top ten mantissa bits.
-          HalfFloat.baseTable[index | 0] = (ushort) 31744;
-          HalfFloat.baseTable[index | 256] = (ushort) 64512;
-          HalfFloat.shiftTable[index | 0] = (sbyte) 13;
-          HalfFloat.shiftTable[index | 256] = (sbyte) 13;
+          HalfFloat.baseTable[index | 0] = 31744;
+          HalfFloat.baseTable[index | 256] = 64512;
+          HalfFloat.shiftTable[index | 0] = 13;
+          HalfFloat.shiftTable[index | 256] = 13;
         }
       }
     }
@@ -165,13 +165,13 @@ namespace Linear.Common
     public static unsafe ushort SingleToHalfFloat(float floatVal)
     {
       uint singleBits = *(uint*) &floatVal;
-      ushort half = (ushort) ((uint) HalfFloat.baseTable[singleBits >> 23 & 511] + ((singleBits & 8388607U) >> (int) HalfFloat.shiftTable[singleBits >> 23 & 511]));
+      ushort half = (ushort) (HalfFloat.baseTable[singleBits >> 23 & 511] + ((singleBits & 8388607U) >> HalfFloat.shiftTable[singleBits >> 23 & 511]));
       // Skipped for 65535 so nextHalf cannot wrap to 0. Otherwise the next half up is kept when it lies
       // closer to the input.
-      if ((int) half < (int) ushort.MaxValue)
+      if (half < ushort.MaxValue)
       {
         float halfAsSingle = HalfFloat.halfFloatToSingle(half);
-        ushort nextHalf = (ushort) ((int) half + 1);
+        ushort nextHalf = (ushort) (half + 1);
         if ((double) Math.Abs(HalfFloat.halfFloatToSingle(nextHalf) - floatVal) < (double) Math.Abs(halfAsSingle - floatVal))
           half = nextHalf;
       }

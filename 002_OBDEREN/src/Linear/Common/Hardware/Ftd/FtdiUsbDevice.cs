@@ -559,7 +559,7 @@ namespace Linear.Common.Hardware.Ftd
                 return;
             }
             _opened = false;
-            _status = (FtdiUsbDriver.eOpenStatus)FtdiUsbDriver.Close(_handle);
+            _status = FtdiUsbDriver.Close(_handle);
             if (_status != FtdiUsbDriver.eOpenStatus.FT_OK)
             {
                 throwStatusException(eOperation.Close);

@@ -444,7 +444,7 @@ namespace Linear.Common.Hardware.Ftd {
          _opened = false;
 
          if (_dongleType != eUsbDongleType.UberTinyDongle) {
-            mStatus = (USBDriver.eOpenStatus)USBDriver.Close(mHandle);
+            mStatus = USBDriver.Close(mHandle);
 
             if (mStatus != USBDriver.eOpenStatus.FT_OK) {
                mThrowStatusException(eOperation.Close);
@@ -465,7 +465,7 @@ namespace Linear.Common.Hardware.Ftd {
 
       public void Purge() {
          // Value 3 combines bits 0 and 1, purging both the receive and transmit buffers.
-         USBDriver.FT_Purge(mHandle, (uint)(1 << 1 | 1 << 0));
+         USBDriver.FT_Purge(mHandle, 1 << 1 | 1 << 0);
       }
 
       public USBDriver.eOpenStatus CyclePort() {

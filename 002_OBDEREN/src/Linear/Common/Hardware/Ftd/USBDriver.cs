@@ -401,8 +401,8 @@ namespace Linear.Common.Hardware.Ftd
         //
         public class FT_DATA_BITS
         {
-            public const byte FT_BITS_8 = (byte)8;
-            public const byte FT_BITS_7 = (byte)7;
+            public const byte FT_BITS_8 = 8;
+            public const byte FT_BITS_7 = 7;
         };
 
         public class FT_STOP_BITS
@@ -411,17 +411,17 @@ namespace Linear.Common.Hardware.Ftd
             /// Stop-bit codes are the driver's own values: 0 for one stop bit and 2 for two. They
             /// are not bit counts.
             /// </summary>
-            public const byte FT_STOP_BITS_1 = (byte)0;
-            public const byte FT_STOP_BITS_2 = (byte)2;
+            public const byte FT_STOP_BITS_1 = 0;
+            public const byte FT_STOP_BITS_2 = 2;
         }
 
         public class FT_PARITY
         {
-            public const byte FT_PARITY_NONE = (byte)0;
-            public const byte FT_PARITY_ODD = (byte)1;
-            public const byte FT_PARITY_EVEN = (byte)2;
-            public const byte FT_PARITY_MARK = (byte)3;
-            public const byte FT_PARITY_SPACE = (byte)4;
+            public const byte FT_PARITY_NONE = 0;
+            public const byte FT_PARITY_ODD = 1;
+            public const byte FT_PARITY_EVEN = 2;
+            public const byte FT_PARITY_MARK = 3;
+            public const byte FT_PARITY_SPACE = 4;
         }
 
         public class FT_FLOW_CONTROL
@@ -430,10 +430,10 @@ namespace Linear.Common.Hardware.Ftd
             /// These are the driver's flow-control mask values, passed as a ushort to
             /// FT_SetFlowControl.
             /// </summary>
-            public const ushort FT_FLOW_NONE = (ushort)(0x0000);
-            public const ushort FT_FLOW_RTS_CTS = (ushort)(0x0100);
-            public const ushort FT_FLOW_DTR_DSR = (ushort)(0x0200);
-            public const ushort FT_FLOW_XON_XOFF = (ushort)(0x0400);
+            public const ushort FT_FLOW_NONE = 0x0000;
+            public const ushort FT_FLOW_RTS_CTS = 0x0100;
+            public const ushort FT_FLOW_DTR_DSR = 0x0200;
+            public const ushort FT_FLOW_XON_XOFF = 0x0400;
         }
 
         public struct DeviceDetail
@@ -561,7 +561,7 @@ namespace Linear.Common.Hardware.Ftd
 
             eOpenStatus status = (eOpenStatus)FT_OpenEx(description, (uint)eOpenExFlags.FT_OPEN_BY_DESCRIPTION, out handle);
 
-            if ((uint)status == 0)
+            if (status == 0)
             {
                 // The counter and the opener's stack trace are updated only on FT_OK, so failed
                 // opens are not counted as outstanding.
@@ -569,7 +569,7 @@ namespace Linear.Common.Hardware.Ftd
                 _lastOpener = new StackTrace();
 
                 // Enables line feed (10) as the event character and disables the error character.
-                FT_SetChars(handle, (byte)10, (byte)1, (byte)0, (byte)0);
+                FT_SetChars(handle, 10, 1, 0, 0);
                 // Sets the USB transfer size to 64 bytes for input. An output size of 0 is passed
                 // as is.
                 FT_SetUSBParameters(handle, 64, 0);
@@ -612,7 +612,7 @@ namespace Linear.Common.Hardware.Ftd
             int Parity = FT_PARITY.FT_PARITY_NONE;
             FT_SetDataCharacteristics(handle, (byte)ByteSize, (byte)StopBits, (byte)Parity);
 
-            int FlowControl = (int)FT_FLOW_CONTROL.FT_FLOW_NONE;
+            int FlowControl = FT_FLOW_CONTROL.FT_FLOW_NONE;
             // XON (17) and XOFF (19) are still passed even though flow control is off, because the
             // call requires them.
             char ch_Xon = (char)17;

@@ -59,7 +59,7 @@ namespace Linear.Common.Interfaces
             public void WriteByte(byte sevenBitAddr, ushort cmd, byte dataByte)
             {
                 assertNonExtendedCommand(cmd);
-                ((ISMBusMaster2p0)master).WriteByte(sevenBitAddr, (byte)(cmd & 0xFF), dataByte);
+                master.WriteByte(sevenBitAddr, (byte)(cmd & 0xFF), dataByte);
                 // The wrapped master gives no NACK status, so each completed call records "not
                 // NACKed"; a call that throws leaves the previous value in place.
                 lastTransactionNACKED = false;
@@ -74,7 +74,7 @@ namespace Linear.Common.Interfaces
             public void SendCommand(byte sevenBitAddr, ushort cmd)
             {
                 assertNonExtendedCommand(cmd);
-                ((ISMBusMaster2p0)master).SendCommand(sevenBitAddr, (byte)(cmd & 0xFF));
+                master.SendCommand(sevenBitAddr, (byte)(cmd & 0xFF));
                 lastTransactionNACKED = false;
             }
 
@@ -84,13 +84,13 @@ namespace Linear.Common.Interfaces
                 // The flag is cleared before the read because the read's result is returned
                 // directly, so there is no point after it to set the flag.
                 lastTransactionNACKED = false;
-                return ((ISMBusMaster2p0)master).ReadByte(sevenBitAddr, (byte)(cmd & 0xFF));
+                return master.ReadByte(sevenBitAddr, (byte)(cmd & 0xFF));
             }
 
             public void WriteWord(byte sevenBitAddr, ushort cmd, ushort dataWord)
             {
                 assertNonExtendedCommand(cmd);
-                ((ISMBusMaster2p0)master).WriteWord(sevenBitAddr, (byte)(cmd & 0xFF), dataWord);
+                master.WriteWord(sevenBitAddr, (byte)(cmd & 0xFF), dataWord);
                 lastTransactionNACKED = false;
             }
 
@@ -98,7 +98,7 @@ namespace Linear.Common.Interfaces
             {
                 assertNonExtendedCommand(cmd);
                 lastTransactionNACKED = false;
-                return ((ISMBusMaster2p0)master).ReadWord(sevenBitAddr, (byte)(cmd & 0xFF));
+                return master.ReadWord(sevenBitAddr, (byte)(cmd & 0xFF));
             }
 
             public void SendByte(byte sevenBitAddr, byte byteToSend)
@@ -110,7 +110,7 @@ namespace Linear.Common.Interfaces
             {
                 assertNonExtendedCommand(cmd);
                 lastTransactionNACKED = false;
-                return ((ISMBusMaster2p0)master).ReadBlock(sevenBitAddr, (byte)(cmd & 0xFF));
+                return master.ReadBlock(sevenBitAddr, (byte)(cmd & 0xFF));
             }
 
             public byte[] ReadFixedBlock(byte address, ushort cmd, int numDataBytes)
@@ -128,7 +128,7 @@ namespace Linear.Common.Interfaces
                 // Unlike the other calls, the full ushort command is passed through here; the
                 // assert above has already guaranteed its high byte is zero.
                 assertNonExtendedCommand(cmd);
-                ((ISMBusMaster2p0)master).WriteBlock(address, cmd, block);
+                master.WriteBlock(address, cmd, block);
 
             }
 

@@ -53,29 +53,29 @@ namespace Linear.ixteno.obderen3883.common.DirectNVM
             try
             {
                 // Unlock the device
-                ((ISMBusMaster2p0)master).WriteByte(deviceAddress, 0x00, 0xE0);
+                master.WriteByte(deviceAddress, 0x00, 0xE0);
                 // Reading register 0x00 back confirms that the unlock write took effect. Any other
                 // value aborts before the page, operation and status registers are touched.
-                if ( ((ISMBusMaster2p0)master).ReadByte( deviceAddress, 0x00 ) != 0xE0 )
+                if ( master.ReadByte( deviceAddress, 0x00 ) != 0xE0 )
                     throw new System.ApplicationException( "Failed to unlock device" );
 
                 // Page selection : 0x00 on one device
-                ((ISMBusMaster2p0)master).WriteByte(deviceAddress, 0x00, 0x00);
+                master.WriteByte(deviceAddress, 0x00, 0x00);
 
                 // Command 0x10 
-                ((ISMBusMaster2p0)master).WriteByte(deviceAddress, 0x10, 0x00);
+                master.WriteByte(deviceAddress, 0x10, 0x00);
 
                 // Write operation number
-                ((ISMBusMaster2p0)master).WriteByte(deviceAddress, MFR_EEPROM_OPERATION, operation);
+                master.WriteByte(deviceAddress, MFR_EEPROM_OPERATION, operation);
 
                 // Clean status
-                ((ISMBusMaster2p0)master).WriteByte( deviceAddress, MFR_EEPROM_STATUS, 0 );
+                master.WriteByte( deviceAddress, MFR_EEPROM_STATUS, 0 );
 
                 // Send operation to NVM block
-                ((ISMBusMaster2p0)master).SendCommand( deviceAddress, 0x16 );
+                master.SendCommand( deviceAddress, 0x16 );
 
                 // Polling status until the operation is done
-                Byte status = ((ISMBusMaster2p0)master).ReadByteLoopMask( deviceAddress, MFR_EEPROM_STATUS, 2000, 0xC0, 0x00 );
+                Byte status = master.ReadByteLoopMask( deviceAddress, MFR_EEPROM_STATUS, 2000, 0xC0, 0x00 );
 
                 // Read back status
                 if ( (status & 0xF0) != 0 )

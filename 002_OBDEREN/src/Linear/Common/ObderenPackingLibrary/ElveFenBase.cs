@@ -63,7 +63,7 @@ namespace Linear.Common.ObderenPackingLibrary
             switch (commandInfo.DataType)
             {
                 case PMBusDataType.Byte:
-                    byte bValue = (byte)_commandData[(int)commandInfo.CommandCode][page];
+                    byte bValue = (byte)_commandData[commandInfo.CommandCode][page];
                     // With justInit set, the stored value is ignored and the erased value 0xff is
                     // written instead.
                     if (_justInit) bValue = 0xff;

@@ -218,7 +218,7 @@ namespace Linear.Common.ObderenPackingLibrary
                         bytesArray[i] = bytesArray[i + 1];
                         bytesArray[i + 1] = swap;
                     }
-                    ushort crc = (ushort)xmodem.GetCrc(bytesArray);
+                    ushort crc = xmodem.GetCrc(bytesArray);
                     rawbytes.Add((byte) (crc & 0xFF));
                     rawbytes.Add((byte) (crc >> 8));
                 }

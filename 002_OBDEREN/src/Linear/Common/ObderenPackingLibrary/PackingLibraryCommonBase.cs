@@ -153,7 +153,7 @@ namespace Linear.Common.ObderenPackingLibrary
             Trace.WriteLine(string.Format("Writing Command {0} with data {1} on page {2}", commandLocation, data, page));
       // An unknown command code throws. An unknown page is added as a new entry instead of
       // throwing, because the inner dictionary indexer inserts on set.
-      _commandData[commandLocation][page] = (ushort)data;
+      _commandData[commandLocation][page] = data;
     }
 
     /// <summary>

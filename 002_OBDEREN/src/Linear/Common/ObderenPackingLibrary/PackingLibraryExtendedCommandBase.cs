@@ -79,12 +79,12 @@ namespace Linear.Common.ObderenPackingLibrary
                     // dictionary, so an existing entry for a code is kept.
                     foreach (ExtendedCommandInfo ci in privateCommands)
                     {
-                        if (!_commandData.ContainsKey((int)ci.CommandCode))
+                        if (!_commandData.ContainsKey(ci.CommandCode))
                         {
-                            _commandList.Add((int)ci.CommandCode, ci);
-                            _commandData.Add((int)ci.CommandCode, new SortedDictionary<int, ushort>());
+                            _commandList.Add(ci.CommandCode, ci);
+                            _commandData.Add(ci.CommandCode, new SortedDictionary<int, ushort>());
                             for (int i = 0; i < _numPages; i++)
-                                _commandData[(int)ci.CommandCode].Add(i, 0);
+                                _commandData[ci.CommandCode].Add(i, 0);
                         }
                     }
                 }

@@ -430,8 +430,7 @@ namespace Linear.common.mh.LabInterfaces.Records
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void ProcessDelay(RecordDelay record)
         {
-            // The delay is cast to int. A value above int.MaxValue would wrap around.
-            Thread.Sleep((int)record.DelayInMilliseconds);
+            Thread.Sleep(record.DelayInMilliseconds);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -57,7 +57,7 @@ namespace Linear.common.mh.LabInterfaces.Records
                     throw new System.ApplicationException("PayloadLength must have length 2!");
                 // The reverse of the getter: {0x34, 0x12} gives 0x1234. A null payload or one not
                 // exactly 2 bytes throws before this line.
-                expectedData = (ushort)((((ushort)value[1]) << 8) | value[0]);
+                expectedData = (ushort)((value[1] << 8) | value[0]);
             }
         }
 

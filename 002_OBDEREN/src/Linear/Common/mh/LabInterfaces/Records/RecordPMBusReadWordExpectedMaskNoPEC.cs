@@ -54,8 +54,8 @@ namespace Linear.common.mh.LabInterfaces.Records
                     throw new System.ApplicationException("PayloadLength must have length 4!");
                 // Bytes 0 and 1 form the expected word and bytes 2 and 3 the mask, matching the
                 // getter's order.
-                expectedData = (ushort)((((ushort)value[1]) << 8) | value[0]);
-                maskData = (ushort)((((ushort)value[3]) << 8) | value[2]);
+                expectedData = (ushort)((value[1] << 8) | value[0]);
+                maskData = (ushort)((value[3] << 8) | value[2]);
             }
         }
 

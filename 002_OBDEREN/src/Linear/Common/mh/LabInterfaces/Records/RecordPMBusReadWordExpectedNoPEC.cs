@@ -48,7 +48,7 @@ namespace Linear.common.mh.LabInterfaces.Records
                     throw new System.ApplicationException("PayloadLength must have length 2!");
                 // Rebuilds the word from the low byte at index 0 and the high byte at index 1.
                 // Only a 2-byte array gets this far.
-                expectedData = (ushort)((((ushort)value[1]) << 8) | value[0]);
+                expectedData = (ushort)((value[1] << 8) | value[0]);
             }
         }
 

@@ -61,8 +61,8 @@ namespace Linear.common.mh.LabInterfaces.Records
                     throw new System.ApplicationException("PayloadLength must have length 4!");
                 // Bytes 0 and 1 are the mask and bytes 2 and 3 the mask data. The length check
                 // above guarantees four bytes.
-                mask = (ushort)((((ushort)value[1]) << 8) | value[0]);
-                maskData = (ushort)((((ushort)value[3]) << 8) | value[2]);
+                mask = (ushort)((value[1] << 8) | value[0]);
+                maskData = (ushort)((value[3] << 8) | value[2]);
             }
         }
 

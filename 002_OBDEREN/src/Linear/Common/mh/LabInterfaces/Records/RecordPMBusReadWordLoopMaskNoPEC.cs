@@ -50,8 +50,8 @@ namespace Linear.common.mh.LabInterfaces.Records
                 if(value == null || value.Length != 4)
                     throw new System.ApplicationException("PayloadLength must have length 4!");
                 // The byte order matches the getter, so a payload round-trips unchanged.
-                mask = (ushort)((((ushort)value[1]) << 8) | value[0]);
-                maskData = (ushort)((((ushort)value[3]) << 8) | value[2]);
+                mask = (ushort)((value[1] << 8) | value[0]);
+                maskData = (ushort)((value[3] << 8) | value[2]);
             }
         }
 

@@ -71,7 +71,7 @@ namespace Linear.common.mh.LabInterfaces.Records {
                 }
                 if(value == null) {
                     // Eight bytes without data; 3 data bytes give a length of 11.
-                    RecordLength = (ushort)(8);
+                    RecordLength = 8;
                 } else {
                     RecordLength = (ushort)(8 + value.Length);
                 }

@@ -55,7 +55,7 @@ namespace Linear.common.mh.LabInterfaces.Records
                 if(value == null || value.Length != 2)
                     throw new System.ApplicationException("PayloadLength must have length 2!");
                 // Index 1 is the high byte: {0x02, 0x01} gives 0x0102.
-                data = (ushort)((((ushort)value[1]) << 8) | value[0]);
+                data = (ushort)((value[1] << 8) | value[0]);
             }
         }
 

@@ -92,7 +92,7 @@ namespace Linear.common.mh.LabInterfaces.Records {
             }
             set {
                 if(value == null) {
-                    RecordLength = (ushort)(4 + 2);
+                    RecordLength = 4 + 2;
                 } else {
                     // Keeps value.Length + 6 within a ushort once the header and type bytes are
                     // added.

@@ -74,7 +74,7 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand {
                 if(value == null) {
                     // Nine bytes without expected data, one more than the plain block write; 4
                     // expected bytes give a length of 13.
-                    RecordLength = (ushort)(9);
+                    RecordLength = 9;
                 } else {
                     RecordLength = (ushort)(9 + value.Length);
                 }

@@ -48,8 +48,8 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
 				}
 				// Bytes 0-1 make the expected word and bytes 2-3 the mask word, each low byte
 				// first.
-				this.expectedData = (ushort)((int)value[1] << 8 | (int)value[0]);
-				this.maskData = (ushort)((int)value[3] << 8 | (int)value[2]);
+				this.expectedData = (ushort)(value[1] << 8 | value[0]);
+				this.maskData = (ushort)(value[3] << 8 | value[2]);
 			}
 		}
 

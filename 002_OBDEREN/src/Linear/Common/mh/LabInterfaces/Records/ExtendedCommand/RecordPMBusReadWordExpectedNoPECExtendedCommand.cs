@@ -43,7 +43,7 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
 					throw new global::System.ApplicationException("Payload is not specified as expected.");
 				}
 				// Rebuilds the word from low byte value[0] and high byte value[1].
-				this.expectedData = (ushort)((int)value[1] << 8 | (int)value[0]);
+				this.expectedData = (ushort)(value[1] << 8 | value[0]);
 			}
 		}
 

@@ -54,8 +54,8 @@ namespace Linear.common.mh.LabInterfaces.Records.ExtendedCommand
 					throw new global::System.ApplicationException("Payload is not specified as LoopMask.");
 				}
 				// Order must match the getter: bytes 0-1 are the mask and bytes 2-3 the mask data.
-				this.mask = (ushort)((int)value[1] << 8 | (int)value[0]);
-				this.maskData = (ushort)((int)value[3] << 8 | (int)value[2]);
+				this.mask = (ushort)(value[1] << 8 | value[0]);
+				this.maskData = (ushort)(value[3] << 8 | value[2]);
 			}
 		}
 

@@ -136,7 +136,7 @@ namespace Linear.Common.Interfaces
                         crc <<= 1;
                 }
             }
-            return (byte)crc;
+            return crc;
         }
 
         public void Clear()
@@ -185,7 +185,7 @@ namespace Linear.Common.Interfaces
                 // this matches mComputePEC. An empty array gives 0.
                 crc = lookup[crc];
             }
-            return (byte)crc;
+            return crc;
         }
     }
 }

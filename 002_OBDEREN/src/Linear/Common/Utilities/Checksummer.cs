@@ -75,9 +75,9 @@ namespace Linear.Common.Utilities
             if (_file != null)
                 _file.WriteByte(b);
 
-            _checksum32 += (byte)(b);
+            _checksum32 += b;
             // The addition wraps modulo 65536 without an exception; 0xFFFF plus 0x01 gives 0x0000.
-            _checksum16 += (byte)(b);
+            _checksum16 += b;
         }
 
         #endregion Public Methods

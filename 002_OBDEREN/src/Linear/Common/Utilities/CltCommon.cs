@@ -391,7 +391,7 @@ namespace Linear.Common.Utilities
                     byte checksum = (byte)byteCount;
                     checksum += (byte)(address & 0xff);
                     checksum += (byte)((address & 0xff00)>>8);
-                    checksum += (byte)((byte)recordType);
+                    checksum += (byte)recordType;
                     // Data pairs begin at column 9, e.g. byte count 0x10 reads columns 9 to 40.
                     for (int pos = (int)startPosition; pos < startPosition + (2 * byteCount); pos += 2)
                     {

@@ -181,9 +181,9 @@ namespace Linear.common.mh.LabInterfaces
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Crc8Calculator operator +(byte a, Crc8Calculator b)
         {
-            // The cast does not copy, so the operand itself is changed and returned; a += b
+            // The assignment does not copy, so the operand itself is changed and returned; a += b
             // updates the shared instance.
-            Crc8Calculator results = (Crc8Calculator)b;
+            Crc8Calculator results = b;
 
             results.initialValue = results.Calculate(a, results.initialValue);
 
@@ -193,7 +193,7 @@ namespace Linear.common.mh.LabInterfaces
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Crc8Calculator operator +(Crc8Calculator a, byte b)
         {
-            Crc8Calculator results = (Crc8Calculator)a;
+            Crc8Calculator results = a;
 
             results.initialValue = results.Calculate(b, results.initialValue);
 
@@ -203,7 +203,7 @@ namespace Linear.common.mh.LabInterfaces
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Crc8Calculator operator +(Crc8Calculator a, byte[] b)
         {
-            Crc8Calculator results = (Crc8Calculator)a;
+            Crc8Calculator results = a;
 
             // Uses the current running value as the start, so adding arrays one after another
             // chains the CRC.
@@ -215,7 +215,7 @@ namespace Linear.common.mh.LabInterfaces
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Crc8Calculator operator +(byte[] a, Crc8Calculator b)
         {
-            Crc8Calculator results = (Crc8Calculator)b;
+            Crc8Calculator results = b;
 
             results.initialValue = results.Calculate(a);
 

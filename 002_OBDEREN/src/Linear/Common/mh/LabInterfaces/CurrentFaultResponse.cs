@@ -86,7 +86,7 @@ namespace Linear.common.mh.LabInterfaces
                 case CurrentFaultResponseType.ContinueAtIoutOcFaultLimit:
                     // ContinueAtIoutOcFaultLimit resets the whole byte to 0, which also clears
                     // attempts and delay.
-                    commandValue = (byte)(0x00);
+                    commandValue = 0x00;
                     break;
                 case CurrentFaultResponseType.ContinueAtIoutOcFaultLimitIfAboveIoutOcUvFaultLimit:
                     commandValue = (byte)(commandValue | 0x40);
@@ -117,7 +117,7 @@ namespace Linear.common.mh.LabInterfaces
                     throw (new ApplicationException("Cannot inspect the max attempts " +
                         "when no shutdown is expected."));
                 }
-                return ((int)(((int)commandValue >> 3) & 0x07));
+                return ((commandValue >> 3) & 0x07);
             }
             set
             {
@@ -155,7 +155,7 @@ namespace Linear.common.mh.LabInterfaces
                     throw (new ApplicationException("Delay can only be inspected if " +
                         "using ContinueForDelay"));
                 }
-                return ((int)(this.commandValue & 0x07));
+                return (this.commandValue & 0x07);
             }
             set
             {

@@ -32,7 +32,7 @@ namespace Linear.common.mh.LabInterfaces {
                     throw new ArgumentException("LIL|Byte array must be two bytes");
                 // Reverses the getter: value[0] is the high byte and value[1] the low byte.
                 int newy = value[1];
-                newy |= (int)((int)value[0] << 8);
+                newy |= value[0] << 8;
                 Y = newy;
             }
         }

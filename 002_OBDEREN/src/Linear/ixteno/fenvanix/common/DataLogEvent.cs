@@ -45,12 +45,12 @@ namespace Linear.ixteno.fenvanix.common
 
             // Single status bytes are copied directly; the two-byte fields go through
             // FromPosition, whose byte order must match ToBytes.
-            statusVout0 = (byte)entireDataLog[baseIndex + 12];
-            statusVout1 = (byte)entireDataLog[baseIndex + 13];
+            statusVout0 = entireDataLog[baseIndex + 12];
+            statusVout1 = entireDataLog[baseIndex + 13];
             statusWord0 = DataLogRecord.FromPosition(entireDataLog, baseIndex + 14);
             statusWord1 = DataLogRecord.FromPosition(entireDataLog, baseIndex + 16);
-            statusMfrSpecific0 = (byte)entireDataLog[baseIndex + 18];
-            statusMfrSpecific1 = (byte)entireDataLog[baseIndex + 19];
+            statusMfrSpecific0 = entireDataLog[baseIndex + 18];
+            statusMfrSpecific1 = entireDataLog[baseIndex + 19];
         }
         #endregion
 

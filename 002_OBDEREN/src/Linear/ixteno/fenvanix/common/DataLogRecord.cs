@@ -180,20 +180,20 @@ namespace Linear.ixteno.fenvanix.common
         internal double GetLinear16(ushort value)
         {
             // Raw counts times 2^VoutMode; at -12 a raw 2048 gives 0.5.
-            return (double)value * Math.Pow(2.0, (double)this.voutMode);
+            return value * Math.Pow(2.0, this.voutMode);
         }
 
         internal ushort SetLinear16(double value)
         {
             // Scales back to raw counts; at -12, 0.5 / 2^-12 = 2048.
-            double shifted = value / Math.Pow(2.0, (double)this.voutMode);
+            double shifted = value / Math.Pow(2.0, this.voutMode);
             if (shifted < 0.0)
             {
                 throw new ArgumentOutOfRangeException("value", "Value cannot be less than 0.0");
             }
-            if (shifted > (double)(ushort.MaxValue))
+            if (shifted > ushort.MaxValue)
             {
-                throw new ArgumentOutOfRangeException("value", String.Format("Value cannot be greater than {0}", ushort.MaxValue * Math.Pow(2.0, (double)this.voutMode)));
+                throw new ArgumentOutOfRangeException("value", String.Format("Value cannot be greater than {0}", ushort.MaxValue * Math.Pow(2.0, this.voutMode)));
             }
             // The cast drops any fraction, so 0.50001 at -12 still gives 2048.
             return (ushort)shifted;

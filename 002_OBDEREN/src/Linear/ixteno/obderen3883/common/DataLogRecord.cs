@@ -364,9 +364,9 @@ namespace Linear.ixteno.obderen3883.common
          {
          // Big-endian read, high byte first, so the bytes 0x12 and 0x34 give 0x1234; the caller
          // must guarantee that position + 1 is inside the array.
-         return (ushort)((ushort)(0
+         return (ushort)(0
                | (ushort)(entireDataLog[position] << 8)
-               | entireDataLog[position + 1]));
+               | entireDataLog[position + 1]);
          }   //end of method FromPosition
 
       /// <summary>

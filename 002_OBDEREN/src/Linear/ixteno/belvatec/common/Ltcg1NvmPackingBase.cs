@@ -180,7 +180,7 @@ namespace Linear.ixteno.belvatec.common
 
 			// The first byte is the block length, from 0 to 255, and it does not count itself. The
 			// position moves past it even when the length is 0.
-			int blockDataLength =  (int) dataBytes[ position++ ];
+			int blockDataLength =  dataBytes[ position++ ];
 
 
 			if ( blockDataLength > 0 ) 
@@ -434,7 +434,7 @@ namespace Linear.ixteno.belvatec.common
 			// Slots must be filled in ascending location order, because lookups use binary search
 			// over this array.
 			this.definedCommands[ nth ] = new Ltcg1CommandInfo( commandName,
-                location, nPages, (int)dataInfoWord, _checkTypes );
+                location, nPages, dataInfoWord, _checkTypes );
             this.definedCommands[nth].Parent = this;
 		}  // AddCommand
 			
@@ -449,14 +449,14 @@ namespace Linear.ixteno.belvatec.common
         protected void AddCommand( int nth, string commandName, int location, UInt16 dataInfoWord, int maxBlockLength )
 		{
 			this.definedCommands[ nth ] = new Ltcg1CommandInfo( commandName,
-                location, this.nPages, (int)dataInfoWord, maxBlockLength, _checkTypes ); 
+                location, this.nPages, dataInfoWord, maxBlockLength, _checkTypes ); 
             this.definedCommands[nth].Parent = this;
 		}  // AddCommand
 
         protected void AddCommand( int nth, string commandName, int location, UInt16 dataInfoWord, int [] maxBlockLength )
 		{
 			this.definedCommands[ nth ] = new Ltcg1CommandInfo( commandName,
-                location, this.nPages, (int)dataInfoWord, maxBlockLength, _checkTypes );
+                location, this.nPages, dataInfoWord, maxBlockLength, _checkTypes );
             this.definedCommands[nth].Parent = this;
 		}  // AddCommand
 
@@ -471,7 +471,7 @@ namespace Linear.ixteno.belvatec.common
         protected void AddCommand1( int nth, string commandName, int location, UInt16 dataInfoWord, byte commandRxInfo )
         {
             this.definedCommands[ nth ] = new Ltcg1CommandInfo( commandName,
-                location, this.nPages, (int)dataInfoWord, _checkTypes );
+                location, this.nPages, dataInfoWord, _checkTypes );
             this.definedCommands[ nth ].CommandRxInfo = new Ltcg1CommandRxInfo( commandRxInfo );
             this.definedCommands[nth].Parent = this;
         }  // AddCommand
@@ -487,7 +487,7 @@ namespace Linear.ixteno.belvatec.common
         protected void AddCommand1( int nth, string commandName, int location, UInt16 dataInfoWord, byte commandRxInfo, int maxBlockLength )
         {
             this.definedCommands[ nth ] = new Ltcg1CommandInfo( commandName,
-                location, this.nPages, (int)dataInfoWord, maxBlockLength, _checkTypes);
+                location, this.nPages, dataInfoWord, maxBlockLength, _checkTypes);
             this.definedCommands[ nth ].CommandRxInfo = new Ltcg1CommandRxInfo( commandRxInfo );
             this.definedCommands[nth].Parent = this;
         }  // AddCommand
@@ -503,7 +503,7 @@ namespace Linear.ixteno.belvatec.common
         protected void AddCommand1( int nth, string commandName, int location, UInt16 dataInfoWord, byte commandRxInfo, int [] maxBlockLength )
         {
             this.definedCommands[ nth ] = new Ltcg1CommandInfo( commandName,
-                location, this.nPages, (int)dataInfoWord, maxBlockLength, _checkTypes);
+                location, this.nPages, dataInfoWord, maxBlockLength, _checkTypes);
             this.definedCommands[nth].CommandRxInfo = new Ltcg1CommandRxInfo( commandRxInfo );
             this.definedCommands[nth].Parent = this;
         }  // AddCommand

@@ -342,7 +342,7 @@ namespace Linear.ixteno.ltm4676.common
             get
             {
                 if (instanceBase == null) throw new ApplicationException(eHKWi70hB(663164));
-                return (ushort)packingCode;
+                return packingCode;
             }
         }
 

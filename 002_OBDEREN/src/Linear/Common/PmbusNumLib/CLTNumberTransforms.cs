@@ -60,8 +60,8 @@ namespace Linear.Common.PmbusNumLib
 
             ulong allOnes = 0xffffffffffffffff;
             ulong mask = (allOnes >> hiBits) & (allOnes << loBits);
-            ulong returnValue = (ulong)(data & mask);
-            returnValue = (ulong)(returnValue >> loBits);
+            ulong returnValue = data & mask;
+            returnValue = returnValue >> loBits;
 
             return returnValue;
 

@@ -332,7 +332,7 @@ namespace Linear.Common.HardwareLibrary
 
         private SmBusWord smbusWord(ushort wordValue)
         {
-            return new SmBusWord((ushort)wordValue);
+            return new SmBusWord(wordValue);
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace Linear.Common.RegisterMapping
 
         protected override void doRead()
         {
-            _shadowValue = (ushort)_dongle.ReadByte(_commandAddr);
+            _shadowValue = _dongle.ReadByte(_commandAddr);
         }
 
         protected override void setValue(ushort value)

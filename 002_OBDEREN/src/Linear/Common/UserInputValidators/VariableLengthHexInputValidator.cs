@@ -36,7 +36,7 @@ namespace Linear.Common.UserInputValidators
                 if (numBytesAllowed.HasValue)
                 {
                     // Without a fixed length a rejected input falls back to a single zero byte.
-                    numBytes = (int) numBytesAllowed.Value;
+                    numBytes = numBytesAllowed.Value;
                 }
                 byte[] rawInput = new byte[numBytes];
                 return new ValidationResult<byte[]>(input, makeHexString(0, numBytes), rawInput, false);
@@ -49,7 +49,7 @@ namespace Linear.Common.UserInputValidators
                 rawString = "0" + rawString;
             }
             
-            int numInputBytes = (int) rawString.Length / 2;
+            int numInputBytes = rawString.Length / 2;
 
             if (useFixedByteLength)
             {
@@ -60,7 +60,7 @@ namespace Linear.Common.UserInputValidators
                 {
                     rawString = new String('0', numPad0s*2) + rawString;
                 }
-                numInputBytes = (int)rawString.Length / 2;
+                numInputBytes = rawString.Length / 2;
                 if ((numInputBytes - (int) numBytesAllowed) > 0)
                 {
                     // Long input keeps its leading bytes, e.g. "AABBCC" with 2 bytes becomes

@@ -52,7 +52,7 @@ namespace Linear.Common.GUI
       {
         // Each read creates a new Graphics on the bitmap, so the caller owns it and must dispose
         // it. Drawing becomes visible only at the next paint, for example after Invalidate.
-        return Graphics.FromImage( _bmpOffscreen as Image );
+        return Graphics.FromImage( _bmpOffscreen );
       }
     }
 

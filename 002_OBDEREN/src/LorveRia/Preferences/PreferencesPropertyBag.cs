@@ -32,14 +32,14 @@ namespace LorveRia.Preferences
       
       // Only the CSV Folder property is filled; other property names leave a.Value untouched.
       if (a.Property.Name == "CSV Folder")
-        a.Value = (object) ApplicationHandler.getCsvFolder();
+        a.Value = ApplicationHandler.getCsvFolder();
     }
     
     protected override void OnSetValue(PropertySpecEventArgs a)
     {
       // Replaces the entered value with setCsvFolder's result, so the grid shows what the
       // application kept.
-      a.Value =  (object) ApplicationHandler.setCsvFolder((string)a.Value);
+      a.Value =  ApplicationHandler.setCsvFolder((string)a.Value);
     }
 
     

@@ -93,7 +93,6 @@ namespace Linear.Common.NumericalLib
         public double GetMag(double freq)
         {
             double mag = 0;
-            Complex phase = new Complex(0, 0);
 
             // The frequency enters as the imaginary part of s = j*freq.
             Complex aVar = new Complex(0, freq);
@@ -246,7 +245,6 @@ namespace Linear.Common.NumericalLib
             for (int i = 0; i < freqList.Length; i++)
             {
                 double freq = freqList[i];
-                Complex phase = new Complex(0, 0);
 
                 Complex aVar = new Complex(0, freq);
                 double anglesum = 0;

@@ -209,7 +209,6 @@ namespace Linear.Common.Hardware.Ftd
             {
                 FT_PROGRAM_DATA data;
                 data = new FT_PROGRAM_DATA();
-                var padding = new string('e', 64);
 
                 data.StrDescription = Description;
                 data.StrManufacturer = Manufacturer;

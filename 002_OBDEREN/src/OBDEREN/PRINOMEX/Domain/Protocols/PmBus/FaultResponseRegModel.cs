@@ -36,7 +36,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		[SortedProperty(1)]
 		public virtual eFaultShutdownAction action
 		{
-			get { return (eFaultShutdownAction)_action.GetValueAsEnum<eFaultShutdownAction>(dataValue); }
+			get { return _action.GetValueAsEnum<eFaultShutdownAction>(dataValue); }
 			set { _action.SetValueAsEnum<eFaultShutdownAction>(dataValue, value); }
 		}
 
@@ -49,7 +49,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		[SortedProperty(3)]
 		public virtual eFaultRetryAction retry
 		{
-			get { return (eFaultRetryAction)_retry.GetValueAsEnum<eFaultRetryAction>(dataValue); }
+			get { return _retry.GetValueAsEnum<eFaultRetryAction>(dataValue); }
 			set { _retry.SetValueAsEnum<eFaultRetryAction>(dataValue, value); }
 		}
 

@@ -81,7 +81,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             // The cast is needed because GetValueAsEnum returns a value that the property type
             // does not take directly.
-            get { return (eValleyCurrentLimit)_valleyCurrentLimit.GetValueAsEnum<eValleyCurrentLimit>(dataValue); }
+            get { return _valleyCurrentLimit.GetValueAsEnum<eValleyCurrentLimit>(dataValue); }
             set { _valleyCurrentLimit.SetValueAsEnum<eValleyCurrentLimit>(dataValue, value); }
         }
         #endregion Set 2
@@ -90,14 +90,14 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PropertyFeel("radiobutton")]
         public virtual eInternalCompC INTERNAL_COMP_C_VALUE
         {
-            get { return (eInternalCompC)_internalCompC.GetValueAsEnum<eInternalCompC>(dataValue); }
+            get { return _internalCompC.GetValueAsEnum<eInternalCompC>(dataValue); }
             set { _internalCompC.SetValueAsEnum<eInternalCompC>(dataValue, value); }
         }
         [PropertyLook(typeof(PropertyRadioButtonLook))]
         [PropertyFeel("radiobutton")]
         public virtual eInternalCompR INTERNAL_COMP_R_VALUE
         {
-            get { return (eInternalCompR)_internalCompR.GetValueAsEnum<eInternalCompR>(dataValue); }
+            get { return _internalCompR.GetValueAsEnum<eInternalCompR>(dataValue); }
             set { _internalCompR.SetValueAsEnum<eInternalCompR>(dataValue, value); }
         }
         #endregion Featherweight Only
@@ -111,7 +111,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [PropertyFeel("radiobutton")]
         public virtual eUseForceContinuousDuringToffFall USE_FORCE_CONTINUOUS_DURING_TOFF_FALL 
         {
-            get { return (eUseForceContinuousDuringToffFall)_useForceContinuousDuringToffFall.GetValueAsEnum<eUseForceContinuousDuringToffFall>(dataValue); }
+            get { return _useForceContinuousDuringToffFall.GetValueAsEnum<eUseForceContinuousDuringToffFall>(dataValue); }
             set { _useForceContinuousDuringToffFall.SetValueAsEnum<eUseForceContinuousDuringToffFall>(dataValue, value); }
         }
         #region ALl Chips Except Featherweight Stand Alone
@@ -121,7 +121,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                                   ePwmMode.Pulse_Skip, "0x01 (Pulse-Skip Mode)" })]
         public virtual ePwmMode PWM_MODE
         {
-            get { return (ePwmMode)_pwmMode.GetValueAsEnum<ePwmMode>(dataValue); }
+            get { return _pwmMode.GetValueAsEnum<ePwmMode>(dataValue); }
             set { _pwmMode.SetValueAsEnum<ePwmMode>(dataValue, value); }
         }
         #endregion ALl Chips Except Featherweight Stand Alone

@@ -53,7 +53,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [SortedProperty(1)]
         public eOutputState MFR_DISABLE_OUTPUT_OBDEREN
         {
-            get { return (eOutputState)_mfrDisableOutput.GetValueAsEnum<eOutputState>(dataValue); }
+            get { return _mfrDisableOutput.GetValueAsEnum<eOutputState>(dataValue); }
             set { _mfrDisableOutput.SetValueAsEnum<eOutputState>(dataValue, value); }
         }
         #endregion properties

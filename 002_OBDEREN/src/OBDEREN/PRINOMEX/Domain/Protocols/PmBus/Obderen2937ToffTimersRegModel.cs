@@ -30,7 +30,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		{
 			get
 			{
-				return (eMaxOffTime)fieldMaxTime.GetValueAsEnum<eMaxOffTime>(dataValue);
+				return fieldMaxTime.GetValueAsEnum<eMaxOffTime>(dataValue);
 			}
 			set { fieldMaxTime.SetValueAsEnum(dataValue, value);  }
 		}

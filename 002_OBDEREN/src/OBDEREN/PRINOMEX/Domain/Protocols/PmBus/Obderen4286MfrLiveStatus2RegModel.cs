@@ -53,7 +53,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		{ 
 			// The cast to bool is needed because GetValueAsBool is not used directly as a bool
 			// here.
-			get { return (bool)fieldPmbBusy.GetValueAsBool(dataValue); } 
+			get { return fieldPmbBusy.GetValueAsBool(dataValue); } 
 			set { fieldPmbBusy.SetValueAsBool(dataValue, value); } 
 		}
 		[PropertyLook(typeof(PropertyCheckboxLook))]
@@ -62,7 +62,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		[SortedProperty(2)]
 		public bool EE_BUSY
 		{ 
-			get { return (bool)fieldEeBusy.GetValueAsBool(dataValue); } 
+			get { return fieldEeBusy.GetValueAsBool(dataValue); } 
 			set { fieldEeBusy.SetValueAsBool(dataValue, value); } 
 		}
 		[PropertyLook(typeof(PropertyCheckboxLook))]
@@ -71,7 +71,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		[SortedProperty(3)]
 		public bool CFG_BUSY
 		{ 
-			get { return (bool)fieldCfgBusy.GetValueAsBool(dataValue); } 
+			get { return fieldCfgBusy.GetValueAsBool(dataValue); } 
 			set { fieldCfgBusy.SetValueAsBool(dataValue, value); } 
 		}
 		[SortedProperty(4)]

@@ -130,7 +130,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		[SortedProperty(2)]
 		public bool LOG_ADIN2
 		{ 
-			get { return (bool)fieldLogAdin2.GetValueAsBool(dataValue); } 
+			get { return fieldLogAdin2.GetValueAsBool(dataValue); } 
 			set { fieldLogAdin2.SetValueAsBool(dataValue, value); } 
 		}
 		[PropertyLook(typeof(PropertyCheckboxLook))]
@@ -139,7 +139,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		[SortedProperty(3)]
 		public bool LOG_ADIN1
 		{ 
-			get { return (bool)fieldLogAdin1.GetValueAsBool(dataValue); } 
+			get { return fieldLogAdin1.GetValueAsBool(dataValue); } 
 			set { fieldLogAdin1.SetValueAsBool(dataValue, value); } 
 		}
 		[PropertyLook(typeof(PropertyCheckboxLook))]
@@ -148,7 +148,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		[SortedProperty(4)]
 		public bool LOG_CH2_IOUT
 		{ 
-			get { return (bool)fieldLogCh2Iout.GetValueAsBool(dataValue); } 
+			get { return fieldLogCh2Iout.GetValueAsBool(dataValue); } 
 			set { fieldLogCh2Iout.SetValueAsBool(dataValue, value); } 
 		}
 		[PropertyLook(typeof(PropertyCheckboxLook))]
@@ -157,7 +157,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		[SortedProperty(5)]
 		public bool LOG_CH1_IOUT
 		{ 
-			get { return (bool)fieldLogCh1Iout.GetValueAsBool(dataValue); } 
+			get { return fieldLogCh1Iout.GetValueAsBool(dataValue); } 
 			set { fieldLogCh1Iout.SetValueAsBool(dataValue, value); } 
 		}
 		[PropertyLook(typeof(PropertyCheckboxLook))]
@@ -166,7 +166,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		[SortedProperty(6)]
 		public bool LOG_VDS
 		{ 
-			get { return (bool)fieldLogVds.GetValueAsBool(dataValue); } 
+			get { return fieldLogVds.GetValueAsBool(dataValue); } 
 			set { fieldLogVds.SetValueAsBool(dataValue, value); } 
 		}
 		[PropertyLook(typeof(PropertyCheckboxLook))]
@@ -175,7 +175,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		[SortedProperty(7)]
 		public bool LOG_VOUT
 		{ 
-			get { return (bool)fieldLogVout.GetValueAsBool(dataValue); } 
+			get { return fieldLogVout.GetValueAsBool(dataValue); } 
 			set { fieldLogVout.SetValueAsBool(dataValue, value); } 
 		}
 		[PropertyLook(typeof(PropertyCheckboxLook))]
@@ -184,7 +184,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		[SortedProperty(8)]
 		public bool LOG_VIN
 		{ 
-			get { return (bool)fieldLogVin.GetValueAsBool(dataValue); } 
+			get { return fieldLogVin.GetValueAsBool(dataValue); } 
 			set { fieldLogVin.SetValueAsBool(dataValue, value); } 
 		}
 		[PropertyLook(typeof(PropertyCheckboxLook))]
@@ -193,7 +193,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		[SortedProperty(9)]
 		public bool LOG_PIN
 		{ 
-			get { return (bool)fieldLogPin.GetValueAsBool(dataValue); } 
+			get { return fieldLogPin.GetValueAsBool(dataValue); } 
 			set { fieldLogPin.SetValueAsBool(dataValue, value); } 
 		}
 		[PropertyLook(typeof(PropertyCheckboxLook))]
@@ -202,7 +202,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		[SortedProperty(10)]
 		public bool LOG_IOUT
 		{ 
-			get { return (bool)fieldLogIout.GetValueAsBool(dataValue); } 
+			get { return fieldLogIout.GetValueAsBool(dataValue); } 
 			set { fieldLogIout.SetValueAsBool(dataValue, value); } 
 		}
 

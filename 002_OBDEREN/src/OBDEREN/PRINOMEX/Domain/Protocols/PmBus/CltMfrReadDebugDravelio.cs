@@ -65,7 +65,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
             public bool COMP_A_STATE {
                 get {
                     // Each state is one bit, and any nonzero value reads as true.
-                    return (((BigInteger)getField(mCompAState)) != 0);
+                    return (getField(mCompAState) != 0);
                 }
                 set {
                     setField(mCompAState, (BigInteger)(value ? 1 : 0));
@@ -78,7 +78,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
             [PropertyValueDisplayedAs(new string[] { "0x01: The initial threshold violation is still present", "0x00: The initial threshold violation has gone away" })]
             public bool COMP_B_STATE {
                 get {
-                    return (((BigInteger)getField(mCompBState)) != 0);
+                    return (getField(mCompBState) != 0);
                 }
                 set {
                     setField(mCompBState, (BigInteger)(value ? 1 : 0));
@@ -91,7 +91,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
             [PropertyLook(typeof(PropertyCheckboxLook))]
             public bool COMP_C_STATE {
                 get {
-                    return (((BigInteger)getField(mCompCState)) != 0);
+                    return (getField(mCompCState) != 0);
                 }
                 set {
                     setField(mCompCState, (BigInteger)(value ? 1 : 0));
@@ -104,7 +104,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
             [PropertyLook(typeof(PropertyCheckboxLook))]
             public bool COMP_D_STATE {
                 get {
-                    return (((BigInteger)getField(mCompDState)) != 0);
+                    return (getField(mCompDState) != 0);
                 }
                 set {
                     setField(mCompDState, (BigInteger)(value ? 1 : 0));
@@ -116,7 +116,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
                 get {
                     // The raw count is in 100 µs units, so a raw 3 displays as "300 us". A 16-bit
                     // field tops out at 6553500 us.
-                    return (((BigInteger)getField(mCompADuration)) * 100).ToString() + " us";
+                    return (getField(mCompADuration) * 100).ToString() + " us";
                 }
                 set {
                     double user;
@@ -136,7 +136,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
             public string COMP_B_DURATION {
                 get {
                     // Same 100 µs scaling as COMP_A_DURATION.
-                    return (((BigInteger)getField(mCompBDuration)) * 100).ToString() + " us";
+                    return (getField(mCompBDuration) * 100).ToString() + " us";
                 }
                 set {
                     double user;
@@ -153,7 +153,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
             public string COMP_C_DURATION {
                 get {
                     // Same 100 µs scaling as COMP_A_DURATION.
-                    return (((BigInteger)getField(mCompCDuration)) * 100).ToString() + " us";
+                    return (getField(mCompCDuration) * 100).ToString() + " us";
                 }
                 set {
                     double user;
@@ -170,7 +170,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
             public string COMP_D_DURATION {
                 get {
                     // Same 100 µs scaling as COMP_A_DURATION.
-                    return (((BigInteger)getField(mCompDDuration)) * 100).ToString() + " us";
+                    return (getField(mCompDDuration) * 100).ToString() + " us";
                 }
                 set {
                     double user;

@@ -676,18 +676,18 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
             public bool FailOnNack
             {
-                get { return ((ISmBusTransport)mTransport).FailOnNack; }
-                set { ((ISmBusTransport)mTransport).FailOnNack = value; }
+                get { return mTransport.FailOnNack; }
+                set { mTransport.FailOnNack = value; }
             }
             public bool RetryOnNack
             {
-                get { return ((ISmBusTransport)mTransport).RetryOnNack; }
-                set { ((ISmBusTransport)mTransport).RetryOnNack = value; }
+                get { return mTransport.RetryOnNack; }
+                set { mTransport.RetryOnNack = value; }
             }
 
             public bool AnyNack
             {
-                get { return ((ISmBusTransport)mTransport).AnyNack; }
+                get { return mTransport.AnyNack; }
             }
 
             /// <summary>
@@ -763,8 +763,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             #region Pmbus
             public bool UsePec
             {
-                get { return ((ISmBusTransport)mTransport).UsePec; }
-                set { ((ISmBusTransport)mTransport).UsePec = value; }
+                get { return mTransport.UsePec; }
+                set { mTransport.UsePec = value; }
             }
 
             public bool CheckStatusAfterEachCommand

@@ -1613,7 +1613,7 @@ namespace OBDEREN.PRINOMEX.Domain
                         // mCurrentFieldValues.
                         Dictionary<string, FieldValuePair>.ValueCollection chipLevelFields = mCurrentFieldValues[preview.PageRef].Values;
 
-                        ((IPmbusChip)chip).Connect();
+                        chip.Connect();
                         try
                         {
                                               

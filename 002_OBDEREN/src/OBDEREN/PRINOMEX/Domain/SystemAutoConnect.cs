@@ -46,8 +46,8 @@ namespace OBDEREN.PRINOMEX.Domain
                                 _alreadyCOnnected = true;
                                 return;
                             }
-                            lastChip = (IPmbusChip)chip;
-                            ((IPmbusChip)chip).Connect();
+                            lastChip = chip;
+                            chip.Connect();
                             transportStuffWeConnectedTo.Add(chip.Transport);
                         }
                     }

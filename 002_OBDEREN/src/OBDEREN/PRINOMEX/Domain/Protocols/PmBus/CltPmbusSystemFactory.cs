@@ -24,7 +24,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		public static List<IChip> CreateSingleDeviceSystem(IChipStructurePersistence persisted)
 		{
 			var ret = new List<IChip>();
-			var chip = (IChip)CltPmbusSimulatedSystem.CreateSingleChipSystem(persisted);
+			var chip = CltPmbusSimulatedSystem.CreateSingleChipSystem(persisted);
 			chip.CustomerComment = persisted.CustomerComments;
 			chip.IsTestBench = persisted.IsTestBench;
 			chip.CustomerPartNumber = persisted.CustomerPartNumber;
@@ -118,7 +118,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 			// When connect is set, only the first chip in the returned list is left connected.
 			if (connect)
 			{
-				((IPmbusChip)ret[0]).Connect();
+				ret[0].Connect();
 			}
 
 			return ret;
@@ -361,7 +361,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 			public override object PropertyModel
 			{
 				[MethodImpl(MethodImplOptions.NoInlining)]
-				get { return (object)_chipModel; }
+				get { return _chipModel; }
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

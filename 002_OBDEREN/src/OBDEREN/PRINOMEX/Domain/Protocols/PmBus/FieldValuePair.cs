@@ -3104,20 +3104,20 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 if (PmbusCommand.NumDataBytes == 2 && PmbusCommand.WireBigEndian)
                 {
                     sb.AppendFormat(LanguageMgrI.Instance.Strings["FieldValuePairCodeSnippetWriteWordRevEndian"],
-                 (ushort)sevenBitAddr, (ushort)PmbusCommand.Command, getExampleCodeWordHexValue(this), PmbusCommand.Name, symDisplayString, writeWordReversePrimitive);
+                 (ushort)sevenBitAddr, PmbusCommand.Command, getExampleCodeWordHexValue(this), PmbusCommand.Name, symDisplayString, writeWordReversePrimitive);
                 }
                 else if (PmbusCommand.NumDataBytes == 2 && PmbusCommand.TwoAddressRead)
                 {
                     // Two-address registers: the high byte goes to Command and the low byte to
                     // Command + 1.
                     sb.AppendFormat(LanguageMgrI.Instance.Strings["FieldValuePairCodeSnippetWriteWordTwoAddr"],
-                        (ushort)sevenBitAddr, (ushort)PmbusCommand.Command, (byte)CurrentValue.WordValue.HighByte, (byte)(PmbusCommand.Command + 1), (byte)CurrentValue.WordValue.LowByte, PmbusCommand.Name, symDisplayString, writeBytePrimitive);
+                        (ushort)sevenBitAddr, PmbusCommand.Command, CurrentValue.WordValue.HighByte, (byte)(PmbusCommand.Command + 1), CurrentValue.WordValue.LowByte, PmbusCommand.Name, symDisplayString, writeBytePrimitive);
                 }
                 else
                 {
                     string writePrimitive = (PmbusCommand.NumDataBytes == 1) ? writeBytePrimitive : writeWordPrimitive;
                     sb.AppendFormat(LanguageMgrI.Instance.Strings["FieldValuePairCodeSnippetWriteByteOrWord"],
-                        (ushort)sevenBitAddr, (ushort)PmbusCommand.Command, CurrentValue.HexValueString, PmbusCommand.Name, symDisplayString, writePrimitive);
+                        (ushort)sevenBitAddr, PmbusCommand.Command, CurrentValue.HexValueString, PmbusCommand.Name, symDisplayString, writePrimitive);
                 }
             }
             else
@@ -3126,18 +3126,18 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 if (PmbusCommand.NumDataBytes == 2 && PmbusCommand.WireBigEndian)
                 {
                     sb.AppendFormat(LanguageMgrI.Instance.Strings["FieldValuePairCodeSnippetReadWrdRevEndian"],
-                        (ushort)sevenBitAddr, (ushort)PmbusCommand.Command, CurrentValue.HexValueString, PmbusCommand.Name, readWordReversePrimitive, LanguageMgrI.Instance.Strings["FieldValuePairReadHexStringFromRegDataStmt"]);
+                        (ushort)sevenBitAddr, PmbusCommand.Command, CurrentValue.HexValueString, PmbusCommand.Name, readWordReversePrimitive, LanguageMgrI.Instance.Strings["FieldValuePairReadHexStringFromRegDataStmt"]);
                 }
                 else if (PmbusCommand.NumDataBytes == 2 && PmbusCommand.TwoAddressRead)
                 {
                     sb.AppendFormat(LanguageMgrI.Instance.Strings["FieldValuePairCodeSnippetReadWordTwoAddr"],
-                        (ushort)sevenBitAddr, (ushort)PmbusCommand.Command, (byte)CurrentValue.WordValue.HighByte, (byte)(PmbusCommand.Command + 1), (byte)CurrentValue.WordValue.LowByte, PmbusCommand.Name, readBytePrimitive);
+                        (ushort)sevenBitAddr, PmbusCommand.Command, CurrentValue.WordValue.HighByte, (byte)(PmbusCommand.Command + 1), CurrentValue.WordValue.LowByte, PmbusCommand.Name, readBytePrimitive);
                 }
                 else
                 {
                     string readPrimitive = (PmbusCommand.NumDataBytes == 1) ? readBytePrimitive : readWordPrimitive;
                     sb.AppendFormat(LanguageMgrI.Instance.Strings["FieldValurHexStringReadByteOrWord"],
-                        (ushort)sevenBitAddr, (ushort)PmbusCommand.Command, CurrentValue.HexValueString, PmbusCommand.Name, readPrimitive, LanguageMgrI.Instance.Strings["FieldValuePairReadHexStringFromRegDataStmt"]);
+                        (ushort)sevenBitAddr, PmbusCommand.Command, CurrentValue.HexValueString, PmbusCommand.Name, readPrimitive, LanguageMgrI.Instance.Strings["FieldValuePairReadHexStringFromRegDataStmt"]);
                 }
             }
 

@@ -81,7 +81,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // 0xFFFFFFFFFF, so every alert bit takes part in a Read-Modify-Write. If a field
                 // is added above bit 39, it would fall outside this mask unless the width is
                 // raised as well.
-                return (ulong)createFullMask(40);
+                return createFullMask(40);
             }
         }
         /// <summary>

@@ -51,7 +51,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             get
             {
                 // The cast keeps the full 16-bit field value as an unsigned count.
-                ushort wordVal = (ushort)_fieldAll.GetValue(dataValue);
+                ushort wordVal = _fieldAll.GetValue(dataValue);
 
                 return bitsToCurrent(wordVal);
             }
@@ -72,7 +72,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                ushort wordVal = (ushort)_fieldAll.GetValue(dataValue); 
+                ushort wordVal = _fieldAll.GetValue(dataValue); 
 
                 return bitsToVolts(wordVal);
             }

@@ -78,7 +78,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public void SetValue(ushort value)
         {
             // Writes the whole word, but the bit properties below read and change only ByteValue.
-            mDataValue.WordValue.EntireWord = (ushort)( value );
+            mDataValue.WordValue.EntireWord = value;
         }
 
         /// <summary>

@@ -133,7 +133,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [MethodImpl(MethodImplOptions.NoInlining)]
         public float GetDirectFloatVal(CltPmbusCommand.DirectCoefficients directCoefs)
         {
-            return CltDirectModeConverter.DirectConvertToFloat((ushort)RawUShortVal, directCoefs.M, directCoefs.B, directCoefs.R, directCoefs.TwosComp, directCoefs.ValueMask);
+            return CltDirectModeConverter.DirectConvertToFloat(RawUShortVal, directCoefs.M, directCoefs.B, directCoefs.R, directCoefs.TwosComp, directCoefs.ValueMask);
 
         }
 

@@ -148,7 +148,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 ushort txtCode16Bit = (ushort)((data[7] << 8) + data[6]);
 
                 localFv = pagePropBag.GetFieldValue(CltPmbusCommand.MFR_PEAK_PIN_LT4201.Name).Copy();
-                localFv.CurrentValue.RawUShortVal = (ushort)(txtCode16Bit);
+                localFv.CurrentValue.RawUShortVal = txtCode16Bit;
                 var pwrModel = new LT4201PowerRegModel(localFv);
                 txt = string.Format("MFR_PEAK_PIN: {0} {1}", txtCode16Bit, pwrModel.ValueString);
                 buff.AppendLine(txt);

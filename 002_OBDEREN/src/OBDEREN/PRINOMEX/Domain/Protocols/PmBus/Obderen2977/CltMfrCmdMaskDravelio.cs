@@ -34,7 +34,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // replaced.
                 if (setDefaults && _dataValue == null)
                 {
-                    _dataValue = (PmBusDataValue)mCommand.CreateValue(null);
+                    _dataValue = mCommand.CreateValue(null);
                 }
             }
             static readonly FieldDef mCmdMask = new FieldDef(0xff, 256);

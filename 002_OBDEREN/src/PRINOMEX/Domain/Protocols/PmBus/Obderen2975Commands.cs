@@ -90,7 +90,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
             // Entries mix raw UInt16 register values with double values in engineering units, so
             // each default must keep the type its register expects.
             addDatasheetInfo((byte)0x01, "VOUT_OV_FAULT_LIMIT", (UInt16)0);
-            addDatasheetInfo((byte)0x02, "VOUT_OV_FAULT_RESPONSE", (UInt16)(UInt16)0x1E);
+            addDatasheetInfo((byte)0x02, "VOUT_OV_FAULT_RESPONSE", (UInt16)0x1E);
             addDatasheetInfo((byte)0x10, "OPERATION", (UInt16)0);
             addDatasheetInfo((byte)0x21, "VOUT_MODE", 1.0);
             addDatasheetInfo((byte)0x24, "VOUT_MAX", 4.0);

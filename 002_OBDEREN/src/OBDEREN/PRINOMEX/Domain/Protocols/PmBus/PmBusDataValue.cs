@@ -165,7 +165,7 @@ switch (dataType)
             case PmBusDataValue.eDataType.PseudoFloat: this.mDataType = dataType;
               // The block starts as null. The byte block getters replace null with an empty array
               // the first time they are read.
-              this.mByteBlockReadValue = (byte[]) null;
+              this.mByteBlockReadValue = null;
               return;
             default: throw new NotImplementedException();
           }
@@ -316,7 +316,7 @@ this.mDataType = PmBusDataValue.eDataType.Byte;
             [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]get
           {
             if (!this.mCheckDataType(PmBusDataValue.eDataType.Byte))
-              throw new Exception(string.Format("Invalid data type: {0}", (object) Enum.GetName(typeof (PmBusDataValue.eDataType), (object) this.mDataType)));
+              throw new Exception(string.Format("Invalid data type: {0}", Enum.GetName(typeof (PmBusDataValue.eDataType), this.mDataType)));
             // The exponent is the low five bits of the byte as a signed 5-bit value, so the range
             // is -16 to 15.
             short exponent = (short) ((int) this.mData.LowByte & 31);
@@ -329,7 +329,7 @@ this.mDataType = PmBusDataValue.eDataType.Byte;
             [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]set
           {
             if (!this.mCheckDataType(PmBusDataValue.eDataType.Byte))
-              throw new Exception(string.Format("Invalid data type: {0}", (object) Enum.GetName(typeof (PmBusDataValue.eDataType), (object) this.mDataType)));
+              throw new Exception(string.Format("Invalid data type: {0}", Enum.GetName(typeof (PmBusDataValue.eDataType), this.mDataType)));
             // Clear only the exponent bits (mask -32 keeps bits 5..7) so the mode bits stored in
             // the same byte are kept.
             this.mData.LowByte = (byte) ((int) this.mData.LowByte & -32);
@@ -344,14 +344,14 @@ this.mDataType = PmBusDataValue.eDataType.Byte;
             [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]get
           {
             if (!this.mCheckDataType(PmBusDataValue.eDataType.Byte))
-              throw new Exception(string.Format("Invalid data type: {0}", (object) Enum.GetName(typeof (PmBusDataValue.eDataType), (object) this.mDataType)));
+              throw new Exception(string.Format("Invalid data type: {0}", Enum.GetName(typeof (PmBusDataValue.eDataType), this.mDataType)));
             // The mode lives in the top three bits of the byte, so 0x40 | exponent gives mode 2.
             return (eVoutMode) (((int) this.mData.LowByte & 224) >> 5);
           }
             [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]set
           {
             if (!this.mCheckDataType(PmBusDataValue.eDataType.Byte))
-              throw new Exception(string.Format("Invalid data type: {0}", (object) Enum.GetName(typeof (PmBusDataValue.eDataType), (object) this.mDataType)));
+              throw new Exception(string.Format("Invalid data type: {0}", Enum.GetName(typeof (PmBusDataValue.eDataType), this.mDataType)));
             // Keep the five exponent bits and clear the mode bits before the new mode is ORed in.
             this.mData.LowByte = (byte) ((int) this.mData.LowByte & 31);
             // The mode is shifted into bits 5..7. Bits of the mode value above three bits fall off
@@ -374,13 +374,13 @@ this.mDataType = PmBusDataValue.eDataType.Byte;
           {
             // DirectByte shares the low-byte storage with Byte, so both types are accepted here.
             if (!this.mCheckDataType(PmBusDataValue.eDataType.Byte) && !this.mCheckDataType(PmBusDataValue.eDataType.DirectByte))
-              throw new Exception(string.Format("Invalid data type: {0}", (object) Enum.GetName(typeof (PmBusDataValue.eDataType), (object) this.mDataType)));
+              throw new Exception(string.Format("Invalid data type: {0}", Enum.GetName(typeof (PmBusDataValue.eDataType), this.mDataType)));
             return this.mData.LowByte;
           }
             [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]set
           {
             if (!this.mCheckDataType(PmBusDataValue.eDataType.Byte) && !this.mCheckDataType(PmBusDataValue.eDataType.DirectByte))
-              throw new Exception(string.Format("Invalid data type: {0}", (object) Enum.GetName(typeof (PmBusDataValue.eDataType), (object) this.mDataType)));
+              throw new Exception(string.Format("Invalid data type: {0}", Enum.GetName(typeof (PmBusDataValue.eDataType), this.mDataType)));
             this.mData.LowByte = value;
             // Only this byte setter raises the change notification. The other setters in this file
             // change the data without notifying.
@@ -398,7 +398,7 @@ this.mDataType = PmBusDataValue.eDataType.Byte;
             if (!isNotByte)
               Console.WriteLine("BUG - DataType check isn't working when it should");
             if (!isNotByte)
-              throw new Exception(string.Format("Invalid data type: {0}", (object) Enum.GetName(typeof (PmBusDataValue.eDataType), (object) this.mDataType)));
+              throw new Exception(string.Format("Invalid data type: {0}", Enum.GetName(typeof (PmBusDataValue.eDataType), this.mDataType)));
             return this.mData;
           }
         }
@@ -455,10 +455,10 @@ this.mDataType = PmBusDataValue.eDataType.Byte;
             {
               List<string> byteTexts = new List<string>();
               foreach (byte blockByte in this.ByteBlockValue)
-                byteTexts.Add(string.Format("{0}", (object) blockByte));
-              return string.Format("{0} [{1}: {2}]", (object) this.mStringValue, (object) this.mByteBlockReadValue.Length, (object) string.Join(", ", byteTexts.ToArray()));
+                byteTexts.Add(string.Format("{0}", blockByte));
+              return string.Format("{0} [{1}: {2}]", this.mStringValue, this.mByteBlockReadValue.Length, string.Join(", ", byteTexts.ToArray()));
             }
-            return string.Format("{0}", (object) this.mStringValue);
+            return string.Format("{0}", this.mStringValue);
           }
         }
 
@@ -490,14 +490,14 @@ this.mDataType = PmBusDataValue.eDataType.Byte;
             [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]get
           {
             if (!this.mCheckDataType(PmBusDataValue.eDataType.LinearFloat5_11))
-              throw new Exception(string.Format("Invalid data type: {0}", (object) Enum.GetName(typeof (PmBusDataValue.eDataType), (object) this.mDataType)));
+              throw new Exception(string.Format("Invalid data type: {0}", Enum.GetName(typeof (PmBusDataValue.eDataType), this.mDataType)));
             // The word is decoded as a 5-bit exponent and an 11-bit mantissa.
             return CltNumberTransforms.LinearFloatingPointValue(this.RawUShortVal);
           }
             [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]set
           {
             if (!this.mCheckDataType(PmBusDataValue.eDataType.LinearFloat5_11))
-              throw new Exception(string.Format("Invalid data type: {0}", (object) Enum.GetName(typeof (PmBusDataValue.eDataType), (object) this.mDataType)));
+              throw new Exception(string.Format("Invalid data type: {0}", Enum.GetName(typeof (PmBusDataValue.eDataType), this.mDataType)));
             this.mData.EntireWord = CltNumberTransforms.FloatingPointToLinearWord5_11(value);
           }
         }
@@ -507,14 +507,14 @@ this.mDataType = PmBusDataValue.eDataType.Byte;
             [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]get
           {
             if (!this.mCheckDataType(PmBusDataValue.eDataType.FixedExponentLinear11))
-              throw new Exception(string.Format("Invalid data type: {0}", (object) Enum.GetName(typeof (PmBusDataValue.eDataType), (object) this.mDataType)));
+              throw new Exception(string.Format("Invalid data type: {0}", Enum.GetName(typeof (PmBusDataValue.eDataType), this.mDataType)));
             // The exponent is decoded from the word itself, not from the stored fixed exponent.
             return CltNumberTransforms.LinearFloatingPointValue(this.RawUShortVal);
           }
             [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]set
           {
             if (!this.mCheckDataType(PmBusDataValue.eDataType.FixedExponentLinear11))
-              throw new Exception(string.Format("Invalid data type: {0}", (object) Enum.GetName(typeof (PmBusDataValue.eDataType), (object) this.mDataType)));
+              throw new Exception(string.Format("Invalid data type: {0}", Enum.GetName(typeof (PmBusDataValue.eDataType), this.mDataType)));
             // On write the value is encoded with the stored exponent, so a value that does not fit
             // that exponent loses precision or range.
             this.mData.EntireWord = CltNumberTransforms.FloatingPointToFixedExponent5_11(value, this.FixedExponent);

@@ -21,7 +21,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 			if(value)
 				_dataValue.WordValue.EntireWord |= bit;
 			else
-				_dataValue.WordValue.EntireWord &= (ushort)~(ushort)bit;
+				_dataValue.WordValue.EntireWord &= (ushort)~bit;
 		}
 	}
 }

@@ -138,7 +138,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 };
                 // The writes go out one by one; if one throws, the rest are not sent and earlier
                 // peaks stay cleared.
-                for (int i =0;i<(int)writeCmds.Length;i++)
+                for (int i =0;i<writeCmds.Length;i++)
                 {
                     CPmbusChipBase.mTransport.SmBusTransport.WriteWord(Address, writeCmds[i], word);
                 }

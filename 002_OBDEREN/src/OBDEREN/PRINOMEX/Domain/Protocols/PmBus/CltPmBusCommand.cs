@@ -566,7 +566,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // Two bytes are combined little-endian, low byte first: bytes {0x34, 0x12} give
                 // 0x1234 (4660). Counts above two are not decoded and return a message string in
                 // place of a value.
-                byteValue = (int)bytes[0] + (int)(bytes[1]<<8);
+                byteValue = (int)bytes[0] + (bytes[1]<<8);
             }
             else
             {

@@ -15,7 +15,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public MfrFirstFaultWrapper(PmBusDataValue value)
         {
             mDataValue = value;
-            mProxy = new MfrFirstFaultGuiProxy((IMfrFirstFaultValue)mDataValue.MfrFirstFaultValue);
+            mProxy = new MfrFirstFaultGuiProxy(mDataValue.MfrFirstFaultValue);
         }
 
         protected MfrFirstFaultWrapper(SerializationInfo info, StreamingContext context)

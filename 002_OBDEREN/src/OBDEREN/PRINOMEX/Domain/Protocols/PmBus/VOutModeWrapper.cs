@@ -15,7 +15,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             mDataValue = value;
             // The cast throws if VoutModeData does not implement IVoutModeValue.
-            mProxy = new VoutModeGuiProxy((IVoutModeValue)mDataValue.VoutModeData);
+            mProxy = new VoutModeGuiProxy(mDataValue.VoutModeData);
         }
         
         protected VOutModeWrapper(SerializationInfo info, StreamingContext context)

@@ -109,7 +109,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
         public CltMfrAdcControlLt717xDataValue(IDevicePage devicePage, PmBusDataValue dv)
         {
-            _devicePage = (IPmbusDevicePage)devicePage;
+            _devicePage = devicePage;
             _dataValue = dv;
             // Without a page, the value keeps whatever working modes it already had. When a page
             // is given, dv must not be null.

@@ -203,8 +203,8 @@ private void mSetField(FieldDef def, byte value)
         {
             // Reads, changes and writes back the byte, so bits outside the field are kept.
             byte u = this.mDataValue.ByteValue;
-            CltNumberTransforms.SetBitField(ref u, def.StartBit, def.NumBits, (byte)value);
-            this.mDataValue.ByteValue = (byte)u;
+            CltNumberTransforms.SetBitField(ref u, def.StartBit, def.NumBits, value);
+            this.mDataValue.ByteValue = u;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -70,10 +70,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                // With Nominal gain this shows -64.0 uA to 63.0 uA. The casts do nothing because
-                // the fields are already sbyte.
-                float minMicroAmps = codeToMicroAmps((sbyte)_minCode);
-                float maxMicroAmps = codeToMicroAmps((sbyte)_maxCode);
+                // With Nominal gain this shows -64.0 uA to 63.0 uA.
+                float minMicroAmps = codeToMicroAmps(_minCode);
+                float maxMicroAmps = codeToMicroAmps(_maxCode);
                 return $"range: {minMicroAmps:f1}uA to {maxMicroAmps:f1}uA";
             }
         }

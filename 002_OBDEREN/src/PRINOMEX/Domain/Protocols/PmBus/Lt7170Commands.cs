@@ -10,7 +10,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
 	public class Lt7170Commands : Lt7171Commands
 	{
 		private static Lt7170Commands _instance = new Lt7170Commands();
-		public static Lt7170Commands Instance => _instance as Lt7170Commands;
+		public static Lt7170Commands Instance => _instance;
 
 		/// <summary>
 		/// Built on the Lt7171 set: three commands are removed and the I2C address command is added

@@ -23,7 +23,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
             // Copies the 2933 list so that adding the extra command below leaves the shared 2933
             // table unchanged. Reading its Instance here also runs that class's type
             // initialisation first.
-            _commands = new List<CltPmbusCommand>((List<CltPmbusCommand>)Obderen2933Commands.Instance.Commands);
+            _commands = new List<CltPmbusCommand>(Obderen2933Commands.Instance.Commands);
             _commands.Add(CltPmbusCommand.PADS_OBDEREN2936);            
         }
 

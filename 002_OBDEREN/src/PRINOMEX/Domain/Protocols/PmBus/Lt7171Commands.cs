@@ -278,7 +278,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
                 // Even slots hold the selectable value i and odd slots hold its text. The second
                 // number is (i + 1) * range. For example, with range 75 the entries run 75 for i =
                 // 0, 150 for i = 1, and 2400 for i = 31.
-                listItemPairs[i * 2 + 1] = String.Format(Strings.Instance.ManualLoadText.DecoupledAmplifierString, i, (float)((i + 1) * range));
+                listItemPairs[i * 2 + 1] = String.Format(Strings.Instance.ManualLoadText.DecoupledAmplifierString, i, (i + 1) * range);
             }
 
             return listItemPairs;

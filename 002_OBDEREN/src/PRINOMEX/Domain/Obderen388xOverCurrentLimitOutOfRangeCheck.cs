@@ -56,10 +56,10 @@ namespace PRINOMEX.Domain
             }
 
             // Called before MinChoice and MaxChoice; its return value is not used.
-            FenvanixILimitInfo.GetILimitChoiceList((OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair.IIOutInfo)bag);
+            FenvanixILimitInfo.GetILimitChoiceList(bag);
 
-            float min = FenvanixILimitInfo.MinChoice((OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair.IWorkingModes)bag);
-            float max = FenvanixILimitInfo.MaxChoice((OBDEREN.PRINOMEX.Domain.Protocols.PmBus.FieldValuePair.IWorkingModes)bag);
+            float min = FenvanixILimitInfo.MinChoice(bag);
+            float max = FenvanixILimitInfo.MaxChoice(bag);
 
             // The limit is compared in the same units as the choice bounds.
             float ocAmp = bag.GetFieldValue(CltPmbusCommand.IOUT_OC_FAULT_LIMIT.Name).FloatVal;

@@ -51,7 +51,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 			{
 				if ( logConfigModel == null )
 				{
-					logConfigModel = new Obderen4286MfrLogConfigRegModel( new FieldValuePair( new PmBusDataValue( _record.Header._mfrLogConfig.WordVal ), CltPmbusCommand.MFR_LOG_CONFIG, (FieldValuePair.IWorkingModes)_chipModel.GetChipBag ) );
+					logConfigModel = new Obderen4286MfrLogConfigRegModel( new FieldValuePair( new PmBusDataValue( _record.Header._mfrLogConfig.WordVal ), CltPmbusCommand.MFR_LOG_CONFIG, _chipModel.GetChipBag ) );
 				}
 
 				return logConfigModel;
@@ -325,7 +325,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		{
 			// The models start at zero. Their words are filled in from the log bytes before each
 			// value is read.
-			return new FieldValuePair( new PmBusDataValue( (ushort)0 ), cmd, (FieldValuePair.IWorkingModes)_chipModel.GetChipBag  );
+			return new FieldValuePair( new PmBusDataValue( (ushort)0 ), cmd, _chipModel.GetChipBag  );
 		}
 
         private string formatStatusVout( RawByte b )

@@ -62,7 +62,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 return (byte)CltObderen4282VGpioAlarmConverter.ConvertVoltageToRaw(_fvp, (float)volts);
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Any parse or conversion failure returns null, which means the text could not be
                 // turned into a byte.

@@ -95,7 +95,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 return (byte)currentToBits(amps);
                 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return null;
             }

@@ -87,7 +87,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 double volts = NumUtil.ParseNum(strVal);
                 return voltsToBits(volts);
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return null;
             }

@@ -119,7 +119,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // Parsed text is taken as amps, not volts.
                 return this.currentToBits(value);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return null;
             }

@@ -168,7 +168,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                                 foreach (BitFieldDefinition bd in _channelsBound[fvp])
                                 {
                                     if (newGVState) { currentFVPValue |= bd.Mask; }
-                                    else { currentFVPValue = (ushort)(currentFVPValue & (ushort)(~(ushort)bd.Mask)); }
+                                    else { currentFVPValue = (ushort)(currentFVPValue & (ushort)(~bd.Mask)); }
                                 }
                                 Trace.WriteLine(string.Format("-- set to: {0}", currentFVPValue));
                                 _lastVals[fvp] = currentFVPValue;    // we are setting it here and trying to avoide feedback

@@ -1,5 +1,5 @@
 // Stand-in for the calls of Total Phase's Beagle protocol analyzer binding (TotalPhase.BeagleApi, which hands on
-// to the Beagle USB driver beagle.dll). The binding's enums are in the first commit (002_OBDEREN/src/TotalPhase/,
+// to the Beagle USB driver beagle.dll). The binding's enums are in the first commit (OBDEREN/src/TotalPhase/,
 // built here beside this file); its API class is not, and there is no Beagle driver here. So it behaves like the
 // driver with no analyzer plugged in: no device is found, an open fails, and calls on a handle that was never
 // opened return an error code.

@@ -1,6 +1,6 @@
 // Stand-in for the HTML event interfaces of Microsoft's mshtml interop assembly (Microsoft.mshtml.dll),
 // which is not served here. Each interface declares the handlers that the program's sink classes
-// (002_OBDEREN/src/mshtml/*_SinkHelper.cs and the *EventSink classes) implement; "2" interfaces pass
+// (OBDEREN/src/mshtml/*_SinkHelper.cs and the *EventSink classes) implement; "2" interfaces pass
 // the event object, the others pass nothing. An interface with another's handlers derives from it and
 // declares only the handlers it adds.
 

@@ -1,6 +1,6 @@
 // Stand-in for IHTMLDocument and HTMLStyleSheetsCollection of Microsoft's mshtml interop assembly
 // (Microsoft.mshtml.dll), which is not served here. The program's IHTMLDocument2
-// (002_OBDEREN/src/mshtml/IHTMLDocument2.cs) derives from IHTMLDocument and hides its styleSheets.
+// (OBDEREN/src/mshtml/IHTMLDocument2.cs) derives from IHTMLDocument and hides its styleSheets.
 
 namespace mshtml
 {

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using Linear.Common;
 using Linear.Common.ProjectConfig.V3;
@@ -13,7 +14,7 @@ namespace OBDEREN.Tests.PropertyStuff
 {
     /// <summary>
     /// The 7106's chip model: its IOUT DAC register reads the byte code its page's property bag holds
-    /// (the other page-bag jobs are in OfflineChipPageTests).
+    /// (the other page-bag jobs are in OfflineChipPageTests), and the percent-of-VOUT converter.
     /// </summary>
     [TestFixture]
     [Apartment(System.Threading.ApartmentState.STA)]
@@ -39,6 +40,17 @@ namespace OBDEREN.Tests.PropertyStuff
             ObdeRen7106IOutCommandRegModel register = model.MFR_IOUT_COMMAND_OBDEREN7106;
             Assert.That(register.IoutValue, Is.EqualTo(-1.0f).Within(1e-6f));
             Assert.That(TypeDescriptor.GetConverter(register).ConvertToString(register), Is.EqualTo("0x7c - -1.0uA"));
+        }
+
+        [Test]
+        public void VoutPercentConverterLeavesTheCultureItIsGivenAsItWas()
+        {
+            var converter = new VoutPercentConverter();
+            int digits = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalDigits;
+
+            Assert.DoesNotThrow(() => converter.ConvertToInvariantString(1.5f));
+            converter.ConvertToString(1.5f);
+            Assert.That(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalDigits, Is.EqualTo(digits));
         }
     }
 }

@@ -35,8 +35,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             if (destinationType == typeof(string) && value.GetType() == typeof(float))
             {
                 var f = (float)value;
-                // This changes the passed-in culture's format object, so it needs a culture that
-                // is not read-only; culture must also be non-null here.
+                // The digits are set on a copy, so the passed-in (or current) culture stays as it was.
+                culture = (CultureInfo)(culture ?? CultureInfo.CurrentCulture).Clone();
                 culture.NumberFormat.NumberDecimalDigits = AppPreferences.Instance.DefaultNumberDecimalPlaces;
                 var retString =  (string)base.ConvertTo(context, culture, value, destinationType);
                 if (AppPreferences.Instance.RepresentOutputsAsPercentOfVout)

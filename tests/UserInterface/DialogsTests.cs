@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Linear.Common.NumericalLib;
 using NUnit.Framework;
@@ -10,7 +11,7 @@ namespace OBDEREN.Tests.UserInterface
 {
     /// <summary>
     /// The dialogs and wizards as the program joins them: the start-up connection wizard, the
-    /// feedback resistor calculator and the licence request.
+    /// feedback resistor calculator, the licence request and the dongle choice.
     /// </summary>
     [TestFixture]
     [Apartment(System.Threading.ApartmentState.STA)]
@@ -97,6 +98,19 @@ namespace OBDEREN.Tests.UserInterface
 
             Assert.IsFalse(result.Success);
             Assert.AreSame(result, request.Result);
+        }
+
+        [Test]
+        public void DongleChoice_BottomPanelLeavesTheGridsLastRowsVisible()
+        {
+            using (var form = new LorveRia.Shell.DongleChoice())
+            {
+                form.PerformLayout();
+                Control grid = form.Controls.OfType<DataGridView>().Single();
+                Control panel = form.Controls.OfType<Panel>().Single();
+
+                Assert.LessOrEqual(grid.Bottom, panel.Top);
+            }
         }
     }
 }

@@ -77,8 +77,8 @@ namespace LorveRia.Shell
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(532, 382);
-            this.Controls.Add(this.panel1);
             this.Controls.Add(this.dataGridView1);
+            this.Controls.Add(this.panel1);
             this.Name = "DongleChoice";
             this.Text = "LorveRia Dongle Selection";
             this.Load += new System.EventHandler(this.DongleChoice_Load);

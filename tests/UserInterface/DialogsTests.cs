@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Linear.Common.GUI;
 using Linear.Common.NumericalLib;
 using NUnit.Framework;
 using OBDEREN.PRINOMEX.UserInterface.Dialogs;
@@ -11,7 +13,7 @@ namespace OBDEREN.Tests.UserInterface
 {
     /// <summary>
     /// The dialogs and wizards as the program joins them: the start-up connection wizard, the
-    /// feedback resistor calculator, the licence request and the dongle choice.
+    /// feedback resistor calculator, the licence request, the dongle choice and the screen overlay.
     /// </summary>
     [TestFixture]
     [Apartment(System.Threading.ApartmentState.STA)]
@@ -110,6 +112,24 @@ namespace OBDEREN.Tests.UserInterface
                 Control panel = form.Controls.OfType<Panel>().Single();
 
                 Assert.LessOrEqual(grid.Bottom, panel.Top);
+            }
+        }
+
+        private class PaintedOverlay : OverlayForm
+        {
+            public void PaintOn(Graphics g) { OnPaint(new PaintEventArgs(g, ClientRectangle)); }
+        }
+
+        [Test]
+        public void OverlayForm_PaintLeavesTheCallersGraphicsUsable()
+        {
+            using (var form = new PaintedOverlay())
+            using (var bitmap = new Bitmap(4, 4))
+            using (var g = Graphics.FromImage(bitmap))
+            {
+                form.PaintOn(g);
+
+                Assert.DoesNotThrow(() => g.Clear(Color.White));
             }
         }
     }

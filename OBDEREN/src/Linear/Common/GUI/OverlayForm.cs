@@ -113,9 +113,6 @@ namespace Linear.Common.GUI
 
       // copy the contents of the intern surface at position 0,0
       g.DrawImageUnscaled( _bmpOffscreen, 0, 0 );
-
-      // delete all used resources
-      g.Dispose();
     }
 
     /// <summary>

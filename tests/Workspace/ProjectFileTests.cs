@@ -1,10 +1,13 @@
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using Linear.Common;
 using Linear.Common.ProjectConfig.V3;
 using NUnit.Framework;
 using OBDEREN.PRINOMEX.Domain;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
+using OBDEREN.PRINOMEX.Persistance;
 using OBDEREN.PRINOMEX.Workspace;
 using PRINOMEX.Persistence;
 using PRINOMEX.PropertyStuff;
@@ -13,7 +16,7 @@ namespace OBDEREN.Tests.Workspace
 {
     /// <summary>
     /// A project with one offline chip saved and read back, and exported to a text file and
-    /// imported, as ApplicationController does it through the repository.
+    /// imported, as ApplicationController does it through the repository; and the binary project reader.
     /// </summary>
     [TestFixture]
     [Apartment(System.Threading.ApartmentState.STA)]
@@ -103,6 +106,17 @@ namespace OBDEREN.Tests.Workspace
             File.WriteAllLines(_file, new[] { firstLine, "0x5c,0,WW,0x21,1333" });
 
             Assert.Throws(refusal, () => ObjectFactory.GetInstance<IProjectRepository>().ImportTextFile(_file));
+        }
+
+        [Test]
+        public void BinaryProjectFileHoldingAnotherTypeIsRefused()
+        {
+            using (var fs = File.Create(_file))
+            {
+                new BinaryFormatter().Serialize(fs, new System.Text.StringBuilder("not a project"));
+            }
+
+            Assert.Throws<SerializationException>(() => new FileProjectPersister().LoadProject(new ProjectFileLocation(_file), new EmptyProjectFactory()));
         }
     }
 }

@@ -1,3 +1,4 @@
+using Linear.Common.SharedTypes;
 using NUnit.Framework;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
 
@@ -5,7 +6,7 @@ namespace OBDEREN.Tests.Domain
 {
     /// <summary>
     /// A chip's register models decoding the register words they are given, and a value written back as the
-    /// bytes its command carries on the bus.
+    /// bytes its command carries on the bus, and register values read back after serialization.
     /// </summary>
     [TestFixture]
     public class RegisterDecodeTests
@@ -88,6 +89,16 @@ namespace OBDEREN.Tests.Domain
         {
             Assert.That(CltPmbusCommand.GetCommand(global::Linear.Common.Protocols.Pmbus.ePmbusCommand.READ_VIN), Is.SameAs(CltPmbusCommand.READ_VIN));
             Assert.That(CltPmbusCommand.GetCommand("STATUS_BYTE"), Is.SameAs(CltPmbusCommand.STATUS_BYTE));
+        }
+
+        [Test]
+        public void StringAndFixedExponentValuesReadBackAfterSerialization()
+        {
+            var text = (PmBusDataValue)Serialization.Deserialize(Serialization.Serialize(new PmBusDataValue("LTC2978")));
+            var fixedExponent = (PmBusDataValue)Serialization.Deserialize(Serialization.Serialize(PmBusDataValue.CreateFixedExponentLinear11(1.5f, -3)));
+
+            Assert.That(text.StringValue, Is.EqualTo("LTC2978"));
+            Assert.That(fixedExponent.FloatValue, Is.EqualTo(1.5).Within(1e-6));
         }
     }
 }

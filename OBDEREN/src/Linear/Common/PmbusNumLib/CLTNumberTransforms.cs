@@ -977,6 +977,7 @@ namespace Linear.Common.PmbusNumLib
     /// Y = (mX + b) * 10^R
     /// 
     /// </summary>
+    [Serializable]
     public class PmBusDirectCoefficients
     {
         private float _m;

@@ -21,6 +21,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         /// Coefficients for a direct-format value, kept as m, b and exponent r; ValueMask limits
         /// which bits of the word hold the value.
         /// </summary>
+        [Serializable]
         public class DirectCoefficients
         {
             private ushort _valueMask = 0xFFFF;

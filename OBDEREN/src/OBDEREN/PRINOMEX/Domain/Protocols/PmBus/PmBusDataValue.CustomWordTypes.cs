@@ -523,9 +523,18 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
 		}
 
 		/// <summary>
-		/// Nothing is written to the serialization info here.
+		/// Writes the fields the serialization constructor reads back.
 		/// </summary>
 		public void GetObjectData(SerializationInfo info, StreamingContext context) {
+			info.AddValue("data_value", mData);
+			info.AddValue("data_type", mDataType);
+			info.AddValue("string_value", mStringValue);
+			info.AddValue("byte_block", mByteBlockReadValue);
+			info.AddValue("num_bytes", _numBytes);
+			info.AddValue("coefs", _coefs);
+			info.AddValue("pmbus_direct_coefficients", _pmbusDirectCoefficients);
+			info.AddValue("fixed_exponent", _fixedExponent);
+			info.AddValue("pseudo_float", _pseudoFloatValue);
 		}
 		#endregion
 

@@ -256,9 +256,10 @@ this._pmbusDirectCoefficients = coefficients;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]protected PmBusDataValue(SerializationInfo info, StreamingContext context)
+          : this()
         {
 // Defaults are set first so the fields hold the same values the private constructor would give
-// before the stored fields are read.
+// before the stored fields are read; the private constructor also builds the helper wrappers.
 this.mDataType = PmBusDataValue.eDataType.Byte;
           this.mData = SmBusWord.Empty;
           this.mStringValue = string.Empty;
@@ -266,10 +267,17 @@ this.mDataType = PmBusDataValue.eDataType.Byte;
           // -128 is the starting exponent here. It lies outside the -16..15 range that the
           // fixed-exponent constructor accepts.
           this._fixedExponent = -128;
-          // Only the word and the data type are read back. Strings, byte blocks, coefficients and
-          // the helper wrappers are not restored, so those values are lost after deserialization.
+          // The word, the data type, the string, the byte block, the coefficients, the fixed
+          // exponent and the pseudo-float value are read back, as GetObjectData writes them.
           this.mData = (SmBusWord) info.GetValue("data_value", typeof (SmBusWord));
           this.mDataType = (PmBusDataValue.eDataType) info.GetValue("data_type", typeof (PmBusDataValue.eDataType));
+          this.mStringValue = info.GetString("string_value");
+          this.mByteBlockReadValue = (byte[]) info.GetValue("byte_block", typeof (byte[]));
+          this._numBytes = info.GetInt32("num_bytes");
+          this._coefs = (CltPmbusCommand.DirectCoefficients) info.GetValue("coefs", typeof (CltPmbusCommand.DirectCoefficients));
+          this._pmbusDirectCoefficients = (PmBusDirectCoefficients) info.GetValue("pmbus_direct_coefficients", typeof (PmBusDirectCoefficients));
+          this._fixedExponent = info.GetSByte("fixed_exponent");
+          this._pseudoFloatValue = info.GetSingle("pseudo_float");
         }
 
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]private PmBusDataValue()

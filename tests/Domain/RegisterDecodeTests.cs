@@ -60,6 +60,15 @@ namespace OBDEREN.Tests.Domain
         }
 
         [Test]
+        public void PinConfigStatusCountsAnOpenVsense1PinAsAFault()
+        {
+            // VSENSE1P (bit 4) open during boot, as VSENSE0P (bit 2) is.
+            byte pins = register(CltPmbusCommand.MFR_PIN_CONFIG_STATUS_LT7182S, 0x10, -12).CurrentValue.WordValue.LowByte;
+
+            Assert.That(MfrPinConfigStatusLt718x.Create(pins).AnyFaults, Is.True);
+        }
+
+        [Test]
         public void VoutCommandWrittenBackAsLinear16Bytes()
         {
             FieldValuePair voutCommand = register(CltPmbusCommand.VOUT_COMMAND, 0, -12);

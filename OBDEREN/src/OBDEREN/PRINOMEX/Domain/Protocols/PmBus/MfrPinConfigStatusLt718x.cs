@@ -170,10 +170,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		{
 			get
 			{
-				// Only the VSENSE0N, VSENSE0P, CHANNEL1 and CHANNEL0 bits (mask 0x0F) count as
-				// faults. For example, 0x04 gives true. SYNC_FREQ, SYNC_GROUND, VSENSE1N and
-				// VSENSE1P (mask 0xF0) do not count, so 0xF0 gives false.
-				return 0 != ((eMfrPinConfigStatus.VSENSE0N | eMfrPinConfigStatus.VSENSE0P | eMfrPinConfigStatus.CHANNEL1 | eMfrPinConfigStatus.CHANNEL0) & mMfrPinConfigStatus);
+				// Every bit reads "0x0 (OK)" when clear, so any set bit counts as a fault. For
+				// example, 0x04 (VSENSE0P) and 0x10 (VSENSE1P) both give true.
+				return 0 != ((eMfrPinConfigStatus.SYNC_FREQ | eMfrPinConfigStatus.SYNC_GROUND | eMfrPinConfigStatus.VSENSE1N | eMfrPinConfigStatus.VSENSE1P | eMfrPinConfigStatus.VSENSE0N | eMfrPinConfigStatus.VSENSE0P | eMfrPinConfigStatus.CHANNEL1 | eMfrPinConfigStatus.CHANNEL0) & mMfrPinConfigStatus);
 			}
 		}
 

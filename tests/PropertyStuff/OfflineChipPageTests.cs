@@ -311,6 +311,21 @@ namespace OBDEREN.Tests.PropertyStuff
         }
 
         [Test]
+        public void Lt7182SFastPowerGoodPropagationBitIsEditableInTheGrid()
+        {
+            IChip chip = addNewChip(eMfrType.Lt7182S);
+            var bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(chip.DevicePages.First().PageRef);
+            PropertyDescriptor property = TypeDescriptor.GetProperties(bag)[CltPmbusCommand.MFR_FAULT_PROPAGATE_LT71XXS.Name];
+            object propagate = property.GetValue(bag);
+            PropertyDescriptor fastPgood = property.Converter.GetProperties(new GridContext(bag, property), propagate)["VOUT_BELOW_UV_FAST_PGOOD"];
+
+            // The grid greys out a row that carries PropertyDisable.
+            Assert.That(fastPgood.Attributes[typeof(VisualHint.SmartPropertyGrid.PropertyDisableAttribute)], Is.Null);
+            fastPgood.SetValue(propagate, true);
+            Assert.That(bag.GetFieldValue(CltPmbusCommand.MFR_FAULT_PROPAGATE_LT71XXS.Name).CurrentValue.RawUShortVal & 0x1000, Is.EqualTo(0x1000));
+        }
+
+        [Test]
         public void HotSwapGpioModeBitPicksTheGpioWhoseScaleTheAdcReadingTakes()
         {
             IChip chip = addNewChip(eMfrType.Obderen4282);

@@ -98,10 +98,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             set { setField(_tonMaxFault, (byte)(value ? 1 : 0)); }
         }
         /// <summary>
-        /// This bit is disabled for every device type; AdditionalAttributes only hides it for some
-        /// types and never makes it editable.
+        /// AdditionalAttributes hides this bit for the device types that do not have it; where it is
+        /// shown it can be edited.
         /// </summary>
-        [VisualHint.SmartPropertyGrid.PropertyDisable]
         [VisualHint.SmartPropertyGrid.PropertyFeel("checkbox")]
         [VisualHint.SmartPropertyGrid.PropertyLook(typeof(VisualHint.SmartPropertyGrid.PropertyCheckboxLook))]
         [VisualHint.SmartPropertyGrid.PropertyValueDisplayedAs("(0x1) PGOODB Behavior -- Asserts FAULT*B low when VOUT below UV (up to 250us delay)", "(0x0) Does Not Affect on FAULT*B")]

@@ -167,9 +167,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
             private CltPmbusCommand mCommand;
             /// <summary>
-            /// Both fields live in the low byte of the value. Assuming FieldDef takes (start bit,
-            /// bit count), MaxRecords is bit 2 and RecordingOptions is bits 1..2. Those ranges
-            /// share bit 2, so setting one field can change the other.
+            /// Both fields live in the low byte of the value. FieldDef takes (highest bit, bit
+            /// count), so MaxRecords is bit 2 and RecordingOptions is bits 1..0; they do not overlap.
             /// </summary>
             private static readonly FieldDef mMaxRecords = new FieldDef(2 ,1);
             private static readonly FieldDef mRecordingOptions = new FieldDef(1 ,2);

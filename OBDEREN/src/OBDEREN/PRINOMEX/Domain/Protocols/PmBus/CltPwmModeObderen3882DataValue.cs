@@ -25,16 +25,16 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         #region Fields
 
         /// <summary>
-        /// The position is given as (start bit, width): bits 4..5, which gives values 0..3,
+        /// The position is given as (highest bit, width): bits 4..3, which gives values 0..3,
         /// matching the four eBoostRefreshWidth members.
         /// </summary>
         private static readonly FieldDef mBoostRefreshWidth = new FieldDef(4, 2);
         /// <summary>
-        /// Bits 2..3 give values 0..3, so every raw value maps to a defined ePwmProtocol member.
+        /// Bits 2..1 give values 0..3, so every raw value maps to a defined ePwmProtocol member.
         /// </summary>
         private static readonly FieldDef mPwmProtocol = new FieldDef(2, 2);
         /// <summary>
-        /// Bit 0 only. Bit 1 is not exposed by any setting in this class.
+        /// Bit 0 only.
         /// </summary>
         private static readonly FieldDef mPwmMode = new FieldDef(0, 1);
 
@@ -143,7 +143,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [SortedProperty(4)]
         public eBoostRefreshWidth BOOST_REFRESH_WIDTH
         {
-            // A raw byte of 0x30 extracts (0x30 >> 4) & 0x3 = 3, which is Boost_Refresh_250ns.
+            // A raw byte of 0x18 extracts (0x18 >> 3) & 0x3 = 3, which is Boost_Refresh_250ns.
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return (eBoostRefreshWidth)mGetField(mBoostRefreshWidth); }
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -174,7 +174,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [SortedProperty(5)]
         public ePwmProtocol PWM_PROTOCOL
         {
-            // A raw byte of 0x0C extracts (0x0C >> 2) & 0x3 = 3, which is
+            // A raw byte of 0x06 extracts (0x06 >> 1) & 0x3 = 3, which is
             // Protocol_Independent_TG_BG_Control_Outputs.
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return (ePwmProtocol)mGetField(mPwmProtocol); }

@@ -59,13 +59,13 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
 		#region Static Fields
 		/// <summary>
-		/// Bits 5..6 of the byte. With two bits the field holds 0..3, but only 0..2 have enum
+		/// Bits 5..4 of the byte. With two bits the field holds 0..3, but only 0..2 have enum
 		/// names.
 		/// </summary>
 		private static readonly FieldDef _fieldIINRange = new FieldDef(5, 2);
 
 		/// <summary>
-		/// Bits 1..2 of the byte. For example, byte 0x04 reads as PWM_MODE 2 (Forced_Continuous).
+		/// Bits 1..0 of the byte. For example, byte 0x02 reads as PWM_MODE 2 (Forced_Continuous).
 		/// </summary>
 		private static readonly FieldDef mPwmMode = new FieldDef(1, 2);
 

@@ -94,6 +94,14 @@ namespace OBDEREN.Tests.Domain
         }
 
         [Test]
+        public void Obderen4282MeterValueStringShowsEnergy()
+        {
+            var meter = new Obderen4282MeterRegModel(register(CltPmbusCommand.METER_OBDEREN4281__SLASH__2, 0, -12));
+
+            Assert.That(meter.ValueString, Does.StartWith("E=0"));
+        }
+
+        [Test]
         public void CommandTableLooksUpByCodeAndName()
         {
             Assert.That(CltPmbusCommand.GetCommand(global::Linear.Common.Protocols.Pmbus.ePmbusCommand.READ_VIN), Is.SameAs(CltPmbusCommand.READ_VIN));

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using Linear.Common.Utilities;
 using VisualHint.SmartPropertyGrid;
 
 namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
@@ -45,7 +46,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [SortedProperty( 2 )]
         public double ENERGY_JOULES { get { return PropertyStuff.CltObderen4282MeterEnergyConverter.GetEnergyJoules( _fvp ); } }
 
-        public override string ValueString { get { return string.Format( "E={0}Joule, P={1}W, Vs(sense)={2}V, Vs(gpio)={3}V, Vs(source)={4}V" ); } }
+        public override string ValueString { get { return string.Format( "E={0}Joule", this.ENERGY_JOULES.FormatNum( 3 ) ); } }
 
         private static FieldDef[] calcFields()
         {

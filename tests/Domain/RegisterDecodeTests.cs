@@ -102,6 +102,14 @@ namespace OBDEREN.Tests.Domain
         }
 
         [Test]
+        public void VoltageTelemetryWordsUseTheReference()
+        {
+            // Half scale of the 2.048 V reference, k1 = 1.
+            Assert.That(new Obderen4286VoutTelemetryRegModel(register(CltPmbusCommand.READ_VOUT_OBDEREN4286__SLASH__7, 0x8000, -12)).ValueInVolts, Is.EqualTo(1.024).Within(1e-6));
+            Assert.That(new Obderen4284RtnsTelemetryRegModel("RTNS", register(CltPmbusCommand.RTNS_OBDEREN4283__SLASH__4, 0x8000, -12)).ValueInVolts, Is.EqualTo(1.024).Within(1e-6));
+        }
+
+        [Test]
         public void CommandTableLooksUpByCodeAndName()
         {
             Assert.That(CltPmbusCommand.GetCommand(global::Linear.Common.Protocols.Pmbus.ePmbusCommand.READ_VIN), Is.SameAs(CltPmbusCommand.READ_VIN));

@@ -23,7 +23,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus {
 		private static FieldDef[] _fieldDefs;
 		private static FieldDef _fieldAll;
 
-		private float _vref;
+		private float _vref = 2.048f;
 
 		[SortedProperty(3)]
 		[DisplayName("Value in Volts (V)")]

@@ -70,7 +70,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
       get { return _vref / (1 << 16); }
     }
 
-    private float _vref;
+    private float _vref = 2.048f;
 
     public override string ValueString
     {

@@ -23,10 +23,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         private static FieldDef[] _fieldDefs;
         private static FieldDef _fieldAll;
         /// <summary>
-        /// Nothing in this class assigns _vref, so VREF and LSB_SIZE depend on it being set
-        /// elsewhere.
+        /// The 2.048 V full scale of a single-ended reading, as in the 4284 single-ended models.
         /// </summary>
-        private float _vref;
+        private float _vref = 2.048f;
 
         [DisplayName("Value in Volts (V)"), TypeConverter(typeof(SciVoltageConverter3)), SortedProperty(3)]
         public double ValueInVolts

@@ -94,6 +94,16 @@ namespace OBDEREN.Tests.Domain
         }
 
         [Test]
+        public void MfrConfigDacPolarityIsBitZero()
+        {
+            FieldValuePair mfrConfig = register(CltPmbusCommand.MFR_CONFIG_OBDEREN2978, 0, -12);
+
+            new MfrConfigRegModel(mfrConfig).DacPolarityIsNonInverting = true;
+
+            Assert.That(mfrConfig.CurrentValue.RawUShortVal, Is.EqualTo(0x0001));
+        }
+
+        [Test]
         public void Obderen4282MeterValueStringShowsEnergy()
         {
             var meter = new Obderen4282MeterRegModel(register(CltPmbusCommand.METER_OBDEREN4281__SLASH__2, 0, -12));

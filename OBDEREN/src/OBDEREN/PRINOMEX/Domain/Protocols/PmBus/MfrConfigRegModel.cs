@@ -25,6 +25,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         static FieldDef fieldReserved14;
         static FieldDef fieldReserved13;
         static FieldDef fieldReserved12;
+        static FieldDef fieldFastServoOff;
         static FieldDef fieldSupervisorIsLoRes;
         static FieldDef fieldAdcIsHiRes;
         static FieldDef fieldUseControl1;
@@ -186,6 +187,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 fieldReserved14,
                 fieldReserved13,
                 fieldReserved12,
+                fieldFastServoOff,
                 fieldSupervisorIsLoRes,
                 fieldAdcIsHiRes,
                 fieldUseControl1,
@@ -214,6 +216,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             fieldReserved14 = FieldDef.Append(ref start, 1);
             fieldReserved13 = FieldDef.Append(ref start, 1);
             fieldReserved12 = FieldDef.Append(ref start, 1);
+            fieldFastServoOff = FieldDef.Append(ref start, 1);
             fieldSupervisorIsLoRes = FieldDef.Append(ref start, 1);
             fieldAdcIsHiRes = FieldDef.Append(ref start, 1);
             fieldUseControl1 = FieldDef.Append(ref start, 1);

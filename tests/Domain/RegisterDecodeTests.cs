@@ -120,6 +120,14 @@ namespace OBDEREN.Tests.Domain
         }
 
         [Test]
+        public void Obderen4305Reg0ValueStringShowsTheRegister()
+        {
+            var reg0 = new Obderen4305Reg0RegModel(register(CltPmbusCommand.REG0_OBDEREN4305, 0xA5, -12));
+
+            Assert.That(reg0.ValueString, Is.EqualTo("A5h"));
+        }
+
+        [Test]
         public void CommandTableLooksUpByCodeAndName()
         {
             Assert.That(CltPmbusCommand.GetCommand(global::Linear.Common.Protocols.Pmbus.ePmbusCommand.READ_VIN), Is.SameAs(CltPmbusCommand.READ_VIN));

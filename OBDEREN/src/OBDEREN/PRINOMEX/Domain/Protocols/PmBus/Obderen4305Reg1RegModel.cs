@@ -81,7 +81,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                return $"{0:X2}h";
+                return $"{UShortVal:X2}h";
             }
         }
 

@@ -137,11 +137,18 @@ namespace OBDEREN.Tests.Domain
         [Test]
         public void StringAndFixedExponentValuesReadBackAfterSerialization()
         {
-            var text = (PmBusDataValue)Serialization.Deserialize(Serialization.Serialize(new PmBusDataValue("LTC2978")));
+            var text = (PmBusDataValue)Serialization.Deserialize(Serialization.Serialize(new PmBusDataValue("Obderen2978")));
             var fixedExponent = (PmBusDataValue)Serialization.Deserialize(Serialization.Serialize(PmBusDataValue.CreateFixedExponentLinear11(1.5f, -3)));
 
-            Assert.That(text.StringValue, Is.EqualTo("LTC2978"));
+            Assert.That(text.StringValue, Is.EqualTo("Obderen2978"));
             Assert.That(fixedExponent.FloatValue, Is.EqualTo(1.5).Within(1e-6));
+        }
+
+        [Test]
+        public void Obderen2937StatusFaultResponseAddressNamesItsMember()
+        {
+            // 0x25 in the command table; FAULT_RESPONSE is 0x23.
+            Assert.That(((global::Linear.Common.Protocols.Pmbus.eObderen2937Command)CltPmbusCommand.STATUS_FAULT_RESPONSE_OBDEREN2937.Command).ToString(), Is.EqualTo("STATUS_FAULT_RESPONSE_OBDEREN2937"));
         }
     }
 }

@@ -43,12 +43,11 @@ namespace Linear.Common.Protocols.Pmbus
         RSTB_CONFIG_OBDEREN2937,
         FAULT_RESPONSE_OBDEREN2937,
         /// <summary>
-        /// Explicitly 35, the same value FAULT_RESPONSE reaches implicitly, so the two members
-        /// share one number and converting 35 back to a name cannot tell them apart.
+        /// Explicitly 37 (0x25, as in the command table), past 36, STATUS_ON_OFF_CONTROL's address.
         /// </summary>
-        STATUS_FAULT_RESPONSE_OBDEREN2937 = 35,
+        STATUS_FAULT_RESPONSE_OBDEREN2937 = 37,
         /// <summary>
-        /// Jumps past 36 and 37; later values are all explicit.
+        /// Later values are all explicit.
         /// </summary>
         MONITOR_STATUS_HISTORY_OBDEREN2937 = 38,
         CLEAR_ALERTB = 40,

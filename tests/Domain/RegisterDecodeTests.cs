@@ -150,5 +150,17 @@ namespace OBDEREN.Tests.Domain
             // 0x25 in the command table; FAULT_RESPONSE is 0x23.
             Assert.That(((global::Linear.Common.Protocols.Pmbus.eObderen2937Command)CltPmbusCommand.STATUS_FAULT_RESPONSE_OBDEREN2937.Command).ToString(), Is.EqualTo("STATUS_FAULT_RESPONSE_OBDEREN2937"));
         }
+
+        [Test]
+
+        [Test]
+        public void Obderen2937MonitorStatusHistoryFactoryDecodesTheChannel()
+        {
+            // b[15:13] = 0b101.
+            object history = Obderen2937MonitorStatusHistoryRegModel.Create(register(CltPmbusCommand.MONITOR_STATUS_HISTORY_OBDEREN2937, 0xA000, -12));
+
+            Assert.That(history, Is.InstanceOf<Obderen2937MonitorStatusHistoryRegModel>());
+            Assert.That(((Obderen2937MonitorStatusHistoryRegModel)history).sf_channel, Is.EqualTo(5));
+        }
     }
 }

@@ -111,9 +111,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Obderen2937WriteProtectRegModel Create(FieldValuePair fvp)
+        public static Obderen2937MonitorStatusHistoryRegModel Create(FieldValuePair fvp)
         {
-            return new Obderen2937WriteProtectRegModel(fvp);
+            return new Obderen2937MonitorStatusHistoryRegModel(fvp);
         }
 
         [PropertyDisable]

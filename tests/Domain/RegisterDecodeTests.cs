@@ -152,8 +152,6 @@ namespace OBDEREN.Tests.Domain
         }
 
         [Test]
-
-        [Test]
         public void Obderen2937MonitorStatusHistoryFactoryDecodesTheChannel()
         {
             // b[15:13] = 0b101.
@@ -161,6 +159,15 @@ namespace OBDEREN.Tests.Domain
 
             Assert.That(history, Is.InstanceOf<Obderen2937MonitorStatusHistoryRegModel>());
             Assert.That(((Obderen2937MonitorStatusHistoryRegModel)history).sf_channel, Is.EqualTo(5));
+        }
+
+        [Test]
+        public void Obderen2937MonitorStatusFactoryDecodesRstb()
+        {
+            object status = Obderen2937MonitorStatusRegModel.Create(register(CltPmbusCommand.MONITOR_STATUS_OBDEREN2937, 0x1000, -12));
+
+            Assert.That(status, Is.InstanceOf<Obderen2937MonitorStatusRegModel>());
+            Assert.That(((Obderen2937MonitorStatusRegModel)status).rstb_status, Is.True);
         }
     }
 }

@@ -297,6 +297,6 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Obderen2937WriteProtectRegModel Create(FieldValuePair fvp) { return new Obderen2937WriteProtectRegModel(fvp); }
+        public static Obderen2937MonitorStatusRegModel Create(FieldValuePair fvp) { return new Obderen2937MonitorStatusRegModel(fvp); }
     }
 }

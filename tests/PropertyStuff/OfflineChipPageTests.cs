@@ -182,6 +182,20 @@ namespace OBDEREN.Tests.PropertyStuff
             Assert.That(display(bag, properties[CltPmbusCommand.VOUT_OV_FAULT_RESPONSE.Name]), Does.StartWith(string.Format("CLT: 0x{0:X2} / ", response)));
         }
 
+        /// <summary>
+        /// A status register's value text (as the command help shows it) carries the flags its bits decode to.
+        /// </summary>
+        [Test]
+        public void Obderen2978StatusByteValueTextCarriesItsDecodedFlags()
+        {
+            IChip chip = addNewChip(eMfrType.Obderen2978);
+            FieldValuePair statusByte = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(chip.DevicePages.First().PageRef)
+                .GetFieldValue(CltPmbusCommand.STATUS_BYTE.Name);
+            statusByte.CurrentValue.RawUShortVal = 0x50;                  // OFF (bit 6) and IOUT_OC (bit 4)
+
+            Assert.That(statusByte.DataValueWithUnits, Does.Contain(new CltPmbusStatusByte(0x50).ToString()));
+        }
+
         [Test]
         public void Lt7182SPageBagShowsTheValuesAndStringsOfItsRegisterModels()
         {

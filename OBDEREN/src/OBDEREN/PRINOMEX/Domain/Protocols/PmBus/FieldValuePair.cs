@@ -1727,117 +1727,117 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                     string statusStr = string.Empty;
                     // Several status-register decoders follow. Each produces a bit-field
                     // description that is appended to the hex value.
-                    if (this.Equals(CltPmbusCommand.MFR_COMMON))
+                    if (PmbusCommand.Equals(CltPmbusCommand.MFR_COMMON))
                     {
                         statusStr = MfrCommon.Create((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.STATUS_BYTE) ||
-                             this.Equals(CltPmbusCommand.MASK_STATUS_BYTE))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.STATUS_BYTE) ||
+                             PmbusCommand.Equals(CltPmbusCommand.MASK_STATUS_BYTE))
                     {
                         statusStr = new CltPmbusStatusByte((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.STATUS_WORD) ||
-                             this.Equals(CltPmbusCommand.MASK_STATUS_WORD))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.STATUS_WORD) ||
+                             PmbusCommand.Equals(CltPmbusCommand.MASK_STATUS_WORD))
                     {
                         statusStr = new CltPmbusStatusWord(new SmBusWord((ushort)wordVal)).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.MASK_STATUS_TEMP) ||
-                             this.Equals(CltPmbusCommand.STATUS_TEMP_GLOBAL) ||
-                             this.Equals(CltPmbusCommand.STATUS_TEMP_PAGED))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.MASK_STATUS_TEMP) ||
+                             PmbusCommand.Equals(CltPmbusCommand.STATUS_TEMP_GLOBAL) ||
+                             PmbusCommand.Equals(CltPmbusCommand.STATUS_TEMP_PAGED))
                     {
                         statusStr = StatusTemperature.Create((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.STATUS_CML) ||
-                             this.Equals(CltPmbusCommand.MASK_STATUS_CML))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.STATUS_CML) ||
+                             PmbusCommand.Equals(CltPmbusCommand.MASK_STATUS_CML))
                     {
                         statusStr = StatusCml.Create((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.STATUS_INPUT) ||
-                             this.Equals(CltPmbusCommand.STATUS_INPUT_PAGED) ||
-                             this.Equals(CltPmbusCommand.MASK_STATUS_INPUT) ||
-                             this.Equals(CltPmbusCommand.MASK_STATUS_INPUT_PAGED))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.STATUS_INPUT) ||
+                             PmbusCommand.Equals(CltPmbusCommand.STATUS_INPUT_PAGED) ||
+                             PmbusCommand.Equals(CltPmbusCommand.MASK_STATUS_INPUT) ||
+                             PmbusCommand.Equals(CltPmbusCommand.MASK_STATUS_INPUT_PAGED))
                     {
                         statusStr = StatusInput.Create((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.STATUS_INPUT_7880_PAGED))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.STATUS_INPUT_7880_PAGED))
                     {
                         statusStr = StatusInput7880.Create((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.STATUS_IOUT) ||
-                             this.Equals(CltPmbusCommand.MASK_STATUS_IOUT))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.STATUS_IOUT) ||
+                             PmbusCommand.Equals(CltPmbusCommand.MASK_STATUS_IOUT))
                     {
                         statusStr = StatusIOut.Create((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.STATUS_VOUT) ||
-                             this.Equals(CltPmbusCommand.MASK_STATUS_VOUT))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.STATUS_VOUT) ||
+                             PmbusCommand.Equals(CltPmbusCommand.MASK_STATUS_VOUT))
                     {
                         statusStr = StatusVOut.Create((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.STATUS_MFR_SPECIFIC_OBDEREN2978))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.STATUS_MFR_SPECIFIC_OBDEREN2978))
                     {
                         statusStr = StatusMfrSpecificObderen2978.Create((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.STATUS_MFR_SPECIFIC_LTP88XX) || this.Equals(CltPmbusCommand.MASK_STATUS_MFR_SPECIFIC_LTP88XX))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.STATUS_MFR_SPECIFIC_LTP88XX) || PmbusCommand.Equals(CltPmbusCommand.MASK_STATUS_MFR_SPECIFIC_LTP88XX))
                     {
                         statusStr = StatusMfrSpecificLtp8800.Create((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.STATUS_MFR_SPECIFIC_LT717X) ||
-                        this.Equals(CltPmbusCommand.MASK_STATUS_MFR_SPECIFIC_LT717X))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.STATUS_MFR_SPECIFIC_LT717X) ||
+                        PmbusCommand.Equals(CltPmbusCommand.MASK_STATUS_MFR_SPECIFIC_LT717X))
                     {
                         statusStr = StatusMfrSpecificLt717x.Create((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.STATUS_MFR_SPECIFIC_LT7182S) ||
-                        this.Equals(CltPmbusCommand.MASK_STATUS_MFR_SPECIFIC_LT7182S))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.STATUS_MFR_SPECIFIC_LT7182S) ||
+                        PmbusCommand.Equals(CltPmbusCommand.MASK_STATUS_MFR_SPECIFIC_LT7182S))
                     {
                         statusStr = StatusMfrSpecificLt7182S.Create((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.MFR_STATUS_2_OBDEREN297X))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.MFR_STATUS_2_OBDEREN297X))
                     {
                         statusStr = StatusMfrSpecific2Obderen297x.Create((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.MFR_STATUS_UNKNOWN_LTP88XX))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.MFR_STATUS_UNKNOWN_LTP88XX))
                     {
                         statusStr = StatusMfrUnknownLtp8800.Create((ushort)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.STATUS_MFR_SPECIFIC_OBDEREN2974))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.STATUS_MFR_SPECIFIC_OBDEREN2974))
                     {
                         statusStr = StatusMfrSpecificObderen2974.Create((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.STATUS_MFR_SPECIFIC_LTCUBER))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.STATUS_MFR_SPECIFIC_LTCUBER))
                     {
                         statusStr = StatusMfrSpecificUberLinTMon.Create((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.STATUS_MFR_SPECIFIC_OBDEREN388X) ||
-                        this.Equals(CltPmbusCommand.MASK_STATUS_MFR_SPECIFIC_OBDEREN388X))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.STATUS_MFR_SPECIFIC_OBDEREN388X) ||
+                        PmbusCommand.Equals(CltPmbusCommand.MASK_STATUS_MFR_SPECIFIC_OBDEREN388X))
                     {
                         statusStr = StatusMfrSpecificFenvanix_Rev2_0.Create((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.MFR_FAULT_LOG_STATUS_OBDEREN))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.MFR_FAULT_LOG_STATUS_OBDEREN))
                     {
                         statusStr = MfrFaultLogStatusObderen.Create((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.STATUS_MFR_SPECIFIC_FENVANIXMPW))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.STATUS_MFR_SPECIFIC_FENVANIXMPW))
                     {
                         statusStr = StatusMfrSpecificFenvanix.Create((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.MFR_PADS_FENVANIX) ||
-                         this.Equals(CltPmbusCommand.MFR_PADS_FENVANIXMPW))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.MFR_PADS_FENVANIX) ||
+                         PmbusCommand.Equals(CltPmbusCommand.MFR_PADS_FENVANIXMPW))
                     {
                         statusStr = MfrPadsFenvanix.Create((ushort)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.MFR_PADS_OBDEREN3882))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.MFR_PADS_OBDEREN3882))
                     {
                         statusStr = MfrPadsObderen3882.Create((ushort)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.MFR_PADS_OBDEREN3886))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.MFR_PADS_OBDEREN3886))
                     {
                         statusStr = MfrPadsObderen3886.Create((ushort)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.MFR_PADS_OBDEREN3888))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.MFR_PADS_OBDEREN3888))
                     {
                         statusStr = MfrPadsObderen3888.Create((ushort)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.MFR_PADS_OBDEREN3883))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.MFR_PADS_OBDEREN3883))
                     {
                         statusStr = MfrPadsObderen3883.Create((ushort)wordVal).ToString();
                     }
@@ -1846,27 +1846,27 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                         statusStr = string.Format(LanguageMgrI.Instance.Strings["FieldValuePairMfrPwmPhaseStatus"], fvp.CurrentValue.MfrPwmPhaseLt717xValue.ToString(), units);
                         return string.Format(LanguageMgrI.Instance.Strings["FieldValuePairHexIsValueString"], wordVal, statusStr == string.Empty ? "" : string.Format(LanguageMgrI.Instance.Strings["FieldValuePairMfrStatus"], statusStr));
                     }
-                    else if (this.Equals(CltPmbusCommand.MFR_COMMON_DRAVELIO))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.MFR_COMMON_DRAVELIO))
                     {
                         statusStr = MfrCommonDravelio.Create((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.STATUS_MFR_SPECIFIC_DRAVELIO) ||
-                             this.Equals(CltPmbusCommand.MASK_STATUS_MFR_SPECIFIC_DRAVELIO))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.STATUS_MFR_SPECIFIC_DRAVELIO) ||
+                             PmbusCommand.Equals(CltPmbusCommand.MASK_STATUS_MFR_SPECIFIC_DRAVELIO))
                     {
                         statusStr = StatusMfrSpecificDravelio.Create((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.STATUS_OTHER_DRAVELIO) ||
-                             this.Equals(CltPmbusCommand.MASK_STATUS_OTHER_DRAVELIO))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.STATUS_OTHER_DRAVELIO) ||
+                             PmbusCommand.Equals(CltPmbusCommand.MASK_STATUS_OTHER_DRAVELIO))
                     {
                         statusStr = StatusOtherDravelio.Create((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.MFR_STATUS_ALL_DRAVELIO) ||
-                             this.Equals(CltPmbusCommand.MASK_MFR_STATUS_ALL_DRAVELIO))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.MFR_STATUS_ALL_DRAVELIO) ||
+                             PmbusCommand.Equals(CltPmbusCommand.MASK_MFR_STATUS_ALL_DRAVELIO))
                     {
                         statusStr = CltMfrStatusAllDravelio.Create((byte)wordVal).ToString();
                     }
-                    else if (this.Equals(CltPmbusCommand.MFR_STATUS_DIAG_DRAVELIO) ||
-                             this.Equals(CltPmbusCommand.MASK_MFR_STATUS_DIAG_DRAVELIO))
+                    else if (PmbusCommand.Equals(CltPmbusCommand.MFR_STATUS_DIAG_DRAVELIO) ||
+                             PmbusCommand.Equals(CltPmbusCommand.MASK_MFR_STATUS_DIAG_DRAVELIO))
                     {
                         statusStr = MfrStatusDiagDravelio.Create((byte)wordVal).ToString();
                     }
@@ -1884,7 +1884,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
                 // above is overridden.
                 case PmBusDataValue.eDataType.LinearFloat16:
                     units = LanguageMgrI.Instance.Strings["FieldValuePairDefaultUnit"];
-                    if (Equals(CltPmbusCommand.READ_VOUT) && chipInfo.VoltageFormat == eVoutFormat.Linear5_11)
+                    if (PmbusCommand.Equals(CltPmbusCommand.READ_VOUT) && chipInfo.VoltageFormat == eVoutFormat.Linear5_11)
                     {
                         string uStr = string.IsNullOrEmpty(chipInfo.VoutDisplayUnit) ? LanguageMgrI.Instance.Strings["FieldValuePairDefaultUnit"] : chipInfo.VoutDisplayUnit;
 

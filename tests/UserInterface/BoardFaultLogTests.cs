@@ -1,6 +1,10 @@
 using System.Linq;
 using System.Windows.Forms;
+using global::PRINOMEX.PropertyStuff;
+using Linear.Common.Interfaces;
 using NUnit.Framework;
+using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
+using OBDEREN.PRINOMEX.UserInterface.Commands;
 using OBDEREN.PRINOMEX.UserInterface.Controls;
 using Button = System.Windows.Forms.Button;
 
@@ -34,6 +38,30 @@ namespace OBDEREN.Tests.UserInterface
 
                 Assert.That(parts.Single(c => c.Name == "richTextBox1").Text, Does.Contain("PositionFault:\t3"));
                 Assert.That(window.Shown(), Is.Empty);
+            }
+        }
+
+        /// <summary>
+        /// A fault log read from an Obderen2972 added from the tree's toolbar that timed out (its
+        /// block ends in 0xFF bytes) gives the advice on keeping the log from being cleared.
+        /// </summary>
+        [Test]
+        public void TimedOutFaultLogOfAnObderen2972GivesTheClearingAdvice()
+        {
+            eMfrType before = AppPreferences.Instance.SingleSupportedMfrType;
+            IChip added = addChip(eMfrType.Obderen2972);
+            try
+            {
+                byte[] log = Enumerable.Repeat((byte)0xFF, 255).ToArray();
+                var result = new FaultLogReadResultObderen2972(added, FaultLogObderen2972.Create(log), true, true, log);
+
+                Assert.That(result.WarningMessage, Does.Contain("log_disable_clear_bits"));
+            }
+            finally
+            {
+                AppPreferences.Instance.SingleSupportedMfrType = before;
+                answering(() => toolCommand<DeleteCommand>(nodeOf(added)));
+                selectInTree(chip);
             }
         }
     }

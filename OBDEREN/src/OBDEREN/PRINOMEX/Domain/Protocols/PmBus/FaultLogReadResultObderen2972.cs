@@ -32,9 +32,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 					return String.Empty;
 
 				string tmpWarning = String.Empty;
-				// The advice text is only filled in for these two device types. Any other chip
-				// still gets the wrapped warning frame, with an empty message inside it.
-				if (_chip.DeviceType == Linear.Common.Interfaces.eMfrType.Obderen2975 || _chip.DeviceType == Linear.Common.Interfaces.eMfrType.Ltm4673)
+				// The advice text is only filled in for the Obderen2972. Any other chip still gets
+				// the wrapped warning frame, with an empty message inside it.
+				if (_chip.DeviceType == Linear.Common.Interfaces.eMfrType.Obderen2972)
 				{
 					tmpWarning = String.Format("DATASHEET6 BIT: The datasheet states this bit reports the number of times the log loaded with faults since last clearing of the fault log and incremented once per powerup cycle. When polling the log for faults it may be cleared by something this device polls. To prevent clearing, insert a line of code at the beginning of your PowerOnDeviceCode section, after the NVM is loaded to disable bit 6 clear functionality:  FieldName=[log_disable_clear_bits], RawValue=10000000 ");
 				}

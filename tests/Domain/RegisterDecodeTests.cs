@@ -169,5 +169,18 @@ namespace OBDEREN.Tests.Domain
             Assert.That(status, Is.InstanceOf<Obderen2937MonitorStatusRegModel>());
             Assert.That(((Obderen2937MonitorStatusRegModel)status).rstb_status, Is.True);
         }
+
+        [Test]
+        public void ChannelStatusRecordPrintsEachManufacturerStatusInItsOwnColumn()
+        {
+            // Record: READ_VOUT word, STATUS_VOUT, STATUS_MFR_SPECIFIC 0x01, MFR_STATUS_2 0x02.
+            var chan = FaultLogBytes.ReadUnmanaged<ChanStatus77<ObdeRen297xVoutExpDef>>(new byte[] { 0, 0, 0, 0x01, 0x02 }, 0);
+            var row = new TimeTableRow(0);
+
+            chan.PrintToTimeTable(new PrintableStatusObject("Chan0", chan), row, false);
+
+            Assert.That(row.RowString, Does.Contain(chan.StatusMfrSpecificObderen2978.ToString()));
+            Assert.That(row.RowString, Does.Contain(chan.StatusMfrSpecific2Obderen2978.ToString()));
+        }
     }
 }

@@ -96,10 +96,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public void PrintToTimeTable(IPrintableStatusObject parent, ITimeTableRow table, bool hiRes) {
 
-            // The manufacturer-specific byte is written to the same column right after the second
-            // one, so only the later value would remain if the row keeps one value per column.
+            // The manufacturer-specific byte goes to the channel's MFR column, as in ChanStatus, and
+            // the second one to a column of its own.
             table.SetColumn(parent.Name, Tahoma8Font.Status_Mfr2, StatusMfrSpecific2Obderen2978.ToString());
-            table.SetColumn(parent.Name, Tahoma8Font.Status_Mfr2, StatusMfrSpecificObderen2978.ToString());
+            table.SetColumn(parent.Name, StatusObjects.MFR, StatusMfrSpecificObderen2978.ToString());
             table.SetColumn(parent.Name, Tahoma8Font.Status_Vout, StatusVOut.ToString());
             // The voltage column shows the decoded float, not the raw word.
             table.SetColumn(parent.Name, Tahoma8Font.MfrRangeStatus,  getFloatVal(hiRes).ToString());

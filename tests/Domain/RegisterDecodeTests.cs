@@ -1,3 +1,4 @@
+using System;
 using Linear.Common.SharedTypes;
 using NUnit.Framework;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
@@ -181,6 +182,17 @@ namespace OBDEREN.Tests.Domain
 
             Assert.That(row.RowString, Does.Contain(chan.StatusMfrSpecificObderen2978.ToString()));
             Assert.That(row.RowString, Does.Contain(chan.StatusMfrSpecific2Obderen2978.ToString()));
+        }
+
+        [Flags]
+        private enum Flags8 { One = 1, Two = 2, Four = 4, Eight = 8 }
+
+        [Test]
+        public void FlagsBitArraySetsEachMembersOwnBit()
+        {
+            var bits = new EnumBitArray<Flags8>(new[] { Flags8.Two, Flags8.Eight }, true);
+
+            Assert.That(new[] { bits.Get(0), bits.Get(1), bits.Get(2), bits.Get(3) }, Is.EqualTo(new[] { false, true, false, true }));
         }
     }
 }

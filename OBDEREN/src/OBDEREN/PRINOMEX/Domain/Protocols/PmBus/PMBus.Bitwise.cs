@@ -201,11 +201,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             // An enum member converts to its underlying value. A member with a negative value
             // throws OverflowException here. In non-flags mode this value is the bit index, so
-            // members must run from 0 to count - 1.
+            // members must run from 0 to count - 1. In flags mode the bit index is the base-2 log
+            // of the value, so 1, 2, 4 and 8 map to bits 0, 1, 2 and 3.
             ulong i = Convert.ToUInt64(item);
             if (_isFlags)
             {
-                i = (ulong)Math.Log(1.0f * i);
+                i = (ulong)Math.Log(1.0f * i, 2);
             }
             return (int)i;
         }

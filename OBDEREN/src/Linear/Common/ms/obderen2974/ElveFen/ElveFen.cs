@@ -307,12 +307,11 @@ namespace Linear.Common.ms.obderen2974.ElveFen
                 if (rawbytes.Count == 0)
                 {
                     rawbytes.Add((byte)this.StartingFrom(0));
-                    // When the stream is empty, a non-MFR command writes only the start marker and
-                    // its code and then returns, so its data bytes are not added here.
+                    // When the stream is empty, a non-MFR command writes the start marker and its
+                    // code before its data bytes, as a byte register does in the XML path above.
                     if (!commandInfo.IsMfrBlock)
                     {
                         rawbytes.Add(commandInfo.Code); // always include the CMD even when empty data
-                        return;
                     }
                 }
 

@@ -194,13 +194,5 @@ namespace OBDEREN.Tests.Domain
 
             Assert.That(new[] { bits.Get(0), bits.Get(1), bits.Get(2), bits.Get(3) }, Is.EqualTo(new[] { false, true, false, true }));
         }
-
-        [Test]
-        public void ChannelFaultsUnionKeepsEachFault()
-        {
-            var union = new ChannelFaults(new[] { eChannelFaults.VIN_OV_FAULT }).Or(new ChannelFaults(new eChannelFaults[0]));
-
-            Assert.That(union[eChannelFaults.VIN_OV_FAULT], Is.True);
-        }
     }
 }

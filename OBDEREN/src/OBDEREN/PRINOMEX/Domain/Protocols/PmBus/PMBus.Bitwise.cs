@@ -243,11 +243,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         }
 
         /// <summary>
-        /// Wraps the given array without copying it, in non-flags mode like the array it comes from.
+        /// Wraps the given array without copying it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ChannelFaults(BitArray arr)
-            : base(arr, false)
+            : base(arr, true)
         {
             // do nothing
         }
@@ -258,7 +258,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             // This instance's array is changed in place and wrapped again, so both objects share
             // the bits. The new wrapper comes from the BitArray constructor, which always passes
-            // isFlags false.
+            // isFlags true.
             return new ChannelFaults(this._bitArray.And(value._bitArray));
         }
 

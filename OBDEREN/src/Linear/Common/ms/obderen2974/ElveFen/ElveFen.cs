@@ -123,9 +123,9 @@ namespace Linear.Common.ms.obderen2974.ElveFen
 
         public override void addByte(List<byte> rawbytes, byte byteVal, CommandInfo commandInfo, int page)
         {
-            // Unused8f stores its data as two bytes with a zero high byte before the normal add;
+            // Unused_8f stores its data as two bytes with a zero high byte before the normal add;
             // this alignment depends on the extra pad byte.
-            if (commandInfo.Name.Equals("Unused8f"))
+            if (commandInfo.Name.Equals("Unused_8f"))
             {
                 var extraByte = new byte[2];
                 extraByte[0] = byteVal;
@@ -287,7 +287,7 @@ namespace Linear.Common.ms.obderen2974.ElveFen
                         break;
                 }
 
-                // Each byte goes through addByte so that overrides (such as the Unused8f padding)
+                // Each byte goes through addByte so that overrides (such as the Unused_8f padding)
                 // and the byte-count logic can run.
                 foreach (byte b in data)
                 {

@@ -13,7 +13,7 @@ namespace Linear.Common.NumericalLib
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("F63BC72E-BE29-4dcc-B4E9-85838FFE5D12")]
     [ComVisible(true)]
-    public class PmbusNumlib
+    public class PmbusNumlib : IPmbusNumLib
     {
         /// <summary>
         /// Constructor

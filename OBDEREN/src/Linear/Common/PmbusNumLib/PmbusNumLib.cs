@@ -12,7 +12,7 @@ namespace Linear.Common.PmbusNumLib
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("F63BC72E-BE29-4dcc-B4E9-85838FFE5D12")]
-    public class PmbusNumlib
+    public class PmbusNumlib : Linear.Common.NumericalLib.IPmbusNumLib
     {
         #region Interface
 

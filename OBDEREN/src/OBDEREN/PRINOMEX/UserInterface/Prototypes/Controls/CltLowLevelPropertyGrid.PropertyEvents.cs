@@ -388,10 +388,9 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
                                 }
                             }
                         }
+                        // Only the call that set the flag clears it, once its copy is over.
+                        _rippling = false;
                     }
-                    // Reset outside the !_rippling check. A nested call that returns here also
-                    // clears the flag while the outer copy may still be running.
-                    _rippling = false;
                 }
                 // The separate "select all" set is handled by its own copy path.
                 if (mSelectedAll.Count > 1)

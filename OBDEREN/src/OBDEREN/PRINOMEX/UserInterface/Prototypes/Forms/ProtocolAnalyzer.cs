@@ -646,8 +646,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Forms
       sr = SignalReader.NewSignalReader(mIO, "C1:F1",UInt32.MaxValue);
       busWordData = sr.ReadBusWordData(ref dmaSize);
 
-      mXInc = double.Parse(mIO.Query("vbs? 'return=app.Acquisition.C1.FirstValidPoint'"));
-      mXOrg = double.Parse(mIO.Query("vbs? 'return=app.Acquisition.C1.LastValidPoint'"));
+      mXInc = double.Parse(mIO.Query("vbs? 'return=app.Acquisition.C1.Out.Result.HorizontalPerStep'"));
+      mXOrg = double.Parse(mIO.Query("vbs? 'return=app.Acquisition.C1.Out.Result.HorizontalOffset'"));
 
       mX1MarkerPos = ScopeX1MarkerPosition;
       mX2MarkerPos = ScopeX2MarkerPosition;

@@ -194,5 +194,13 @@ namespace OBDEREN.Tests.Domain
 
             Assert.That(new[] { bits.Get(0), bits.Get(1), bits.Get(2), bits.Get(3) }, Is.EqualTo(new[] { false, true, false, true }));
         }
+
+        [Test]
+        public void RegisterModelBuiltFromAValueAndCommandReadsThatValue()
+        {
+            var voutCommand = register(CltPmbusCommand.VOUT_COMMAND, 0x1333, -12).CurrentValue;
+
+            Assert.That(new RegisterModelBase(voutCommand, CltPmbusCommand.VOUT_COMMAND).ToString(), Does.StartWith("HEX: 0x1333"));
+        }
     }
 }

@@ -40,6 +40,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             _fields = new List<Uint16RegisterFieldBase>();
             _fieldColors = new Dictionary<string, Color>();
             _regName = cmd.Name;
+            _fvp = new FieldValuePair(dv, cmd, null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

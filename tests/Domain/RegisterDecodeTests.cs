@@ -202,5 +202,22 @@ namespace OBDEREN.Tests.Domain
 
             Assert.That(new RegisterModelBase(voutCommand, CltPmbusCommand.VOUT_COMMAND).ToString(), Does.StartWith("HEX: 0x1333"));
         }
+
+        private class Ch0BScaledModes : HardCodedModes, FieldValuePair.IWorkingModes
+        {
+            public Ch0BScaledModes() : base(-12) { }
+            double FieldValuePair.IWorkingModes.Obderen2970_Ch0BScaleFactor => 2;
+        }
+
+        [Test]
+        public void Obderen2970ChannelBLimitUsesTheChannelBScale()
+        {
+            // The table's CH0_B_OV carries no direct coefficients: this one decodes 0.5 mV a step.
+            var command = new CltPmbusCommand(0x49, 2, "CH0_B_OV_OBDEREN2970") { DirectCoefs = CltPmbusCommand.Coefficients.Obderen2970.Vout };
+            var limit = new RegModelLimitObderen2970(new FieldValuePair(new PmBusDataValue((ushort)0x1000), command, new Ch0BScaledModes()));
+
+            // 4096 * 0.5 mV = 2.048 V, times the channel B scale of 2.
+            Assert.That(limit.Target, Is.EqualTo(4.096f).Within(1e-4f));
+        }
     }
 }

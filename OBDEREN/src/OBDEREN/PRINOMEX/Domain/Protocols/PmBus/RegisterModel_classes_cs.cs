@@ -398,11 +398,11 @@ There are two ways to enable VOUTn.
                 if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_UV_OBDEREN2970))
                     return abd.WorkingModes.Obderen2970_Ch0AScaleFactor;
                 else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_B_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH0_B_UV_OBDEREN2970))
-                    return abd.WorkingModes.Obderen2970_Ch0AScaleFactor;
+                    return abd.WorkingModes.Obderen2970_Ch0BScaleFactor;
                 else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_UV_OBDEREN2970))
                     return abd.WorkingModes.Obderen2970_Ch1AScaleFactor;
                 else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_B_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH1_B_UV_OBDEREN2970))
-                    return abd.WorkingModes.Obderen2970_Ch1AScaleFactor;
+                    return abd.WorkingModes.Obderen2970_Ch1BScaleFactor;
                 else
                     return 1.0;
             }
@@ -419,11 +419,11 @@ There are two ways to enable VOUTn.
                 if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH0_A_UV_OBDEREN2970))
                     return abd.WorkingModes.Obderen2970_Ch0AOffsetFactor;
                 else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH0_B_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH0_B_UV_OBDEREN2970))
-                    return abd.WorkingModes.Obderen2970_Ch0AOffsetFactor;
+                    return abd.WorkingModes.Obderen2970_Ch0BOffsetFactor;
                 else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH1_A_UV_OBDEREN2970))
                     return abd.WorkingModes.Obderen2970_Ch1AOffsetFactor;
                 else if (abd.PmbusCommand.Equals(CltPmbusCommand.CH1_B_OV_OBDEREN2970) || abd.PmbusCommand.Equals(CltPmbusCommand.CH1_B_UV_OBDEREN2970))
-                    return abd.WorkingModes.Obderen2970_Ch1AOffsetFactor;
+                    return abd.WorkingModes.Obderen2970_Ch1BOffsetFactor;
                 else
                     return 0;
             }

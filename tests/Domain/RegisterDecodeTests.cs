@@ -219,5 +219,16 @@ namespace OBDEREN.Tests.Domain
             // 4096 * 0.5 mV = 2.048 V, times the channel B scale of 2.
             Assert.That(limit.Target, Is.EqualTo(4.096f).Within(1e-4f));
         }
+
+        [Test]
+        public void Lt7182SChannelConfigFlagsAreTheRegistersOwnBits()
+        {
+            var transition = new CltMfrChanConfigLt718xDataValue(null, new PmBusDataValue((ushort)eLt7182SChanConfig.EnableTransitionPgood));
+            var ovPgood = new CltMfrChanConfigLt718xDataValue(null, new PmBusDataValue((ushort)eLt7182SChanConfig.EnableOVPgood));
+            var polyphase = new CltMfrChanConfigLt718xDataValue(null, new PmBusDataValue((ushort)eLt7182SChanConfig.PolyphaseSlaveEnable));
+
+            Assert.That(new[] { transition.ENABLE_TRANSITION_PGOOD, transition.POLYPHASE_FOLLOWER_ENABLE, ovPgood.ENABLE_OV_PGOOD, polyphase.ENABLE_TRANSITION_PGOOD },
+                Is.EqualTo(new[] { true, false, true, false }));
+        }
     }
 }

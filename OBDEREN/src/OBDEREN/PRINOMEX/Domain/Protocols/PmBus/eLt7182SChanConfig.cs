@@ -14,9 +14,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         /// second describes it clear (0x0).
         /// </summary>
         [BooleanDescriptions("0x1 (Do NOT pulldown on PGOOD when VOUT > OV)", "0x0 (Pulldown on PGOOD when VOUT > OV)")]
-        EnableOVPgood = 0x200,
+        EnableOVPgood = 0x400,
         [BooleanDescriptions("0x1 (Pulldown on PGOOD during output transitions)", "0x0 (Do NOT pulldown on PGOOD during output transitions)")]
-        EnableTransitionPgood = 0x100,
+        EnableTransitionPgood = 0x200,
         [BooleanDescriptions("0x1 (Polyphase slave mode enabled.  Do NOT set this when ITH pin is tied high)", "0x0 (Polyphase slave mode disabled)")]
         PolyphaseSlaveEnable = 0x100,
         [BooleanDescriptions("0x1 (Enable SHARE_CLK pulldown when VIN falls below VIN_OFF)", "0x0 (Do Not pull down on SHARE_CLK when Vin falls below VIN_OFF)")]

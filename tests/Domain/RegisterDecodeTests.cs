@@ -230,5 +230,16 @@ namespace OBDEREN.Tests.Domain
             Assert.That(new[] { transition.ENABLE_TRANSITION_PGOOD, transition.POLYPHASE_FOLLOWER_ENABLE, ovPgood.ENABLE_OV_PGOOD, polyphase.ENABLE_TRANSITION_PGOOD },
                 Is.EqualTo(new[] { true, false, true, false }));
         }
+
+        [Test]
+        public void AllIout8CopyOfABoundValueReadsTheCurrents()
+        {
+            var readAllIout = register(CltPmbusCommand.MFR_READ_ALL_IOUT_OBDEREN, 0, -12).CurrentValue;
+            var copy = new AllIout8(new AllIout8(readAllIout));
+            // Linear11 0xF818: exponent -1, mantissa 24, so 12 A on every channel.
+            readAllIout.ByteBlockValue = new byte[] { 0x18, 0xF8, 0x18, 0xF8, 0x18, 0xF8, 0x18, 0xF8, 0x18, 0xF8, 0x18, 0xF8, 0x18, 0xF8, 0x18, 0xF8 };
+
+            Assert.That(copy.Iout7, Is.EqualTo(12f).Within(1e-4f));
+        }
     }
 }

@@ -55,12 +55,13 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         }
 
         /// <summary>
-        /// Shares the source's byte array rather than copying it; a source built from a data value
-        /// may have no array here yet.
+        /// Shares the source's byte array rather than copying it, and its data value binding, so a
+        /// copy of a source built from a data value reads that value's block too.
         /// </summary>
         public AllIout8(AllIout8 copy)
         {
             _rawByteBlockValues = copy._rawByteBlockValues;
+            _dv = copy._dv;
         }
 
         /// <summary>

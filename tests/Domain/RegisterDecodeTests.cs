@@ -200,7 +200,12 @@ namespace OBDEREN.Tests.Domain
         {
             var voutCommand = register(CltPmbusCommand.VOUT_COMMAND, 0x1333, -12).CurrentValue;
 
-            Assert.That(new RegisterModelBase(voutCommand, CltPmbusCommand.VOUT_COMMAND).ToString(), Does.StartWith("HEX: 0x1333"));
+            var model = new RegisterModelBase(voutCommand, CltPmbusCommand.VOUT_COMMAND);
+            var sameRegister = new RegisterModelBase(voutCommand, CltPmbusCommand.VOUT_COMMAND);
+
+            Assert.That(model.ToString(), Does.StartWith("HEX: 0x1333"));
+            Assert.That(model, Is.EqualTo(sameRegister));
+            Assert.That(model.GetHashCode(), Is.EqualTo(sameRegister.GetHashCode()));
         }
 
         private class Ch0BScaledModes : HardCodedModes, FieldValuePair.IWorkingModes

@@ -279,8 +279,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
         /// <summary>
         /// Lightweight constructor around an existing value. It leaves _customFieldInfo null, so
-        /// properties that read it (HasRealCommand, DisplayName, ShortName, IsEEPromOnly and the
-        /// ones built on them) will throw on an instance made this way.
+        /// properties that read it (HasRealCommand, ShortName, IsEEPromOnly and the ones built on
+        /// them) will throw on an instance made this way; DisplayName gives the command's name.
         /// </summary>
         public FieldValuePair(PmBusDataValue dv, CltPmbusCommand cmd, IWorkingModes modes)
         {
@@ -1524,7 +1524,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         {
             get
             {
-                return _customFieldInfo.DisplayName;
+                return _customFieldInfo != null ? _customFieldInfo.DisplayName : mPmbusCommand.Name;
             }
         }
 

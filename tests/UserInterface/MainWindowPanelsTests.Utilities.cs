@@ -106,5 +106,34 @@ namespace OBDEREN.Tests.UserInterface
                 selectInTree(chip);
             }
         }
+
+        /// <summary>
+        /// Utilities -> Convert Selected 3882Pre to 3882 on an added pre-release 3882 whose pages hold the
+        /// pre-release PHASE 30/210 (91.5% max duty): each page holds its 3882 form, 45/225 (87.5% max duty).
+        /// </summary>
+        [Test]
+        public void Convert3882PreGivesEachPageItsPhaseIn3882Form()
+        {
+            eMfrType before = AppPreferences.Instance.SingleSupportedMfrType;
+            IChip added = addChip(eMfrType.Obderen3882Pre);
+            try
+            {
+                var registry = ObjectFactory.GetInstance<IPagePropertyRegistry>();
+                foreach (var page in added.DevicePages)
+                    registry.GetPageBag(page.PageRef).GetFieldValue(CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3882PRE.Name).CurrentValue.MfrPhaseObderen3882PreValue.PHASE = eMfrPhase3882Pre.Phase30_210_MD91P5;
+
+                selectInTree(added);
+                click("utilityConvertSelectedOBDEREN3882PreToOBDEREN3882ToolStripMenuItem");
+
+                Assert.That(added.DevicePages.Select(p => registry.GetPageBag(p.PageRef).GetFieldValue(CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3882.Name).CurrentValue.MfrPhaseObderen3882Value.PHASE),
+                    Is.All.EqualTo(eMfrPhase3882.Phase45_225_MD87P5));
+            }
+            finally
+            {
+                AppPreferences.Instance.SingleSupportedMfrType = before;
+                answering(() => toolCommand<DeleteCommand>(nodeOf(added)));
+                selectInTree(chip);
+            }
+        }
     }
 }

@@ -420,8 +420,8 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Convert82PreTo82()
         {
-            // _chipInfo is set to 3882 before anything else. The stored page keeps its 3882Pre
-            // type until the end of the method.
+            // _chipInfo is replaced before the bag is looked up, so ChangeChipType below receives
+            // the 3882 identity.
             _chipInfo = new global::PRINOMEX.ChipInfo(eMfrType.Obderen3882, global::Linear.Common.Interfaces.eObderen2978Rev.Obderen2978Rev1_0, global::Linear.Common.Interfaces.eFenvanixRev.FenvanixRev2_0, global::Linear.Common.Interfaces.eObderen2974Rev.Rev1_0);
 
             IProjectConfigState projectConfigState = ObjectFactory.GetInstance<IProjectConfigState>();
@@ -437,12 +437,16 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             }
 
             var p82pre = projectConfigState.GetBag(this.PageRef);
-            // Page 0 of the same chip holds the PWM config, so the phase conversion below uses
-            // this bag whichever page is being converted.
-            var bag82 = projectConfigState.GetBag(new global::PRINOMEX.PropertyStuff.PageRef(this.PageRef.ChipId, 0));
+            // now cast to 3882
+            if (p82pre.ChipInfo.MfrType == eMfrType.Obderen3882Pre)
+            {
+                projectConfigState.ChangeChipType(p82pre.PageRef, _chipInfo);
+            }
 
             // Now copy back in the values from the earlier 3882Pre set, if command id is usable
             var page = projectConfigState.GetBag(p82pre.PageRef);
+            // Rebuild must run after ChangeChipType, so that AllCurrentValues below enumerates the
+            // 3882 command set.
             page.Rebuild(true);
             foreach (FieldValuePair fvp in page.AllCurrentValues)
             {
@@ -470,21 +474,15 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                 }
             }
 
-            // The PHASE field is read through the pre-82 layout and rewritten through the 82
-            // layout of the same register. This must happen before ChangeChipType.
-            if (bag82.MfrType == eMfrType.Obderen3882 || bag82.MfrType == eMfrType.Obderen3882_1 || bag82.MfrType == eMfrType.Obderen3882_2 || bag82.MfrType == eMfrType.Obderen7883)
+            // The PHASE field this page copied is read through the pre-82 layout and rewritten
+            // through the 82 layout of the same register, once per page.
+            if (page.MfrType == eMfrType.Obderen3882 || page.MfrType == eMfrType.Obderen3882_1 || page.MfrType == eMfrType.Obderen3882_2 || page.MfrType == eMfrType.Obderen7883)
             {
                 // Handle old PWM CONFIG
-                var phasePre82 = bag82.GetFieldValue(CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3882.Command).CurrentValue.MfrPhaseObderen3882PreValue.PHASE;
+                var phasePre82 = page.GetFieldValue(CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3882.Command).CurrentValue.MfrPhaseObderen3882PreValue.PHASE;
 
                 OBDEREN.PRINOMEX.Domain.Protocols.PmBus.eMfrPhase3882 phase82 = phase3882PreTo3882(phasePre82);
-                bag82.GetFieldValue(CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3882.Command).CurrentValue.MfrPhaseObderen3882Value.PHASE = phase82;
-            }
-
-            // now cast to 3882
-            if (p82pre.ChipInfo.MfrType == eMfrType.Obderen3882Pre)
-            {
-                projectConfigState.ChangeChipType(p82pre.PageRef, _chipInfo);
+                page.GetFieldValue(CltPmbusCommand.MFR_PWM_CONFIG_OBDEREN3882.Command).CurrentValue.MfrPhaseObderen3882Value.PHASE = phase82;
             }
         }
         //----------------------------------------------------------------------

@@ -43,6 +43,21 @@ namespace OBDEREN.Tests.PropertyStuff
         }
 
         [Test]
+        public void GlobalComparedWithAFileValueLooksUpThatValueThroughItsWorkingModes()
+        {
+            ProgramParts.Install();
+            AppPreferences.Instance.SingleSupportedMfrType = global::Linear.Common.Interfaces.eMfrType.Obderen2978;
+            IChip chip = ProgramParts.AddNewChip();
+            CltPmbusCommand command = CltPmbusCommand.MFR_CONFIG_ALL_OBDEREN2978;
+            byte fileValue = (byte)~ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(chip.DevicePages[0].PageRef).GetFieldValue(command.Name).CurrentValue.ByteValue;
+
+            // What Compare to Project File does with the file's global registers.
+            PmBusDataValue compared = chip.VerifyGlobalValues(new[] { new RegValue { CmdId = command.Command, Value = fileValue, DataLen = 1 } }).Single().OtherValue;
+
+            Assert.That(compared.WorkingModes.GetFieldValuePair(command.Name).CurrentValue.ByteValue, Is.EqualTo(fileValue));
+        }
+
+        [Test]
         public void VoutPercentConverterLeavesTheCultureItIsGivenAsItWas()
         {
             var converter = new VoutPercentConverter();

@@ -292,11 +292,11 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             }
 
             /// <summary>
-            /// This hides the virtual base method rather than overriding it. A call made through a
-            /// PagePropBagWorkingModesWrapper reference still reaches the underlying bag, not this
-            /// dictionary. An unknown name throws KeyNotFoundException.
+            /// Overrides the base method, so a lookup made through the working modes of a pair
+            /// added here reaches this dictionary, not the underlying bag. An unknown name throws
+            /// KeyNotFoundException.
             /// </summary>
-            public new FieldValuePair GetFieldValuePair(string name)
+            public override FieldValuePair GetFieldValuePair(string name)
             {
                 return _fvps[name];
             }

@@ -11,7 +11,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
     private string mDescription;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private FalseDescriptionAttribute(string description)
+    public FalseDescriptionAttribute(string description)
     {
       mDescription = description;
     }

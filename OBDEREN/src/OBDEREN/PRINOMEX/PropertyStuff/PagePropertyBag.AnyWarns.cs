@@ -129,7 +129,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                     }
                     else if (_chipInfo.MfrType == eMfrType.Dravelio && mFieldValues.ContainsKey(CltPmbusCommand.STATUS_OTHER_DRAVELIO.Name))
                     {
-                        StatusOtherDravelio.Create(mFieldValues[CltPmbusCommand.STATUS_OTHER_DRAVELIO.Name].CurrentValue.ByteValue);
+                        specificWarn = StatusOtherDravelio.Create(mFieldValues[CltPmbusCommand.STATUS_OTHER_DRAVELIO.Name].CurrentValue.ByteValue).AnyWarns;
                     }
                     else if (_chipInfo.IsLT717x && mFieldValues.ContainsKey(CltPmbusCommand.STATUS_MFR_SPECIFIC_LT717X.Name))
                     {

@@ -201,6 +201,24 @@ namespace OBDEREN.Tests.UserInterface
             Assert.That(panel.Visible, Is.True);
         }
 
+        /// <summary>
+        /// The telemetry panel closed by the user and opened again from View is a new panel; a
+        /// row selected in its grid is the selection the window's All Props grid then follows.
+        /// </summary>
+        [Test]
+        public void ReopenedTelemetryPanelsSelectionReachesTheWindow()
+        {
+            click("statusTelemetryToolStripMenuItem");
+            field<TelemetryStatusPanel>("_statusPanel").Close();
+            click("statusTelemetryToolStripMenuItem");
+
+            var panel = field<TelemetryStatusPanel>("_statusPanel");
+            // What the panel's grid calls when the user selects a row in it.
+            typeof(TelemetryStatusPanel).GetMethod("cltLowLevelTelemetryPropertyGrid1_SelectedPropsChanged", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(panel, new object[] { panel.Grid, EventArgs.Empty });
+            Assert.That(field<object>("propertyGrid2"), Is.SameAs(panel.Grid));
+        }
+
         [Test]
         public void FaultLogPanelOpensForTheChip()
         {

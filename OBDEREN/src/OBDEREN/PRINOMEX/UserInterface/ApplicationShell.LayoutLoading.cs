@@ -128,13 +128,11 @@ namespace OBDEREN.PRINOMEX.UserInterface
             List<IDockContent> createdContentList = new List<IDockContent>();
 
             // Handlers are detached before panels may be replaced, so an old instance does not
-            // keep raising selection events. The status panel handler is attached again at once
-            // and then stays on the old instance even if the panel is recreated below.
+            // keep raising selection events.
             if (_statusPanel != null)
                 _statusPanel.SelectedPropsChanged -= _statusPanel_SelectedPropsChanged;
             if (_allPagesInSystemGrid != null)
                 _allPagesInSystemGrid.SelectedPropsChanged -= _allPagesInSystemGrid_SelectedPropsChanged;
-            _statusPanel.SelectedPropsChanged += _statusPanel_SelectedPropsChanged;
 
             // A panel is rebuilt only when it has no window handle and either creation is forced
             // or the user closed it. A live or never-shown panel keeps its instance and state.
@@ -358,9 +356,10 @@ namespace OBDEREN.PRINOMEX.UserInterface
             {
                 bool readPagesFromDevice = _controller.OnlineChanging;
             }
-            // The grid handler is attached last, on whichever instance survived or was created
-            // above.
+            // The grid and status panel handlers are attached last, on whichever instances
+            // survived or were created above.
             _allPagesInSystemGrid.SelectedPropsChanged += _allPagesInSystemGrid_SelectedPropsChanged;
+            _statusPanel.SelectedPropsChanged += _statusPanel_SelectedPropsChanged;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

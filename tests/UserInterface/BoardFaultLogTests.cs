@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using global::PRINOMEX.PropertyStuff;
@@ -38,6 +40,40 @@ namespace OBDEREN.Tests.UserInterface
 
                 Assert.That(parts.Single(c => c.Name == "richTextBox1").Text, Does.Contain("PositionFault:\t3"));
                 Assert.That(window.Shown(), Is.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Clear Faults asks whether to save a text copy of the fault logs first: Yes saves them in
+        /// a snapshot archive, and the chip keeps its log (no MFR_FAULT_LOG_CLEAR is sent).
+        /// </summary>
+        [Test]
+        public void ClearFaultsSavesACopyOfTheFaultLogsOnYes()
+        {
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Snapshots");
+            string[] before = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
+            using (var window = new OnBoard(this))
+            {
+                window.Board.SetRegister(Ltc3882, SimulatedBoard.Global, 0xEE, SimulatedBoard.Kind.Block, new byte[147]);   // MFR_FAULT_LOG
+                window.Board.SetRegister(Ltc3882, 0, 0x80, 0x08);            // STATUS_MFR_SPECIFIC: fault log present
+                window.Run(Ltc3882, "ReadAllCommand");
+                window.Answer("Save Fault Loggers :", "Yes");
+
+                window.Run(Ltc3882, "ClearSystemFaultsCommand");
+
+                string[] saved = Directory.GetFiles(folder).Except(before).ToArray();
+                try
+                {
+                    Assert.That(window.Board.Sent(Ltc3882), Has.No.Member((ushort)0xEC));
+                    Assert.That(saved, Has.Length.EqualTo(1));
+                    using (var archive = new ICSharpCode.SharpZipLib.Zip.ZipFile(saved[0]))
+                        Assert.That(archive.Cast<ICSharpCode.SharpZipLib.Zip.ZipEntry>().Select(e => e.Name), Has.Some.StartsWith("FaultLogs/").And.Contains("OBDEREN3882"));
+                }
+                finally
+                {
+                    foreach (string file in saved)
+                        File.Delete(file);
+                }
             }
         }
 

@@ -95,9 +95,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands
                         // Bail out if you unexpectedly hit the Cancel button
                         if (hasFaultLog == System.Windows.Forms.DialogResult.Cancel) return;
 
-                        // Despite its name, this flag means "also clear fault logs". Yes sets it,
-                        // and No clears faults but leaves the logs.
-                        wasBInALayoutUI = (hasFaultLog == System.Windows.Forms.DialogResult.Yes);
+                        // Yes saves the fault logs as text in a snapshot archive first; Yes and No
+                        // both clear the faults and leave the logs.
+                        if (hasFaultLog == System.Windows.Forms.DialogResult.Yes)
+                            ObjectFactory.GetInstance<IApplicationController>().ShowSystemSnapshotPanel();
                     }
 
                     using (_subject.TemporaryConnection)

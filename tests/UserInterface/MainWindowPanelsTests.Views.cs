@@ -70,6 +70,22 @@ namespace OBDEREN.Tests.UserInterface
             Assert.That(field<ToolStrip>("toolStrip").Items.OfType<OBDEREN.PRINOMEX.UserInterface.Menus.MenuButton>().Single(b => b.Text.StartsWith("All channels on device")).Enabled, Is.False);
         }
 
+        /// <summary>
+        /// The rail diagram (the Design Wizard's picture) draws the multiphase configuration it is
+        /// shown as a design template, here one chip.
+        /// </summary>
+        [Test]
+        public void RailDiagramDrawsTheTemplateItIsShown()
+        {
+            var state = MultiPhaseConfigState.CreateNew();
+            state.ChipConfigs.Add(new MultiphaseChipConfig { ChipAddress = 0x4F, FrequencyInkHz = 500 });
+            var diagram = new RailDiagram();
+
+            diagram.ShowTemplate(new AddItemChoice.DesignTemplate(state), false);
+
+            Assert.That(diagram.Elements.Count, Is.GreaterThan(0));
+        }
+
         [Test]
         public void BoardMapTitleNamesTheSelectedChip()
         {

@@ -44,6 +44,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 		public void ShowTemplate(AddItemChoice.DesignTemplate template, bool showFinishSummary)
 		{
 			_template = template;
+			_generiTemplate = template;
 			_showFinishSummary = showFinishSummary;
 			updateDrawing();
 		}
@@ -58,8 +59,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 		// Add Controls to the Diagram, so we can display something without having to generate data packet commands
 		private void updateDrawing()
 		{
-			// Reads only _generiTemplate, so ShowGeneriTemplate must have run before AddChip or
-			// ShowTemplate; a template set only through ShowTemplate is never drawn here.
+			// Reads only _generiTemplate, which ShowTemplate and ShowGeneriTemplate both set, so one
+			// of them must have run before AddChip.
 			List<ChipConfig> chipConfigs = _generiTemplate.ChipConfigs;
 			List<RailConfig> railConfigs = _generiTemplate.RailConfigs;
 			int nNumRails = _generiTemplate.NumRails;

@@ -103,6 +103,25 @@ namespace OBDEREN.Tests.UserInterface
         }
 
         [Test]
+        public void NotGateDrawsItsInversionBubble()
+        {
+            using (var form = new Form { ClientSize = new Size(560, 300) })
+            using (var canvas = new Canvas { Dock = DockStyle.Fill, BackColor = Color.White })
+            {
+                form.Controls.Add(canvas);
+                canvas.Picture = new NotGate();
+                form.Show();
+
+                int dark = 0;
+                using (Bitmap bmp = Render(canvas))
+                    for (int y = 150; y < 225; y++)
+                        for (int x = 480; x < 525; x++)                    // right of the triangle's tip at x 470
+                            if (bmp.GetPixel(x, y).GetBrightness() < 0.3f) dark++;
+                Assert.That(dark, Is.GreaterThan(200));
+            }
+        }
+
+        [Test]
         public void ClickOnPowerIndicatorRequestsTheOppositeState()
         {
             var indicator = new PowerIndicator { IsOn = true };

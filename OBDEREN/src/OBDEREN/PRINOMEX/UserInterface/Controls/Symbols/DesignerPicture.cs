@@ -96,7 +96,19 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls.Symbols
             // path2247
             //
             this.path2247.PathPoints.AddRange(new Prodige.Drawing.PathPoint[]{
-            new Prodige.Drawing.PathPoint(514.4702F, 186.0939F, PointType.Start)});
+            new Prodige.Drawing.PathPoint(514.4702F, 186.0939F, PointType.Start),
+            new Prodige.Drawing.PathPoint(514.4702F, 197.5154F, PointType.Control1),
+            new Prodige.Drawing.PathPoint(505.2112F, 206.7744F, PointType.Control2),
+            new Prodige.Drawing.PathPoint(493.7897F, 206.7744F),
+            new Prodige.Drawing.PathPoint(482.3681F, 206.7744F, PointType.Control1),
+            new Prodige.Drawing.PathPoint(473.1091F, 197.5154F, PointType.Control2),
+            new Prodige.Drawing.PathPoint(473.1091F, 186.0939F),
+            new Prodige.Drawing.PathPoint(473.1091F, 174.6724F, PointType.Control1),
+            new Prodige.Drawing.PathPoint(482.3681F, 165.4134F, PointType.Control2),
+            new Prodige.Drawing.PathPoint(493.7897F, 165.4134F),
+            new Prodige.Drawing.PathPoint(505.2112F, 165.4134F, PointType.Control1),
+            new Prodige.Drawing.PathPoint(514.4702F, 174.6724F, PointType.Control2),
+            new Prodige.Drawing.PathPoint(514.4702F, 186.0939F)});
             this.path2247.Style = "1002268";
             this.path2247.Translation = new Vector(-2.82842F, 0.156093F);
             // NotGate

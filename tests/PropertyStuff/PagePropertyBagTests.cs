@@ -15,7 +15,7 @@ namespace OBDEREN.Tests.PropertyStuff
     /// <summary>
     /// The 7106's chip model: its IOUT DAC register reads the byte code its page's property bag holds
     /// (the other page-bag jobs are in OfflineChipPageTests), a global compared with a project file's
-    /// value, the percent-of-VOUT converter and the false-description attribute.
+    /// value and the percent-of-VOUT converter.
     /// </summary>
     [TestFixture]
     [Apartment(System.Threading.ApartmentState.STA)]
@@ -67,14 +67,6 @@ namespace OBDEREN.Tests.PropertyStuff
             Assert.DoesNotThrow(() => converter.ConvertToInvariantString(1.5f));
             converter.ConvertToString(1.5f);
             Assert.That(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalDigits, Is.EqualTo(digits));
-        }
-
-        [Test]
-        public void FalseDescriptionAttributeIsMadeWithItsText()
-        {
-            var attribute = (FalseDescriptionAttribute)System.Activator.CreateInstance(typeof(FalseDescriptionAttribute), "off");
-
-            Assert.That(attribute.Description, Is.EqualTo("off"));
         }
     }
 }

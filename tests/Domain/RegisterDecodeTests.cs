@@ -70,6 +70,15 @@ namespace OBDEREN.Tests.Domain
         }
 
         [Test]
+        public void Lt717xPadsWithRunAndPgoodHighShowNoFault()
+        {
+            // RUN (bit 2) and PGOOD (bit 3) high: the part running normally.
+            ushort pads = register(CltPmbusCommand.MFR_PADS_LT717X, 0x0C, -12).CurrentValue.RawUShortVal;
+
+            Assert.That(CltMfrPadsLt717x.Create(pads).AnyFaults, Is.False);
+        }
+
+        [Test]
         public void VoutCommandWrittenBackAsLinear16Bytes()
         {
             FieldValuePair voutCommand = register(CltPmbusCommand.VOUT_COMMAND, 0, -12);

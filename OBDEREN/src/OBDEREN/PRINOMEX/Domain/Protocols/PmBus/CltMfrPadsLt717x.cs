@@ -75,10 +75,10 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public Boolean FAULT => this.mBitsSet(eMfrPads.FAULT);
 
         /// <summary>
-        /// A fault is counted when any of PGOOD, RUN, SET_FAULT_NG or FAULT is set; ALERT, WP and
-        /// the other flags do not count.
+        /// A fault is counted when SET_FAULT_NG or FAULT is set; PGOOD, RUN, ALERT, WP and the
+        /// other flags do not count.
         /// </summary>
-        public Boolean AnyFaults => (this.mMfrPads & (eMfrPads.PGOOD | eMfrPads.RUN | eMfrPads.SET_FAULT_NG | eMfrPads.FAULT)) != 0;
+        public Boolean AnyFaults => (this.mMfrPads & (eMfrPads.SET_FAULT_NG | eMfrPads.FAULT)) != 0;
 
         /// <summary>
         /// Masking with 0 means AnyWarns is always false.

@@ -16,11 +16,11 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
     public class CltMfrPhaseObderen3882DataValue : OBDEREN.PRINOMEX.PropertyStuff.PmbusDataValueWrapperBase, ISerializable  
     {
         /// <summary>
-        /// Bits 2..4 hold the phase selection, despite the name mPhaseMaxDuty. Example: code 0x5
-        /// gives 0x14 in an otherwise zero byte.
+        /// Bits 2..0 hold the phase and maximum duty selection. Example: code 0x5
+        /// gives 0x05 in an otherwise zero byte.
         /// </summary>
         private static readonly FieldDef mPhaseMaxDuty = new FieldDef(
-            2, // start bit index 
+            2, // start bit index (the field's highest bit)
             3  // num bits in the field
             );
 
@@ -67,7 +67,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 
         public bool SHARE_CLOCK_ENABLE
         {
-            // Bit 4 sits just above the phase field at bits 2..4, so the two must not overlap if
+            // Bit 4 sits above the phase field at bits 2..0, so the two must not overlap if
             // either one is moved.
             get { return mGetBit(0x00000010); }
             set { mSetBit(0x00000010, (byte)(value ? 1 : 0)); }

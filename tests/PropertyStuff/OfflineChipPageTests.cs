@@ -377,6 +377,28 @@ namespace OBDEREN.Tests.PropertyStuff
         }
 
         /// <summary>
+        /// The hot-swap power and energy registers show their value in watts, coulombs or joules: the grid's
+        /// converters of the 4282's POWER and the 4284's ENERGY, and the 4284's power converter on its POWER.
+        /// </summary>
+        [Test]
+        public void HotSwapPowerAndEnergyRegistersShowTheirValueWithItsUnit()
+        {
+            var registry = ObjectFactory.GetInstance<IPagePropertyRegistry>();
+            PagePropertyBag bag4282 = registry.GetPageBag(addNewChip(eMfrType.Obderen4282).DevicePages.First().PageRef);
+            bag4282.GetFieldValue(CltPmbusCommand.POWER_OBDEREN4281__SLASH__2.Name).CurrentValue.RawUShortVal = 0x8000;
+            PropertyDescriptor power4282 = TypeDescriptor.GetProperties(bag4282)[CltPmbusCommand.POWER_OBDEREN4281__SLASH__2.Name];
+            Assert.That(display(bag4282, power4282), Does.Match(@"^Power: \d+\.\d+ k?W$"));
+
+            PagePropertyBag bag4284 = connectedChipBag(addNewChip(eMfrType.Obderen4284));
+            bag4284.GetFieldValue(CltPmbusCommand.POWER_OBDEREN4283__SLASH__4.Name).CurrentValue.RawUShortVal = 0x8000;
+            PropertyDescriptor power4284 = TypeDescriptor.GetProperties(bag4284)[CltPmbusCommand.POWER_OBDEREN4283__SLASH__4.Name];
+            Assert.That(new CltObderen4284PowerConverter().ConvertToString(new GridContext(bag4284, power4284), power4284.GetValue(bag4284)),
+                Does.Match(@"^Power: \d+\.\d+ k?W$"));
+            PropertyDescriptor energy4284 = TypeDescriptor.GetProperties(bag4284)[CltPmbusCommand.ENERGY_OBDEREN4283__SLASH__4.Name];
+            Assert.That(display(bag4284, energy4284), Does.Match(@"^(Charge: .* C|Energy: .* J)$"));
+        }
+
+        /// <summary>
         /// The context a property grid hands to a property's type converter.
         /// </summary>
         private class GridContext : ITypeDescriptorContext

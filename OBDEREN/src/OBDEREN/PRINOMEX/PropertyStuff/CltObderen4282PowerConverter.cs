@@ -64,7 +64,7 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string ConvertBytesToString(FieldValuePair fvp)
         {
-            return string.Format(NumUtil.FormatNum(GetPower(fvp), 4,"Power: {0} W"));
+            return string.Format("Power: {0}", NumUtil.FormatNum(GetPower(fvp), 4, "W"));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

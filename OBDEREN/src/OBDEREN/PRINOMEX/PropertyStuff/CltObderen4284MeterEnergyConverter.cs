@@ -69,12 +69,12 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
             if (fvp.WorkingModes.HsMeterModeIntegrates == eHSMeterModeIntegrates.Current )
             {
                 var q = GetChargeCoulombs(fvp);
-                return string.Format(NumUtil.FormatNum(q, 1, "Charge: {0} C"));
+                return string.Format("Charge: {0}", NumUtil.FormatNum(q, 1, "C"));
             }
             else
             {
                 var e = GetEnergyJoules(fvp);
-                return string.Format(NumUtil.FormatNum(e, 1, "Energy: {0} J"));
+                return string.Format("Energy: {0}", NumUtil.FormatNum(e, 1, "J"));
 
             }
         }

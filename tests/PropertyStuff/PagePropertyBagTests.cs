@@ -59,6 +59,23 @@ namespace OBDEREN.Tests.PropertyStuff
         }
 
         [Test]
+        public void ReadOperationAnsweredWithAnErrorTellsItsDoneHandlerItFailed()
+        {
+            ProgramParts.Install();
+            AppPreferences.Instance.SingleSupportedMfrType = global::Linear.Common.Interfaces.eMfrType.Obderen2978;
+            IChip chip = ProgramParts.AddNewChip();
+            var page = (IPmbusDevicePage)chip.DevicePages[0];
+            FieldValuePair tonDelay = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(chip.DevicePages[0].PageRef).GetFieldValue(CltPmbusCommand.TON_DELAY.Name);
+            PagePropertyBag.CommandOperation done = null;
+            PagePropertyBag.CommandOperation operation = page.GetReadCommandValueOperation(chip.DevicePages[0], CltPmbusCommand.TON_DELAY, null, tonDelay, o => done = o);
+
+            operation.HandleResponseString("Error: NACK");
+
+            Assert.That(done, Is.SameAs(operation));
+            Assert.That(done.Success, Is.False);
+        }
+
+        [Test]
         public void VoutPercentConverterLeavesTheCultureItIsGivenAsItWas()
         {
             var converter = new VoutPercentConverter();

@@ -472,9 +472,9 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 
                 /// <summary>
                 /// A response succeeds when it has no "Error" anywhere in it. On failure the pair
-                /// is left unchanged and the done handler is not called, so a caller waiting on the
-                /// handler hears nothing. ReadValue keeps whatever it held before, which is null
-                /// unless it was set through the property. A null result throws.
+                /// is left unchanged and the done handler is still called, with Success false.
+                /// ReadValue keeps whatever it held before, which is null unless it was set
+                /// through the property. A null result throws.
                 /// </summary>
                 public void HandleResponseString(string result)
                 {
@@ -489,10 +489,10 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
                         // Copies the read value into the pair given at construction, so that pair
                         // must be non-null for a successful response.
                         _fvp.CopyFrom(_readValue);
-                        if (_operationDoneHandler != null)
-                        {
-                            _operationDoneHandler(this);
-                        }
+                    }
+                    if (_operationDoneHandler != null)
+                    {
+                        _operationDoneHandler(this);
                     }
                 }
             }

@@ -154,6 +154,34 @@ namespace OBDEREN.Tests.UserInterface
         }
 
         [Test]
+        public void ExcelReportListsTheUnmaskedFaultResponsesOfA2974sAndA2972sPage()
+        {
+            withSavedProject(folder =>
+            {
+                IChip chip2974 = onlyChip(eMfrType.Obderen2974), chip2972 = addChip(eMfrType.Obderen2972);
+                // Page 0 set in its FAULTB1 response register alone, not in FAULTB0's nor in FAULTB1's propagation.
+                foreach (IChip of in new[] { chip2974, chip2972 })
+                {
+                    var bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(of.DevicePages[0].PageRef);
+                    bag.GetFieldValue(CltPmbusCommand.MFR_FAULTB0_RESPONSE_OBDEREN2974.CommandByte).CurrentValue.RawUShortVal = 0x00;
+                    bag.GetFieldValue(CltPmbusCommand.MFR_FAULTB1_RESPONSE_OBDEREN2974.CommandByte).CurrentValue.RawUShortVal = 0x01;
+                    bag.GetFieldValue(CltPmbusCommand.MFR_FAULTB1_PROPAGATE_OBDEREN2974.CommandByte).CurrentValue.RawUShortVal = 0x00;
+                }
+                string report = Path.Combine(folder, "report.xls");
+                answering(() => click("exportExcelReportToolStripMenuItem"), report);
+                using (IWorkbook workbook = WorkbookFactory.Create(report))
+                {
+                    // Each chip's first row is its page 0.
+                    foreach (string type in new[] { "OBDEREN2974", "OBDEREN2972" })
+                    {
+                        IRow page0 = workbook.GetSheetAt(0).Cast<IRow>().First(r => r.RowNum >= 3 && r.GetCell(2).StringCellValue == type);
+                        Assert.That(page0.Cells.Where(c => c.CellType == CellType.String).Select(c => c.StringCellValue), Has.Member("MFR_FAULTB1_RESPONSE_OBDEREN2974"), type);
+                    }
+                }
+            });
+        }
+
+        [Test]
         public void A2978sEditedValueGoesToTheRecipeFileAndStaysThroughTheMigrationTo2977BesideAFenvanix()
         {
             withSavedProject(folder =>

@@ -204,13 +204,13 @@ namespace OBDEREN.PRINOMEX.Workspace
                     else if (chip.DevicePages.Length == 4)
                     {
                         // OBDEREN2974
-                        cmdB = (i == 0) ? CltPmbusCommand.MFR_FAULTB0_RESPONSE_OBDEREN2974.CommandByte : CltPmbusCommand.MFR_FAULTB1_PROPAGATE_OBDEREN2974.CommandByte;
+                        cmdB = (i == 0) ? CltPmbusCommand.MFR_FAULTB0_RESPONSE_OBDEREN2974.CommandByte : CltPmbusCommand.MFR_FAULTB1_RESPONSE_OBDEREN2974.CommandByte;
                         name = string.Format("MFR_FAULTB{0}_RESPONSE_OBDEREN2974", i);
                     }
                     else if (chip.DevicePages.Length == 2)
                     {
                         // OBDEREN2972
-                        cmdB = (i == 0) ? CltPmbusCommand.MFR_FAULTB0_RESPONSE_OBDEREN2972.CommandByte : CltPmbusCommand.MFR_FAULTB1_PROPAGATE_OBDEREN2974.CommandByte;
+                        cmdB = (i == 0) ? CltPmbusCommand.MFR_FAULTB0_RESPONSE_OBDEREN2972.CommandByte : CltPmbusCommand.MFR_FAULTB1_RESPONSE_OBDEREN2972.CommandByte;
                         name = string.Format("MFR_FAULTB{0}_RESPONSE_OBDEREN2974", i);
                     }
 

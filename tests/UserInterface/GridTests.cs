@@ -129,6 +129,26 @@ namespace OBDEREN.Tests.UserInterface
         }
 
         [Test]
+        public void Lt7171VinLimitAboveItsRangeTypedIntoThePageGridIsRefused()
+        {
+            IDevicePage page = addNewChip(eMfrType.Lt7171).DevicePages.First();
+            PagePropertyBag bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(page.PageRef);
+            CltLowLevelPagePropertyGrid grid;
+            using (Form form = showPageGrid(page, out grid))
+            {
+                // VIN_ON and VIN_OFF up to 20 V, VIN_UV_WARN_LIMIT up to 22 V.
+                foreach (CltPmbusCommand command in new[] { CltPmbusCommand.VIN_ON_PAGED, CltPmbusCommand.VIN_OFF_PAGED, CltPmbusCommand.VIN_UV_WARN_LIMIT_PAGED })
+                {
+                    ushort before = bag.GetFieldValue(command.Name).CurrentValue.RawUShortVal;
+
+                    type(grid, row(grid, command.Name), "25");
+
+                    Assert.That(bag.GetFieldValue(command.Name).CurrentValue.RawUShortVal, Is.EqualTo(before), command.Name);
+                }
+            }
+        }
+
+        [Test]
         public void TextThatIsNoNumberLeavesThePageBagAsItWas()
         {
             IDevicePage page = addNewChip(eMfrType.Obderen2978).DevicePages.First();

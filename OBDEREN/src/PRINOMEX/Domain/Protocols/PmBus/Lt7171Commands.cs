@@ -604,10 +604,10 @@ namespace PRINOMEX.Domain.Protocols.PmBus
             /// Turn-on may go down to 1.4 V, while VIN_OFF below may go down to 1.35 V.
             /// </summary>
             [PropertyValidator(typeof(PropertyValidatorMinMax), new object[] { 1.4f, 20.0f })]
-            public static object VIN_ON;
+            public static object VIN_ON_PAGED;
 
             [PropertyValidator(typeof(PropertyValidatorMinMax), new object[] { 1.35f, 20.0f })]
-            public static object VIN_OFF;
+            public static object VIN_OFF_PAGED;
 
             #endregion
 
@@ -655,7 +655,7 @@ namespace PRINOMEX.Domain.Protocols.PmBus
             /// The lower bound of -1 is the registered default for command 88.
             /// </summary>
             [PropertyValidator(typeof(PropertyValidatorMinMax), new object[] { -1f, 22.0f })]
-            public static object VIN_UV_WARN_LIMIT;
+            public static object VIN_UV_WARN_LIMIT_PAGED;
             #endregion
 
             #region time stuff

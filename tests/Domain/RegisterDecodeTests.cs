@@ -255,5 +255,13 @@ namespace OBDEREN.Tests.Domain
 
             Assert.That(copy.Iout7, Is.EqualTo(12f).Within(1e-4f));
         }
+
+        [Test]
+        public void CombinedChannelFaultsReadTheirFaultsByName()
+        {
+            ChannelFaults both = new ChannelFaults(new[] { eChannelFaultsSlim.VOUT_MAX }) | new ChannelFaults(new[] { eChannelFaultsSlim.OT_FAULT });
+
+            Assert.That(new[] { both[eChannelFaults.VOUT_MAX], both[eChannelFaults.OT_FAULT], both[eChannelFaults.VOUT_UV_FAULT] }, Is.EqualTo(new[] { true, true, false }));
+        }
     }
 }

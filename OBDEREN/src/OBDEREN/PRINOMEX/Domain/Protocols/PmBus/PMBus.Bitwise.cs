@@ -243,11 +243,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         }
 
         /// <summary>
-        /// Wraps the given array without copying it.
+        /// Wraps the given array without copying it. Its bits are indexed like the array
+        /// constructor's, in non-flags mode.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ChannelFaults(BitArray arr)
-            : base(arr, true)
+            : base(arr, false)
         {
             // do nothing
         }
@@ -257,8 +258,8 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         public ChannelFaults And(ChannelFaults value)
         {
             // This instance's array is changed in place and wrapped again, so both objects share
-            // the bits. The new wrapper comes from the BitArray constructor, which always passes
-            // isFlags true.
+            // the bits. The new wrapper comes from the BitArray constructor, which passes isFlags
+            // false, as the array constructor does.
             return new ChannelFaults(this._bitArray.And(value._bitArray));
         }
 

@@ -263,5 +263,15 @@ namespace OBDEREN.Tests.Domain
 
             Assert.That(new[] { both[eChannelFaults.VOUT_MAX], both[eChannelFaults.OT_FAULT], both[eChannelFaults.VOUT_UV_FAULT] }, Is.EqualTo(new[] { true, true, false }));
         }
+
+        [Test]
+        public void CombiningChannelFaultsLeavesTheLeftSetAsItWas()
+        {
+            var outputMax = new ChannelFaults(new[] { eChannelFaultsSlim.VOUT_MAX });
+
+            ChannelFaults both = outputMax | new ChannelFaults(new[] { eChannelFaultsSlim.OT_FAULT });
+
+            Assert.That(new[] { outputMax[eChannelFaults.VOUT_MAX], outputMax[eChannelFaults.OT_FAULT] }, Is.EqualTo(new[] { true, false }));
+        }
     }
 }

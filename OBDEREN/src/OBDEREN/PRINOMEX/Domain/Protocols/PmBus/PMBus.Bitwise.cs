@@ -174,26 +174,25 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static EnumBitArray<T> operator |(EnumBitArray<T> c1, EnumBitArray<T> c2)
         {
-            // BitArray.Or changes c1's own array in place and returns that same array. After a |
-            // b, c1 holds the union and shares storage with the result. Both arrays must be the
-            // same length or BitArray throws ArgumentException. The result takes its mode from c1
-            // only.
-            return new EnumBitArray<T>(c1._bitArray.Or(c2._bitArray), c1._isFlags);
+            // BitArray.Or works in place, so it is given a copy of c1's array: c1 is left as it
+            // was and the result has storage of its own. Both arrays must be the same length or
+            // BitArray throws ArgumentException. The result takes its mode from c1 only.
+            return new EnumBitArray<T>(new BitArray(c1._bitArray).Or(c2._bitArray), c1._isFlags);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static EnumBitArray<T> operator &(EnumBitArray<T> c1, EnumBitArray<T> c2)
         {
-            // BitArray.And works in place on c1, so c1 and the result share one array. Lengths
+            // BitArray.And works in place, so it is given a copy of c1's array, as in |. Lengths
             // must match.
-            return new EnumBitArray<T>(c1._bitArray.And(c2._bitArray), c1._isFlags);
+            return new EnumBitArray<T>(new BitArray(c1._bitArray).And(c2._bitArray), c1._isFlags);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static EnumBitArray<T> operator ~(EnumBitArray<T> c1)
         {
-            // BitArray.Not flips c1 itself. c1 and the returned object share one array.
-            return new EnumBitArray<T>(c1._bitArray.Not(), c1._isFlags);
+            // BitArray.Not flips a copy of c1's array, so c1 itself is left as it was.
+            return new EnumBitArray<T>(new BitArray(c1._bitArray).Not(), c1._isFlags);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -281,22 +280,22 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static ChannelFaults operator |(ChannelFaults c1, ChannelFaults c2)
         {
-            // Same in-place sharing as Or: c1 is changed.
-            return new ChannelFaults(c1._bitArray.Or(c2._bitArray));
+            // Unlike Or, works on a copy of c1's bits, so c1 is left as it was.
+            return new ChannelFaults(new BitArray(c1._bitArray).Or(c2._bitArray));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static ChannelFaults operator &(ChannelFaults c1, ChannelFaults c2)
         {
-            // Same in-place sharing as And: c1 is changed.
-            return new ChannelFaults(c1._bitArray.And(c2._bitArray));
+            // Unlike And, works on a copy of c1's bits, so c1 is left as it was.
+            return new ChannelFaults(new BitArray(c1._bitArray).And(c2._bitArray));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static ChannelFaults operator ~(ChannelFaults c1)
         {
-            // Same in-place sharing as Not: c1 is flipped.
-            return new ChannelFaults(c1._bitArray.Not());
+            // Unlike Not, flips a copy of c1's bits, so c1 is left as it was.
+            return new ChannelFaults(new BitArray(c1._bitArray).Not());
         }
 
 

@@ -1,4 +1,5 @@
 using System;
+using Castle.DynamicProxy;
 using Linear.Common.SharedTypes;
 using NUnit.Framework;
 using OBDEREN.PRINOMEX.Domain.Protocols.PmBus;
@@ -272,6 +273,32 @@ namespace OBDEREN.Tests.Domain
             ChannelFaults both = outputMax | new ChannelFaults(new[] { eChannelFaultsSlim.OT_FAULT });
 
             Assert.That(new[] { outputMax[eChannelFaults.VOUT_MAX], outputMax[eChannelFaults.OT_FAULT] }, Is.EqualTo(new[] { true, false }));
+        }
+
+        /// <summary>A device page whose chip answers every command read with one byte.</summary>
+        private class OneByteReads : IInterceptor
+        {
+            private readonly byte _value;
+
+            public OneByteReads(byte value) { _value = value; }
+
+            public void Intercept(IInvocation invocation)
+            {
+                invocation.ReturnValue = invocation.Method.Name == "ReadCommandValue" ? PmBusDataValue.CreateByte(_value) : null;
+            }
+        }
+
+        [Test]
+        public void FaultResponseMadeFromAValueReadsItsCommandFromThePage()
+        {
+            var page = new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IDevicePage>(new OneByteReads(0xB9));
+            var response = new CltFaultResponseBase(CltPmbusCommand.VOUT_OV_FAULT_RESPONSE, page, PmBusDataValue.CreateByte(0));
+
+            response.Read();
+
+            // 0xB9: delay 1, retry 7, action 2.
+            Assert.That(response.Cmd, Is.SameAs(CltPmbusCommand.VOUT_OV_FAULT_RESPONSE));
+            Assert.That(new object[] { response.action, response.retry, response.delay_count }, Is.EqualTo(new object[] { eFaultShutdownAction.Immediate_Off, eFaultRetryAction.Infinite_Retry, 1 }));
         }
     }
 }

@@ -20,11 +20,12 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		private PmBusDataValue mDataValue;
 
 		/// <summary>
-		/// Only the data value is kept; the command and page are dropped, so Read needs the other
-		/// constructor.
+		/// Keeps the command and page, and works on the given data value itself, not a copy.
 		/// </summary>
 		public CltFaultResponseBase( CltPmbusCommand cmd, IDevicePage devicePage, PmBusDataValue dataValue )
 		{
+			mDevicePage = devicePage;
+			Cmd = cmd;
 			mDataValue = dataValue;
 		}
 
@@ -174,7 +175,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		public virtual IPmbusFaultResponse Read()
 		{
 			// Reads the live command through the device page, which is null after deserialization
-			// or after the data-value constructor.
+			// or when none was given.
 			IPmbusFaultResponse tempResp = CreateFaultResponse(mDevicePage.ReadCommandValue( Cmd ).ByteValue, mDevicePage);
 			
 			retry = tempResp.retry;

@@ -300,5 +300,14 @@ namespace OBDEREN.Tests.Domain
             Assert.That(response.Cmd, Is.SameAs(CltPmbusCommand.VOUT_OV_FAULT_RESPONSE));
             Assert.That(new object[] { response.action, response.retry, response.delay_count }, Is.EqualTo(new object[] { eFaultShutdownAction.Immediate_Off, eFaultRetryAction.Infinite_Retry, 1 }));
         }
+
+        [Test]
+        public void Tca9545aInterruptOnChannelZeroIsPageZerosAlert()
+        {
+            // INT0 is bit 4; page N is mux channel N.
+            var status = new TCA9545AControlStatusRegModel(register(CltPmbusCommand.CONTROL_STATUS_TCA9545A, 0x10, -12));
+
+            Assert.That(new[] { status.GetChannelFaults(0), status.GetChannelFaults(3) }, Is.EqualTo(new[] { eChannelFaults.MUX_SEG_ALERT, eChannelFaults.None }));
+        }
     }
 }

@@ -293,16 +293,16 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             // MUX_SEG_ALERT can be added here.
             var result = eChannelFaults.None;
 
-            // The array lists channels from 3 down to 0, so pageNum 0 reads chan3_int_state and
-            // pageNum 3 reads chan0_int_state; index by position, not by channel number. Any
-            // pageNum outside 0 to 3 throws IndexOutOfRangeException rather than returning None.
+            // Page N is mux channel N, as the channel select (1 << N) has it, so pageNum 0 reads
+            // chan0_int_state and pageNum 3 reads chan3_int_state. Any pageNum outside 0 to 3
+            // throws IndexOutOfRangeException rather than returning None.
             if (
                 (new bool[]
                 {
-                    chan3_int_state,
-                    chan2_int_state,
+                    chan0_int_state,
                     chan1_int_state,
-                    chan0_int_state
+                    chan2_int_state,
+                    chan3_int_state
                 }
             )[pageNum])
             {

@@ -7,6 +7,9 @@ using Linear.Common;
 using Linear.Common.Interfaces;
 using NUnit.Framework;
 using OBDEREN.PRINOMEX.Domain;
+using OBDEREN.PRINOMEX.Engine;
+using OBDEREN.PRINOMEX.UserInterface;
+using OBDEREN.PRINOMEX.UserInterface.TreeNodes;
 using OBDEREN.PRINOMEX.UserInterface.Commands.Projects;
 using OBDEREN.PRINOMEX.UserInterface.Menus;
 
@@ -55,6 +58,15 @@ namespace OBDEREN.Tests.UserInterface
                     click("connectedToolStripMenuItem");
                     pumpUntil(() => connected.Checked && hierarchy.AllChips.All(c => c.Found));
                     Assert.That(_shell.Controller.SystemOnline && watcher.Enable && hierarchy.AllChips.All(c => c.Found), Is.True);
+
+                    // The poll reports a chip that stops answering with MarkAsLost(chip): its tree
+                    // node hears of it at once and shows it not found.
+                    TreeView tree = controls(controls(_shell).OfType<HierarchyExplorer>().Single()).OfType<TreeView>().First();
+                    var lostChip = hierarchy.AllChips.First();
+                    ObjectFactory.GetInstance<IEventPublisher>().MarkAsLost(lostChip);
+                    Assert.That(allNodes(tree.Nodes).OfType<ChipNode>().Single(n => n.Chip == lostChip).ImageKey,
+                        Is.EqualTo(OBDEREN.PRINOMEX.PmbusConstants.NODE_NOT_FOUND));
+                    ObjectFactory.GetInstance<IEventPublisher>().MarkAsFound(lostChip);
 
                     // The poll loses the chips, the connection watch looks for the dongle again.
                     string allFound = status.Text;

@@ -574,9 +574,7 @@ namespace OBDEREN.PRINOMEX.Engine
 
         public void MarkAsLost(IChip chip)
         {
-            // The one-argument overloads differ: MarkAsFound publishes, but MarkAsLost only clears
-            // Found without telling anyone.
-            MarkAsLost(chip, false);
+            MarkAsLost(chip, true);
         }
 
         public System.IDisposable SuspendAllEvents()

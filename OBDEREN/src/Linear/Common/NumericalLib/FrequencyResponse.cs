@@ -18,12 +18,15 @@ namespace Linear.Common.NumericalLib
         // The values of the poles and zeros in the response.
         Complex[] zeros, poles;
 
+        // The offset, in dB, that puts the magnitude at 0 dB at the reference frequency.
+        double gain;
+
         /// <summary>
         /// Constructs a FrequencyResponse based on the zeros, poles, and freqrange.
         /// </summary>
         /// <param name="minFreq">The minimum frequency of the response.</param>
         /// <param name="maxFreq">The maximum frequency of the response.</param>
-        /// <param name="refFreq">The refrence frequency.</param>
+        /// <param name="refFreq">The refrence frequency, where the magnitude is 0 dB.</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FrequencyResponse(Complex[] zeros, Complex[] poles, double minFreq, double maxFreq, double refFreq)
         {
@@ -46,6 +49,8 @@ namespace Linear.Common.NumericalLib
             // 100 points per decade. With low 1 and high 6, that makes 5 * 100 + 1 = 501 points.
             res = 100;
 
+            // gain is still 0 here, so GetMag gives the unreferenced magnitude.
+            gain = -GetMag(refFreq);
             freqs = CreateFreqs(low, high, res);
             // CreateMags and CreatePhases read the zeros and poles fields, so those fields must be
             // assigned before these calls.
@@ -127,9 +132,9 @@ namespace Linear.Common.NumericalLib
                 Complex temp = (aVar / zero) + one;
                 mag += 20 * Math.Log(Complex.Abs(temp)) / Math.Log(10);
             }
-            // The same fixed offset is added to every magnitude, including when there are no poles
-            // or zeros.
-            return mag + 31.3;
+            // The reference frequency's offset is added to every magnitude; a response built from
+            // magnitudes has none.
+            return mag + gain;
         }
 
         /// <summary>

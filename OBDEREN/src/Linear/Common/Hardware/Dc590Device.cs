@@ -7,7 +7,7 @@ using Linear.Common.Hardware.Ftd;
 
 namespace Linear.Common.Hardware
 {
-	[Guid("4B3E1C92-8337-4a06-BD5C-1F1E5C14250A")]
+	[Guid("933E871F-3B50-46cd-A94C-F7A3F9E6BC33")]
 	[ClassInterface(ClassInterfaceType.AutoDual)]
 	[ComVisible(true)]
 	public class Dc590Device : IDc590Device

@@ -7,7 +7,7 @@ namespace Linear.Common
     /// COM interface; the Guid and DispIds are what COM clients bind to, so changing them breaks
     /// those clients.
     /// </summary>
-    [Guid("43B7C0F4-93D9-4be6-997F-0455C10F249D")]
+    [Guid("CAEF7D2C-A7E5-4fad-8483-0A7B84DB7F45")]
     [ComVisible(true)]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDc590Device

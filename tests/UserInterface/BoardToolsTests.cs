@@ -142,6 +142,41 @@ namespace OBDEREN.Tests.UserInterface
                 Assert.That(window.Shown(), Is.Empty);
             }
         }
+
+        /// <summary>
+        /// The Bring-Up Tool's Board Checkout on a board whose first chip, an Obderen3883, lacks
+        /// VOUT_MAX: its verify read is not acknowledged, so no chip is verified and none is
+        /// reported ok.
+        /// </summary>
+        [Test]
+        public void BoardCheckoutReportsNoChipOkWhenAChipsVerifyReadIsNotAcknowledged()
+        {
+            const int ltc3883 = 0x30;
+            using (var window = new OnBoard(this))
+            {
+                window.Board.AddObderen3883(ltc3883);
+                foreach (string register in OnBoard.Registers("Obderen3883").Where(r => r.Split(' ')[1] != "36"))   // all but VOUT_MAX
+                {
+                    string[] parts = register.Split(' ');
+                    if (window.Board.GetRegister(ltc3883, int.Parse(parts[0]), int.Parse(parts[1])) == null)
+                        window.Board.SetRegister(ltc3883, int.Parse(parts[0]), int.Parse(parts[1]),
+                            bool.Parse(parts[3]) ? SimulatedBoard.Kind.Block : SimulatedBoard.Kind.Bytes, new byte[Math.Max(1, int.Parse(parts[2]))]);
+                }
+                window.FindBoard();
+                Assert.That(window.ChipTypes, Is.EqualTo(new[] { "Obderen3883@30", "Obderen2978@40", "Obderen3882@4F" }));
+                click("boardBringUpToolToolStripMenuItem");
+                var tool = field<OBDEREN.PRINOMEX.UserInterface.Controls.BoardBringUpTool>("_boardBringUpTool");
+                window.Answer("Warning", "Cancel");                         // the chips' missing NVM_Checksum property
+
+                // The tool removes its Board Checkout tab when made; its button is clicked as the tab had it.
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(get<Button>(tool, "btnBoardCheckout"), new object[] { EventArgs.Empty });
+
+                var rows = get<ListView>(tool, "lstBoardCheckStatus").Items.Cast<ListViewItem>().Select(i => i.Text + ": " + i.SubItems[1].Text).ToArray();
+                Assert.That(rows, Has.None.EndsWith(" ok"));
+                Assert.That(window.Shown(), Has.Some.Contains("Hardware Comms. Fail."));
+            }
+        }
     
 
         /// <summary>

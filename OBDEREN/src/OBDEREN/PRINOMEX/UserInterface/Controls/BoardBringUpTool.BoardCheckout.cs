@@ -26,8 +26,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
         /// Runs the full bring-up sequence in a fixed order: find chips, assign base addresses,
         /// verify volatile memory, restore from NVM and reset, assign base addresses again, verify
         /// pages, read STATUS_CML, check NVM pages, and compare NVM with the project. Each step
-        /// appends its own pass or fail row. The method stops early if any chip is missing or the
-        /// user cancels the warning.
+        /// appends its own pass or fail row. The method stops early if any chip is missing, the
+        /// user cancels the warning, or a verify pass fails to communicate.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void checkoutBoard()
@@ -556,9 +556,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                 }
                 catch (Exception e)
                 {
-                    // A communication failure is shown to the user and not rethrown. The caller
-                    // then receives whatever errors were collected before the failure.
+                    // A communication failure is shown to the user and rethrown, so the caller
+                    // reports no chip as verified: the chips after it were never read back.
                     ObjectFactory.GetInstance<IMessageBoxCreator>().DisplayNotice(UserMessage.CreateError("Hardware Comms. Fail.", e.Message));
+                    throw;
                 }
                 finally
                 {

@@ -10,6 +10,7 @@ using OBDEREN.PRINOMEX.PropertyStuff;
 using System.Windows.Forms;
 using NUnit.Framework;
 using OBDEREN.PRINOMEX.UserInterface.Dialogs;
+using OBDEREN.PRINOMEX.UserInterface.TreeNodes;
 
 namespace OBDEREN.Tests.UserInterface
 {
@@ -178,6 +179,36 @@ namespace OBDEREN.Tests.UserInterface
             }
         }
     
+
+        /// <summary>
+        /// View -> Windows -> LTPowerAnalyzer (Why Am I Off) on the rail of an LT7182S found on the
+        /// board whose output is off: the analysis reads the chip's MFR_PADS and shows why, for
+        /// that rail.
+        /// </summary>
+        [Test]
+        public void PowerAnalyzerShowsWhyARailOfAnLt7182sIsOff()
+        {
+            const int lt7182s = 0x4A;
+            using (var window = new OnBoard(this))
+            {
+                window.Board.AddChip(lt7182s, 2);
+                window.Board.SetRegister(lt7182s, SimulatedBoard.Global, 0x98, 0x33);    // PMBUS_REVISION: IC_DEVICE_ID names the part
+                window.Board.SetRegister(lt7182s, SimulatedBoard.Global, 0xAD, SimulatedBoard.Kind.Block, System.Text.Encoding.ASCII.GetBytes("LT7182S"));
+                OnBoard.GiveEveryRegister(window.Board, lt7182s, "Lt7182S");
+                window.Board.SetRegister(lt7182s, 0, 0x78, 0x40);                        // STATUS_BYTE of page 0: OFF
+                window.FindBoard();
+                Assert.That(window.ChipTypes, Has.Member("Lt7182S@4A"));
+                click("lTPowerAnalyzerToolStripMenuItem");
+                var analyzer = field<OBDEREN.PRINOMEX.UserInterface.Controls.WhyAmIOff>("_ltPowerAnalyzer");
+
+                var rail = chipAt(lt7182s).DevicePages[0];
+                tree.SelectedNode = allNodes(tree.Nodes).OfType<DevicePageNode>().First(n => n.Subject == rail);
+                pumpUntil(() => _shell.Controller.FocusedSubject != null && _shell.Controller.FocusedSubject.DevicePage == rail);
+
+                Assert.That(get<OBDEREN.PRINOMEX.UserInterface.Controls.LTWebBrowser>(analyzer, "webBrowser1").NiceDocumentText, Does.Contain(rail.Name));
+                Assert.That(window.Shown(), Is.Empty);
+            }
+        }
 
         /// <summary>
         /// The tree's DCR AutoCal command on an Obderen3883 found on the board opens the DCR Autocal

@@ -2811,6 +2811,11 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
 					case eMfrType.Obderen3883:
 						mfrPads = getWordVal(CltPmbusCommand.MFR_PADS_OBDEREN3883);
 						break;
+					case eMfrType.Lt7182S:
+					case eMfrType.Lt7184S:
+					case eMfrType.Ltm4714:
+						mfrPads = getWordVal(CltPmbusCommand.MFR_PADS_LT7182S);
+						break;
 					default:
 						throw new ArgumentOutOfRangeException();
 					}

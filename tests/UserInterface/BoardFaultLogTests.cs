@@ -44,6 +44,33 @@ namespace OBDEREN.Tests.UserInterface
         }
 
         /// <summary>
+        /// The fault log panel's enable box on an LTP8800 found on the board: the part has no
+        /// enable bit (its log is always on), so toggling the box sets nothing and shows no error.
+        /// </summary>
+        [Test]
+        public void FaultLogEnableBoxOfAnLtp8800TogglesWithoutError()
+        {
+            const int ltp8800 = 0x4C;
+            using (var window = new OnBoard(this))
+            {
+                window.Board.AddChip(ltp8800, 1);
+                window.Board.SetRegister(ltp8800, SimulatedBoard.Global, 0x98, 0x33);    // PMBUS_REVISION: IC_DEVICE_ID names the part
+                window.Board.SetRegister(ltp8800, 0, 0xAD, SimulatedBoard.Kind.Block, System.Text.Encoding.ASCII.GetBytes("LTP8800-2"));
+                OnBoard.GiveEveryRegister(window.Board, ltp8800, "Ltp8800");
+                window.FindBoard();
+                Assert.That(window.ChipTypes, Has.Member("Ltp8800@4C"));
+                window.Select(ltp8800);
+                click("faultLogToolStripMenuItem");
+                var box = (CheckBox)controls(field<FaultLogPanel>("_faultLogPanel")).Single(c => c.Name == "chkEnableFaultLog");
+                Assert.That(box.Enabled && box.Checked, Is.True);
+
+                box.Checked = false;                                            // what the user's click does
+
+                Assert.That(window.Shown(), Is.Empty);
+            }
+        }
+
+        /// <summary>
         /// Clear Faults asks whether to save a text copy of the fault logs first: Yes saves them in
         /// a snapshot archive, and the chip keeps its log (no MFR_FAULT_LOG_CLEAR is sent).
         /// </summary>

@@ -702,11 +702,16 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                     return;
                 }
                 // The 4283/4284 family stores the same bit in a byte-wide FAULT_LOG_CONTROL field,
-                // handled below. Any other chip type throws.
+                // handled below. The 880x, 4286/4287 and LT4201 have no enable bit (their log is
+                // always on), so nothing is set. Any other chip type throws.
                 if (Is4284slash3)
                 {
                     cfg = bag.GetFieldValue(CltPmbusCommand.FAULT_LOG_CONTROL_OBDEREN4283__SLASH__4.Name);
                     
+                }
+                else if (IsLtp880x || _chipInfo.MfrType == eMfrType.Obderen4286 || _chipInfo.MfrType == eMfrType.Obderen4287 || _chipInfo.MfrType == eMfrType.LT4201)
+                {
+                    return;
                 }
                 else
                 {

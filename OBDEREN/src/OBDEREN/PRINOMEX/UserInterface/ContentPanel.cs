@@ -306,13 +306,13 @@ namespace OBDEREN.PRINOMEX.UserInterface
 			ContentTab tab = findTab(subject);
 
 			// Device-page subjects always reuse the one tab whose presenter is an
-			// IDevicePagePresenter, and that tab is retitled "Device".
+			// IDevicePagePresenter, else the subject's own tab, and that tab is retitled "Device".
 			if (subject.IsDevicePage)
 			{
 				tab = findDevicePageTab();
 				if (tab == null)
 				{
-					tab = findDevicePageTab();
+					tab = findTab(subject);
 				}
 				tab.Text = "Device";
 			}

@@ -27,12 +27,18 @@ namespace OBDEREN.PRINOMEX.UserInterface.Prototypes.Controls
     public class PropertyLinearComputeFeel : PropertyFeel
     {
       /// <summary>
-      /// Returns a new button instance on each call; valueRect and propEnum are not used, so the
-      /// button gets no position or size here.
+      /// One button is made on the first call, parented to the grid, and reused for each property;
+      /// every call moves it into the value rectangle.
       /// </summary>
       public override System.Windows.Forms.Control ShowControl(Rectangle valueRect, PropertyEnumerator propEnum)
       {
-        return new PropInPlaceLinearComputeButton();
+        if (mInPlaceCtrl == null)
+        {
+          mInPlaceCtrl = new PropInPlaceLinearComputeButton();
+          mInPlaceCtrl.Parent = mParentWnd;
+        }
+        MoveControl(valueRect, propEnum);
+        return base.ShowControl(valueRect, propEnum);
       }
     }
   }

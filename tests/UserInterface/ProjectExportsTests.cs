@@ -175,7 +175,7 @@ namespace OBDEREN.Tests.UserInterface
                     foreach (string type in new[] { "OBDEREN2974", "OBDEREN2972" })
                     {
                         IRow page0 = workbook.GetSheetAt(0).Cast<IRow>().First(r => r.RowNum >= 3 && r.GetCell(2).StringCellValue == type);
-                        Assert.That(page0.Cells.Where(c => c.CellType == CellType.String).Select(c => c.StringCellValue), Has.Member("MFR_FAULTB1_RESPONSE_OBDEREN2974"), type);
+                        Assert.That(page0.Cells.Where(c => c.CellType == CellType.String).Select(c => c.StringCellValue), Has.Member("MFR_FAULTB1_RESPONSE_" + type), type);
                     }
                 }
             });

@@ -211,7 +211,7 @@ namespace OBDEREN.PRINOMEX.Workspace
                     {
                         // OBDEREN2972
                         cmdB = (i == 0) ? CltPmbusCommand.MFR_FAULTB0_RESPONSE_OBDEREN2972.CommandByte : CltPmbusCommand.MFR_FAULTB1_RESPONSE_OBDEREN2972.CommandByte;
-                        name = string.Format("MFR_FAULTB{0}_RESPONSE_OBDEREN2974", i);
+                        name = string.Format("MFR_FAULTB{0}_RESPONSE_OBDEREN2972", i);
                     }
 
                     // make sure that the fault response (for the current rail) isn't masked, and add it to the list

@@ -63,6 +63,40 @@ namespace OBDEREN.Tests.UserInterface
             }
         }
 
+        /// <summary>Runs the lines as a script from Utilities -> I2C Formatter's Command Files tab; returns its log.</summary>
+        private string runI2CScript(params string[] lines)
+        {
+            string script = Path.Combine(Path.GetTempPath(), "obderen-script-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllLines(script, lines);
+            try
+            {
+                click("i2cUtilityToolStripMenuItem");
+                var tool = Application.OpenForms.OfType<I2CLowLevelTool>().Single();
+                get<TabControl>(tool, "tabControl1").SelectedTab = get<TabPage>(tool, "tabpageCommandFiles");
+                get<TextBox>(tool, "txtCommandFile").Text = script;
+                get<Button>(tool, "btnRunCmdFile").PerformClick();
+                string log = get<RichTextBox>(tool, "rtfLog").Text;
+                tool.Close();
+                return log;
+            }
+            finally
+            {
+                File.Delete(script);
+            }
+        }
+
+        /// <summary>A script's SleepMs line waits, then the script goes on with its next record.</summary>
+        [Test]
+        public void I2CScriptGoesOnAfterASleepLine()
+        {
+            using (var window = new OnBoard(this))
+            {
+                string log = runI2CScript("0x4F,WB,0x00,0x01", "SleepMs(10)", "0x4F,WB,0x01,0x40");
+                Assert.That(log, Does.Not.Contain("Fail on line"));
+                Assert.That(window.Board.GetRegister(Ltc3882, 1, 0x01), Is.EqualTo(new byte[] { 0x40 }));   // OPERATION
+            }
+        }
+
         /// <summary>
         /// View -> Windows -> System Snapshot and Archive: "Take Snapshot Now" archives the board
         /// as the window read it and lists the archive; offline, the board's project in the

@@ -393,6 +393,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
                                     break;
                                 }
                             }
+                            strippedLine = string.Empty;
                         }
                         
                         #endregion
@@ -413,6 +414,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
                             {
                                 evalResult = "Bad expression>>>" + e.Message;
                             }
+                            strippedLine = string.Empty;
 
                         }
 
@@ -436,6 +438,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
                                     evalResult += s;
                                 }
                             } while (more);
+                            strippedLine = string.Empty;
                         }
 
                         #endregion
@@ -456,6 +459,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
                             var tpt = new TelemetryPollThread(onceAroundTelem);
                             tpt.Initialize(null, hierarchy, null);
                             tpt.PollAndLogTelemetry(soundEffectToUse, trailingComment);
+                            strippedLine = string.Empty;
                         }
 
                         #endregion
@@ -476,6 +480,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
                             }
                            
                             Linear.Common.Utilities.Utils.Launch(cmd, cmdargs, true, false);
+                            strippedLine = string.Empty;
                         }
 
                         #endregion

@@ -97,6 +97,16 @@ namespace OBDEREN.Tests.UserInterface
             }
         }
 
+        /// <summary>A script's ExecuteSys line logs the value of its expression.</summary>
+        [Test]
+        public void I2CScriptLogsTheValueOfAnExecuteSysLine()
+        {
+            using (var window = new OnBoard(this))
+            {
+                Assert.That(runI2CScript("ExecuteSys(6*7)"), Does.Contain("\t42").And.Not.Contain("Bad expression"));
+            }
+        }
+
         /// <summary>
         /// View -> Windows -> System Snapshot and Archive: "Take Snapshot Now" archives the board
         /// as the window read it and lists the archive; offline, the board's project in the

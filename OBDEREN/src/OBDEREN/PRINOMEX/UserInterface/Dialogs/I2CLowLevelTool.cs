@@ -402,7 +402,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
 
                         if (strippedLine.StartsWith("ExecuteSys"))
                         {
-                            string evalIt = strippedLine.Substring(7, strippedLine.Length - 8).Trim();
+                            string evalIt = strippedLine.Substring(11, strippedLine.Length - 12).Trim();
                             evalIt = evalIt.Replace("ExecutionCycleCount", prevRead.ToString());
                             try
                             {
@@ -1620,6 +1620,8 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
             CSharpCodeProvider objProviderCs = new CSharpCodeProvider();
             CompilerParameters objCompilerParameters = new CompilerParameters();
             objCompilerParameters.ReferencedAssemblies.Add("mscorlib.dll");
+            objCompilerParameters.ReferencedAssemblies.Add("System.dll");
+            objCompilerParameters.ReferencedAssemblies.Add("System.Data.dll");
             objCompilerParameters.CompilerOptions = "/t:library";
             objCompilerParameters.GenerateInMemory = true;
             StringBuilder sbCode = new StringBuilder("");

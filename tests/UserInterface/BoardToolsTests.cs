@@ -107,6 +107,16 @@ namespace OBDEREN.Tests.UserInterface
             }
         }
 
+        /// <summary>A script's DC590Command line sends its command to the dongle and logs the answer.</summary>
+        [Test]
+        public void I2CScriptLogsTheDongleAnswerToADC590CommandLine()
+        {
+            using (var window = new OnBoard(this))
+            {
+                Assert.That(runI2CScript("DC590Command I"), Does.Contain("DC590,SIM0590"));
+            }
+        }
+
         /// <summary>
         /// View -> Windows -> System Snapshot and Archive: "Take Snapshot Now" archives the board
         /// as the window read it and lists the archive; offline, the board's project in the

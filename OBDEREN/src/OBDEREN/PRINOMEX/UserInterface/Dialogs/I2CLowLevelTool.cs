@@ -424,7 +424,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
 
                         else if (strippedLine.StartsWith("DC590Command"))
                         {
-                            string command = strippedLine.Substring(4).Trim();
+                            string command = strippedLine.Substring(12).Trim();
                             transport.DC590Lib.SendString(command);
                             bool more = false;
                             evalResult = string.Empty;

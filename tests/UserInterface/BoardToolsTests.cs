@@ -117,6 +117,25 @@ namespace OBDEREN.Tests.UserInterface
             }
         }
 
+        /// <summary>A script's Launch line runs the program with the arguments after the bar.</summary>
+        [Test]
+        public void I2CScriptLaunchLineRunsTheProgram()
+        {
+            string made = Path.Combine(Path.GetTempPath(), "obderen-launched-" + Guid.NewGuid().ToString("N"));
+            using (var window = new OnBoard(this))
+            {
+                try
+                {
+                    runI2CScript("Launch /bin/touch|" + made);
+                    Assert.That(File.Exists(made), Is.True);
+                }
+                finally
+                {
+                    File.Delete(made);
+                }
+            }
+        }
+
         /// <summary>
         /// View -> Windows -> System Snapshot and Archive: "Take Snapshot Now" archives the board
         /// as the window read it and lists the archive; offline, the board's project in the

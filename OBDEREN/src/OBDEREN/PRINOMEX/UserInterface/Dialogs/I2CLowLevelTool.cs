@@ -468,7 +468,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
 
                         if (strippedLine.StartsWith("Launch"))
                         {
-                            string cmd = strippedLine.Substring(10).Trim();
+                            string cmd = strippedLine.Substring(6).Trim();
                             string cmdargs = string.Empty;
 
                             if (cmd.Contains("|"))

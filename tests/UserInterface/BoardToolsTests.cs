@@ -137,6 +137,35 @@ namespace OBDEREN.Tests.UserInterface
         }
 
         /// <summary>
+        /// The tool's RunI2CFile told the file is in the production format writes its records to
+        /// the production address (0x5B), on the page the record's pin names.
+        /// </summary>
+        [Test]
+        public void I2CToolRunsAProductionFormatFile()
+        {
+            string script = Path.Combine(Path.GetTempPath(), "obderen-script-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllLines(script, new[] { "WB,01,40,ch0x1" });
+            using (var window = new OnBoard(this))
+            {
+                try
+                {
+                    window.Board.AddChip(0x5B, 2);
+                    window.Board.SetRegister(0x5B, 1, 0x01, 0x80);
+                    click("i2cUtilityToolStripMenuItem");
+                    var tool = Application.OpenForms.OfType<I2CLowLevelTool>().Single();
+                    using (var comms = ObjectFactory.GetInstance<IProjectHierarchy>().DisposableLockWithComms)
+                        tool.RunI2CFile(comms.Transport, script, true, false, false);
+                    tool.Close();
+                    Assert.That(window.Board.GetRegister(0x5B, 1, 0x01), Is.EqualTo(new byte[] { 0x40 }));   // OPERATION
+                }
+                finally
+                {
+                    File.Delete(script);
+                }
+            }
+        }
+
+        /// <summary>
         /// View -> Windows -> System Snapshot and Archive: "Take Snapshot Now" archives the board
         /// as the window read it and lists the archive; offline, the board's project in the
         /// archive opens from File -> Open with the values read from the chips. (Run after

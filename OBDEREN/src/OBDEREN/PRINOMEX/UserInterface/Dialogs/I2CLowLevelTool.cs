@@ -290,7 +290,7 @@ namespace OBDEREN.PRINOMEX.UserInterface.Dialogs
 
         public void RunI2CFile(ISmBusTransport transport, string filename, bool isLTProd, bool stopOnFailure, bool substituteSelectedChipAddress)
         {
-            mRunI2CFile(transport, filename, false, this, stopOnFailure, ObjectFactory.GetInstance<IProjectHierarchy>(), substituteSelectedChipAddress);
+            mRunI2CFile(transport, filename, isLTProd, this, stopOnFailure, ObjectFactory.GetInstance<IProjectHierarchy>(), substituteSelectedChipAddress);
         }
 
         public static void CancelScript()

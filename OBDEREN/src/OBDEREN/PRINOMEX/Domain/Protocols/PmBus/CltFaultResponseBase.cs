@@ -30,12 +30,13 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
 		}
 
 		/// <summary>
-		/// The byte argument is not stored; DataValue starts at zero on first use.
+		/// Keeps the command and page, and starts DataValue as a new byte holding faultResp.
 		/// </summary>
 		public CltFaultResponseBase( CltPmbusCommand cmd, IDevicePage devicePage, byte faultResp )
 		{
 			mDevicePage = devicePage;
 			Cmd = cmd;
+			mDataValue = PmBusDataValue.CreateByte(faultResp);
 		}
 
 		protected CltFaultResponseBase( SerializationInfo info, StreamingContext context )

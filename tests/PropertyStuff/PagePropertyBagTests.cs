@@ -76,6 +76,22 @@ namespace OBDEREN.Tests.PropertyStuff
         }
 
         [Test]
+        public void Obderen388xCurrentLimitInsideItsRangeIsKeptWhenClipped()
+        {
+            ProgramParts.Install();
+            AppPreferences.Instance.SingleSupportedMfrType = global::Linear.Common.Interfaces.eMfrType.Fenvanix;
+            IChip chip = ProgramParts.AddNewChip();
+            PagePropertyBag bag = ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(chip.DevicePages[0].PageRef);
+            bag.UpdateValue(CltPmbusCommand.IOUT_CAL_GAIN.Name, 1.0f);       // 1 mOhm: choices 25 A to 50 A
+            float choice = FenvanixILimitInfo.GetILimitChoiceList(bag)[3];
+            bag.UpdateValue(CltPmbusCommand.IOUT_OC_FAULT_LIMIT.Name, choice);
+
+            bag.clipILimit();
+
+            Assert.That(bag.GetFieldValue(CltPmbusCommand.IOUT_OC_FAULT_LIMIT.Name).FloatVal, Is.EqualTo(choice).Within(0.001f));
+        }
+
+        [Test]
         public void VoutPercentConverterLeavesTheCultureItIsGivenAsItWas()
         {
             var converter = new VoutPercentConverter();

@@ -179,7 +179,10 @@ namespace OBDEREN.PRINOMEX.PropertyStuff
 			if (_chipInfo.Is388xDevice)
 			{
 				var hiRange = ILimitUsesHighRangeObderen388x;
-				var clipped = FenvanixILimitInfo.MinChoice(this);
+				// Keeps a limit inside the range's lowest and highest choice as it is, and moves
+				// one outside it to the nearer end.
+				var limit = GetFieldValue(CltPmbusCommand.IOUT_OC_FAULT_LIMIT.Name).FloatVal;
+				var clipped = Math.Min(Math.Max(limit, FenvanixILimitInfo.MinChoice(this)), FenvanixILimitInfo.MaxChoice(this));
 
 				UpdateValue(CltPmbusCommand.IOUT_OC_FAULT_LIMIT.Name, clipped);
 			}

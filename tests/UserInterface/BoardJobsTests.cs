@@ -83,6 +83,24 @@ namespace OBDEREN.Tests.UserInterface
             }
         }
 
+        /// <summary>
+        /// The Clear Out NVM prompt for the 3882 says Yes or No both set its
+        /// MFR_CONFIG_ALL.IgnoreResistorConfigurationPin bit before the store.
+        /// </summary>
+        [Test]
+        public void StoreUserAllAnsweredNoToClearOutNvmSetsTheConfigPinBitAsYesDoes()
+        {
+            using (var window = new OnBoard(this))
+            {
+                window.Answer("Clear Out NVM", "No");
+
+                window.Run(Ltc3882, "StoreUserAllCommand");
+
+                Assert.That(window.Board.GetRegister(Ltc3882, SimulatedBoard.Global, 0xD1)[0] & 0x40, Is.EqualTo(0x40));  // MFR_CONFIG_ALL
+                Assert.That(window.Shown(), Has.None.Contains("error"));
+            }
+        }
+
         [Test]
         public void GroupOperationMarginsTheChips()
         {

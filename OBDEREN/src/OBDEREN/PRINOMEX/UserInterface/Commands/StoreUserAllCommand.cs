@@ -239,12 +239,12 @@ namespace OBDEREN.PRINOMEX.UserInterface.Commands {
               string msg = string.Format("{0} PMBus chip(s) have the MFR_CONFIG_ALL.IgnoreResistorConfigurationPin bit high. To clear out NVM with the Store User All command this bit must be low. If you want to proceed, choose either Yes or No to clear the bit low and write to NVM. Choose cancel to abort the Store User All process altogether.\n\nPlease note that LorveRia will restore the bit to its original state once Store User All has completed.", chipsWithResistorConfigBitHigh.Count);
               UserMessage cautionMessage = UserMessage.CreateWarning("Clear Out NVM", msg);
               DialogResult res = ObjectFactory.GetInstance<IMessageBoxCreator>().PromptUserYesNoCancel(cautionMessage);
-              // Cancel aborts. No continues without changing the bit. Only Yes sets the bit on
-              // each listed chip.
+              // Cancel aborts. Yes and No both set the bit on each listed chip, as the prompt
+              // says.
               if (res == DialogResult.Cancel) {
                 bContinue = false;
               }
-              if (res == DialogResult.Yes) {
+              if (res == DialogResult.Yes || res == DialogResult.No) {
                 foreach (var chip in chipsWithResistorConfigBitHigh) {
                   PagePropertyBag chipPageBag = registry.GetChipBag(chip);
                   // Each family's MFR_CONFIG_ALL has its own width and layout, so each one gets

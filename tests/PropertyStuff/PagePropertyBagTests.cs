@@ -91,6 +91,34 @@ namespace OBDEREN.Tests.PropertyStuff
             Assert.That(bag.GetFieldValue(CltPmbusCommand.IOUT_OC_FAULT_LIMIT.Name).FloatVal, Is.EqualTo(choice).Within(0.001f));
         }
 
+        /// <summary>
+        /// A rail whose first page is an Obderen3882's and whose later pages are an Obderen3888's,
+        /// both with EDRMOS_UV_HW_RESPONSE set: the 3888's pages agree, so Run Design Checks shows
+        /// no EDrMosUvHw error.
+        /// </summary>
+        [Test]
+        public void DesignChecksFindNoEDrMosUvHwMismatchOnA3888RailAfterAnotherChipsPage()
+        {
+            ProgramParts.Install();
+            var config = new ProjectConfig(true);
+            config.MultiPhaseConfigV3 = MultiPhaseConfigV3.Create(new System.Collections.Generic.List<MultiphaseRailGroupV3Config>(), new System.Collections.Generic.List<MultiphaseChipConfigV3>());
+            ProgramParts.OpenConfig(config, false);
+            AppPreferences.Instance.SingleSupportedMfrType = global::Linear.Common.Interfaces.eMfrType.Obderen3882;
+            IChip first = ProgramParts.AddNewChip();
+            AppPreferences.Instance.SingleSupportedMfrType = global::Linear.Common.Interfaces.eMfrType.Obderen3888;
+            IChip chip3888 = ProgramParts.AddNewChip();
+            var rail = MultiphaseRailGroup.CreateEmpty();
+            rail.MemberChannels.AddRange(new[] { first.DevicePages[0], chip3888.DevicePages[0], chip3888.DevicePages[1] });
+            ObjectFactory.GetInstance<IProjectConfigState>().MultiphaseConfigState.RailGroups.Add(rail);
+            foreach (IDevicePage page in chip3888.DevicePages)
+                ObjectFactory.GetInstance<IPagePropertyRegistry>().GetPageBag(page.PageRef).GetFieldValue(CltPmbusCommand.MFR_PWM_MODE_OBDEREN3888.Name)
+                    .CurrentValue.PwmModeObderen3888Value.EDRMOS_UV_HW_RESPONSE = true;
+
+            var results = ObjectFactory.GetInstance<OBDEREN.PRINOMEX.UserInterface.Commands.IApplicationController>().RunDesignRuleChecks();
+
+            Assert.That(results.ReferencedErrors.Select(e => e.Result.Message), Has.None.Contains("EDrMosUvHw"));
+        }
+
         [Test]
         public void VoutPercentConverterLeavesTheCultureItIsGivenAsItWas()
         {

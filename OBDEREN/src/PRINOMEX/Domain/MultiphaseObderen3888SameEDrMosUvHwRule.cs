@@ -33,9 +33,11 @@ namespace PRINOMEX.Domain
         {
             IPagePropertyRegistry pageRegistry = ObjectFactory.GetInstance<IPagePropertyRegistry>();
 
-            // Channel 0 is the reference and is read without any type check. An empty
-            // MemberChannels list throws here.
+            // Channel 0 is the reference. An empty MemberChannels list throws here.
             PagePropertyBag chan0 = pageRegistry.GetPageBag(rail.MemberChannels[0].PageRef);
+            // As for the pages after it, the comparison ends at channel 0 when it is not derived
+            // from 3888: it has no bit to compare with.
+            if (chan0.ChipInfo.IsDerivedFrom3888 == false) return true;
             // get the reference value
             bool refEDrMosUvHw = eDrMosUvHwForBag(chan0);
 

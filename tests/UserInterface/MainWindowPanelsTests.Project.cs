@@ -199,5 +199,30 @@ namespace OBDEREN.Tests.UserInterface
                 selectInTree(chip);
             }
         }
+
+        /// <summary>
+        /// The Configuration menu with an added LT7182S, which has PMBus sequencing but no fault
+        /// sharing: Automatic TOFF is enabled, Automatic Fault Response is not.
+        /// </summary>
+        [Test]
+        public void ConfigurationMenuFollowsSequencingAndFaultSharingEachOnItsOwn()
+        {
+            eMfrType before = AppPreferences.Instance.SingleSupportedMfrType;
+            IChip added = addChip(eMfrType.Lt7182S);
+            try
+            {
+                selectInTree(added);
+                Assert.That(hierarchy.AnyChipSupportsPmBusSequencing && !hierarchy.AnyChipSupportsPSMFaultSharing, Is.True);
+
+                Assert.That(field<ToolStripMenuItem>("applyInverseOfTONDELAYToTOFFDELAYsToolStripMenuItem").Enabled, Is.True);
+                Assert.That(field<ToolStripMenuItem>("enableAllFaultSharingToolStripMenuItem").Enabled, Is.False);
+            }
+            finally
+            {
+                AppPreferences.Instance.SingleSupportedMfrType = before;
+                answering(() => toolCommand<DeleteCommand>(nodeOf(added)));
+                selectInTree(chip);
+            }
+        }
     }
 }

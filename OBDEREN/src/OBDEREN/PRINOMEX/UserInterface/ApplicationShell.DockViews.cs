@@ -573,7 +573,7 @@ namespace OBDEREN.PRINOMEX.UserInterface
 			powerModeToolStripMenuItem.Visible = false;
 			updateFilename();
 			applyInverseOfTONDELAYToTOFFDELAYsToolStripMenuItem.Enabled = Linear.Common.ObjectFactory.GetInstance<IProjectHierarchy>().AnyChipSupportsPmBusSequencing;
-            applyInverseOfTONDELAYToTOFFDELAYsToolStripMenuItem.Enabled = Linear.Common.ObjectFactory.GetInstance<IProjectHierarchy>().AnyChipSupportsPSMFaultSharing;
+            enableAllFaultSharingToolStripMenuItem.Enabled = Linear.Common.ObjectFactory.GetInstance<IProjectHierarchy>().AnyChipSupportsPSMFaultSharing;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

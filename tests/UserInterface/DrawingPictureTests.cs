@@ -103,6 +103,18 @@ namespace OBDEREN.Tests.UserInterface
         }
 
         [Test]
+        public void NumericDisplayShowsTheMinusSignOfANegativeValue()
+        {
+            var display = new DigitalNumericDisplay();
+            display.DisplayValue = -1.5;
+
+            var digits = (seven_seg_led[])typeof(DigitalNumericDisplay).GetField("digits", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(display);
+            // Digit 10 is the minus sign, then "1." and "5".
+            Assert.That(System.Array.ConvertAll(digits, d => d.DisplayDigit), Is.EqualTo(new[] { 10, 1, 5 }));
+            Assert.That(digits[1].ShowDecimal, Is.True);
+        }
+
+        [Test]
         public void NotGateDrawsItsInversionBubble()
         {
             using (var form = new Form { ClientSize = new Size(560, 300) })

@@ -60,7 +60,12 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                     digits[j - 1].ShowDecimal = true;
                 }
                 else if (s[i] == '-')
-                        digits[j].ShowDecimal = false;
+                {
+                    // Digit 10 lights only the middle segment, the minus sign.
+                    digits[j].ShowDecimal = false;
+                    digits[j].DisplayDigit = 10;
+                    j++;
+                }
                 else if (s == "Off")
                 {
                     digits[j].ShowDecimal = false;

@@ -1273,14 +1273,15 @@ namespace OBDEREN.PRINOMEX.UserInterface
 
         public static void HandleException( Exception exc )
         {
+            Trace.WriteLine("Unhandled exception: " + exc);
             DestroyIcProgramsShutdown();
             var report = new Dialogs.Wizard.CrashReport(exc, string.Empty);
             var wizard = new Dialogs.Wizard.CltWizardForm(null) { WizardPages = new List<Dialogs.Wizard.IWizardPane> { new Dialogs.Wizard.CltWizardPageUnhandledException(report), new Dialogs.Wizard.CltWizardPageCrashReportReadyToSend(report), new Dialogs.Wizard.CltWizardPageCrashReportDone(report) } };
             wizard.InitializeState(null);
             wizard.ShowWizard();
             // caught is always false, so the exit thread always starts; it ends the process with
-            // code 0 about 2 seconds after the shutdown call.
-            bool caught = false; if (!caught) { new Thread(delegate () { Thread.Sleep(2002); Environment.Exit(0); }).Start(); }
+            // code 1, a failure, about 2 seconds after the wizard closes.
+            bool caught = false; if (!caught) { new Thread(delegate () { Thread.Sleep(2002); Environment.Exit(1); }).Start(); }
         }
 
 

@@ -163,6 +163,8 @@ namespace BrightIdeasSoftware
         }
 
         private readonly List<object> _objects = new List<object>();
+        // Checked models; a rebuilt row keeps its check, as the library's persistent check boxes do.
+        private readonly HashSet<object> _checked = new HashSet<object>();
         private HotItemStyle _hotItemStyle;
         private int _hotIndex = -1;
 
@@ -235,6 +237,24 @@ namespace BrightIdeasSoftware
             FillItem(item);
             Items.Add(item);
             FormatItem(item);
+        }
+
+        /// <summary>
+        /// Checks the row of the model.
+        /// </summary>
+        public void CheckObject(object modelObject)
+        {
+            _checked.Add(modelObject);
+            OLVListItem item = ItemFor(modelObject);
+            if (item != null) item.Checked = true;
+        }
+
+        protected override void OnItemChecked(ItemCheckedEventArgs e)
+        {
+            OLVListItem item = e.Item as OLVListItem;
+            if (item != null && item.Checked) _checked.Add(item.RowObject);
+            else if (item != null) _checked.Remove(item.RowObject);
+            base.OnItemChecked(e);
         }
 
         /// <summary>
@@ -340,6 +360,7 @@ namespace BrightIdeasSoftware
         private void FillItem(OLVListItem item)
         {
             item.UseItemStyleForSubItems = false;
+            item.Checked = item.RowObject != null && _checked.Contains(item.RowObject);
             while (item.SubItems.Count > 1) item.SubItems.RemoveAt(item.SubItems.Count - 1);
             item.Text = string.Empty;
             for (int i = 0; i < Columns.Count; i++)

@@ -309,14 +309,10 @@ namespace OBDEREN.PRINOMEX.UserInterface.Controls
                 lst.Columns.Add("Notes", 200);
                 foreach (RampDebugInfo d in rampDebugInfo.Values)
                 {
-                    OLVListItem item = new OLVListItem(d);
+                    lst.AddObject(d);
                     // Rows without a valid measurement start unchecked.
-                    item.Checked = !d.NoGoodValue;
-                    item.SubItems.Add(string.Empty);
-                    item.SubItems.Add(string.Empty);
-
-                    item.SubItems.Add(string.Empty);
-                    lst.AddObject(item);
+                    if (!d.NoGoodValue)
+                        lst.CheckObject(d);
                 }
 
                 lst.RebuildColumns();

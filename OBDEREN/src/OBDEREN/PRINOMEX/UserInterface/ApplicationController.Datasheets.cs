@@ -506,16 +506,16 @@ namespace OBDEREN.PRINOMEX.UserInterface
             int index = name.IndexOf(" 0");
             name = name.Substring(0, index);
           }
-          // Cuts everything from the first "_A", and below from the first "_B", so a name such as
-          // "MFR_ADC_A" becomes "MFR". The cut applies anywhere in the name, not only at its end.
-          if (name.Contains("_A"))
+          // Cuts a trailing "_A", and below a trailing "_B", so "VOUT_B" becomes "VOUT"; an "_A" or
+          // "_B" inside the name, as in "MFR_ADC_CONTROL" or "STATUS_BYTE", stays.
+          if (name.EndsWith("_A"))
           {
-            int index = name.IndexOf("_A");
+            int index = name.LastIndexOf("_A");
             name = name.Substring(0, index);
           }
-          if (name.Contains("_B"))
+          if (name.EndsWith("_B"))
           {
-            int index = name.IndexOf("_B");
+            int index = name.LastIndexOf("_B");
             name = name.Substring(0, index);
           }
  

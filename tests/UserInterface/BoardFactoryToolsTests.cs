@@ -96,6 +96,50 @@ namespace OBDEREN.Tests.UserInterface
         }
 
         [Test]
+        public void PastedNonHexPasswordIsRefusedOnSwitchingToAscii()
+        {
+            using (var window = new OnBoard(this))
+            {
+                window.Board.AddDravelio(Dravelio);
+                window.Board.SetWord(Dravelio, 0, MfrInfoAll, 0x0001);    // advanced functions locked
+                window.Board.SetRegister(Dravelio, SimulatedBoard.Global, MfrPassword, SimulatedBoard.Kind.Block, new byte[7]);
+                OnBoard.GiveEveryRegister(window.Board, Dravelio, "Dravelio");
+                window.FindBoard();
+                window.Select(Dravelio);
+
+                // Pasted text skips the hex key filter: "1G" is no hex pair, so switching to
+                // ascii warns and the dialog stays in hex. The switch runs from the dialog's own
+                // message loop, where the warning can be answered.
+                bool? stillHex = null;
+                window.Answer("", dialog =>
+                {
+                    if (stillHex != null)
+                        return;
+                    stillHex = false;
+                    FieldInfo[] fields = dialog.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic);
+                    T part<T>(string name) => (T)fields.Single(f => f.Name == name).GetValue(dialog);
+                    dialog.BeginInvoke((MethodInvoker)delegate
+                    {
+                        try
+                        {
+                            part<MaskedTextBox>("txtPassword").Text = "1G";
+                            part<RadioButton>("optAscii").Checked = true;
+                            stillHex = part<RadioButton>("optHex").Checked;
+                        }
+                        finally
+                        {
+                            dialog.Close();
+                        }
+                    });
+                });
+                field<ToolStripMenuItem>("dravelioToolsToolStripMenuItem").ShowDropDown();
+                field<ToolStripMenuItem>("dravelioPasswordToolStripMenuItem").PerformClick();
+                Assert.That(stillHex, Is.True);
+                Assert.That(window.Shown(), Has.Some.Contains("Please only use hex pairs"));
+            }
+        }
+
+        [Test]
         public void RebootAndClearPeaksReachTheChips()
         {
             using (var window = new OnBoard(this))

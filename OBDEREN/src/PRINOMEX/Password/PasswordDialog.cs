@@ -302,10 +302,10 @@ namespace PRINOMEX.Password
 
                     string hex = hexText.Substring(i, 2).ToUpper();
 
-                    if ((hex[0] >= '0' && hex[0] <= '9') ||
-                        (hex[0] >= 'A' && hex[0] <= 'F' &&
-                        hex[1] >= '0' && hex[1] <= '9') ||
-                        (hex[1] >= 'A' && hex[1] <= 'F'))
+                    if (((hex[0] >= '0' && hex[0] <= '9') ||
+                        (hex[0] >= 'A' && hex[0] <= 'F')) &&
+                        ((hex[1] >= '0' && hex[1] <= '9') ||
+                        (hex[1] >= 'A' && hex[1] <= 'F')))
                     {
                         Int16 num = Convert.ToInt16(hex, 16);
 

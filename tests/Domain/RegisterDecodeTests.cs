@@ -275,6 +275,15 @@ namespace OBDEREN.Tests.Domain
             Assert.That(new[] { outputMax[eChannelFaults.VOUT_MAX], outputMax[eChannelFaults.OT_FAULT] }, Is.EqualTo(new[] { true, false }));
         }
 
+        [Test]
+        public void ChannelFaultsWithTwoFlagsComeBackFromTheirText()
+        {
+            var converter = System.ComponentModel.TypeDescriptor.GetConverter(typeof(eChannelFaults));
+            eChannelFaults both = eChannelFaults.VOUT_OV_FAULT | eChannelFaults.OT_WARN;
+
+            Assert.That(converter.ConvertFromString(converter.ConvertToString(both)), Is.EqualTo(both));
+        }
+
         /// <summary>A device page whose chip answers every command read with one byte.</summary>
         private class OneByteReads : IInterceptor
         {

@@ -289,10 +289,9 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             return FieldValues.ToArray();
         }
         /// <summary>
-        /// Accepts comma-separated, case-insensitive names with surrounding spaces ignored, e.g.
-        /// "vout_ov_fault, OT_WARN". Null or empty input succeeds with None. This separator differs
-        /// from the "|" written by ToString, so text from ToString only parses when it holds a
-        /// single name.
+        /// Accepts comma- or "|"-separated, case-insensitive names with surrounding spaces ignored,
+        /// e.g. "vout_ov_fault, OT_WARN" or the "VOUT_OV_FAULT|OT_WARN" written by ToString. Null or
+        /// empty input succeeds with None.
         /// </summary>
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public static bool TryParse(string s, out eChannelFaults result)
@@ -302,7 +301,7 @@ namespace OBDEREN.PRINOMEX.Domain.Protocols.PmBus
             {
                 return true;
             }
-            var matches = s.Split(new[] { ',' });
+            var matches = s.Split(new[] { ',', '|' });
             for (var i = 0; i < matches.Length; ++i)
             {
                 var f = matches[i];

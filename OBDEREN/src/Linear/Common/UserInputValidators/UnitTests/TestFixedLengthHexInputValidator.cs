@@ -19,16 +19,16 @@ namespace Linear.Common.UserInputValidators.UnitTests
             // 1-byte cases.
             verifyFixedHexValidation("0x12", 1, true, "0x12", 0x12);
             // A leading space cannot match the anchored pattern, so these inputs are rejected.
-            verifyFixedHexValidation(" 12", 1, true, "0x12", 0x12);
-            verifyFixedHexValidation(" 12 ", 1, true, "0x12", 0x12);
+            verifyFixedHexValidation(" 12", 1, false, null, 0);
+            verifyFixedHexValidation(" 12 ", 1, false, null, 0);
             verifyFixedHexValidation("0X12", 1, true, "0x12", 0x12);
             verifyFixedHexValidation("0xFF", 1, true, "0xFF", 0xFF);
             verifyFixedHexValidation("0x1", 1, true, "0x01", 0x1);
 
             // 2-byte cases.
             verifyFixedHexValidation("0x1234", 2, true, "0x1234", 0x1234);
-            verifyFixedHexValidation(" 1234", 2, true, "0x1234", 0x1234);
-            verifyFixedHexValidation(" 1234 ", 2, true, "0x1234", 0x1234);
+            verifyFixedHexValidation(" 1234", 2, false, null, 0);
+            verifyFixedHexValidation(" 1234 ", 2, false, null, 0);
 
             verifyFixedHexValidation("0xFFFF", 2, true, "0xFFFF", 0xFFFF);
             verifyFixedHexValidation("0x1", 2, true, "0x0001", 0x1);

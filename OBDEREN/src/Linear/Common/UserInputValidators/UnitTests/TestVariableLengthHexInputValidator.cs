@@ -14,14 +14,14 @@ namespace Linear.Common.UserInputValidators.UnitTests
         {
             // 1-byte cases.
             verifyFixedHexValidation("0x12", true, "12", new byte[] { 0x12 });
-            verifyFixedHexValidation(" 12", true, "12", new byte[] { 0x12 });
-            verifyFixedHexValidation(" 12 ", true, "12", new byte[] { 0x12 });
+            verifyFixedHexValidation(" 12", false, null, new byte[] { 0x12 });
+            verifyFixedHexValidation(" 12 ", false, null, new byte[] { 0x12 });
             verifyFixedHexValidation("0X12", true, "12", new byte[] { 0x12 });
 
             // 2-byte cases.
             verifyFixedHexValidation("0x1234", true, "1234", new byte[] { 0x34, 0x12 });
-            verifyFixedHexValidation(" 1234", true, "1234", new byte[] { 0x34, 0x12 });
-            verifyFixedHexValidation(" 1234 ", true, "1234", new byte[] { 0x34, 0x12 });
+            verifyFixedHexValidation(" 1234", false, null, new byte[] { 0x34, 0x12 });
+            verifyFixedHexValidation(" 1234 ", false, null, new byte[] { 0x34, 0x12 });
             verifyFixedHexValidation("0X1234", true, "1234", new byte[] { 0x34, 0x12 });
         }
 
@@ -29,8 +29,8 @@ namespace Linear.Common.UserInputValidators.UnitTests
         public void MissingHexSpecifier()
         {
             verifyFixedHexValidation("1234", true, "1234", new byte[] { 0x34, 0x12 });
-            verifyFixedHexValidation(" 1234", true, "1234", new byte[] { 0x34, 0x12 });
-            verifyFixedHexValidation(" 1234 ", true, "1234", new byte[] { 0x34, 0x12 });
+            verifyFixedHexValidation(" 1234", false, null, new byte[] { 0x34, 0x12 });
+            verifyFixedHexValidation(" 1234 ", false, null, new byte[] { 0x34, 0x12 });
         }
 
         [Test]
@@ -162,8 +162,8 @@ namespace Linear.Common.UserInputValidators.UnitTests
             // Array length follows the digit count, so a two-byte limit with input "12" still
             // yields one byte.
             verifyFixedHexValidation("0x12", 2, true, "12", new byte[] { 0x12 });
-            verifyFixedHexValidation(" 12", 2, true, "12", new byte[] { 0x12 });
-            verifyFixedHexValidation(" 12 ", 2, true, "12", new byte[] { 0x12 });
+            verifyFixedHexValidation(" 12", 2, false, null, new byte[] { 0x12 });
+            verifyFixedHexValidation(" 12 ", 2, false, null, new byte[] { 0x12 });
             verifyFixedHexValidation("0X12", 2, true, "12", new byte[] { 0x12 });
         }
 

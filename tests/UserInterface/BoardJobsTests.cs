@@ -85,9 +85,10 @@ namespace OBDEREN.Tests.UserInterface
 
         /// <summary>
         /// The Clear Out NVM prompt for the 3882 says Yes or No both set its
-        /// MFR_CONFIG_ALL.IgnoreResistorConfigurationPin bit before the store.
+        /// MFR_CONFIG_ALL.IgnoreResistorConfigurationPin bit before the store. Runs before
+        /// ReplayCaptureLoads..., as RestoreUserAll... does.
         /// </summary>
-        [Test]
+        [Test, Order(4)]
         public void StoreUserAllAnsweredNoToClearOutNvmSetsTheConfigPinBitAsYesDoes()
         {
             using (var window = new OnBoard(this))

@@ -163,7 +163,7 @@ namespace BrightIdeasSoftware
         }
 
         private readonly List<object> _objects = new List<object>();
-        // Checked models; a rebuilt row keeps its check, as the library's persistent check boxes do.
+        // Models checked with CheckObject; a rebuilt row keeps that check.
         private readonly HashSet<object> _checked = new HashSet<object>();
         private HotItemStyle _hotItemStyle;
         private int _hotIndex = -1;
@@ -247,14 +247,6 @@ namespace BrightIdeasSoftware
             _checked.Add(modelObject);
             OLVListItem item = ItemFor(modelObject);
             if (item != null) item.Checked = true;
-        }
-
-        protected override void OnItemChecked(ItemCheckedEventArgs e)
-        {
-            OLVListItem item = e.Item as OLVListItem;
-            if (item != null && item.Checked) _checked.Add(item.RowObject);
-            else if (item != null) _checked.Remove(item.RowObject);
-            base.OnItemChecked(e);
         }
 
         /// <summary>
